@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using Data.RaceInfo;
+
+namespace Data.Description
+{
+    /// <summary>
+    /// One description entry: a title plus its notices in file order.
+    /// </summary>
+    public class DescriptionXmlItem
+    {
+        public uint id;
+        public string des;
+        public List<string> desArr = new List<string>();
+    }
+}
