@@ -2,7 +2,6 @@ using UnityEngine;
 
 using System.IO;
 using System.Collections.Generic;
-using MuGame;
 using ProtoBuf;
 
 namespace DataManager

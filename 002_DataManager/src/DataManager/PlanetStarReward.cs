@@ -5,35 +5,6 @@ namespace DataManager
     using System.Collections.Generic;
     using System.IO;
 
-    // PlanetStarReward 星域星星奖励表
-    [ProtoContract, Serializable]
-    public class PlanetStarRewardItem
-    {
-        /// <summary>
-        /// Field 127 holds every row of the table; the fields numbered 126 to 124 carry the key
-        /// index, and fields from 1 upward are the columns of one row.
-        /// </summary>
-        [ProtoMember(127)]
-        public PlanetStarRewardItem[] ProtoList;
-        /// <summary>
-        /// Primary keys as text, in step with ValueList, so KeyList[i] maps to the row at
-        /// ValueList[i].
-        /// </summary>
-        [ProtoMember(0x7e)]
-        public string[] KeyList;
-        [ProtoMember(0x7d)]
-        public uint[] ValueList;
-        [ProtoMember(0x7c)]
-        public string[] KeyColumNameList;
-        [ProtoMember(1)]
-        public uint starNum;
-        [ProtoMember(2)]
-        public string prize;
-        private PlanetStarRewardItem()
-        {
-        }
-    }
-
     public class PlanetStarRewardTable
     {
         /// <summary>

@@ -10,7 +10,6 @@ using SceneUtil;
 using Data.Scene;
 using ConstDefine;
 using LitJson;
-using GameCore;
 using ResourceLoad;
 using LuaInterface;
 using Instance;

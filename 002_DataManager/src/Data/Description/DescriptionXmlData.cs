@@ -2,9 +2,7 @@ using System.Security;
 using System.Collections;
 using System.Collections.Generic;
 using Data.Description;
-using Data.RaceInfo;
 using Utils;
-using GameCore;
 
 namespace Data.Description
 {

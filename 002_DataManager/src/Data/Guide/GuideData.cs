@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Security;
-using GameCore;
 using UnityEngine;
 using Utils;
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Security;
-using GameCore;
 using Newtonsoft.Json;
 using UnityEngine;
 using Utils;

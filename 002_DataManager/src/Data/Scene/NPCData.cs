@@ -1,5 +1,4 @@
 using UnityEngine;
-using Common;
 using DataManager;
 using System;
 using System.Collections.Generic;

@@ -7,7 +7,6 @@ using UnityEngine.UI;
 using Utils;
 using SceneUtil;
 using Data;
-using Common;
 
 namespace Scene.Hud
 {

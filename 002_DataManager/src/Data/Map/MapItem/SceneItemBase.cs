@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using Data.RaceInfo;
 using Data.Scene;
-using GameCore;
 
 namespace Data.Map.MapItem
 { 

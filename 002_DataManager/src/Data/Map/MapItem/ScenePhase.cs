@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using Data.Map;
-using Data.RaceInfo;
 using DataManager;
-using GameCore;
 
 namespace Data.Map.MapItem
 { 
