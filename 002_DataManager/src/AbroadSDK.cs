@@ -7,7 +7,6 @@ using GooglePlayGames;
 using GooglePlayGames.BasicApi;
 using Facebook.Unity;
 using Facebook.MiniJSON;
-using Game.Base;
 
 /// <summary>
 /// Keeps ids and tokens from the last successful Facebook or Google Play sign-in. Each stays null

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using onlineproto;
-using ProtoObject;
 using Utils;
 using DataManager;
 using Manager;

@@ -1,5 +1,6 @@
 using System;
 using AStar_2D;
+using Index = AStar_2D.Index;
 using UnityEngine;
 
 namespace AStarUtil

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using Utils;
 using UnityEngine;
 using ConstDefine;
-using Data.UI;
 using UnityEngine.SceneManagement;
 namespace ConfigData
 {

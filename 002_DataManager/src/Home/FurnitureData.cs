@@ -1,15 +1,11 @@
 using UnityEngine;
 using Manager;
 using System;
-using HomeMessage;
 using DataManager;
 using Spine.Unity;
 using Spine;
-using setting;
 using Scene;
-using UI.Manager;
 using Utils;
-using cmd;
 using ConstDefine;
 using ResourceLoad;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.IO;
 using Network;
 using Scene;
-using Scene.Player;
 using UI.LoginPanel;
 using ConfigData;
 

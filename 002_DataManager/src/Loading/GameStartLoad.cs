@@ -4,13 +4,11 @@ using System;
 using DataManager;
 using Network;
 using Scene;
-using Scene.Player;
 using System.IO;
 using Manager;
 using ConfigData;
 using Manager.Async;
 using Nanager;
-using Net;
 using UI.LoginPanel;
 
 namespace Loading

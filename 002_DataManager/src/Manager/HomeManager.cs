@@ -6,7 +6,6 @@ using onlineproto;
 using Spine;
 using Spine.Unity;
 using UI.Joystike;
-using UI.Manager;
 using UnityEngine;
 using Utils;
 

@@ -1,6 +1,4 @@
-using ProtoObject;
 using Utils;
-using ResBalanceConfig;
 using DataManager;
 using Manager;
 using AStarUtil;

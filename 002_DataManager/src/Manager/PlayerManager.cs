@@ -3,7 +3,7 @@ namespace Manager
     using DataManager;
     using LuaInterface;
     using Network;
-    using Network.StreamProtocal;
+    using static Network.StreamProtocal;
     using onlineproto;
     using System;
     using System.Collections;

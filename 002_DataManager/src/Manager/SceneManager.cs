@@ -1,4 +1,3 @@
-using Data.Common;
 using Data.Map.MapItem;
 using Data.Scene;
 using DG.Tweening;

@@ -4,7 +4,6 @@ using DataManager;
 using Data.Scene;
 using SceneUtil;
 using SceneUtil.Objects;
-using SLGUtil.Map;
 using UnityEngine;
 using Utils;
 

@@ -11,11 +11,9 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using UI;
-using UI.Component;
 using UI.Joystike;
 using Utils;
 using UI.Base;
-using UI.Manager;
 using LuaInterface;
 using Scene;
 

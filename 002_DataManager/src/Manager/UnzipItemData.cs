@@ -3,8 +3,6 @@ using LuaInterface;
 using System;
 using System.Collections.Generic;
 using ICSharpCode.SharpZipLib.Zip;
-using ICSharpCode.SharpZipLib.Checksums;
-using Loader;
 using UnityEngine;
 using UnityEngine.Networking;
 using Debug = UnityEngine.Debug;

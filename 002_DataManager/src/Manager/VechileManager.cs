@@ -1,23 +1,14 @@
-using com.game.module.core;
-using com.game.module.Manager;
-using Data.RunData;
 using UnityEngine;
 using SceneUtil;
 using onlineproto;
 using DataManager;
 using ConstDefine;
-using com.game.module.Scene;
 using Scene;
-using com.game.module.test;
 using UI.Proxy;
-using com.game.module.LittleGame;
-using UI.Model;
-using Data.Role;
 using Utils;
 using System;
 using Assets.Scripts.Data.Vechile;
 using Spine.Unity;
-using com.game.module.State;
 
 namespace Manager
 {

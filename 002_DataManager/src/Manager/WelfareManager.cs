@@ -1,7 +1,5 @@
-using Assets.Scripts.Data.MainCharacter;
 using Data.Welfare;
 using DataManager;
-using UI.View.Item;
 using UnityEngine;
 using Utils;
 using onlineproto;

@@ -1,6 +1,5 @@
 using Data.Scene;
 using Models.Character;
-using StoryEditor;
 
 namespace Models
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Reflection;
 using Network;
+using INetwork = Network.INetwork;
 using Utils;
 
 namespace Newwork

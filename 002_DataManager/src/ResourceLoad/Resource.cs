@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using ResourceLoad;
-using Instance;
 
 namespace ResourceLoad {
 /// <summary>

@@ -9,21 +9,8 @@ using Manager;
 using SceneUtil;
 using Data.Scene;
 using ConstDefine;
-using LitJson;
 using ResourceLoad;
 using LuaInterface;
-using Instance;
-using oe;
-using Data.Info;
-using Data.DataStatistical;
-using Network.Btl;
-using Utils.Tips;
-using Utils.Bag;
-using Data.OnlyOne;
-using Utils.Package;
-using Utils.Pet;
-using UI.MainPanel;
-using Vectrosity;
 
 namespace Scene
 {

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using Common.Structs;
 using Utils;
 using SceneUtil;
 using Data.Scene;

@@ -1,5 +1,4 @@
 using System;
-using AvatarSystem;
 using DataManager;
 using SceneUtil;
 using UnityEngine;

@@ -8,7 +8,6 @@ using SceneUtil;
 using SceneUtil.Objects;
 using Tickers;
 using UnityEngine;
-using Utils.Tick;
 using static Utils.Util;
 using Utils;
 using Data.Scene;

@@ -5,7 +5,6 @@ using SceneUtil;
 using Obj = Data.Map.MapItem;
 using onlineproto;
 using Utils;
-using cmd;
 using Manager;
 
 namespace Scene

@@ -1,17 +1,12 @@
 using ConstDefine;
 using UnityEngine;
-using Collection;
 using DataManager;
-using Data.map;
 using SceneUtil;
 using Manager;
 using Obj = Data.Map.MapItem;
 using Utils;
-using cmd;
-using Cutscene = Data.Cutscene;
 using MapTouch = Scene.Touch;
 using onlineproto;
-using Data.Record;
 
 namespace Scene
 {

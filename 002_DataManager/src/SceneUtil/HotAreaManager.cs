@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Common.Base;
 using Data.Scene;
 using Manager;
 using onlineproto;
@@ -7,7 +6,6 @@ using SceneUtil.Objects;
 using UnityEngine;
 using ConstDefine;
 using DataManager;
-using UI.Manager;
 using Scene;
 
 namespace SceneUtil

@@ -8,7 +8,6 @@ using Manager;
 using AStarUtil;
 using ConstDefine;
 using Network;
-using UI.Manager;
 
 namespace SceneUtil
 {

@@ -3,7 +3,6 @@ using DataManager;
 using UnityEngine;
 using Manager;
 using System;
-using UI.Manager;
 using SceneUtil.Effect;
 using Scene;
 using Utils;

@@ -1,6 +1,5 @@
 using UnityEngine;
 
-using Common.Base;
 using ConstDefine;
 using Proxy;
 

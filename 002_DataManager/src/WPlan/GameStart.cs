@@ -16,14 +16,10 @@ using DefinedEvent;
 using LuaInterface;
 using Pool;
 using DG.Tweening;
-using Plugin;
 using SceneUtil.Objects;
-using SceneUtil.Component;
 using Scene;
-using UI.MainInterface;
 using UI.LoginPanel;
 using UI.Joystike;
-using SDKUtil;
 using Manager.Async;
 using Models;
 

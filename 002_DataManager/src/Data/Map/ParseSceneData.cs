@@ -1,14 +1,9 @@
 using DataManager;
-using Scene.AI;
 using Scene.Logic;
-using Scene.Player;
-using Skill;
 using System;
 using System.Collections.Generic;
 using System.Security;
 using System.Security.Cryptography;
-using UI.Tools;
-using UI.Tools.Data;
 using UnityEngine;
 
 namespace Data.Map

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using onlineproto;
-using vectrosity;
 using System;
-using Net;
 using Utils;
 using DataManager;
 using SceneUtil;

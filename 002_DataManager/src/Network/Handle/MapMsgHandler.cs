@@ -2,20 +2,16 @@ using Data;
 using Data.Map.MapItem;
 using DataManager;
 using Network.INetwork;
-using Scene.SceneEvent;
 using SceneUtil;
 using SceneUtil.Objects;
-using StreamProtocal;
+using static Network.StreamProtocal;
 using System.Collections.Generic;
 using Scene;
 using Manager;
 using UI.Joystike;
-using UI.PanelPlot.TriggerEvents;
-using UI.SimpleCompleteTip;
 using UnityEngine;
 using Utils;
 using onlineproto;
-using Scene.SeaPlanet;
 
 namespace Network.Handle
 {

@@ -1,5 +1,4 @@
 using onlineproto;
-using Protocol;
 using Utils;
 using Manager;
 

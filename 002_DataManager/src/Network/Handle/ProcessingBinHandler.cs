@@ -1,8 +1,6 @@
 using UnityEngine;
-using Protocol;
 using Utils;
 using Network;
-using Network.Msg;
 using onlineproto;
 
 namespace  Network.Handle

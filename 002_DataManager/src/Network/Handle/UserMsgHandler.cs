@@ -1,10 +1,7 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using Network.Models;
-using NetProto;
 using Utils;
-using GameUtil;
 using onlineproto;
 
 namespace Network.Handle

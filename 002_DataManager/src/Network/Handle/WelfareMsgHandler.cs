@@ -1,8 +1,5 @@
 using UnityEngine;
-using Network.Models;
-using NetProto;
 using Utils;
-using GameUtil;
 using onlineproto;
 
 namespace Network.Handle

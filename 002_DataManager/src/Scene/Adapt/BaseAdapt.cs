@@ -1,4 +1,4 @@
-using Data.Scene.Adapt;
+using Scene.Adapt;
 using Data.Scene;
 using SceneUtil;
 

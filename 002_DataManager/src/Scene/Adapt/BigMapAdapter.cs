@@ -1,5 +1,5 @@
 using Data.Scene;
-using Data.Scene.Adapt;
+using Scene.Adapt;
 using SceneUtil;
 using Utils;
 

@@ -1,9 +1,6 @@
-using Net;
 using UnityEngine;
 using UnityEngine.UI;
 using SceneUtil;
-using Data.Vehicle;
-using Proto;
 using Utils;
 
 namespace Scene.Hud

@@ -1,9 +1,7 @@
 using ConstDefine;
 using Data.Map.MapItem;
 using Data.Scene;
-using UI.Manager;
 using UI.HUD;
-using UI.Window;
 using UnityEngine;
 using Utils;
 using Manager;

@@ -1,7 +1,6 @@
 using ConstDefine;
 using Data.Scene;
 using DataManager;
-using UI.Manager;
 using UI.Proxy;
 using UnityEngine;
 using Manager;

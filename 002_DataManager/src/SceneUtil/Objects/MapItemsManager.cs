@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using ConstDefine;
 using Data.Scene;
 using DataManager;
-using UI.Manager;
 using UI.Proxy;
 using UnityEngine;
 using Scene;

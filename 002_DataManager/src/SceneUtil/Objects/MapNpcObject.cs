@@ -1,7 +1,6 @@
 using System;
 using Data.Scene;
 using DataManager;
-using UI.Manager;
 using UnityEngine;
 using ConstDefine;
 using Scene;

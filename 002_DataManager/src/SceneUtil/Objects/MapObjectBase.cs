@@ -3,7 +3,6 @@ using Data.Scene;
 using DataManager;
 using Manager;
 using Scene;
-using UI.Manager;
 using UI.Proxy;
 using UnityEngine;
 using Utils;

@@ -3,12 +3,10 @@ using ResourceLoad;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.EventSystems;
-using Game.Sound;
 using Utils;
 using LuaInterface;
 using System;
 using System.Collections.Generic;
-using Game.Mgr;
 namespace UI.Base
 {
 

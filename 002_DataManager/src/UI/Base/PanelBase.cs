@@ -1,4 +1,3 @@
-using Game.Mgr;
 using Game.UI;
 using UnityEngine;
 

@@ -1,5 +1,4 @@
 using UI.Base;
-using UI.MainPanel;
 using UnityEngine;
 using UnityEngine.UI;
 using Utils;

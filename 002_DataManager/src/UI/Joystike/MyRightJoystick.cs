@@ -6,7 +6,6 @@ using UnityEngine.EventSystems;
 
 using Utils;
 
-using UI.Manager;
 using Manager;
 using onlineproto;
 

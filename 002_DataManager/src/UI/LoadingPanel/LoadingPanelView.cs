@@ -3,7 +3,6 @@ namespace UI.LoadingPanel
     using UI;
     using UI.Base;
     using UI.HUD;
-    using UI.Interface;
     using UnityEngine;
     using UnityEngine.UI;
 

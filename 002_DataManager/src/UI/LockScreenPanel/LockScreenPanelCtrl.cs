@@ -2,7 +2,6 @@ namespace UI.LockScreenPanel
 {
     using UI;
     using UI.Base;
-    using UI.Interface;
     using UnityEngine;
     using UnityEngine.UI;
 

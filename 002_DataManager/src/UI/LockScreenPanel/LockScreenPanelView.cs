@@ -1,7 +1,6 @@
 namespace UI.LockScreenPanel
 {
     using UI.Base;
-    using UI.Interface;
     using UnityEngine;
     using UnityEngine.UI;
 

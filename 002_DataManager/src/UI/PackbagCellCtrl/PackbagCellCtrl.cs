@@ -1,4 +1,3 @@
-using Game.Mgr;
 using LuaInterface;
 using UI.Base;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using Game.Mgr;
 using ResourceLoad;
 using UnityEngine;
 

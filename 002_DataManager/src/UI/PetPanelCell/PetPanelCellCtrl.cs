@@ -1,7 +1,6 @@
 using UI.Base;
 using UnityEngine;
 using Utils;
-using Game.Mgr;
 using UnityEngine.UI;
 
 namespace UI.PetPanelCell

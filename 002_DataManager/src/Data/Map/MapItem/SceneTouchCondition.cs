@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Data.Scene;
-using GameLoader.Utils;
 
 namespace Data.Map.MapItem
 { 

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Client
+{
+    public class ProgressBarView : MonoBehaviour
+    {
+    }
+}

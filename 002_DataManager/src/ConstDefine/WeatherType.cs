@@ -1,0 +1,7 @@
+namespace ConstDefine
+{
+    public enum WeatherType
+    {
+
+    }
+}

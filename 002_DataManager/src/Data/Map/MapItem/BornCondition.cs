@@ -1,0 +1,9 @@
+namespace Data.Map.MapItem
+{
+    public enum BornCondition
+    {
+        INSTANTLY,
+        WAIT_ACTIVE,
+        NATURE
+    }
+}

@@ -1,0 +1,10 @@
+namespace Data.Map.MapItem
+{
+    public enum SceneItemActivityState
+    {
+        ACTIVE,
+        INACTIVE,
+        WAIT_CALLBACK,
+        OBSOLETE
+    }
+}

@@ -1,0 +1,7 @@
+namespace Data.Map.MapItem
+{
+    public enum SceneTouchResultType
+    {
+
+    }
+}

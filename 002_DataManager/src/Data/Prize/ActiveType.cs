@@ -1,0 +1,11 @@
+namespace Data.Prize
+{
+    public enum ActiveType
+    {
+        AttrGE,
+        AttrEQ,
+        AttrBitEQ,
+        AttrLE,
+        BitEQ
+    }
+}

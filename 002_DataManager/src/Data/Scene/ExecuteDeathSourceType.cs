@@ -1,0 +1,10 @@
+namespace Data.Scene
+{
+    public enum ExecuteDeathSourceType
+    {
+        Server,
+        OtherPlayer,
+        Hero,
+        Damage
+    }
+}

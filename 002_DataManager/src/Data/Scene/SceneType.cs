@@ -1,0 +1,7 @@
+namespace Data.Scene
+{
+    public enum SceneType
+    {
+        BIG_SCENE
+    }
+}

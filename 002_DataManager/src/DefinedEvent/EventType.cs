@@ -1,0 +1,9 @@
+namespace DefinedEvent
+{
+    public enum EventType
+    {
+        LogicEvent,
+        AttrAndData,
+        AttribDataChange
+    }
+}

@@ -1,0 +1,6 @@
+namespace DefinedEvent
+{
+    public interface IEventHandler
+    {
+    }
+}

@@ -1,0 +1,13 @@
+namespace Home
+{
+    public enum HomeDeviceType
+    {
+        Window,
+        Ornament,
+        Chair,
+        Decorate,
+        Light,
+        Table,
+        None
+    }
+}

@@ -1,0 +1,13 @@
+namespace Home
+{
+    public enum PlaceType
+    {
+        Wall,
+        Floor,
+        None,
+        WallOn,
+        WallTop,
+        FloorOn,
+        WallDown
+    }
+}

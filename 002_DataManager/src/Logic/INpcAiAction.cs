@@ -1,0 +1,6 @@
+namespace Logic
+{
+    public interface INpcAiAction
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Manager.Async
+{
+    public class AsyncManager : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace Manager
+{
+    public class PushboxManager
+    {
+        public enum ShouldPush
+        {
+            None,
+            Left,
+            Right
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Manager
+{
+    public enum SearchPathClickType
+    {
+        None,
+        Npc,
+        Ground
+    }
+}

@@ -1,0 +1,4 @@
+namespace Manager
+{
+    public delegate void TimerDelegate(object data);
+}

@@ -1,0 +1,10 @@
+namespace Manager
+{
+    public enum UILayerType
+    {
+        Top,
+        Common,
+        Fixed,
+        Map
+    }
+}

@@ -1,0 +1,12 @@
+namespace Manager
+{
+    public enum UIStates
+    {
+        Show,
+        WillShow,
+        WillRemove,
+        Removed,
+        WillHide,
+        Hide
+    }
+}

@@ -1,0 +1,8 @@
+namespace Manager
+{
+    public enum ZipErrorCode
+    {
+        Success,
+        Null
+    }
+}

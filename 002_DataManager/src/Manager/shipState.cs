@@ -1,0 +1,9 @@
+namespace Manager
+{
+    public enum shipState
+    {
+        NONE,
+        ENTERSTATE,
+        LEAVESTATE
+    }
+}

@@ -1,0 +1,6 @@
+namespace Network.Command
+{
+    public class CommandData
+    {
+    }
+}

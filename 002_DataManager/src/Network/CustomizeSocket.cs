@@ -1,0 +1,6 @@
+namespace Network
+{
+    public class CustomizeSocket
+    {
+    }
+}

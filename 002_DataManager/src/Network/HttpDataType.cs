@@ -1,0 +1,8 @@
+namespace Network
+{
+    public enum HttpDataType
+    {
+        Text,
+        Binary
+    }
+}

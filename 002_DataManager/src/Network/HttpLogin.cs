@@ -1,0 +1,9 @@
+namespace Network
+{
+    public class HttpLogin
+    {
+        public class IOSAccountInfo
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Network.INetwork
+{
+    public interface IStreamProtocal
+    {
+    }
+}

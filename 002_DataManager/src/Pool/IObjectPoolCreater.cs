@@ -1,0 +1,6 @@
+namespace Pool
+{
+    public interface IObjectPoolCreater<T>
+    {
+    }
+}

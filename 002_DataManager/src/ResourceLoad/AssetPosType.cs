@@ -1,0 +1,9 @@
+namespace ResourceLoad
+{
+    public enum AssetPosType
+    {
+        DataDisk,
+        Resources,
+        StreamingAsset
+    }
+}

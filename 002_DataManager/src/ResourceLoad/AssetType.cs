@@ -1,0 +1,15 @@
+namespace ResourceLoad
+{
+    public enum AssetType
+    {
+        Shader,
+        Manifest,
+        Prefab,
+        Audio,
+        Sprite,
+        Map,
+        Texture,
+        Text,
+        Font
+    }
+}

@@ -1,0 +1,10 @@
+namespace ResourceLoad
+{
+    public enum SharedAssetType
+    {
+        SharedAssetbundle,
+        ResidentAssets,
+        LuaScriptAssets,
+        Prefab
+    }
+}

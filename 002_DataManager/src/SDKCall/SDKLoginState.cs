@@ -1,0 +1,7 @@
+public enum SDKLoginState
+{
+    LOGIN,
+    BUND,
+    UNBUND,
+    CHANGE
+}

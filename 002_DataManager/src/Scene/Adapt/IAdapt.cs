@@ -1,0 +1,6 @@
+namespace Scene.Adapt
+{
+    public interface IAdapt
+    {
+    }
+}

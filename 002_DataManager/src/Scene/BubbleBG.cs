@@ -1,0 +1,7 @@
+namespace Scene
+{
+    public enum BubbleBG
+    {
+        Default
+    }
+}

@@ -1,0 +1,6 @@
+namespace Scene.Hud
+{
+    public interface IHud
+    {
+    }
+}

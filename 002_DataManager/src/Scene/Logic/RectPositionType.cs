@@ -1,0 +1,9 @@
+namespace Scene.Logic
+{
+    public enum RectPositionType
+    {
+        LEFT_TOP,
+        LEFT_CENTER,
+        CENTER
+    }
+}

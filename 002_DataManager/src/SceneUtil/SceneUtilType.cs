@@ -1,0 +1,10 @@
+namespace SceneUtil
+{
+    public enum SceneUtilType
+    {
+        Npc,
+        Item,
+        Effect,
+        Spine
+    }
+}

@@ -1,0 +1,6 @@
+namespace SceneUtil.State
+{
+    public class NpcStatusData
+    {
+    }
+}

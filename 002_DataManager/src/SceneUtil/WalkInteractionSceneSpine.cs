@@ -1,0 +1,6 @@
+namespace SceneUtil
+{
+    public class WalkInteractionSceneSpine : InteractionSceneSpine
+    {
+    }
+}

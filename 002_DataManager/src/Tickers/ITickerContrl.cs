@@ -1,0 +1,6 @@
+namespace Tickers
+{
+    public interface ITickerContrl
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace Game.UI
+{
+    public enum UIEventType
+    {
+        BtnExpandClick,
+        BtnClick,
+        BtnChildClick,
+        Toggle,
+        Slider,
+        Input
+    }
+}

@@ -1,0 +1,6 @@
+namespace UI.Proxy
+{
+    public class ShopResultObject
+    {
+    }
+}

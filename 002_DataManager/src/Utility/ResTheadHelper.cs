@@ -1,0 +1,6 @@
+namespace Utility
+{
+    public static class ResTheadHelper
+    {
+    }
+}

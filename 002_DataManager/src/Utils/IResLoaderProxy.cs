@@ -1,0 +1,8 @@
+namespace Utils
+{
+    public interface IResLoaderProxy
+    {
+        string LoadTextData(string assetName);
+        byte[] LoadByteData(string assetName);
+    }
+}

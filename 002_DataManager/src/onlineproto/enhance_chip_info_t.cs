@@ -1,0 +1,14 @@
+using System;
+using ProtoBuf;
+
+namespace onlineproto
+{
+	[Serializable, ProtoContract(Name = @"enhance_chip_info_t")]
+	public class enhance_chip_info_t : IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

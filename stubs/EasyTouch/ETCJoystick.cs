@@ -1,0 +1,6 @@
+// Stand-in for the EasyTouch plug-in: ETCJoystick.
+using UnityEngine;
+
+public class ETCJoystick : MonoBehaviour
+{
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Facebook SDK plug-in: Facebook.Unity.IShareResult.
+namespace Facebook.Unity
+{
+    public interface IShareResult
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Facebook SDK plug-in: Facebook.MiniJSON.Json.
+namespace Facebook.MiniJSON
+{
+    public static class Json
+    {
+    }
+}

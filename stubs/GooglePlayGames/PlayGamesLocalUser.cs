@@ -1,0 +1,7 @@
+// Stand-in for the Google Play Games plug-in: GooglePlayGames.PlayGamesLocalUser.
+namespace GooglePlayGames
+{
+    public class PlayGamesLocalUser
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the ToLua runtime, written over KeraLua: LuaTable.
+namespace LuaInterface
+{
+    public class LuaTable
+    {
+    }
+}

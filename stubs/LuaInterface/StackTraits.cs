@@ -1,0 +1,7 @@
+// Stand-in for the ToLua runtime, written over KeraLua: StackTraits<T>.
+namespace LuaInterface
+{
+    public static class StackTraits<T>
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the ToLua runtime, written over KeraLua: ToLua.
+namespace LuaInterface
+{
+    public static class ToLua
+    {
+    }
+}

@@ -1,0 +1,7 @@
+// Stand-in for the Spine runtime (spine-unity): Spine.Animation.
+namespace Spine
+{
+    public class Animation
+    {
+    }
+}

@@ -1,0 +1,14 @@
+// Stand-in for the Unity engine (the host program): UnityEngine.EventSystems.UIBehaviour.
+using UnityEngine;
+
+namespace UnityEngine.EventSystems
+{
+    public class UIBehaviour : MonoBehaviour
+    {
+        protected virtual void Awake() { }
+        protected virtual void OnEnable() { }
+        protected virtual void Start() { }
+        protected virtual void OnDisable() { }
+        protected virtual void OnDestroy() { }
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the Unity engine (the host program): UnityEngine.UI.MaskableGraphic.
+using UnityEngine;
+
+namespace UnityEngine.UI
+{
+    public class MaskableGraphic : Graphic
+    {
+    }
+}
