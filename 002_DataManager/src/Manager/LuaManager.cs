@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace Manager
 {
-    public class CameraFollow : MonoBehaviour
+    public class LuaManager : MonoBehaviour
     {
     }
 }

@@ -1,0 +1,6 @@
+namespace Home
+{
+    public class PirateData
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Manager
+{
+    public class FishingManager
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Manager
+{
+    public class LuaBehaviour : MonoBehaviour
+    {
+    }
+}

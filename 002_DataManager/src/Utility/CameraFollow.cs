@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Utility
+{
+    public class CameraFollow : MonoBehaviour
+    {
+    }
+}
