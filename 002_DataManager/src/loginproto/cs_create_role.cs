@@ -1,0 +1,14 @@
+using System;
+using ProtoBuf;
+
+namespace loginproto
+{
+	[Serializable, ProtoContract(Name = @"cs_create_role")]
+	public class cs_create_role : IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

@@ -1,0 +1,14 @@
+using System;
+using ProtoBuf;
+
+namespace onlineproto
+{
+	[Serializable, ProtoContract(Name = @"sc_inform_follow_pet_change")]
+	public class sc_inform_follow_pet_change : IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

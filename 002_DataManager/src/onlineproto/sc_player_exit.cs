@@ -1,0 +1,14 @@
+using System;
+using ProtoBuf;
+
+namespace onlineproto
+{
+	[Serializable, ProtoContract(Name = @"sc_player_exit")]
+	public class sc_player_exit : IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

@@ -1,0 +1,14 @@
+using System;
+using ProtoBuf;
+
+namespace onlineproto
+{
+	[Serializable, ProtoContract(Name = @"sc_start_push_item")]
+	public class sc_start_push_item : IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}

@@ -1,0 +1,14 @@
+using System;
+using ProtoBuf;
+
+namespace onlineproto
+{
+	[Serializable, ProtoContract(Name = @"sc_sync_action")]
+	public class sc_sync_action : IExtensible
+	{
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+
+}
