@@ -1,7 +1,14 @@
-// Stand-in for the Unity engine (the host program): UnityEngine.Collider2D.
+// Stand-in for the Unity engine (the host program): UnityEngine.Collider2D. Nothing moves or collides (no
+// physics runs); a collider keeps its shape, and bounds is that shape's world box.
 namespace UnityEngine
 {
     public class Collider2D : Behaviour
     {
+        public bool isTrigger { get; set; }
+        public Vector2 offset { get; set; }
+
+        internal virtual Bounds LocalBounds { get { return new Bounds(offset, Vector3.zero); } }
+
+        public Bounds bounds { get { return WorldBox.Of(transform, LocalBounds); } }
     }
 }

@@ -1,7 +1,42 @@
-// Stand-in for the Unity engine (the host program): UnityEngine.Renderer.
+// Stand-in for the Unity engine (the host program): UnityEngine.Renderer. Nothing is drawn; it keeps its
+// material and sorting. bounds is the world box of what it would draw (see LocalBounds in subclasses; a
+// point at the object's position when it has no size).
 namespace UnityEngine
 {
     public class Renderer : Component
     {
+        Material m_SharedMaterial;
+        Material m_Instance;
+        bool m_Enabled = true;
+
+        public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
+        public int sortingOrder { get; set; }
+        public string sortingLayerName { get; set; } = "Default";
+        public bool isVisible { get { return m_Enabled && gameObject.activeInHierarchy; } }
+
+        public Material sharedMaterial
+        {
+            get { return m_SharedMaterial; }
+            set { m_SharedMaterial = value; m_Instance = null; }
+        }
+
+        /// <summary>As in the engine, the first use makes this renderer its own copy of the shared material.</summary>
+        public Material material
+        {
+            get
+            {
+                if (m_Instance == null && m_SharedMaterial != null)
+                {
+                    m_Instance = (Material)Instantiate(m_SharedMaterial);
+                    m_SharedMaterial = m_Instance;
+                }
+                return m_Instance ?? m_SharedMaterial;
+            }
+            set { m_SharedMaterial = value; m_Instance = value; }
+        }
+
+        internal virtual Bounds LocalBounds { get { return new Bounds(Vector3.zero, Vector3.zero); } }
+
+        public Bounds bounds { get { return WorldBox.Of(transform, LocalBounds); } }
     }
 }

@@ -5,5 +5,6 @@ namespace UnityEngine.EventSystems
 {
     public class BaseEventData
     {
+        public BaseEventData(EventSystem eventSystem) { }
     }
 }

@@ -1,8 +1,46 @@
-// Stand-in for the Unity engine (the host program): UnityEngine.EventSystems.ExecuteEvents.
+// Stand-in for the Unity engine (the host program): UnityEngine.EventSystems.ExecuteEvents: Execute sends an
+// event to every component of the target that handles it (and is active and enabled, for behaviours).
+using System.Collections.Generic;
+using UnityEngine;
+
 namespace UnityEngine.EventSystems
 {
     public static class ExecuteEvents
     {
         public delegate void EventFunction<T1>(T1 handler, BaseEventData eventData);
+
+        public static EventFunction<IPointerClickHandler> pointerClickHandler
+        {
+            get { return (handler, data) => handler.OnPointerClick((PointerEventData)data); }
+        }
+
+        public static EventFunction<IPointerDownHandler> pointerDownHandler
+        {
+            get { return (handler, data) => handler.OnPointerDown((PointerEventData)data); }
+        }
+
+        public static EventFunction<IPointerUpHandler> pointerUpHandler
+        {
+            get { return (handler, data) => handler.OnPointerUp((PointerEventData)data); }
+        }
+
+        public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
+        {
+            if (target == null || !target.activeInHierarchy) return false;
+            List<T> handlers = new List<T>();
+            foreach (Component c in target.m_Components)
+            {
+                if (!(c is T) || c.m_Destroyed) continue;
+                Behaviour b = c as Behaviour;
+                if (b != null && !b.isActiveAndEnabled) continue;
+                handlers.Add((T)(object)c);
+            }
+            foreach (T handler in handlers)
+            {
+                try { functor(handler, eventData); }
+                catch (System.Exception e) { Debug.LogException(e); }
+            }
+            return handlers.Count > 0;
+        }
     }
 }

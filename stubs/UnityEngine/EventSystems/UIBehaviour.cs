@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine (the host program): UnityEngine.EventSystems.UIBehaviour.
+// Stand-in for the Unity engine (the host program): UnityEngine.EventSystems.UIBehaviour, the base of the
+// UI parts; its messages are virtual so that project classes can override them.
 using UnityEngine;
 
 namespace UnityEngine.EventSystems
@@ -10,5 +11,7 @@ namespace UnityEngine.EventSystems
         protected virtual void Start() { }
         protected virtual void OnDisable() { }
         protected virtual void OnDestroy() { }
+
+        public virtual bool IsActive() { return isActiveAndEnabled; }
     }
 }

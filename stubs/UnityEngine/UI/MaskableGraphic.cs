@@ -3,7 +3,8 @@ using UnityEngine;
 
 namespace UnityEngine.UI
 {
-    public class MaskableGraphic : Graphic
+    public abstract class MaskableGraphic : Graphic
     {
+        public bool maskable { get; set; } = true;
     }
 }

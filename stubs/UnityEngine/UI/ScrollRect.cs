@@ -1,9 +1,66 @@
-// Stand-in for the Unity engine (the host program): UnityEngine.UI.ScrollRect.
+// Stand-in for the Unity engine (the host program): UnityEngine.UI.ScrollRect. It keeps its content and
+// settings; nothing scrolls by itself (no input), and setting a normalized position moves the content
+// and fires onValueChanged.
 using UnityEngine;
+using UnityEngine.Events;
 
 namespace UnityEngine.UI
 {
     public class ScrollRect : UnityEngine.EventSystems.UIBehaviour
     {
+        public class ScrollRectEvent : UnityEvent<Vector2>
+        {
+        }
+
+        RectTransform m_Content;
+        RectTransform m_Viewport;
+        bool m_Horizontal = true;
+        bool m_Vertical = true;
+        Vector2 m_Velocity;
+        ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
+
+        public RectTransform content { get { return m_Content; } set { m_Content = value; } }
+        public RectTransform viewport { get { return m_Viewport; } set { m_Viewport = value; } }
+        public bool horizontal { get { return m_Horizontal; } set { m_Horizontal = value; } }
+        public bool vertical { get { return m_Vertical; } set { m_Vertical = value; } }
+        public Vector2 velocity { get { return m_Velocity; } set { m_Velocity = value; } }
+        public ScrollRectEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
+
+        public void StopMovement() { m_Velocity = Vector2.zero; }
+
+        RectTransform View { get { return m_Viewport != null ? m_Viewport : transform as RectTransform; } }
+
+        public Vector2 normalizedPosition
+        {
+            get { return new Vector2(horizontalNormalizedPosition, verticalNormalizedPosition); }
+            set { SetNormalized(0, value.x); SetNormalized(1, value.y); }
+        }
+
+        public float horizontalNormalizedPosition { get { return GetNormalized(0); } set { SetNormalized(0, value); } }
+        public float verticalNormalizedPosition { get { return GetNormalized(1); } set { SetNormalized(1, value); } }
+
+        /// <summary>0 when the content's low edge lines up with the view's, 1 for its high edge.</summary>
+        float GetNormalized(int axis)
+        {
+            if (m_Content == null || View == null) return 0f;
+            float hidden = m_Content.rect.size[axis] - View.rect.size[axis];
+            if (hidden <= 0f) return 0f;
+            float contentMin = m_Content.localPosition[axis] + m_Content.rect.min[axis];
+            float viewMin = View.rect.min[axis];
+            return (viewMin - contentMin) / hidden;
+        }
+
+        void SetNormalized(int axis, float value)
+        {
+            if (m_Content == null || View == null) return;
+            float hidden = m_Content.rect.size[axis] - View.rect.size[axis];
+            float contentMin = View.rect.min[axis] - value * Mathf.Max(hidden, 0f);
+            Vector3 p = m_Content.localPosition;
+            float newPos = contentMin - m_Content.rect.min[axis];
+            if (Mathf.Approximately(p[axis], newPos)) return;
+            p[axis] = newPos;
+            m_Content.localPosition = p;
+            m_OnValueChanged.Invoke(normalizedPosition);
+        }
     }
 }

@@ -1,0 +1,12 @@
+// Stand-in for the Unity engine (the host program): UnityEngine.AnimatorStateInfo.
+namespace UnityEngine
+{
+    public struct AnimatorStateInfo
+    {
+        readonly float m_NormalizedTime;
+
+        internal AnimatorStateInfo(float normalizedTime) { m_NormalizedTime = normalizedTime; }
+
+        public float normalizedTime { get { return m_NormalizedTime; } }
+    }
+}

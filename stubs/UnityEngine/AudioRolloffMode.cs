@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine (the host program): UnityEngine.AudioRolloffMode.
+namespace UnityEngine
+{
+    public enum AudioRolloffMode
+    {
+        Logarithmic = 0,
+        Linear = 1,
+        Custom = 2
+    }
+}

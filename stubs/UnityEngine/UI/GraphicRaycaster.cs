@@ -1,0 +1,46 @@
+// Stand-in for the Unity engine (the host program): UnityEngine.UI.GraphicRaycaster: what the pointer hits
+// on its canvas: the live Graphics with raycastTarget on whose rect holds the screen point (the canvas
+// maps screen pixels to its world units one to one), topmost first. CanvasGroups that don't block
+// raycasts hide their parts.
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+namespace UnityEngine.UI
+{
+    public class GraphicRaycaster : BaseRaycaster
+    {
+        public override void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList)
+        {
+            List<Graphic> hits = new List<Graphic>();
+            Collect(transform, eventData.position, hits);
+            Canvas canvas = gameObject.Peek<Canvas>();
+            int order = canvas != null ? canvas.sortingOrder : 0;
+            for (int i = hits.Count - 1; i >= 0; i--)
+            {
+                RaycastResult r = new RaycastResult();
+                r.gameObject = hits[i].gameObject;
+                r.module = this;
+                r.sortingOrder = order;
+                r.depth = i;
+                r.screenPosition = eventData.position;
+                resultAppendList.Add(r);
+            }
+        }
+
+        static void Collect(Transform t, Vector2 point, List<Graphic> hits)
+        {
+            if (!t.gameObject.activeInHierarchy) return;
+            CanvasGroup group = t.gameObject.Peek<CanvasGroup>();
+            if (group != null && group.enabled && !group.blocksRaycasts) return;
+            Graphic g = t.gameObject.Peek<Graphic>();
+            RectTransform rt = t as RectTransform;
+            if (g != null && g.enabled && g.raycastTarget && rt != null)
+            {
+                Vector3 local = rt.InverseTransformPoint(new Vector3(point.x, point.y, 0f));
+                if (rt.rect.Contains(new Vector2(local.x, local.y))) hits.Add(g);
+            }
+            foreach (Transform child in t) Collect(child, point, hits);
+        }
+    }
+}
