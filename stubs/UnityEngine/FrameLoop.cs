@@ -213,7 +213,6 @@ namespace UnityEngine
         /// <summary>An object became live (active in the scene) or stopped being live.</summary>
         internal static void OnLiveChanged(GameObject go, bool live)
         {
-            if (!go.activeSelf) return;
             foreach (Component c in go.m_Components.ToArray())
             {
                 MonoBehaviour mb = c as MonoBehaviour;
@@ -225,7 +224,10 @@ namespace UnityEngine
                     StopCoroutines(mb);
                 }
             }
-            foreach (Transform child in go.transform.m_Children.ToArray()) OnLiveChanged(child.m_GameObject, live);
+            foreach (Transform child in go.transform.m_Children.ToArray())
+            {
+                if (child.m_GameObject.activeSelf) OnLiveChanged(child.m_GameObject, live);
+            }
         }
 
         static void StopCoroutines(MonoBehaviour mb)
