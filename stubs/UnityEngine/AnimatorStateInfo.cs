@@ -8,5 +8,8 @@ namespace UnityEngine
         internal AnimatorStateInfo(float normalizedTime) { m_NormalizedTime = normalizedTime; }
 
         public float normalizedTime { get { return m_NormalizedTime; } }
+
+        /// <summary>Nothing is animated, so a state takes no time.</summary>
+        public float length { get { return 0f; } }
     }
 }

@@ -34,6 +34,10 @@ namespace UnityEngine
         public void SetFloat(string name, float value) { m_Properties[name] = value; }
         public float GetFloat(string name) { object v; return m_Properties.TryGetValue(name, out v) && v is float ? (float)v : 0f; }
         public void SetColor(string name, Color value) { m_Properties[name] = value; }
+        public Color GetColor(string name) { object v; return m_Properties.TryGetValue(name, out v) && v is Color ? (Color)v : Color.white; }
+
+        /// <summary>Whether the property was set on this material (no shader declares any).</summary>
+        public bool HasProperty(string name) { return m_Properties.ContainsKey(name); }
         public void SetTexture(string name, Texture value) { m_Properties[name] = value; }
     }
 }

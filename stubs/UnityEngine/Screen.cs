@@ -9,5 +9,8 @@ namespace UnityEngine
         public static float dpi { get { return 160f; } }
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
         public static int sleepTimeout { get; set; }
+
+        /// <summary>The stand-in screen has no notch: the safe area is the whole screen.</summary>
+        public static Rect safeArea { get { return new Rect(0f, 0f, width, height); } }
     }
 }

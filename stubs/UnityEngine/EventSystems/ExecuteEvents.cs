@@ -24,6 +24,21 @@ namespace UnityEngine.EventSystems
             get { return (handler, data) => handler.OnPointerUp((PointerEventData)data); }
         }
 
+        public static EventFunction<IBeginDragHandler> beginDragHandler
+        {
+            get { return (handler, data) => handler.OnBeginDrag((PointerEventData)data); }
+        }
+
+        public static EventFunction<IDragHandler> dragHandler
+        {
+            get { return (handler, data) => handler.OnDrag((PointerEventData)data); }
+        }
+
+        public static EventFunction<IEndDragHandler> endDragHandler
+        {
+            get { return (handler, data) => handler.OnEndDrag((PointerEventData)data); }
+        }
+
         public static bool Execute<T>(GameObject target, BaseEventData eventData, EventFunction<T> functor) where T : IEventSystemHandler
         {
             if (target == null || !target.activeInHierarchy) return false;

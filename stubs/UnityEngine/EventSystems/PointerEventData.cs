@@ -21,5 +21,6 @@ namespace UnityEngine.EventSystems
         public int pointerId { get; set; }
         public InputButton button { get; set; }
         public GameObject pointerPress { get; set; }
+        public GameObject pointerEnter { get; set; }
     }
 }

@@ -1,12 +1,14 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.UI.ScrollRect. It keeps its content and
-// settings; nothing scrolls by itself (no input), and setting a normalized position moves the content
-// and fires onValueChanged.
+// settings; a drag sent to it (ExecuteEvents or the drag handlers) moves the content by the pointer's
+// delta along the axes it scrolls on, and setting a normalized position moves the content; both fire
+// onValueChanged. There is no inertia or elastic pull-back.
 using UnityEngine;
 using UnityEngine.Events;
+using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
-    public class ScrollRect : UnityEngine.EventSystems.UIBehaviour
+    public class ScrollRect : UIBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler
     {
         public class ScrollRectEvent : UnityEvent<Vector2>
         {
@@ -27,6 +29,21 @@ namespace UnityEngine.UI
         public ScrollRectEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
 
         public void StopMovement() { m_Velocity = Vector2.zero; }
+
+        public virtual void OnBeginDrag(PointerEventData eventData) { m_Velocity = Vector2.zero; }
+
+        public virtual void OnDrag(PointerEventData eventData)
+        {
+            if (m_Content == null || !IsActive()) return;
+            Vector2 delta = eventData.delta;
+            if (!m_Horizontal) delta.x = 0f;
+            if (!m_Vertical) delta.y = 0f;
+            if (delta == Vector2.zero) return;
+            m_Content.anchoredPosition += delta;
+            m_OnValueChanged.Invoke(normalizedPosition);
+        }
+
+        public virtual void OnEndDrag(PointerEventData eventData) { }
 
         RectTransform View { get { return m_Viewport != null ? m_Viewport : transform as RectTransform; } }
 
