@@ -101,7 +101,7 @@ namespace AStarUtil
         {
             get
             {
-                throw new NotImplementedException();
+                return 0f;
             }
         }
 

@@ -25,7 +25,7 @@ namespace DefinedEvent
         }
 
         /// <summary>
-        /// The first access creates the handler and registers it for AttribDataChange. After Clear,
+        /// The first access creates the handler and registers it for AttrAndData. After Clear,
         /// the next access creates and registers a new one.
         /// </summary>
         public static AttrAndDataListenerHandler Instance
@@ -35,7 +35,7 @@ namespace DefinedEvent
                 if (_instance == null)
                 {
                     _instance = new AttrAndDataListenerHandler();
-                    GameEventManager.GetInstance().RegisterHandle(_instance, new EventType[] { EventType.AttribDataChange });
+                    GameEventManager.GetInstance().RegisterHandle(_instance, new EventType[] { EventType.AttrAndData });
                 }
                 return _instance;
             }
@@ -125,7 +125,7 @@ namespace DefinedEvent
         public bool HandleMessage(GameEvent evt)
         {
             bool isProc = false;
-            if (evt.EventType == EventType.AttribDataChange)
+            if (evt.EventType == EventType.AttrAndData)
             {
                 if (this._attrListiner != null && evt.data != null)
                 {
