@@ -31,7 +31,7 @@ public class TrackingEventsManager : MonoBehaviour
     /// 发送事件埋点
     /// 目前使用渠道数据AppsFlyer
     /// </summary>
-    public void TrackingEvents(string actionName, string[] keys, string[] values)
+    public void TrackingEvents(string actionName, string[] keys = null, string[] values = null)
     {
         // The same name, keys and values go to all three services, so keys must suit each of them.
         AppsFlyerManager.Instance.TrackingEvents(actionName, keys, values);

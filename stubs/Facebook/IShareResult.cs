@@ -3,5 +3,8 @@ namespace Facebook.Unity
 {
     public interface IShareResult
     {
+        bool Cancelled { get; }
+        string Error { get; }
+        string PostId { get; }
     }
 }

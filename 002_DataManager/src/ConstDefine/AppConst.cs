@@ -168,6 +168,7 @@ namespace ConstDefine
         public enum CustomChannelID
         {
            Normal = 0,
+           Inner = 0,
            Tencent = 1,
            Mi = 2,
            Uc = 3,

@@ -7,7 +7,6 @@ using System.Net;
 using System.Text;
 using UnityEngine;
 using UnityEngine.Networking;
-using Debuger = Debuger;
 using SystemTimer = System.Timers;
 using System.Collections;
 
@@ -376,11 +375,9 @@ namespace Network
                 {
 
                 }
-                // The thread aborts itself once the queue is empty, so the loop condition is
-                // rarely what ends it.
+                // The thread ends once the queue is empty.
                 if (m_commonRequestQueue.Count == 0)
                 {
-                    m_commonHTTPRequestThread.Abort();
                     m_commonHTTPRequestThread = null;
                 }
             }
@@ -646,7 +643,7 @@ namespace Network
         }
 
         /// <summary>
-        /// Aborts only the common-request thread; the download thread ends when it sees
+        /// Interrupts only the common-request thread; the download thread ends when it sees
         /// m_threadNeedRun is false. Streams of queued and in-flight items are closed before all
         /// lists are cleared.
         /// </summary>
@@ -654,7 +651,7 @@ namespace Network
         {
             if (m_commonHTTPRequestThread != null)
             {
-                m_commonHTTPRequestThread.Abort();
+                m_commonHTTPRequestThread.Interrupt();
                 m_commonHTTPRequestThread = null;
             }
 
@@ -722,15 +719,15 @@ namespace Network
     {
         public const int BUFFER_SIZE = 4096;
         private static int data_id = 0;
+        private int _requestID;
         /// <summary>
-        /// Returns the static counter, not a value captured per instance, so every item reports the
-        /// ID of the most recently created item.
+        /// Captured from the static counter when the item is created, so each item keeps its own ID.
         /// </summary>
         public int requestID
         {
             get
             {
-                return data_id;
+                return _requestID;
             }
         }
 
@@ -767,7 +764,7 @@ namespace Network
         internal FileStream fileStream = null;
         public HttpRequestItemData()
         {
-            data_id++;
+            _requestID = ++data_id;
         }
 
         /// <summary>

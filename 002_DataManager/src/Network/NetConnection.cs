@@ -344,7 +344,7 @@ namespace Network
 
         public void SDKLoginSucHandler(SDKCall.SDKLoginResult data)
         {
-            if (WPlan.ConstDefine.AppConst.isTW)
+            if (ConstDefine.AppConst.isTW)
             {
                 Util.LuaMgr.GetLuaFunction("TaiwanEnterPanelCtrl.Close").Call();
             }

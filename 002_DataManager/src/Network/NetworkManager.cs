@@ -317,7 +317,7 @@ namespace Network
         {
             if (_sendThread != null)
             {
-                _sendThread.Abort();
+                _sendThread.Join(200);
                 _sendThread = null;
             }
         }
@@ -326,7 +326,7 @@ namespace Network
         {
             if (_receiveThread != null)
             {
-                _receiveThread.Abort();
+                _receiveThread.Join(200);
                 _receiveThread = null;
             }
         }
@@ -965,6 +965,8 @@ namespace Network
                         if (commandData == null)
                         {
                             Debuger.LogError("找不到协议信息："+queueItem.cmd);
+                            _socketDataPreReader.Reset();
+                            ProcessReceiveBuffer();
                             return;
                         }
                         // Error replies are never queued for dispatch. Only the most recent one is

@@ -1,14 +1,29 @@
-using System;
-using ProtoBuf;
+namespace loginproto{
+	using System;
+	using System.Collections.Generic;
+	using ProtoBuf;
 
-namespace loginproto
-{
-	[Serializable, ProtoContract(Name = @"sc_get_recommend_svr_list")]
+	[ProtoContract(Name = @"sc_get_recommend_svr_list")]
+	[System.Serializable]
 	public class sc_get_recommend_svr_list : IExtensible
 	{
+		public sc_get_recommend_svr_list() {}
+		
+		private uint _srv_count;
+		[ProtoMember(1, IsRequired = true, Name = @"srv_count", DataFormat = DataFormat.TwosComplement)]
+		public uint srv_count
+		{
+			get { return _srv_count; }
+			set { _srv_count = value; }
+		}
+		private readonly List<online_server_info_t> _srv_list = new List<online_server_info_t>();
+		[ProtoMember(2, Name = @"srv_list", DataFormat = DataFormat.Default)]
+		public List<online_server_info_t> srv_list
+		{
+			get { return _srv_list; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
-
 }

@@ -1,14 +1,24 @@
-using System;
-using ProtoBuf;
+namespace loginproto{
+	using System;
+	using System.Collections.Generic;
+	using ProtoBuf;
 
-namespace loginproto
-{
-	[Serializable, ProtoContract(Name = @"sc_random_nick")]
+	[ProtoContract(Name = @"sc_random_nick")]
+	[System.Serializable]
 	public class sc_random_nick : IExtensible
 	{
+		public sc_random_nick() {}
+		
+		private string _nick = "";
+		[ProtoMember(1, IsRequired = false, Name = @"nick", DataFormat = DataFormat.Default)]
+		[System.ComponentModel.DefaultValue("")]
+		public string nick
+		{
+			get { return _nick; }
+			set { _nick = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
-
 }

@@ -1,14 +1,23 @@
-using System;
-using ProtoBuf;
+namespace onlineproto{
+	using System;
+	using System.Collections.Generic;
+	using ProtoBuf;
 
-namespace onlineproto
-{
-	[Serializable, ProtoContract(Name = @"cs_hold_npc")]
+	[ProtoContract(Name = @"cs_hold_npc")]
+	[System.Serializable]
 	public class cs_hold_npc : IExtensible
 	{
+		public cs_hold_npc() {}
+		
+		private uint _uid;
+		[ProtoMember(1, IsRequired = true, Name = @"uid", DataFormat = DataFormat.TwosComplement)]
+		public uint uid
+		{
+			get { return _uid; }
+			set { _uid = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
-
 }

@@ -1,14 +1,30 @@
-using System;
-using ProtoBuf;
+namespace onlineproto{
+	using System;
+	using System.Collections.Generic;
+	using ProtoBuf;
 
-namespace onlineproto
-{
-	[Serializable, ProtoContract(Name = @"node_data_t")]
+	[ProtoContract(Name = @"node_data_t")]
+	[System.Serializable]
 	public class node_data_t : IExtensible
 	{
+		public node_data_t() {}
+		
+		private float _x;
+		[ProtoMember(1, IsRequired = true, Name = @"x", DataFormat = DataFormat.FixedSize)]
+		public float x
+		{
+			get { return _x; }
+			set { _x = value; }
+		}
+		private float _y;
+		[ProtoMember(2, IsRequired = true, Name = @"y", DataFormat = DataFormat.FixedSize)]
+		public float y
+		{
+			get { return _y; }
+			set { _y = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
-
 }

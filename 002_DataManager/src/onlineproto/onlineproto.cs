@@ -171,6 +171,8 @@ namespace onlineproto
         unit_type_anima = 4,
         [global::ProtoBuf.ProtoEnum(Name = @"unit_type_audio", Value = 5)]
         unit_type_audio = 5,
+        [global::ProtoBuf.ProtoEnum(Name = @"unit_type_boss", Value = 6)]
+        unit_type_boss = 6,
         [global::ProtoBuf.ProtoEnum(Name = @"unit_type_player", Value = 999)]
         unit_type_player = 999,
     }

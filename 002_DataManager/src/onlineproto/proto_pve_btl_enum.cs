@@ -334,7 +334,10 @@ namespace onlineproto
 		PET_STATUS_SWITCH = 2,
 			
 		[global::ProtoBuf.ProtoEnum(Name=@"PET_STATUS_UPDATE", Value=3)]
-		PET_STATUS_UPDATE = 3
+		PET_STATUS_UPDATE = 3,
+			
+		[global::ProtoBuf.ProtoEnum(Name=@"PET_STATUS_START", Value=4)]
+		PET_STATUS_START = 4
 	}
 	
 	[global::ProtoBuf.ProtoContract(Name=@"show_panel_type_t")]
@@ -490,7 +493,10 @@ namespace onlineproto
 		SYNCPET_REASON_NEW_PET = 3,
 			
 		[global::ProtoBuf.ProtoEnum(Name=@"SYNCPET_REASON_SKIN", Value=4)]
-		SYNCPET_REASON_SKIN = 4
+		SYNCPET_REASON_SKIN = 4,
+			
+		[global::ProtoBuf.ProtoEnum(Name=@"SYNCPET_REASON_NEW", Value=5)]
+		SYNCPET_REASON_NEW = 5
 	}
 	
 	/// <summary>

@@ -1,14 +1,24 @@
-using System;
-using ProtoBuf;
+namespace onlineproto{
+	using System;
+	using System.Collections.Generic;
+	using ProtoBuf;
 
-namespace onlineproto
-{
-	[Serializable, ProtoContract(Name = @"sc_accelerate_make")]
+	[ProtoContract(Name = @"sc_accelerate_make")]
+	[System.Serializable]
 	public class sc_accelerate_make : IExtensible
 	{
+		public sc_accelerate_make() {}
+		
+		private device_state_t _device_state = null;
+		[ProtoMember(1, IsRequired = false, Name = @"device_state", DataFormat = DataFormat.Default)]
+		[System.ComponentModel.DefaultValue(null)]
+		public device_state_t device_state
+		{
+			get { return _device_state; }
+			set { _device_state = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
-
 }

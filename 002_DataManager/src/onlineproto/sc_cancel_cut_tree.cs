@@ -1,14 +1,30 @@
-using System;
-using ProtoBuf;
+namespace onlineproto{
+	using System;
+	using System.Collections.Generic;
+	using ProtoBuf;
 
-namespace onlineproto
-{
-	[Serializable, ProtoContract(Name = @"sc_cancel_cut_tree")]
+	[ProtoContract(Name = @"sc_cancel_cut_tree")]
+	[System.Serializable]
 	public class sc_cancel_cut_tree : IExtensible
 	{
+		public sc_cancel_cut_tree() {}
+		
+		private uint _uid;
+		[ProtoMember(1, IsRequired = true, Name = @"uid", DataFormat = DataFormat.TwosComplement)]
+		public uint uid
+		{
+			get { return _uid; }
+			set { _uid = value; }
+		}
+		private uint _userid;
+		[ProtoMember(2, IsRequired = true, Name = @"userid", DataFormat = DataFormat.TwosComplement)]
+		public uint userid
+		{
+			get { return _userid; }
+			set { _userid = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
-
 }

@@ -1,14 +1,37 @@
-using System;
-using ProtoBuf;
+namespace onlineproto{
+	using System;
+	using System.Collections.Generic;
+	using ProtoBuf;
 
-namespace onlineproto
-{
-	[Serializable, ProtoContract(Name = @"sc_finish_cut_tree")]
+	[ProtoContract(Name = @"sc_finish_cut_tree")]
+	[System.Serializable]
 	public class sc_finish_cut_tree : IExtensible
 	{
+		public sc_finish_cut_tree() {}
+		
+		private uint _userid;
+		[ProtoMember(1, IsRequired = true, Name = @"userid", DataFormat = DataFormat.TwosComplement)]
+		public uint userid
+		{
+			get { return _userid; }
+			set { _userid = value; }
+		}
+		private uint _star_id;
+		[ProtoMember(2, IsRequired = true, Name = @"star_id", DataFormat = DataFormat.TwosComplement)]
+		public uint star_id
+		{
+			get { return _star_id; }
+			set { _star_id = value; }
+		}
+		private uint _uid;
+		[ProtoMember(3, IsRequired = true, Name = @"uid", DataFormat = DataFormat.TwosComplement)]
+		public uint uid
+		{
+			get { return _uid; }
+			set { _uid = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
-
 }

@@ -1,14 +1,38 @@
-using System;
-using ProtoBuf;
+namespace onlineproto{
+	using System;
+	using System.Collections.Generic;
+	using ProtoBuf;
 
-namespace onlineproto
-{
-	[Serializable, ProtoContract(Name = @"sc_notify_pay_result")]
+	[ProtoContract(Name = @"sc_notify_pay_result")]
+	[System.Serializable]
 	public class sc_notify_pay_result : IExtensible
 	{
+		public sc_notify_pay_result() {}
+		
+		private string _order_id = "";
+		[ProtoMember(1, IsRequired = false, Name = @"order_id", DataFormat = DataFormat.Default)]
+		[System.ComponentModel.DefaultValue("")]
+		public string order_id
+		{
+			get { return _order_id; }
+			set { _order_id = value; }
+		}
+		private uint _pay_id;
+		[ProtoMember(2, IsRequired = true, Name = @"pay_id", DataFormat = DataFormat.TwosComplement)]
+		public uint pay_id
+		{
+			get { return _pay_id; }
+			set { _pay_id = value; }
+		}
+		private uint _ret;
+		[ProtoMember(3, IsRequired = true, Name = @"ret", DataFormat = DataFormat.TwosComplement)]
+		public uint ret
+		{
+			get { return _ret; }
+			set { _ret = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
-
 }

@@ -1,14 +1,23 @@
-using System;
-using ProtoBuf;
+namespace onlineproto{
+	using System;
+	using System.Collections.Generic;
+	using ProtoBuf;
 
-namespace onlineproto
-{
-	[Serializable, ProtoContract(Name = @"sc_stop_walk")]
+	[ProtoContract(Name = @"sc_stop_walk")]
+	[System.Serializable]
 	public class sc_stop_walk : IExtensible
 	{
+		public sc_stop_walk() {}
+		
+		private uint _userid;
+		[ProtoMember(1, IsRequired = true, Name = @"userid", DataFormat = DataFormat.TwosComplement)]
+		public uint userid
+		{
+			get { return _userid; }
+			set { _userid = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
-
 }

@@ -1,14 +1,23 @@
-using System;
-using ProtoBuf;
+namespace onlineproto{
+	using System;
+	using System.Collections.Generic;
+	using ProtoBuf;
 
-namespace onlineproto
-{
-	[Serializable, ProtoContract(Name = @"scene_status_data_t")]
+	[ProtoContract(Name = @"scene_status_data_t")]
+	[System.Serializable]
 	public class scene_status_data_t : IExtensible
 	{
+		public scene_status_data_t() {}
+		
+		private uint _status_id;
+		[ProtoMember(1, IsRequired = true, Name = @"status_id", DataFormat = DataFormat.TwosComplement)]
+		public uint status_id
+		{
+			get { return _status_id; }
+			set { _status_id = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
 	}
-
 }

@@ -68,9 +68,7 @@ namespace Network.Handle
             RegisterProtobufMsg<onlineproto.sc_set_bit>(OnUpateBit);
             RegisterProtobufMsg<sc_player_reconnect>(OnReconnect);
             RegisterProtobufMsg<sc_update_enhance_chip_info>(OnUpdateEnhanceChip);
-            // Chip deletions are routed to OnUpdateEnhanceChip, not OnDeleteEnhanceChip, so they
-            // update the chip list rather than delete from it.
-            RegisterProtobufMsg<sc_delete_enhance_chip>(OnUpdateEnhanceChip);
+            RegisterProtobufMsg<sc_delete_enhance_chip>(OnDeleteEnhanceChip);
             RegisterProtobufMsg<sc_cli_unfold_panel>(OnCliUnfold);
             RegisterProtobufMsg<sc_save_location>(OnSaveLocation);
         }
@@ -87,7 +85,7 @@ namespace Network.Handle
 
         private void OnDeleteEnhanceChip(object msg)
         {
-            onlineproto.sc_update_enhance_chip_info data = msg as onlineproto.sc_update_enhance_chip_info;
+            onlineproto.sc_delete_enhance_chip data = msg as onlineproto.sc_delete_enhance_chip;
             NoNoManager.Instance.DeleteChipList(data.chip_info);
         }
 

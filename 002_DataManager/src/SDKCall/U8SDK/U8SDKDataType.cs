@@ -2,8 +2,8 @@ namespace SDKCall.U8SDK
 {
     public enum U8SDKDataType
     {
-        LevelUp,
-        CreateRole,
-        EnterGame
+        CreateRole = 2,
+        EnterGame = 3,
+        LevelUp = 4
     }
 }

@@ -1115,7 +1115,7 @@ namespace UI.LoginPanel
             if (_isCanSelectServer)
             {
                 TrackingEventsManager.Instance.TrackingEvents("login");
-                NetConnection.Instance.OnChoiseServer(_currSelectServer);
+                NetConnection.Instance.OnChoiseServer(_currSelectServer, string.Empty);
                 _isCanSelectServer = false;
             }
         }
