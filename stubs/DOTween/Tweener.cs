@@ -1,7 +1,10 @@
 // Stand-in for the DOTween plug-in: DG.Tweening.Tweener.
 namespace DG.Tweening
 {
-    public class Tweener : Tween
+    /// <summary>
+    /// A tween of one value.
+    /// </summary>
+    public abstract class Tweener : Tween
     {
     }
 }

@@ -53,6 +53,14 @@ namespace DataManager
 		[ProtoMember(6)]
 		public uint isAnimation;
 		/// <summary>
+		/// isAnimation的取值
+		/// </summary>
+		public enum ANIMATION
+		{
+			ANIMATION_NO = 0,
+			ANIMATION_YES = 1
+		}
+		/// <summary>
 		/// 从静态状态转入时播放的动画id
 		/// </summary>
 		[ProtoMember(7)]

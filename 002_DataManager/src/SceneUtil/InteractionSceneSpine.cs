@@ -324,7 +324,7 @@ namespace SceneUtil
             }
         }
 
-        public virtual void OnCollisionEnter2D(bool isTarget)
+        public virtual void OnCollisionEnter2D(bool isTarget = false)
         {
             if(isTarget)
             {

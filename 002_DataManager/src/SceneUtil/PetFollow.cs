@@ -141,7 +141,7 @@ namespace SceneUtil
             // A skin_id of 0 changes nothing.
             if(skin_id != 0)
             {
-                SceneUtil.Action.resetHasSkinId(skin_id);
+                Action.resetHasSkinId(skin_id);
                 this.SetPetSpecialName(NpcItem.petID, skin_id);
                 ResetPetFollowActionData();
             }

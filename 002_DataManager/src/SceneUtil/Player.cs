@@ -118,7 +118,7 @@ namespace SceneUtil
 
             if (_npcData != null)
             {
-                HUDManager.Instance.HideHudByUserId(_npcData.userId);
+                HUDManager.Instance.HideHudByUserId(_npcData.userId, true);
             }
         }
 

@@ -67,7 +67,7 @@ namespace SceneUtil
         public void SetFrameCreateNum(Manager.MapManager.CurrEnterState state)
         {
            // Any state other than EnterMap drops the budget to 1 per queue per frame.
-           if(state== Manager.MapManager.CurrEnterState.EnterMap)
+           if(state== Manager.MapManager.CurrEnterState.Start)
            {
                 _frameCreateNnm = ENTERMAP_FRAME_CREATE_NUM;
            }

@@ -1,0 +1,5 @@
+// Stand-in for the DOTween plug-in: DG.Tweening.Core.DOSetter.
+namespace DG.Tweening.Core
+{
+    public delegate void DOSetter<in T>(T pNewValue);
+}

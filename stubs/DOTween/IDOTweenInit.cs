@@ -1,0 +1,8 @@
+// Stand-in for the DOTween plug-in: DG.Tweening.IDOTweenInit.
+namespace DG.Tweening
+{
+    public interface IDOTweenInit
+    {
+        IDOTweenInit SetCapacity(int tweenersCapacity, int sequencesCapacity);
+    }
+}
