@@ -672,7 +672,7 @@ namespace SceneUtil
         {
             get
             {
-                return SceneUtilType.Spine;
+                return SceneUtilType.Npc;
             }
         }
     }

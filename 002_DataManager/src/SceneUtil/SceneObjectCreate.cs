@@ -457,7 +457,7 @@ namespace SceneUtil
                                         }
                                     }
 
-                                    if(StringUtil.StringIsValid(npcData.npcItem.moveSpeedRate))
+                                    if(!_hasAi && StringUtil.StringIsValid(npcData.npcItem.moveSpeedRate))
                                     {
                                         Util.PlayerMgr.CreateWalkInteraction(npcData);
                                         _hasAi = true;
