@@ -253,18 +253,24 @@ namespace UnityEngine
         }
 
         /// <summary>
-        /// Finds an active scene object by name, or by a path "root/child/..." from a root object.
+        /// Finds an active scene object by name, or by a path "root/child/..." from a root object; a leading
+        /// '/' ("/name") finds a root object only.
         /// </summary>
         public static GameObject Find(string name)
         {
             if (name == null) return null;
+            bool rootOnly = name.StartsWith("/");
             string path = name.TrimStart('/');
             int slash = path.IndexOf('/');
             string first = slash < 0 ? path : path.Substring(0, slash);
             foreach (Transform root in FrameLoop.s_Roots.ToArray())
             {
                 if (root.m_Destroyed || !root.m_GameObject.m_ActiveSelf) continue;
-                if (slash < 0)
+                if (slash < 0 && rootOnly)
+                {
+                    if (root.name == first) return root.m_GameObject;
+                }
+                else if (slash < 0)
                 {
                     Transform t = FindActiveByName(root, first);
                     if (t != null) return t.m_GameObject;

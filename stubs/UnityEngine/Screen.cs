@@ -1,11 +1,12 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.Screen, a fixed stand-in screen of
-// 1280x720 in landscape (the game's design resolution); a test or the start may set other values.
+// 1136x640 in landscape (the game's design resolution, AppConst.DESIGN_SCREEN_WIDTH/HEIGHT); a test or the
+// start may set other values.
 namespace UnityEngine
 {
     public static class Screen
     {
-        public static int width { get; set; } = 1280;
-        public static int height { get; set; } = 720;
+        public static int width { get; set; } = 1136;
+        public static int height { get; set; } = 640;
         public static float dpi { get { return 160f; } }
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
         public static int sleepTimeout { get; set; }
