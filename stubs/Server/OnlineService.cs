@@ -1,0 +1,159 @@
+// Stand-in for the game's servers: the gate/online server. It enters a logged-in role with a player
+// built from what the client sent, answers keep-alive from its own clock, takes the client back on
+// cs_player_reconnect (cmd 110) with its token, follows back/foreground swaps, swaps scenes, and lets
+// the player exit.
+using System;
+using onlineproto;
+
+namespace StandInServer
+{
+    public class OnlineService : IFrameService
+    {
+        private readonly Settings _settings;
+        private readonly GameState _state;
+        private readonly CommandTable _commands;
+
+        public OnlineService(Settings settings, GameState state, CommandTable commands)
+        {
+            _settings = settings;
+            _state = state;
+            _commands = commands;
+        }
+
+        public void Handle(Connection connection, uint cmd, object request)
+        {
+            if (request is cs_keep_live)
+            {
+                DateTimeOffset now = DateTimeOffset.UtcNow;
+                sc_keep_live reply = new sc_keep_live();
+                reply.server_time = (uint)now.ToUnixTimeSeconds();
+                reply.srv_tm_ms = (uint)now.Millisecond;
+                Reply(connection, reply);
+            }
+            else if (request is cs_enter_srv)
+            {
+                Enter(connection, cmd, (cs_enter_srv)request);
+            }
+            else if (request is cs_player_reconnect)
+            {
+                cs_player_reconnect reconnect = (cs_player_reconnect)request;
+                Player player = _state.Reconnect(reconnect.userid, reconnect.token, connection);
+                if (player == null)
+                {
+                    connection.Send(cmd, null, ErrorIds.SessionInvalid);
+                    return;
+                }
+                Log.Info("online", "user " + player.Account.UserId + " reconnected after seq " + reconnect.seq);
+                sc_player_reconnect reply = new sc_player_reconnect();
+                reply.token = player.Token;
+                Reply(connection, reply);
+            }
+            else if (connection.Player == null)
+            {
+                connection.Send(cmd, null, ErrorIds.NotLoggedIn);
+            }
+            else if (request is cs_player_swap_backend)
+            {
+                connection.Player.SwapType = ((cs_player_swap_backend)request).swap_type;
+                Log.Info("online", "user " + connection.Player.Account.UserId + " swap_type " + connection.Player.SwapType);
+            }
+            else if (request is cs_player_exit_game)
+            {
+                _state.Exit(connection.Player);
+                connection.Player = null;
+                connection.Close();
+            }
+            else if (request is cs_swap_scene)
+            {
+                SwapScene(connection, (cs_swap_scene)request);
+            }
+            else if (request is cs_sync_bit)
+            {
+                Reply(connection, new sc_sync_bit());
+            }
+            else
+            {
+                Log.Info("online", "unhandled " + request.GetType().Name);
+            }
+        }
+
+        private void Enter(Connection connection, uint cmd, cs_enter_srv request)
+        {
+            Account account = _state.BySession(request.session);
+            if (account == null || account.UserId != request.userid)
+            {
+                connection.Send(cmd, null, ErrorIds.SessionInvalid);
+                return;
+            }
+            if (account.Nick == null)
+            {
+                connection.Send(cmd, null, ErrorIds.NotLoggedIn);
+                return;
+            }
+            if (!_settings.ServerIds.Contains(request.server_id))
+            {
+                connection.Send(cmd, null, ErrorIds.NoSuchServer);
+                return;
+            }
+            Player player = _state.Enter(account, connection);
+            player.ServerId = request.server_id;
+            if (player.RaidId == 0)
+            {
+                player.RaidId = _settings.RaidId;
+                player.MapId = _settings.MapId;
+                player.SceneId = _settings.SceneId;
+            }
+            Log.Info("online", "user " + account.UserId + " (" + account.Nick + ") entered server " + request.server_id
+                + " from channel " + request.channel_id + " user " + request.channel_userid);
+
+            DateTimeOffset now = DateTimeOffset.UtcNow;
+            sc_enter_srv reply = new sc_enter_srv();
+            reply.base_info = new base_info_t();
+            reply.base_info.nick = account.Nick;
+            reply.base_info.birthday = account.CreateTime;
+            reply.base_info.signature = string.Empty;
+            reply.base_info.x = player.X;
+            reply.base_info.y = player.Y;
+            reply.base_info.head = new head_data_t();
+            reply.server_time = (uint)now.ToUnixTimeSeconds();
+            reply.srv_tm_ms = (uint)now.Millisecond;
+            reply.raid_id = player.RaidId;
+            reply.map_id = player.MapId;
+            reply.scene_id = player.SceneId;
+            reply.token = player.Token;
+            Reply(connection, reply);
+        }
+
+        /// <summary>
+        /// The player alone is in the scene it asked for.
+        /// </summary>
+        private void SwapScene(Connection connection, cs_swap_scene request)
+        {
+            Player player = connection.Player;
+            player.RaidId = request.raid_id;
+            player.MapId = request.map_id;
+            player.SceneId = request.scene_id;
+            sc_swap_scene reply = new sc_swap_scene();
+            reply.raid_id = player.RaidId;
+            reply.map_id = player.MapId;
+            reply.scene_id = player.SceneId;
+            map_player_data_t self = new map_player_data_t();
+            self.userid = player.Account.UserId;
+            self.nick = player.Account.Nick;
+            self.x = player.X;
+            self.y = player.Y;
+            reply.player_data_list.Add(self);
+            Reply(connection, reply);
+        }
+
+        private void Reply(Connection connection, object reply)
+        {
+            connection.Send(_commands.IdOf(reply.GetType()), reply);
+        }
+
+        public void Closed(Connection connection)
+        {
+            _state.Dropped(connection);
+        }
+    }
+}
