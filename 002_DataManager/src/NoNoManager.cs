@@ -595,7 +595,7 @@ public class NoNoManager
         return null;
     }
 
-    public void PutChip(uint uid, uint loc)
+    public void PutChip(uint loc, uint uid)
     {
         // Sends the request only. The local list changes when the server's update reaches
         // UpdateChipList or DeleteChipList.

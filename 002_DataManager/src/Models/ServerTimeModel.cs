@@ -82,7 +82,7 @@ namespace Models
             m_lastLocalTimestamp = Time.realtimeSinceStartup;
             
             var current = CurrentDateTime();
-            LogManager.Debug(string.Format("lastserver time: {0}  last client time: {1}  curr game time : {2} {3}-{4}-{5}/{6}:{7}:{8}", m_lastServerTime.ToString(), m_lastLocalTimestamp.ToString(), CurrentGameTime(),
+            Debuger.Log(string.Format("lastserver time: {0}  last client time: {1}  curr game time : {2} {3}-{4}-{5}/{6}:{7}:{8}", m_lastServerTime.ToString(), m_lastLocalTimestamp.ToString(), CurrentGameTime(),
                 current.Year, current.Month, current.Day, current.Hour, current.Minute, current.Second
             ));
 
