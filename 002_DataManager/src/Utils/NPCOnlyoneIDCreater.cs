@@ -3,40 +3,34 @@ using Data.Map.MapItem;
 namespace Utils
 {
     /// <summary>
-    /// Ids of the objects a scene file places on the client alone (below the server uids, which
-    /// start at 1000000): item id * 1000 + object id, unique within one scene. "12005" is object 5
-    /// of item 12.
+    /// 客户端场景物件的唯一id：场景物件组id * 1000 + 物件id，小于服务器uid起点（AppConst.MIN_SERVER_UID），
+    /// 只在当前地图里唯一
     /// </summary>
     public static class NPCOnlyoneIDCreater
     {
-        private const uint ITEM_MULTIPLE = 1000;
+        private const uint OBJECT_COUNT = 1000;
 
-        /// <summary>
-        /// The id does not hold the map: scene files number their items per map.
-        /// </summary>
         public static string CreateNpcOnlyoneID(uint mapId, uint itemId, uint objectId)
         {
-            return (itemId * ITEM_MULTIPLE + objectId).ToString();
+            return (itemId * OBJECT_COUNT + objectId).ToString();
         }
 
         /// <summary>
-        /// Gives 0 and 0 for an id that is not a number.
+        /// 拆出物件组id和物件id，不是数字时都为0
         /// </summary>
         public static void ParseNpcOnlyoneID(string onlyId, out uint itemId, out uint objectId)
         {
             uint id;
             if (!uint.TryParse(onlyId, out id))
             {
-                itemId = 0;
-                objectId = 0;
-                return;
+                id = 0;
             }
-            itemId = id / ITEM_MULTIPLE;
-            objectId = id % ITEM_MULTIPLE;
+            itemId = id / OBJECT_COUNT;
+            objectId = id % OBJECT_COUNT;
         }
 
         /// <summary>
-        /// The object in the current scene's data, or null.
+        /// 在当前场景配置里找唯一id对应的物件
         /// </summary>
         public static SceneObject GetSceneObjectByOnlyId(string onlyId)
         {

@@ -1,18 +1,16 @@
+using System.Collections.Generic;
 using ConstDefine;
-using UnityEngine;
+using Data.Map.MapItem;
 
 namespace Utils
 {
     /// <summary>
-    /// The weather of the current map, shown as one effect ("Effect_&lt;weather&gt;", e.g.
-    /// Effect_Rain) under the map's WeatherEffect node; the first weather (sunny) shows none. A
-    /// change removes the old effect first.
+    /// 场景天气：当前场景配置的weatherList里每项是“天气类型-特效id”，换天气时去掉上一个天气特效，
+    /// 在相机下挂上新天气的特效；没有配置的天气（如晴天）不挂特效
     /// </summary>
     public class SceneWeather
     {
         private static SceneWeather _instance;
-        private WeatherType _weather;
-        private GameObject _effect;
 
         public static SceneWeather Instance
         {
@@ -26,34 +24,30 @@ namespace Utils
             }
         }
 
+        private uint _effectId;
+
         public void ChangeWeather(WeatherType weather)
         {
-            if (_effect != null)
+            if (_effectId != 0)
             {
-                Util.SafeDestroy(_effect);
-                _effect = null;
+                EffectUtil.DestroyEffect(_effectId, Util.MapMgr.CameraParent);
+                _effectId = 0;
             }
-            _weather = weather;
-            if ((int)weather == 0)
+            SceneData sceneData = Util.SceneMgr.GetCurrentSceneData();
+            if (sceneData == null || sceneData.weatherList == null)
             {
                 return;
             }
-            string effectName = "Effect_" + weather;
-            Util.ResourceMgr.LoadPrefab(effectName, effectName, delegate (Object[] objs)
+            for (int i = 0; i < sceneData.weatherList.Count; i++)
             {
-                // A weather changed again while loading keeps only the latest one.
-                if (_weather != weather || objs == null || objs.Length == 0 || objs[0] == null)
+                List<int> item = sceneData.weatherList[i];
+                if (item.Count >= 2 && item[0] == (int)weather && item[1] > 0)
                 {
-                    return;
+                    _effectId = (uint)item[1];
+                    EffectUtil.AddEffect(_effectId, Util.MapMgr.CameraParent);
+                    break;
                 }
-                Transform parent = Util.MapMgr.WeatherEffect;
-                _effect = Object.Instantiate(objs[0]) as GameObject;
-                if (_effect != null && parent != null)
-                {
-                    _effect.transform.SetParent(parent, false);
-                    _effect.transform.localPosition = Vector3.zero;
-                }
-            });
+            }
         }
     }
 }
