@@ -284,7 +284,7 @@ namespace Manager
 			player.GrabNpcUid = uid;
 			player.InterruptWalk();
 			player.CurrBehaviorStatus = BehaviorStatus.SeerThrow;
-			player.Move.ChangeDirection(posTarget.x > 0 ? ConstDefine.PlayerConst.Direction.Right : ConstDefine.PlayerConst.Direction.Left);
+			player.Move.ChangeDirection(posTarget.x > 0 ? ConstDefine.PlayerConst.Direction.right : ConstDefine.PlayerConst.Direction.left);
 			
 			ThrowStuff stuff = new ThrowStuff();
 			stuff.goStone = go;

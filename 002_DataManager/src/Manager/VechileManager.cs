@@ -339,7 +339,7 @@ namespace Manager
 
         private void AddRideEffect(string posStr)
         {
-            Util.EffectUtil.AddEffect(2007, Util.MapMgr.PlayerParent, delegate(GameObject obj)
+            Utils.EffectUtil.AddEffect(2007, Util.MapMgr.PlayerParent, delegate(GameObject obj)
             {
             }, true, posStr, delegate(Transform obj)
             {

@@ -4,6 +4,7 @@ using System;
 using Utils;
 using DataManager;
 using SceneUtil;
+using SceneUtil.Objects;
 
 namespace Models.Character
 {
