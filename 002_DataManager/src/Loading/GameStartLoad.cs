@@ -236,7 +236,7 @@ namespace Loading
             AsyncManager.Instance.DoAsyncTask(InitDatas, InitDataComplete, true, InitDataError);
             LoginPanelCtrl.Instance.ShowTipText(true);
             LoginPanelCtrl.Instance.SetTipText(Utils.Util.GetLanguage(2248));
-            LoginPanelCtrl.Instance.AutoDoLoading();
+            LoginPanelCtrl.Instance.AutoDoLoading(2);
         }
 
 

@@ -98,7 +98,7 @@ namespace Loading
         {
             // Saved only after unzipping succeeds, so a run interrupted earlier downloads the pack
             // again on the next start.
-            GameStartLoad.Instance.SavePatchInfo();
+            GameStartLoad.Instance.SavePatchInfo(ConfigData.Config.Instance.LocalVerionInfo.patchVersion, ConfigData.Config.Instance.LocalVerionInfo.patchVersionName, ConfigData.Config.Instance.LocalVerionInfo.patchVersionTime, 1);
             callback();
         }
     }

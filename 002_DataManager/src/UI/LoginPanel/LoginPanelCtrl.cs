@@ -1114,7 +1114,7 @@ namespace UI.LoginPanel
         {
             if (_isCanSelectServer)
             {
-                TrackingEventsManager.Instance.TrackingEvents("login");
+                TrackingEventsManager.Instance.TrackingEvents("login", null, null);
                 NetConnection.Instance.OnChoiseServer(_currSelectServer);
                 _isCanSelectServer = false;
             }

@@ -1,5 +1,6 @@
 using ResourceLoad;
 using UnityEngine;
+using Utils;
 
 namespace UI.PetPanelCell
 {

@@ -1,8 +1,20 @@
 using UnityEngine;
+using UnityEngine.EventSystems;
 
 namespace UI
 {
-    public class TabButtonView : MonoBehaviour
+    /// <summary>
+    /// 页签组里的一个页签，点击交给父物体上的 TabButton
+    /// </summary>
+    public class TabButtonView : MonoBehaviour, IPointerClickHandler
     {
+        public void OnPointerClick(PointerEventData eventData)
+        {
+            TabButton tabButton = GetComponentInParent<TabButton>();
+            if (tabButton != null)
+            {
+                tabButton.OnTabClick(gameObject);
+            }
+        }
     }
 }
