@@ -1,11 +1,11 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.Application. The stand-in runs as a desktop
-// player (platform LinuxPlayer, not mobile, not the editor). Its folders are plain settable paths that the
+// player (platform LinuxPlayer, not mobile). Its folders are plain settable paths that the
 // start program (or a test) sets before the game starts:
 //   Application.dataPath            default: the current directory
 //   Application.streamingAssetsPath default: dataPath + "/StreamingAssets"
 //   Application.persistentDataPath  default: <temp>/unity-standin/persistent (PlayerPrefs live here)
 //   Application.temporaryCachePath  default: <temp>/unity-standin/cache
-// platform, identifier and version are settable in the same way. Quit ends the frame loop after the
+// platform and identifier are settable in the same way. Quit ends the frame loop after the
 // current frame (see FrameLoop.cs); OpenURL only logs the address (no browser is opened).
 using System.IO;
 
@@ -22,19 +22,11 @@ namespace UnityEngine
         /// <summary>The stand-in runs as a desktop player, not on a phone.</summary>
         public static bool isMobilePlatform = false;
 
-        public static bool isEditor { get { return false; } }
-
         public static RuntimePlatform platform { get; set; } = RuntimePlatform.LinuxPlayer;
 
         public static string identifier { get; set; } = "com.DefaultCompany.Game";
 
-        public static string version { get; set; } = "1.0";
-
         public static int targetFrameRate { get; set; } = -1;
-
-        public static bool runInBackground { get; set; }
-
-        public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
 
         public static string dataPath
         {

@@ -91,8 +91,6 @@ namespace UnityEngine
             }
         }
 
-        public static AssetBundle LoadFromFile(string path) { return Open(path, Read(path)); }
-
         public static AssetBundleCreateRequest LoadFromFileAsync(string path)
         {
             AssetBundleCreateRequest request = new AssetBundleCreateRequest();
@@ -107,8 +105,6 @@ namespace UnityEngine
             });
             return request;
         }
-
-        public string[] GetAllAssetNames() { return m_Assets.ToArray(); }
 
         public Object LoadAsset(string name) { return LoadAsset(name, typeof(Object)); }
 

@@ -6,8 +6,8 @@
 //     <bundle>: <dep1> <dep2> ...         one line per bundle, with the bundles it depends on directly
 //                                         (separated by spaces; none after the colon when it has none)
 //
-// GetAllAssetBundles lists the bundles in file order, GetDirectDependencies the names on the bundle's line,
-// GetAllDependencies those and theirs, recursively, each once.
+// GetAllAssetBundles lists the bundles in file order, GetAllDependencies the names on the bundle's line
+// and theirs, recursively, each once.
 using System;
 using System.Collections.Generic;
 
@@ -33,12 +33,6 @@ namespace UnityEngine
         }
 
         public string[] GetAllAssetBundles() { return m_Bundles.ToArray(); }
-
-        public string[] GetDirectDependencies(string assetBundleName)
-        {
-            string[] deps;
-            return m_Direct.TryGetValue(assetBundleName, out deps) ? (string[])deps.Clone() : new string[0];
-        }
 
         public string[] GetAllDependencies(string assetBundleName)
         {

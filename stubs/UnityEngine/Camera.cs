@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.Camera. It draws nothing; it maps between
-// screen pixels and world space as the engine does (orthographic or perspective, looking along its
-// forward axis). Camera.main is the first enabled camera tagged "MainCamera" on an active scene object.
+// screen pixels and world space as the engine does for an orthographic camera (the game's cameras are
+// 2D) looking along its forward axis. Camera.main is the first enabled camera tagged "MainCamera" on an active scene object.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -25,7 +25,6 @@ namespace UnityEngine
             }
         }
 
-        public bool orthographic { get; set; } = true;
         public float orthographicSize { get; set; } = 5f;
         public float fieldOfView { get; set; } = 60f;
         public RenderTexture targetTexture { get; set; }
@@ -42,11 +41,10 @@ namespace UnityEngine
         /// <summary>Draws nothing.</summary>
         public void Render() { }
 
-        /// <summary>Half the view's height and width at distance z in front of the camera.</summary>
+        /// <summary>Half the view's height and width (the game's cameras are orthographic).</summary>
         Vector2 HalfExtents(float z)
         {
-            float halfHeight = orthographic ? orthographicSize : Mathf.Tan(fieldOfView * 0.5f * Mathf.Deg2Rad) * z;
-            return new Vector2(halfHeight * aspect, halfHeight);
+            return new Vector2(orthographicSize * aspect, orthographicSize);
         }
 
         public Vector3 ScreenToWorldPoint(Vector3 position)

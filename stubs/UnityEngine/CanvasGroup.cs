@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.CanvasGroup: its alpha is kept; when it
-// does not block raycasts the pointer passes through its parts (see UI/GraphicRaycaster.cs), when it is
-// not interactable its Selectables ignore the pointer.
+// does not block raycasts the pointer passes through its parts (see UI/GraphicRaycaster.cs).
 namespace UnityEngine
 {
     public class CanvasGroup : Behaviour
@@ -9,7 +8,5 @@ namespace UnityEngine
 
         public float alpha { get { return m_Alpha; } set { m_Alpha = Mathf.Clamp01(value); } }
         public bool blocksRaycasts { get; set; } = true;
-        public bool interactable { get; set; } = true;
-        public bool ignoreParentGroups { get; set; }
     }
 }

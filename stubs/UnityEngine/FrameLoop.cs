@@ -14,7 +14,7 @@
 //                                       coroutines and pending work and sets the clock back to frame 0, so
 //                                       that tests start from an empty scene.
 // Frames are paced in real time at Application.targetFrameRate (60 when it is not set); Time.deltaTime is
-// the real time since the last frame (at most Time.maximumDeltaTime) times Time.timeScale.
+// the real time since the last frame (at most 1/3 s) times Time.timeScale.
 //
 // One frame: Time advances; work finished off the main thread (web requests, bundle loads) is handed over
 // (isDone set, callbacks run); Start for behaviours that have not started (an IEnumerator Start runs as a
@@ -104,7 +104,7 @@ namespace UnityEngine
             double frameStart = s_Clock.Elapsed.TotalSeconds;
             float dt = s_LastFrameAt < 0 ? FrameSeconds : (float)(frameStart - s_LastFrameAt);
             s_LastFrameAt = frameStart;
-            Time.Advance(Mathf.Min(dt, Time.maximumDeltaTime));
+            Time.Advance(Mathf.Min(dt, Time.MaximumDeltaTime));
 
             Action work;
             while (s_MainThread.TryDequeue(out work))

@@ -43,14 +43,6 @@ namespace UnityEngine
             if (routine != null && routine.m_Owner == this) routine.Stop();
         }
 
-        public void StopAllCoroutines()
-        {
-            foreach (Coroutine co in FrameLoop.s_Coroutines)
-            {
-                if (co.m_Owner == this) co.Stop();
-            }
-        }
-
         public static void print(object message) { Debug.Log(message); }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.PlayerPrefs, kept in the text file
-// <Application.persistentDataPath>/PlayerPrefs.txt, one "key<TAB>kind<TAB>value" line per entry (kind i, f
-// or s; tab, newline and backslash escaped as \t, \n, \\). Every change is written at once; when
+// <Application.persistentDataPath>/PlayerPrefs.txt, one "key<TAB>kind<TAB>value" line per entry (kind i for
+// an int, s for a string; tab, newline and backslash escaped as \t, \n, \\). Every change is written at once; when
 // persistentDataPath changes, the prefs of the new folder are read.
 using System.Collections.Generic;
 using System.Globalization;
@@ -77,44 +77,18 @@ namespace UnityEngine
             return false;
         }
 
-        public static void SetInt(string key, int value) { Set(key, 'i', value.ToString(CultureInfo.InvariantCulture)); }
-        public static void SetFloat(string key, float value) { Set(key, 'f', value.ToString("R", CultureInfo.InvariantCulture)); }
         public static void SetString(string key, string value) { Set(key, 's', value ?? string.Empty); }
 
-        public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue)
         {
             string v;
             return TryGet(key, 'i', out v) ? int.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
         }
 
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue)
-        {
-            string v;
-            return TryGet(key, 'f', out v) ? float.Parse(v, CultureInfo.InvariantCulture) : defaultValue;
-        }
-
-        public static string GetString(string key) { return GetString(key, string.Empty); }
         public static string GetString(string key, string defaultValue)
         {
             string v;
             return TryGet(key, 's', out v) ? v : defaultValue;
-        }
-
-        public static bool HasKey(string key) { Load(); return s_Entries.ContainsKey(key); }
-
-        public static void DeleteKey(string key)
-        {
-            Load();
-            if (s_Entries.Remove(key)) Save();
-        }
-
-        public static void DeleteAll()
-        {
-            Load();
-            s_Entries.Clear();
-            Save();
         }
     }
 }

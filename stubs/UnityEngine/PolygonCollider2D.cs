@@ -1,16 +1,10 @@
-// Stand-in for the Unity engine (the host program): UnityEngine.PolygonCollider2D, a polygon of points
-// (shifted by offset).
+// Stand-in for the Unity engine (the host program): UnityEngine.PolygonCollider2D, the engine's default
+// polygon (a unit square) shifted by offset.
 namespace UnityEngine
 {
     public class PolygonCollider2D : Collider2D
     {
-        Vector2[] m_Points = { new Vector2(-0.5f, -0.5f), new Vector2(0.5f, -0.5f), new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f) };
-
-        public Vector2[] points
-        {
-            get { return (Vector2[])m_Points.Clone(); }
-            set { m_Points = value != null ? (Vector2[])value.Clone() : new Vector2[0]; }
-        }
+        readonly Vector2[] m_Points = { new Vector2(-0.5f, -0.5f), new Vector2(0.5f, -0.5f), new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f) };
 
         internal override Bounds LocalBounds
         {

@@ -3,10 +3,7 @@ namespace UnityEngine
 {
     public static class Random
     {
-        static System.Random s_Random = new System.Random();
-
-        /// <summary>Seeds the generator, as the engine's InitState does.</summary>
-        public static void InitState(int seed) { s_Random = new System.Random(seed); }
+        static readonly System.Random s_Random = new System.Random();
 
         /// <summary>A float between min and max, both inclusive.</summary>
         public static float Range(float min, float max) { return min + (float)s_Random.NextDouble() * (max - min); }
@@ -14,6 +11,5 @@ namespace UnityEngine
         /// <summary>An int from min (inclusive) to max (exclusive); min when max &lt;= min.</summary>
         public static int Range(int min, int max) { return max <= min ? min : s_Random.Next(min, max); }
 
-        public static float value { get { return (float)s_Random.NextDouble(); } }
     }
 }

@@ -12,14 +12,6 @@ namespace UnityEngine
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
         public int sortingOrder { get; set; }
         public string sortingLayerName { get; set; } = "Default";
-        public bool isVisible { get { return m_Enabled && gameObject.activeInHierarchy; } }
-
-        public Material sharedMaterial
-        {
-            get { return m_SharedMaterial; }
-            set { m_SharedMaterial = value; m_Instance = null; }
-        }
-
         /// <summary>As in the engine, the first use makes this renderer its own copy of the shared material.</summary>
         public Material material
         {

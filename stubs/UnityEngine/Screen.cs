@@ -7,7 +7,6 @@ namespace UnityEngine
     {
         public static int width { get; set; } = 1136;
         public static int height { get; set; } = 640;
-        public static float dpi { get { return 160f; } }
         public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
         public static int sleepTimeout { get; set; }
 

@@ -14,7 +14,6 @@ namespace UnityEngine
             return new Sprite { m_Texture = texture, m_Rect = rect, m_HasRect = true, name = texture != null ? texture.name : string.Empty };
         }
 
-        public Texture2D texture { get { return m_Texture; } }
         public Rect rect
         {
             get

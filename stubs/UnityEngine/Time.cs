@@ -1,21 +1,19 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.Time, advanced by the stand-in's frame
-// loop (FrameLoop.cs): frameCount counts frames, deltaTime is the real time the last frame took (capped
-// at maximumDeltaTime) times timeScale, time adds up deltaTime.
+// loop (FrameLoop.cs): frameCount counts frames, deltaTime is the real time the last frame took (at most
+// a third of a second, as the engine caps it) times timeScale, time adds up deltaTime.
 using System.Diagnostics;
 
 namespace UnityEngine
 {
     public static class Time
     {
+        internal const float MaximumDeltaTime = 1f / 3f;
         static readonly Stopwatch s_SinceStartup = Stopwatch.StartNew();
         static float s_TimeScale = 1f;
 
         public static float time { get; private set; }
         public static float deltaTime { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float unscaledDeltaTime { get; private set; }
         public static int frameCount { get; private set; }
-        public static float maximumDeltaTime { get; set; } = 1f / 3f;
         public static float realtimeSinceStartup { get { return (float)s_SinceStartup.Elapsed.TotalSeconds; } }
 
         public static float timeScale
@@ -27,8 +25,6 @@ namespace UnityEngine
         internal static void Advance(float unscaledDelta)
         {
             frameCount++;
-            unscaledDeltaTime = unscaledDelta;
-            unscaledTime += unscaledDelta;
             deltaTime = unscaledDelta * s_TimeScale;
             time += deltaTime;
         }
@@ -36,7 +32,7 @@ namespace UnityEngine
         internal static void Restart()
         {
             frameCount = 0;
-            time = deltaTime = unscaledTime = unscaledDeltaTime = 0f;
+            time = deltaTime = 0f;
             s_TimeScale = 1f;
         }
     }

@@ -7,11 +7,8 @@ namespace UnityEngine.EventSystems
     public struct RaycastResult
     {
         public GameObject gameObject { get; set; }
-        public BaseRaycaster module;
         public float distance;
         public int depth;
         public int sortingOrder;
-        public Vector2 screenPosition;
-        public bool isValid { get { return module != null && gameObject != null; } }
     }
 }

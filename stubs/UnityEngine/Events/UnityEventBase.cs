@@ -12,15 +12,7 @@ namespace UnityEngine.Events
 
         internal void Add(Delegate d) { if (d != null) m_Listeners.Add(d); }
 
-        internal void Remove(Delegate d)
-        {
-            int i = m_Listeners.LastIndexOf(d);
-            if (i >= 0) m_Listeners.RemoveAt(i);
-        }
-
         public void RemoveAllListeners() { m_Listeners.Clear(); }
-
-        public int GetPersistentEventCount() { return 0; }
 
         /// <summary>The listeners at the time of the call, so that a listener may change the list.</summary>
         internal Delegate[] Snapshot() { return m_Listeners.ToArray(); }

@@ -17,14 +17,12 @@ namespace UnityEngine.Networking
         public string method { get; set; }
         public bool isDone { get; private set; }
         public string error { get; private set; }
-        public long responseCode { get; private set; }
 
         public AsyncOperation Send()
         {
             AsyncOperation op = new AsyncOperation();
             WebFetch.Start(url, method, null, (status, data, err) =>
             {
-                responseCode = status;
                 error = err;
                 isDone = true;
                 op.Finish();

@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.UI.Button: a pointer click (sent through
-// ExecuteEvents, or OnPointerClick called by a test) fires onClick when the button is active and
-// interactable.
+// ExecuteEvents, or OnPointerClick called by a test) fires onClick when the button is active.
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
@@ -23,7 +22,7 @@ namespace UnityEngine.UI
 
         public virtual void OnPointerClick(PointerEventData eventData)
         {
-            if (!IsActive() || !IsInteractable()) return;
+            if (!IsActive()) return;
             m_OnClick.Invoke();
         }
     }

@@ -43,16 +43,5 @@ namespace UnityEngine.UI
                 return null;
             }
         }
-
-        public virtual void SetAllDirty() { }
-        public virtual void SetVerticesDirty() { }
-
-        /// <summary>Fades at once: nothing is drawn, so only the end value matters.</summary>
-        public virtual void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale)
-        {
-            Color c = m_Color;
-            c.a = alpha;
-            m_Color = c;
-        }
     }
 }

@@ -20,10 +20,8 @@ namespace UnityEngine.UI
             {
                 RaycastResult r = new RaycastResult();
                 r.gameObject = hits[i].gameObject;
-                r.module = this;
                 r.sortingOrder = order;
                 r.depth = i;
-                r.screenPosition = eventData.position;
                 resultAppendList.Add(r);
             }
         }

@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.UI.ScrollRect. It keeps its content and
 // settings; a drag sent to it (ExecuteEvents or the drag handlers) moves the content by the pointer's
-// delta along the axes it scrolls on, and setting a normalized position moves the content; both fire
+// delta along the axes it scrolls on, and setting verticalNormalizedPosition moves the content; both fire
 // onValueChanged. There is no inertia or elastic pull-back.
 using UnityEngine;
 using UnityEngine.Events;
@@ -15,22 +15,16 @@ namespace UnityEngine.UI
         }
 
         RectTransform m_Content;
-        RectTransform m_Viewport;
         bool m_Horizontal = true;
         bool m_Vertical = true;
-        Vector2 m_Velocity;
         ScrollRectEvent m_OnValueChanged = new ScrollRectEvent();
 
         public RectTransform content { get { return m_Content; } set { m_Content = value; } }
-        public RectTransform viewport { get { return m_Viewport; } set { m_Viewport = value; } }
         public bool horizontal { get { return m_Horizontal; } set { m_Horizontal = value; } }
         public bool vertical { get { return m_Vertical; } set { m_Vertical = value; } }
-        public Vector2 velocity { get { return m_Velocity; } set { m_Velocity = value; } }
         public ScrollRectEvent onValueChanged { get { return m_OnValueChanged; } set { m_OnValueChanged = value; } }
 
-        public void StopMovement() { m_Velocity = Vector2.zero; }
-
-        public virtual void OnBeginDrag(PointerEventData eventData) { m_Velocity = Vector2.zero; }
+        public virtual void OnBeginDrag(PointerEventData eventData) { }
 
         public virtual void OnDrag(PointerEventData eventData)
         {
@@ -40,20 +34,13 @@ namespace UnityEngine.UI
             if (!m_Vertical) delta.y = 0f;
             if (delta == Vector2.zero) return;
             m_Content.anchoredPosition += delta;
-            m_OnValueChanged.Invoke(normalizedPosition);
+            m_OnValueChanged.Invoke(new Vector2(GetNormalized(0), GetNormalized(1)));
         }
 
         public virtual void OnEndDrag(PointerEventData eventData) { }
 
-        RectTransform View { get { return m_Viewport != null ? m_Viewport : transform as RectTransform; } }
+        RectTransform View { get { return transform as RectTransform; } }
 
-        public Vector2 normalizedPosition
-        {
-            get { return new Vector2(horizontalNormalizedPosition, verticalNormalizedPosition); }
-            set { SetNormalized(0, value.x); SetNormalized(1, value.y); }
-        }
-
-        public float horizontalNormalizedPosition { get { return GetNormalized(0); } set { SetNormalized(0, value); } }
         public float verticalNormalizedPosition { get { return GetNormalized(1); } set { SetNormalized(1, value); } }
 
         /// <summary>0 when the content's low edge lines up with the view's, 1 for its high edge.</summary>
@@ -63,8 +50,7 @@ namespace UnityEngine.UI
             float hidden = m_Content.rect.size[axis] - View.rect.size[axis];
             if (hidden <= 0f) return 0f;
             float contentMin = m_Content.localPosition[axis] + m_Content.rect.min[axis];
-            float viewMin = View.rect.min[axis];
-            return (viewMin - contentMin) / hidden;
+            return (View.rect.min[axis] - contentMin) / hidden;
         }
 
         void SetNormalized(int axis, float value)
@@ -77,7 +63,7 @@ namespace UnityEngine.UI
             if (Mathf.Approximately(p[axis], newPos)) return;
             p[axis] = newPos;
             m_Content.localPosition = p;
-            m_OnValueChanged.Invoke(normalizedPosition);
+            m_OnValueChanged.Invoke(new Vector2(GetNormalized(0), GetNormalized(1)));
         }
     }
 }
