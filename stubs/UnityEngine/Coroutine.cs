@@ -12,7 +12,7 @@ namespace UnityEngine
 {
     public sealed class Coroutine : YieldInstruction
     {
-        enum Wait { NextFrame, Seconds, Realtime, EndOfFrame, Instruction, Operation, Routine }
+        enum Wait { NextFrame, Seconds, EndOfFrame, Instruction, Operation, Routine }
 
         internal readonly MonoBehaviour m_Owner;
         internal readonly IEnumerator m_Routine;
@@ -42,7 +42,6 @@ namespace UnityEngine
             {
                 case Wait.NextFrame: return true;
                 case Wait.Seconds: return Time.time >= m_Until;
-                case Wait.Realtime: return Time.realtimeSinceStartup >= m_Until;
                 case Wait.EndOfFrame: return false;
                 case Wait.Instruction: return !((CustomYieldInstruction)m_WaitingOn).keepWaiting;
                 case Wait.Operation: return ((AsyncOperation)m_WaitingOn).isDone;
@@ -94,11 +93,6 @@ namespace UnityEngine
             {
                 m_Wait = Wait.Seconds;
                 m_Until = Time.time + ((WaitForSeconds)current).m_Seconds;
-            }
-            else if (current is WaitForSecondsRealtime)
-            {
-                m_Wait = Wait.Realtime;
-                m_Until = Time.realtimeSinceStartup + ((WaitForSecondsRealtime)current).m_Seconds;
             }
             else if (current is WaitForEndOfFrame) m_Wait = Wait.EndOfFrame;
             else if (current is CustomYieldInstruction) m_Wait = Wait.Instruction;
