@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.Coroutine, a routine that the frame loop
 // (FrameLoop.cs) resumes. What it yields decides when: null or any other value the next frame (after
 // Update), WaitForSeconds once that much game time has passed, WaitForEndOfFrame at the end of the frame,
-// a CustomYieldInstruction (WWW, WaitUntil, WaitWhile) once keepWaiting is false, an AsyncOperation
+// a CustomYieldInstruction (a WWW) once keepWaiting is false, an AsyncOperation
 // (asset bundle or web request) once isDone, another Coroutine once it has finished; a yielded
 // IEnumerator runs nested, at once, and the routine goes on when it ends.
 using System;
