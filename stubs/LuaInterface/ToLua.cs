@@ -310,6 +310,50 @@ namespace LuaInterface
             }
         }
 
+        /// <summary>A table {x=, y=} (or a pushed Vector2); anything else reads as (0, 0).</summary>
+        public static Vector2 ToVector2(IntPtr L, int stackPos)
+        {
+            Lua l = LuaState.Api(L);
+            if (l.Type(stackPos) == LuaType.Table)
+            {
+                return new Vector2(Field(l, stackPos, "x"), Field(l, stackPos, "y"));
+            }
+            object obj = ToObject(L, stackPos);
+            return obj is Vector2 ? (Vector2)obj : default(Vector2);
+        }
+
+        public static Vector3 ToVector3(IntPtr L, int stackPos)
+        {
+            Lua l = LuaState.Api(L);
+            if (l.Type(stackPos) == LuaType.Table)
+            {
+                return new Vector3(Field(l, stackPos, "x"), Field(l, stackPos, "y"), Field(l, stackPos, "z"));
+            }
+            object obj = ToObject(L, stackPos);
+            return obj is Vector3 ? (Vector3)obj : default(Vector3);
+        }
+
+        public static Color ToColor(IntPtr L, int stackPos)
+        {
+            Lua l = LuaState.Api(L);
+            if (l.Type(stackPos) == LuaType.Table)
+            {
+                return new Color(Field(l, stackPos, "r"), Field(l, stackPos, "g"), Field(l, stackPos, "b"), Field(l, stackPos, "a", 1f));
+            }
+            object obj = ToObject(L, stackPos);
+            return obj is Color ? (Color)obj : default(Color);
+        }
+
+        static float Field(Lua l, int table, string key, float absent = 0f)
+        {
+            table = l.AbsIndex(table);
+            l.PushString(key);
+            l.RawGet(table);
+            float f = l.IsNil(-1) ? absent : (float)l.ToNumber(-1);
+            l.Pop(1);
+            return f;
+        }
+
         public static void CheckArgsCount(IntPtr L, int count)
         {
             int n = LuaState.Api(L).GetTop();
@@ -374,9 +418,30 @@ namespace LuaInterface
                 case IntPtr p:
                     l.PushLightUserData(p);
                     break;
+                case Vector2 v2:
+                    PushFields(l, "x", v2.x, "y", v2.y);
+                    break;
+                case Vector3 v3:
+                    PushFields(l, "x", v3.x, "y", v3.y, "z", v3.z);
+                    break;
+                case Color c:
+                    PushFields(l, "r", c.r, "g", c.g, "b", c.b, "a", c.a);
+                    break;
                 default:
                     PushObject(L, obj);
                     break;
+            }
+        }
+
+        /// <summary>Vectors and colours reach Lua as plain tables: {x=, y=(, z=)}, {r=, g=, b=, a=}.</summary>
+        static void PushFields(Lua l, params object[] fields)
+        {
+            l.CreateTable(0, fields.Length / 2);
+            for (int i = 0; i < fields.Length; i += 2)
+            {
+                l.PushString((string)fields[i]);
+                LuaDLL.lua_pushnumber(l.Handle, (float)fields[i + 1]);
+                l.RawSet(-3);
             }
         }
 
@@ -447,6 +512,18 @@ namespace LuaInterface
             if (lt == LuaType.String && u == typeof(byte[]))
             {
                 return l.ToBuffer(stackPos, false);
+            }
+            if (lt == LuaType.Table && u == typeof(Vector2))
+            {
+                return ToVector2(L, stackPos);
+            }
+            if (lt == LuaType.Table && u == typeof(Vector3))
+            {
+                return ToVector3(L, stackPos);
+            }
+            if (lt == LuaType.Table && u == typeof(Color))
+            {
+                return ToColor(L, stackPos);
             }
             if (lt == LuaType.Table && u.IsArray)
             {
