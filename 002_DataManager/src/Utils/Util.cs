@@ -755,7 +755,7 @@ namespace Utils
         public static void GetGarvobexSDKOrderID(string tableId)
         {
             onlineproto.cs_get_order_id req = new onlineproto.cs_get_order_id();
-            req.product_id = StringUtil.StringToUint(tableId);
+            req.pay_id = StringUtil.StringToUint(tableId);
             NetworkMgr.SendCSharpProtoProtocal(req);
         }
 
