@@ -260,13 +260,12 @@ namespace Game.Tests
             GameEventManager.GetInstance().Clear();
             AttrAndDataListenerHandler.Instance.Clear();
             LuaState lua = new LuaState();
-            lua.Start();
-            lua.DoString("changes = 0 function onBeans() changes = changes + 1 end");
+            lua.DoString("changes = 0 function onBeans() changes = changes + 1 end function count() return changes end");
             AttrAndDataListenerHandler.Instance.AddCurrencyUpdateCallback(AttrAndDataListenerHandler.CurrencyType.beans, lua.GetFunction("onBeans"));
             // The senders in UserMsgHandler dispatch the attribute id as a uint under AttrAndData.
             GameEventManager.GetInstance().DispatchEvent("ChangeAttr", DefinedEvent.EventType.AttrAndData, new object[] { 1u });
             GameEventManager.GetInstance().DispatchEvent("ChangeAttr", DefinedEvent.EventType.AttrAndData, new object[] { 0u });
-            Assert.Equal(1, Convert.ToInt32(lua["changes"]));
+            Assert.Equal(1, lua.GetFunction("count").Invoke<int>());
             AttrAndDataListenerHandler.Instance.Clear();
             lua.Dispose();
         }
