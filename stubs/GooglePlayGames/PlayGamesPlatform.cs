@@ -1,10 +1,12 @@
-// Stand-in for the Google Play Games plug-in: GooglePlayGames.PlayGamesPlatform. Its local user never
-// gets signed in.
+// Stand-in for the Google Play Games plug-in: GooglePlayGames.PlayGamesPlatform, the social platform
+// that Activate makes Social.Active. Its local user never gets signed in.
 using GooglePlayGames.BasicApi;
+using UnityEngine;
+using UnityEngine.SocialPlatforms;
 
 namespace GooglePlayGames
 {
-    public class PlayGamesPlatform
+    public class PlayGamesPlatform : ISocialPlatform
     {
         private static PlayGamesPlatform _instance;
         private readonly PlayGamesLocalUser _localUser = new PlayGamesLocalUser();
@@ -23,7 +25,7 @@ namespace GooglePlayGames
             }
         }
 
-        public PlayGamesLocalUser localUser
+        public ILocalUser localUser
         {
             get { return _localUser; }
         }
@@ -35,6 +37,7 @@ namespace GooglePlayGames
 
         public static PlayGamesPlatform Activate()
         {
+            Social.Active = Instance;
             return Instance;
         }
 

@@ -16,6 +16,13 @@ namespace onlineproto{
 			get { return _status_id; }
 			set { _status_id = value; }
 		}
+		private uint _end_time;
+		[ProtoMember(2, IsRequired = true, Name = @"end_time", DataFormat = DataFormat.TwosComplement)]
+		public uint end_time
+		{
+			get { return _end_time; }
+			set { _end_time = value; }
+		}
 		private IExtension extensionObject;
 		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
 			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }

@@ -232,7 +232,7 @@ namespace Network.Handle
                 Singleton<AbroadSDKManager>.GetInstance().TouristUserID = data.userid.ToString();
             }
 
-            LoginPanelCtrl.Instance.ShowCreateRolePanel(false);
+            LoginPanelCtrl.Instance.ShowCreateRolePanel(false, string.Empty);
 
             if (_netConnectCtrl != null)
             {
