@@ -4,7 +4,6 @@
 // The client finds it through http_proxy=http://127.0.0.1:18080 (its config hosts are not this
 // machine's); every address it is given after that is 127.0.0.1.
 using System;
-using System.IO;
 using System.Threading;
 
 namespace StandInServer

@@ -1,6 +1,6 @@
 // Stand-in for the game's servers: the settings of one run, from the command line
 // (--http 18080 --login 18081 --online 18082 --data DIR --www DIR --servers 1,2 --channels 0,101
-// --raid N --map N --scene N). Everything listens on 127.0.0.1.
+// --raid N --map N --scene N). Everything listens on 127.0.0.1; a port of 0 takes a free one.
 using System;
 using System.Collections.Generic;
 using System.IO;

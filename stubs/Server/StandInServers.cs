@@ -23,6 +23,10 @@ namespace StandInServer
             servers.Http.Start();
             servers.Login.Start();
             servers.Online.Start();
+            //端口给0时用系统分配的端口，发给客户端的地址随之改变
+            settings.HttpPort = servers.Http.Port;
+            settings.LoginPort = servers.Login.Port;
+            settings.OnlinePort = servers.Online.Port;
             return servers;
         }
 
