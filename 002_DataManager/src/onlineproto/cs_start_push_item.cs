@@ -1,0 +1,30 @@
+namespace onlineproto{
+	using System;
+	using System.Collections.Generic;
+	using ProtoBuf;
+
+	[ProtoContract(Name = @"cs_start_push_item")]
+	[System.Serializable]
+	public class cs_start_push_item : IExtensible
+	{
+		public cs_start_push_item() {}
+		
+		private uint _uid;
+		[ProtoMember(1, IsRequired = true, Name = @"uid", DataFormat = DataFormat.TwosComplement)]
+		public uint uid
+		{
+			get { return _uid; }
+			set { _uid = value; }
+		}
+		private uint _direction;
+		[ProtoMember(2, IsRequired = true, Name = @"direction", DataFormat = DataFormat.TwosComplement)]
+		public uint direction
+		{
+			get { return _direction; }
+			set { _direction = value; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}

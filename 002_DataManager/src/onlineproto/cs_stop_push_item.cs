@@ -1,0 +1,23 @@
+namespace onlineproto{
+	using System;
+	using System.Collections.Generic;
+	using ProtoBuf;
+
+	[ProtoContract(Name = @"cs_stop_push_item")]
+	[System.Serializable]
+	public class cs_stop_push_item : IExtensible
+	{
+		public cs_stop_push_item() {}
+		
+		private uint _uid;
+		[ProtoMember(1, IsRequired = true, Name = @"uid", DataFormat = DataFormat.TwosComplement)]
+		public uint uid
+		{
+			get { return _uid; }
+			set { _uid = value; }
+		}
+		private IExtension extensionObject;
+		IExtension IExtensible.GetExtensionObject(bool createIfMissing)
+			{ return Extensible.GetExtensionObject(ref extensionObject, createIfMissing); }
+	}
+}
