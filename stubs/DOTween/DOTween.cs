@@ -31,11 +31,13 @@ namespace DG.Tweening
             {
                 DOTween.logBehaviour = logBehaviour.Value;
             }
+            DOTweenComponent.Create();
             return new Init_();
         }
 
         internal static T Play<T>(T t) where T : Tween
         {
+            DOTweenComponent.Create();
             TweenManager.Add(t);
             return t;
         }

@@ -42,13 +42,19 @@ namespace DG.Tweening.Core
 
         /// <summary>
         /// Advances every running tween by deltaTime seconds; tweens added meanwhile start on the
-        /// next frame.
+        /// next frame. In safe mode a tween whose target object was destroyed is killed.
         /// </summary>
         public static void Update(float deltaTime)
         {
             Tween[] tweens = _tweens.ToArray();
             for (int i = 0; i < tweens.Length; i++)
             {
+                UnityEngine.Object target = tweens[i].target as UnityEngine.Object;
+                if (DOTween.useSafeMode && tweens[i].target is UnityEngine.Object && target == null)
+                {
+                    tweens[i].Kill();
+                    continue;
+                }
                 tweens[i].Advance(deltaTime);
             }
         }

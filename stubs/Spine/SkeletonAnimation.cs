@@ -33,6 +33,18 @@ namespace Spine.Unity
             state = new AnimationState(data);
         }
 
+        /// <summary>
+        /// Advances the animations by the frame time while the component is enabled.
+        /// </summary>
+        private void Update()
+        {
+            if (!valid)
+            {
+                return;
+            }
+            state.Update(Time.deltaTime * timeScale);
+        }
+
         public Skeleton Skeleton
         {
             get { return skeleton; }

@@ -393,7 +393,7 @@ namespace Scene
                  // The pool is created before the queue is drained because ShowBubble pops from
                  // it.
                  _isInit = true;
-                 Util.LoadObjectPoolMgr.CreatePool(POOLS_NAME, true, min: 1, max: MAX_BUBBLE, prefab: go);
+                 Util.LoadObjectPoolMgr.CreatePool(POOLS_NAME, true, initNum: 1, maxCount: MAX_BUBBLE, prefab: go);
                  int size = _bubbleHandleDatas.Count;
                  for (int i = 0; i < size; i++)
                  {

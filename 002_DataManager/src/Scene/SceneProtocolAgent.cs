@@ -881,7 +881,7 @@ namespace Scene
 
             // The shake moves only the Y axis. The same duration is applied to each effect
             // attached to the hero.
-            var dotween = LuaUtility.LuaTween.DoShakePosition(Camera.main.gameObject, (float)retData.time, new Vector3(0f, retData.strengthY), (int)retData.vibrato, 0f);
+            var dotween = LuaUtility.LuaTween.DoShakePosition(Camera.main.gameObject, (float)retData.time, new Vector3(0f, retData.strengthY), (int)retData.vibrato, 0f, false);
 
             if (listDotweens == null)
             {

@@ -429,7 +429,7 @@ namespace SceneUtil.Move
             if (_preTargetPos != targetPos)
             {
                 Vector2 destGrid = Vector2.zero;
-                PositionUtil.WorldPositionToGrid(targetPos, out destGrid);
+                PositionUtil.WorldPositionToGrid(targetPos, ref destGrid);
                 Util.MapMgr.TryCheckMapPathType(_spine, destGrid);
                 _preTargetPos = targetPos;
             }

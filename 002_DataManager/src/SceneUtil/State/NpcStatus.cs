@@ -39,9 +39,10 @@ namespace SceneUtil.State
             }
             RemoveStatus(item.id);
 
+            // 状态从添加时起持续lastTime秒
             NpcStatusData statusData = new NpcStatusData();
             statusData.item = item;
-            statusData.endTime = data.end_time;
+            statusData.endTime = Util.ServerTimeModel.CurrentGameTime() + item.lastTime;
             _statusList.Add(statusData);
 
             if (_spine != null && _spine.Transform != null && _spine.NpcData != null)
