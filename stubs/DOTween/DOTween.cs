@@ -2,6 +2,7 @@
 using System.Collections.Generic;
 using DG.Tweening.Core;
 using DG.Tweening.Plugins.Options;
+using UnityEngine;
 
 namespace DG.Tweening
 {
@@ -50,6 +51,21 @@ namespace DG.Tweening
         public static Tweener To(DOGetter<int> getter, DOSetter<int> setter, int endValue, float duration)
         {
             return Play(new TweenerCore<int, int, NoOptions>(getter, setter, (s, t) => (int)System.Math.Round(s + (endValue - s) * t), duration));
+        }
+
+        public static Tweener To(DOGetter<Vector2> getter, DOSetter<Vector2> setter, Vector2 endValue, float duration)
+        {
+            return Play(new TweenerCore<Vector2, Vector2, NoOptions>(getter, setter, (s, t) => s + (endValue - s) * t, duration));
+        }
+
+        public static Tweener To(DOGetter<Vector3> getter, DOSetter<Vector3> setter, Vector3 endValue, float duration)
+        {
+            return Play(new TweenerCore<Vector3, Vector3, NoOptions>(getter, setter, (s, t) => Vector3.Lerp(s, endValue, t), duration));
+        }
+
+        public static Tweener To(DOGetter<Color> getter, DOSetter<Color> setter, Color endValue, float duration)
+        {
+            return Play(new TweenerCore<Color, Color, NoOptions>(getter, setter, (s, t) => Color.Lerp(s, endValue, t), duration));
         }
 
         /// <summary>
