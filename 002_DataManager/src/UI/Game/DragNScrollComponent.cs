@@ -7,7 +7,7 @@ using UnityEngine.UI;
 /// 格子上的拖拽：沿列表滚动方向的拖动交给 compScroll 滚动列表；其它方向拖出物品，
 /// goDrag 显示 imgDrag 的图片并跟随手指，松手时回调 dragHandler(格子, 松手处的物体)。
 /// </summary>
-public class DragNScrollComponent : MonoBehaviour
+public class DragNScrollComponent : MonoBehaviour, IBeginDragHandler, IDragHandler, IEndDragHandler
 {
     public GameObject goDrag;
     public ScrollRect compScroll;
