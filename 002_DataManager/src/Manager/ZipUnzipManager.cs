@@ -134,6 +134,8 @@ namespace Manager
                     Debug.Log("开始解压缩一个文件：" + m_currentUnzipItem.SrcZipFile);
                     
                     var unzipStream = File.OpenRead(m_currentUnzipItem.SrcZipFile);
+                    try
+                    {
                     m_currentUnzipItem.totalSize = (int)unzipStream.Length;
                     var zipStream = new ZipInputStream(unzipStream);
 
@@ -210,6 +212,14 @@ namespace Manager
 
                     zipStream.Close();
                     zipStream.Dispose();
+                    }
+                    catch (Exception e)
+                    {
+                        // A damaged archive ends the item with its error code still Null, so Update
+                        // reports it through onError.
+                        Debug.LogError("解压缩失败：" + m_currentUnzipItem.SrcZipFile + " " + e.Message);
+                        unzipStream.Close();
+                    }
 
                     // Set last, so Update sees the final sizes and error code together with the
                     // flag.
@@ -223,7 +233,7 @@ namespace Manager
         }
 
         /// <summary>
-        /// Marks the current item stopped, aborts the worker and drops queued items. A later
+        /// Marks the current item stopped, stops the worker and drops queued items. A later
         /// UnzipFile starts a new thread.
         /// </summary>
         public void Dispose()
@@ -234,11 +244,8 @@ namespace Manager
                 m_currentUnzipItem.errorCode = ZipErrorCode.Null;
             }
 
+            // The worker leaves its loop once it sees the flag cleared.
             m_threadNeedRun = false;
-            if (m_unzipThread != null)
-            {
-                m_unzipThread.Abort();
-            }
             m_unzipThread = null;
             m_unzipQueue.Clear();
         }
