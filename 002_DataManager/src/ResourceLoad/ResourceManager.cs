@@ -1245,8 +1245,9 @@ namespace ResourceLoad
                 }
                 bundleInfo.m_AssetBundle.Unload(unloadNow);
                 _loadedAssetBundles.Remove(abName);
+                return true;
             }
-            return true;
+            return false;
         }
 
         public string GetRealAssetPath(string abName)
