@@ -75,13 +75,13 @@ public class AbroadSDKManager : Singleton<AbroadSDKManager>
     public void GoogleLogin()
     {
         _currLoginType = LoginType.Google;
-        AbroadSDK.Instance.SignInGooglePlay(SDKLoginState.LOGIN, GetToken);
+        AbroadSDK.GetInstance().SignInGooglePlay(SDKLoginState.LOGIN, GetToken);
     }
 
     public void FaceBookLogin()
     {
         _currLoginType = LoginType.FaceBook;
-        AbroadSDK.Instance.SignFaceBook(SDKLoginState.LOGIN, GetToken);
+        AbroadSDK.GetInstance().SignFaceBook(SDKLoginState.LOGIN, GetToken);
     }
 
     public void TouristLogin()
@@ -119,11 +119,11 @@ public class AbroadSDKManager : Singleton<AbroadSDKManager>
     {
         if (_currLoginType == LoginType.Google)
         {
-            AbroadSDK.Instance.SignInGooglePlay(SDKLoginState.BUND, GetToken);
+            AbroadSDK.GetInstance().SignInGooglePlay(SDKLoginState.BUND, GetToken);
         }
         else if (_currLoginType == LoginType.FaceBook)
         {
-            AbroadSDK.Instance.SignFaceBook(SDKLoginState.BUND, GetToken);
+            AbroadSDK.GetInstance().SignFaceBook(SDKLoginState.BUND, GetToken);
         }
     }
 
@@ -136,13 +136,13 @@ public class AbroadSDKManager : Singleton<AbroadSDKManager>
         switch (_currLoginType)
         {
             case LoginType.Google:
-                result.userID = AbroadSDK.Instance.GoogleUserID;
-                result.userName = AbroadSDK.Instance.GoogleUserName;
-                result.token = AbroadSDK.Instance.GoogleIDToken;
+                result.userID = AbroadSDK.GetInstance().GoogleUserID;
+                result.userName = AbroadSDK.GetInstance().GoogleUserName;
+                result.token = AbroadSDK.GetInstance().GoogleIDToken;
                 break;
             case LoginType.FaceBook:
-                result.userID = AbroadSDK.Instance.FacebookUid;
-                result.token = AbroadSDK.Instance.FacebookToken;
+                result.userID = AbroadSDK.GetInstance().FacebookUid;
+                result.token = AbroadSDK.GetInstance().FacebookToken;
                 break;
             case LoginType.Tourist:
                 result.userID = GetUniqueIdentity();
