@@ -260,7 +260,7 @@ public class AbroadSDKManager : Singleton<AbroadSDKManager>
     private void SendGetOrder(uint payType)
     {
         cs_get_order_id req = new cs_get_order_id();
-        req.pay_id = (uint)PayID;
+        req.product_id = (uint)PayID;
         req.pay_type = payType;
         NetworkManager.Instance.SendCSharpProtoProtocal(req);
     }
