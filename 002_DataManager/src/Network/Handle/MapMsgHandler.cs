@@ -12,6 +12,7 @@ using UI.Joystike;
 using UnityEngine;
 using Utils;
 using onlineproto;
+using Scene.SeaPlanet;
 
 namespace Network.Handle
 {
