@@ -205,6 +205,7 @@ namespace UnityEngine
             siblings.Insert(index, this);
         }
 
+        public void SetAsFirstSibling() { SetSiblingIndex(0); }
         public void SetAsLastSibling() { SetSiblingIndex(int.MaxValue); }
 
         public IEnumerator GetEnumerator() { return m_Children.ToArray().GetEnumerator(); }
