@@ -160,7 +160,7 @@ namespace LuaInterface
 
         static LuaException TypeError(IntPtr L, int stackPos, string expected)
         {
-            return new LuaException(string.Format("bad argument #{0} ({1} expected, got {2})", stackPos, expected, ToLua.TypeText(L, stackPos)));
+            return ToLua.ArgumentError(L, stackPos, expected);
         }
     }
 }

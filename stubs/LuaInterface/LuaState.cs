@@ -379,7 +379,7 @@ return { wrap = wrap, index = index, newindex = newindex, static = static, getpa
 
         public void RegFunction(string name, LuaCSFunction func)
         {
-            PushWrapped(lua, func);
+            PushWrapped(lua, func, name);
             RawSetField(lua, classIndex, name);
         }
 
@@ -388,14 +388,14 @@ return { wrap = wrap, index = index, newindex = newindex, static = static, getpa
             if (get != null)
             {
                 PushMemberTable(GetKey);
-                PushWrapped(lua, get);
+                PushWrapped(lua, get, name);
                 RawSetField(lua, lua.GetTop() - 1, name);
                 lua.Pop(1);
             }
             if (set != null)
             {
                 PushMemberTable(SetKey);
-                PushWrapped(lua, set);
+                PushWrapped(lua, set, name);
                 RawSetField(lua, lua.GetTop() - 1, name);
                 lua.Pop(1);
             }
@@ -692,11 +692,16 @@ return { wrap = wrap, index = index, newindex = newindex, static = static, getpa
 
         // ---- C# functions for Lua ----
 
+        /// <summary>The Lua name of the registered C# function running now, for argument errors.</summary>
+        internal static string CurrentFunction;
+
         /// <summary>Pushes func as a raw C function that never lets a C# exception out.</summary>
-        void PushAdapter(Lua l, LuaCSFunction func)
+        void PushAdapter(Lua l, LuaCSFunction func, string name = null)
         {
             KeraLua.LuaFunction adapter = (IntPtr state) =>
             {
+                string caller = CurrentFunction;
+                CurrentFunction = name;
                 try
                 {
                     return func(state);
@@ -705,16 +710,20 @@ return { wrap = wrap, index = index, newindex = newindex, static = static, getpa
                 {
                     return LuaDLL.toluaL_exception(state, e);
                 }
+                finally
+                {
+                    CurrentFunction = caller;
+                }
             };
             callbacks.Add(adapter);
             l.PushCFunction(adapter);
         }
 
         /// <summary>Pushes func wrapped in the Lua closure that raises the errors it reports.</summary>
-        internal void PushWrapped(Lua l, LuaCSFunction func)
+        internal void PushWrapped(Lua l, LuaCSFunction func, string name = null)
         {
             l.RawGetInteger(LuaRegistry.Index, wrapRef);
-            PushAdapter(l, func);
+            PushAdapter(l, func, name);
             if (l.PCall(1, 1, 0) != LuaStatus.OK)
             {
                 string msg = l.ToString(-1, false);

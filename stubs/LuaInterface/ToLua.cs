@@ -648,7 +648,14 @@ namespace LuaInterface
 
         internal static LuaException BadArgument(IntPtr L, int stackPos, Type expected)
         {
-            return new LuaException(string.Format("bad argument #{0} ({1} expected, got {2})", stackPos, TypeName(expected), TypeText(L, stackPos)));
+            return ArgumentError(L, stackPos, TypeName(expected));
+        }
+
+        /// <summary>Worded as Lua words it: bad argument #2 to 'GetItemDataByKey' (number expected, got string).</summary>
+        internal static LuaException ArgumentError(IntPtr L, int stackPos, string expected)
+        {
+            string func = LuaState.CurrentFunction == null ? "" : " to '" + LuaState.CurrentFunction + "'";
+            return new LuaException(string.Format("bad argument #{0}{1} ({2} expected, got {3})", stackPos, func, expected, TypeText(L, stackPos)));
         }
 
         static string TypeName(Type t)
