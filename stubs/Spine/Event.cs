@@ -6,18 +6,23 @@ namespace Spine
     /// </summary>
     public class Event
     {
-        public EventData Data { get; private set; }
-        public float Time { get; private set; }
+        public EventData data;
+        public float time;
 
         public Event(float time, EventData data)
         {
-            Time = time;
-            Data = data;
+            this.time = time;
+            this.data = data;
+        }
+
+        public EventData Data
+        {
+            get { return data; }
         }
 
         public override string ToString()
         {
-            return Data.Name;
+            return data.name;
         }
     }
 }

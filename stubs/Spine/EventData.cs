@@ -6,16 +6,21 @@ namespace Spine
     /// </summary>
     public class EventData
     {
-        public string Name { get; private set; }
+        public string name;
 
         public EventData(string name)
         {
-            Name = name;
+            this.name = name;
+        }
+
+        public string Name
+        {
+            get { return name; }
         }
 
         public override string ToString()
         {
-            return Name;
+            return name;
         }
     }
 }
