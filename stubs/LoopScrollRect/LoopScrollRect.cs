@@ -88,7 +88,7 @@ namespace UnityEngine.UI
             }
             _itemStart--;
             RectTransform cell = CreateCell(_itemStart);
-            cell.SetAsFirstSibling();
+            cell.SetSiblingIndex(0);
             return GetSize(cell);
         }
 
