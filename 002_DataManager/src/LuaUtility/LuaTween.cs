@@ -489,7 +489,7 @@ namespace LuaUtility
 
         static Sequence blackscreen = null;
         //淡入淡出逻辑,用于黑场等
-        public static Sequence DoFadeBlackScreen(GameObject gameObj, float btime, float etime, float delay, bool allEffect, LuaFunction func)
+        public static Sequence DoFadeBlackScreen(GameObject gameObj, float btime, float etime, float delay, bool allEffect, LuaFunction func = null)
         {
             if (gameObj == null)
                 return null;
@@ -501,7 +501,7 @@ namespace LuaUtility
             blackscreen.Append(ShortcutExtensions46.DOFade(canvas, 0.0f, etime).SetDelay(delay));
             // Clearing the static reference on finish lets DoStopBlackScreen tell that no black
             // screen is running.
-            blackscreen.OnComplete(() => { blackscreen = null; func.Call(); });
+            blackscreen.OnComplete(() => { blackscreen = null; if (func != null) func.Call(); });
             return blackscreen;
         }
         /// <summary>
