@@ -118,7 +118,7 @@ return { wrap = wrap, index = index, newindex = newindex, static = static, getpa
         readonly HashSet<IntPtr> classTables = new HashSet<IntPtr>();
         readonly HashSet<Type> placed = new HashSet<Type>();
         readonly Dictionary<IntPtr, LuaBaseRef> refs = new Dictionary<IntPtr, LuaBaseRef>();
-        readonly Dictionary<KeyValuePair<IntPtr, Type>, Delegate> delegates = new Dictionary<KeyValuePair<IntPtr, Type>, Delegate>();
+        readonly Dictionary<KeyValuePair<IntPtr, Type>, KeyValuePair<LuaFunction, Delegate>> delegates = new Dictionary<KeyValuePair<IntPtr, Type>, KeyValuePair<LuaFunction, Delegate>>();
         readonly List<KeraLua.LuaFunction> callbacks = new List<KeraLua.LuaFunction>();
         readonly List<string> searchPaths = new List<string>();
         int uboxRef, markerRef, wrapRef, indexRef, newindexRef, staticRef, getpathRef, onerrorRef, tostringRef, callRef;
@@ -656,13 +656,13 @@ return { wrap = wrap, index = index, newindex = newindex, static = static, getpa
         internal Delegate GetDelegate(Type t, LuaFunction func)
         {
             KeyValuePair<IntPtr, Type> key = new KeyValuePair<IntPtr, Type>(func.pointer, t);
-            Delegate d;
-            if (!delegates.TryGetValue(key, out d))
+            KeyValuePair<LuaFunction, Delegate> made;
+            if (!delegates.TryGetValue(key, out made) || made.Key != func)
             {
-                d = ToLua.MakeDelegate(t, func);
-                delegates[key] = d;
+                made = new KeyValuePair<LuaFunction, Delegate>(func, ToLua.MakeDelegate(t, func));
+                delegates[key] = made;
             }
-            return d;
+            return made.Value;
         }
 
         // ---- errors ----
