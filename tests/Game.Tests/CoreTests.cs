@@ -182,6 +182,36 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheChannelComesFromTheServerConfigByPackageNameOrFromTheVersionFileForTheChannelPackage()
+        {
+            Config.Instance.ServerConfig.Init("<root><channelInfo>"
+                + "<item channelId=\"7\" packageName=\"com.example.oppo\" patchVersionUrl=\"oppo\"/>"
+                + "<item channelId=\"101\" packageName=\"com.garvobex.wplan\" patchVersionUrl=\"g\"/>"
+                + "</channelInfo></root>");
+            Config.Instance.LocalVerionInfo.channelID = 103;
+            try
+            {
+                Util.SetChannelID("com.example.oppo");
+                Assert.Equal(AppConst.CustomChannelID.Oppo, AppConst.ChannelID);
+                Assert.True(AppConst.IsSetedChannelID);
+                Assert.False(Util.IsGarvobexSDK());
+
+                Util.SetChannelID(AppConst.Garvobex_channel_packageName);
+                Assert.Equal(AppConst.CustomChannelID.Garvobex_TapTap, AppConst.ChannelID);
+                Assert.True(Util.IsGarvobexSDK());
+
+                Util.SetChannelID("com.example.unknown");
+                Assert.Equal(AppConst.CustomChannelID.Normal, AppConst.ChannelID);
+            }
+            finally
+            {
+                AppConst.ChannelID = AppConst.CustomChannelID.Normal;
+                AppConst.IsSetedChannelID = false;
+                Config.Instance.LocalVerionInfo.channelID = 0;
+            }
+        }
+
+        [Fact]
         public void ATimerFiresAfterItsDelayAndAnIntervalRepeatsUntilRemoved()
         {
             TimerManager timers = TimerManager.Instance;
