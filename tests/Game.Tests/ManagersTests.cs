@@ -125,6 +125,7 @@ setmetatable(_G, { __index = function(g, name)
     return m
 end })
 function CtrlManager.GetPanelName(ctrl) return (string.gsub(ctrl, 'Ctrl$', '')) end
+function Run(chunk, ...) return assert(load(chunk))(...) end
 function Called(name)
     local n = 0
     for _, c in ipairs(Calls) do if c == name then n = n + 1 end end
@@ -382,6 +383,78 @@ end
             Assert.NotNull(MapManager.Instance.MapParent.Find("map1_ground"));
             Assert.NotNull(MapManager.Instance.MapParent.Find("map1_cloud"));
             Assert.False(AStarUtil.AStar.Instance.IsWalkable(new Vector2(15, 10)));
+        }
+
+        /// <summary>
+        /// Runs a chunk of Lua as the game's scripts would; what it returns comes back.
+        /// </summary>
+        static T Lua<T>(string chunk)
+        {
+            return Util.LuaMgr.GetLuaFunction("Run").Invoke<string, T>(chunk);
+        }
+
+        static void Lua(string chunk)
+        {
+            Util.LuaMgr.GetLuaFunction("Run").Call(chunk);
+        }
+
+        [Fact]
+        public void TheHeroWalksTheAStarPathRoundTheWallThatLuaAsksForAndAnUnreachableSpotSendsNothing()
+        {
+            EnterMap1();
+            Received<cs_finish_load_resource>();
+            Lua("arrived = false Manager.PlayerManager.Instance:SearchRoadForLua(2, { x = 5.6, y = 1.6 }, function() arrived = true end)");
+
+            // The path goes from the hero's cell under the wall (column 15 is closed from row 4
+            // up, 0.32 units a cell) and ends on the asked point.
+            cs_walk_by_path path = Received<cs_walk_by_path>();
+            Assert.NotNull(path);
+            Assert.Equal(new Vector2(3, 3), new Vector2(path.node_list[0].x, path.node_list[0].y));
+            Assert.Equal(new Vector2(5.6f, 1.6f), new Vector2(path.node_list[^1].x, path.node_list[^1].y));
+            Assert.Contains(path.node_list, n => n.x >= 4.8f && n.x < 5.12f && n.y < 1.28f);
+            Assert.DoesNotContain(path.node_list, n => n.x >= 4.8f && n.x < 5.12f && n.y >= 1.28f);
+            Assert.True(RunUntil(() => Lua<bool>("return arrived")));
+            Assert.Equal(new Vector2(5.6f, 1.6f), Util.PlayerMgr.Hero.Position);
+
+            // A point inside the wall has no path: the hero stays and nothing is sent.
+            Util.PlayerMgr.SearchRoad(SearchPathClickType.Ground, new Vector2(4.9f, 4f));
+            Assert.Null(Received<cs_walk_by_path>(0.5f));
+            Assert.Equal(new Vector2(5.6f, 1.6f), Util.PlayerMgr.Hero.Position);
+        }
+
+        [Fact]
+        public void TheJumpButtonJumpsInPlaceOrAlongTheWalkAndTheLandingIsSent()
+        {
+            EnterMap1();
+            Received<cs_finish_load_resource>();
+            // The main panel's Lua binds its jump button.
+            GameObject button = new GameObject("btn_jump");
+            Util.LuaMgr.GetLuaFunction("Run").Call("local go = ... Manager.PlayerManager.Instance:JumpEventBind(go)", button);
+            LongPressOrClickEventTrigger trigger = button.GetComponent<LongPressOrClickEventTrigger>();
+
+            // Standing, the hero jumps in place; no walk is sent until the jump is over.
+            trigger.OnPointerDown(null);
+            trigger.OnPointerUp(null);
+            cs_start_jump jump = Received<cs_start_jump>();
+            Assert.Equal(2u, jump.type);
+            Assert.Equal(3f, jump.pos_x);
+            Util.PlayerMgr.SearchRoad(SearchPathClickType.Ground, new Vector2(3, 1));
+            Assert.Null(Received<cs_walk_by_path>(0.3f));
+            Assert.True(RunUntil(() => !Util.PlayerMgr.JumpBorn));
+
+            // Walking, the hero jumps 1 unit on towards the jump point and the landing is sent.
+            Util.PlayerMgr.JumpPosition = new Vector3(3, 0, 0);
+            Util.PlayerMgr.SearchRoad(SearchPathClickType.Ground, new Vector2(3, 1));
+            Assert.NotNull(Received<cs_walk_by_path>());
+            trigger.OnPointerDown(null);
+            trigger.OnPointerUp(null);
+            jump = Received<cs_start_jump>();
+            Assert.Equal(1u, jump.type);
+            Assert.Equal(-1f, jump.rotate_y);
+            cs_player_move landing = Received<cs_player_move>();
+            Assert.Equal(player_move_reason_t.player_move_reason_jump, landing.reason);
+            Assert.Equal(jump.pos_y - 1, landing.y, 3);
+            Assert.False(Util.PlayerMgr.JumpBorn);
         }
     }
 }
