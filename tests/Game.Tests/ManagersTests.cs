@@ -148,7 +148,9 @@ end
             mapCamera.AddComponent<Utility.CameraFollow>();
             GameObject cameraParent = new GameObject("CameraParent");
             cameraParent.transform.SetParent(mapCamera.transform);
-            new GameObject("Camera", typeof(Camera)).transform.SetParent(cameraParent.transform);
+            GameObject camera = new GameObject("Camera", typeof(Camera));
+            camera.tag = "MainCamera";
+            camera.transform.SetParent(cameraParent.transform);
 
             GameObject facade = new GameObject("GameFacade");
             new GameObject("UICamera", typeof(Camera)).transform.SetParent(facade.transform);
@@ -250,18 +252,26 @@ end
         /// </summary>
         static void AddRows<T>(string table, params T[] rows) where T : class
         {
-            TableManager tm = TableManager.GetInstance();
-            List<T> all = new List<T>((T[])typeof(TableManager).GetMethod("Get" + table + "DataList").Invoke(tm, null) ?? new T[0]);
+            List<T> all = new List<T>((T[])typeof(TableManager).GetMethod("Get" + table + "DataList").Invoke(TableManager.GetInstance(), null) ?? new T[0]);
             all.AddRange(rows);
+            SetRows(table, all.ToArray());
+        }
+
+        /// <summary>
+        /// Loads a table holding only the given rows, through its load callback.
+        /// </summary>
+        static void SetRows<T>(string table, params T[] rows) where T : class
+        {
+            List<T> all = new List<T>(rows);
             T root = Row<T>();
-            typeof(T).GetField("ProtoList").SetValue(root, all.ToArray());
+            typeof(T).GetField("ProtoList").SetValue(root, rows);
             FieldInfo key = typeof(T).GetField("id") ?? typeof(T).GetField("ID") ?? typeof(T).GetFields()[0];
             typeof(T).GetField("KeyList").SetValue(root, all.ConvertAll(r => key.GetValue(r).ToString()).ToArray());
             typeof(T).GetField("ValueList").SetValue(root, all.ConvertAll(r => (uint)all.IndexOf(r)).ToArray());
             typeof(T).GetField("KeyColumNameList").SetValue(root, new[] { key.Name });
             MemoryStream bytes = new MemoryStream();
             Serializer.Serialize(bytes, root);
-            tm.TableLoadCallBacks[table](bytes.ToArray());
+            TableManager.GetInstance().TableLoadCallBacks[table](bytes.ToArray());
         }
 
         static T Row<T>() where T : class
@@ -455,6 +465,144 @@ end
             Assert.Equal(player_move_reason_t.player_move_reason_jump, landing.reason);
             Assert.Equal(jump.pos_y - 1, landing.y, 3);
             Assert.False(Util.PlayerMgr.JumpBorn);
+        }
+
+        // ---------- home ----------
+
+        const uint ChairDevice = 5;
+        const uint ChairItem = 40100;
+
+        /// <summary>
+        /// Bundles a test adds to its copy of the data: the index lines and the bundle files.
+        /// </summary>
+        void AddBundles(params (string bundle, string asset)[] bundles)
+        {
+            foreach ((string bundle, string asset) in bundles)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(_data + "res/" + bundle));
+                File.WriteAllText(_data + "res/" + bundle, asset + "\n");
+                File.AppendAllText(_data + "res/res", bundle + ":\n");
+                File.AppendAllText(_data + "files.txt", "res/" + bundle + "|0|2|" + (asset.Length + 1) + "\n");
+            }
+        }
+
+        /// <summary>
+        /// The hero goes home from map 1 as the home button does; the server answers with the
+        /// home scene and the home (room 0 open, a chair in it), and the home loads.
+        /// </summary>
+        void GoHome(params fitment_info_t[] fitments)
+        {
+            AddBundles(("home/room.unity3d", "assets/res/home/Room.prefab"), ("anima/anima_elevator.unity3d", "assets/res/anima/Anima_elevator.prefab"),
+                ("home/home1_asset.unity3d", "assets/res/home/home1/chair1.png"));
+            GlobalSetItem pirates = Row<GlobalSetItem>();
+            pirates.id = 150;
+            pirates.name = "0";
+            AddRows("GlobalSet", pirates);
+            DeviceItem chair = Row<DeviceItem>();
+            chair.id = ChairDevice;
+            chair.itemid = ChairItem;
+            chair.type = 8;
+            chair.animation = "0";
+            chair.deviation = "0";
+            // The shipped device row names no item; the home's devices are the test's chair.
+            SetRows("Device", chair);
+            ItemItem chairItem = Row<ItemItem>();
+            chairItem.id = ChairItem;
+            chairItem.subType = 3;
+            chairItem.resource = "chair1";
+            AddRows("Item", chairItem);
+            EnterMap1();
+            FrameLoop.Run(2);
+
+            Lua("function QuestManager.GetQuestIsComplete() return true end Manager.PlayerManager.Instance:HeroToHome()");
+            Assert.Equal(HeroId, Received<cs_switch_home>().hostid);
+            Send(new sc_swap_scene { raid_id = 10000 });
+            Assert.True(RunUntil(() => MapManager.Instance.CurrMapType == MapManager.MapType.Home));
+            // In the engine a sprite renderer always has its default sprite material, which the
+            // placing code tints; the stand-in leaves it unset, so the pooled sprites get one.
+            List<GameObject> sprites = new List<GameObject>();
+            for (int i = 0; i < 6; i++)
+            {
+                sprites.Add(Util.LoadObjectPoolMgr.Pop(MapManager.MAP_Transparent_POOL_NAME));
+                sprites[i].GetComponent<SpriteRenderer>().material = new Material((Shader)null);
+            }
+            sprites.ForEach(go => Util.LoadObjectPoolMgr.Push(MapManager.MAP_Transparent_POOL_NAME, go));
+
+            sc_switch_home home = new sc_switch_home { hostid = HeroId, room_open_state = 1, x = 0, y = -2 };
+            home.fitment_list.AddRange(fitments);
+            Send(home);
+            Assert.True(RunUntil(() => LuaCalls("HomeManager.LoadHomeNeedAss") == 1));
+            // The home panel's Lua names the atlases to load: the item atlas, one home atlas, no
+            // scenery, and the room and lift prefabs.
+            Util.HomeMgr.HomeResManager.StartLoadAss(4, new[] { "home1" }, new string[0]);
+            Assert.True(RunUntil(() => Util.HomeMgr.IsLoadingComplete));
+        }
+
+        static fitment_info_t Chair(uint index, float x)
+        {
+            return new fitment_info_t { device_id = ChairDevice, item_id = ChairItem, index = index, x = x, y = -1.15f, room_no = 0 };
+        }
+
+        /// <summary>
+        /// A finger pressed on a furniture object, moved to a world point and lifted, as the
+        /// engine reports it: the press reaches the object's listener, the home operation reads
+        /// the pointer each frame.
+        /// </summary>
+        static void Drag(Transform furniture, Vector2 to)
+        {
+            Input.mousePosition = Camera.main.WorldToScreenPoint(furniture.position);
+            Input.SetMouseButton(0, true, true, false);
+            Frame();
+            furniture.GetComponent<EventListener>().OnPointerDown(null);
+            Input.mousePosition = Camera.main.WorldToScreenPoint(to);
+            Input.SetMouseButton(0, true, false, false);
+            Frame();
+            Input.SetMouseButton(0, false, false, true);
+            Frame();
+            Input.SetMouseButton(0, false, false, false);
+        }
+
+        [Fact]
+        public void TheHomeLoadsItsRoomsAndFurnitureAndANewPieceIsPlacedMovedAndSaved()
+        {
+            GoHome(Chair(11, -2));
+            HomeManager home = Util.HomeMgr;
+            Assert.True(home.Rooms[0].IsUnlock);
+            Assert.False(home.Rooms[1].IsUnlock);
+            Assert.Equal(new Vector3(-2, -1.15f, 0), home.FurnitureItems[0].ItemTransform.position);
+            Assert.NotNull(Received<cs_get_home_device_state>());
+            Assert.Equal(new Vector2(0, -2), Util.PlayerMgr.Hero.Position);
+
+            // The decorating panel's Lua enters the preview and takes a chair from the package.
+            Util.MainCharacterData.PackageData.listPackbags.Add(new grid_data_t { index = 21, item_id = ChairItem, item_count = 1 });
+            Lua("local h = Manager.HomeManager.Instance h:EnterOrExitPreview(true) h:PreCreatFur(DataManager.TableManager.GetInstance():GetDeviceDataByKey(5))");
+            Home.FurnitureData piece = home.PrecreationFur;
+
+            Drag(piece.ItemTransform, new Vector2(2, 0));
+            // Dropped, it sits on the room's floor line.
+            Assert.Equal(2f, piece.ItemTransform.position.x, 3);
+            Assert.Equal(-1.15f, piece.ItemTransform.position.y, 3);
+            Assert.True(Lua<bool>("return Manager.HomeManager.Instance:PreviewPanelConfirmClick()"));
+            cs_home_fitment_change saved = Received<cs_home_fitment_change>();
+            Assert.Equal(21u, saved.fitment_chg[0].index);
+            Assert.Equal(2f, saved.fitment_chg[0].x, 3);
+            Assert.Equal(0u, saved.fitment_chg[0].room_no);
+
+            // The old chair is moved along the floor and the move is saved.
+            Drag(home.FurnitureItems[0].ItemTransform, new Vector2(-3, 0));
+            Assert.True(Lua<bool>("return Manager.HomeManager.Instance:PreviewPanelConfirmClick()"));
+            saved = Received<cs_home_fitment_change>();
+            Assert.Single(saved.fitment_chg);
+            Assert.Equal(11u, saved.fitment_chg[0].index);
+            Assert.Equal(-3f, saved.fitment_chg[0].x, 3);
+
+            // A spot the new chair takes (its art made a unit wide) is refused: the old chair
+            // goes back where it was and the confirm is turned down with nothing sent.
+            piece.ItemTransform.GetComponent<SpriteRenderer>().sprite = Sprite.Create(new Texture2D(100, 100), new Rect(0, 0, 100, 100), new Vector2(0.5f, 0.5f));
+            Drag(home.FurnitureItems[0].ItemTransform, new Vector2(2.3f, 0));
+            Assert.Equal(-3f, home.FurnitureItems[0].ItemTransform.position.x, 3);
+            Assert.False(Lua<bool>("return Manager.HomeManager.Instance:PreviewPanelConfirmClick()"));
+            Assert.Null(Received<cs_home_fitment_change>(0.3f));
         }
     }
 }
