@@ -33,6 +33,11 @@ namespace Game.Tests
     public class ManagersTests : IDisposable
     {
         static bool s_Ready;
+        /// <summary>The object pools that loading fills once per run from the shipped bundles.</summary>
+        static readonly (string name, string prefab, int max)[] s_CommonPools =
+        {
+            (MapManager.MAP_Geometry_POOL_NAME, "Map_Geometry", 5000), (MapManager.MAP_Transparent_POOL_NAME, "Map_Transparent", 2000), (MapManager.PLAYER_POOL_NAME, "Anima_Seer", 100),
+        };
         static readonly MethodInfo s_GameStartUpdate = typeof(GameStart).GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic);
 
         readonly string _root;
@@ -47,7 +52,7 @@ namespace Game.Tests
             _data = Path.Combine(_root, "data") + "/";
             CopyTree(Path.Combine(RepoRoot(), "StreamingAssets"), _data);
             Directory.CreateDirectory(Path.Combine(_root, "Resources"));
-            Directory.CreateDirectory(_data + "Lua");
+            Directory.CreateDirectory(_data + "Lua/Logic");
             Application.dataPath = _root;
             Application.streamingAssetsPath = _data.TrimEnd('/');
             Application.persistentDataPath = Path.Combine(_root, "persistent");
@@ -70,12 +75,13 @@ namespace Game.Tests
             NetworkManager.Instance.Init();
             BuildScene();
 
-            // The game's Lua scripts are stood in for: every module function records its call and
-            // answers nothing; a test defines the few whose answers it needs.
+            // The game's Lua scripts are stood in for, under the name loading runs: every module
+            // function records its call and answers nothing; a test defines the few whose answers
+            // it needs.
             LuaManager lua = GameStart.Instance.gameObject.AddComponent<LuaManager>();
+            File.WriteAllText(_data + "Lua/Logic/GameManager.lua", LuaStandIn);
             lua.InitStart();
-            File.WriteAllText(_data + "Lua/managerstest.lua", LuaStandIn);
-            lua.DoFile("managerstest.lua");
+            lua.DoFile("Logic/GameManager");
             if (!s_Ready)
             {
                 new Network.Handle.MsgHandlerReg().Init();
@@ -95,6 +101,13 @@ namespace Game.Tests
 
         public void Dispose()
         {
+            // The game's own reset between two sessions; the common pools go with the engine's
+            // objects.
+            GameStart.Instance.Logout();
+            foreach (var pool in s_CommonPools)
+            {
+                Util.LoadObjectPoolMgr.RemovePool(pool.name);
+            }
             NetworkManager.Instance.Reset();
             TimerManager.Instance.Clear();
             _server.Close();
@@ -340,10 +353,18 @@ end
             bool done = false;
             ResourceManager.Instance.InitIndex(() => done = true);
             Assert.True(RunUntil(() => done));
-            done = false;
-            Util.LoadObjectPoolMgr.InitSharedAssetBundle(() => Util.LoadObjectPoolMgr.PreloadCommonAssets(() => done = true, (curr, total) => { }));
-            Assert.True(RunUntil(() => done, 20));
+            // Loading fills these pools once a run (the preload is the loading part's); here they
+            // are made anew from the same bundles, since the engine's objects go between tests.
+            foreach (var pool in s_CommonPools)
+            {
+                GameObject model = null;
+                Util.ResourceMgr.LoadPrefab(pool.prefab, pool.prefab, objs => model = objs[0] as GameObject);
+                Assert.True(RunUntil(() => model != null));
+                Util.LoadObjectPoolMgr.RemovePool(pool.name);
+                Util.LoadObjectPoolMgr.CreatePool(pool.name, true, 0, pool.max, model, true);
+            }
             BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
+            AppConst.Res_Loaded = true;
             // The map's loading watchdog reads its limit from setting 179, which the shipped
             // table lacks.
             GlobalSetItem limit = Row<GlobalSetItem>();
@@ -375,14 +396,15 @@ end
             // The game's Lua shows the main panel once in the game; the map waits for it.
             Util.UIMgr.ShowPanel("MainPanelCtrl", true);
             Send(swap);
-            Assert.True(RunUntil(() => MapManager.Instance.EnterState == MapManager.CurrEnterState.ResourceComplte, 20));
+            // Loaded, the client tells the server.
+            Assert.NotNull(Received<cs_finish_load_resource>(20));
+            Assert.Equal(MapManager.CurrEnterState.ResourceComplte, MapManager.Instance.EnterState);
         }
 
         [Fact]
         public void ASwappedSceneLoadsTheShippedMapAndPlacesItsUnitsAndPlayers()
         {
             EnterMap1();
-            Assert.NotNull(Received<cs_finish_load_resource>());
             Assert.Equal(1u, MapManager.Instance.MapId);
             Assert.Equal(MapManager.MapType.MainCity, MapManager.Instance.CurrMapType);
             Assert.Equal(new Vector3(3, 3, 0), Util.PlayerMgr.Hero.Transform.position);
@@ -412,7 +434,6 @@ end
         public void TheHeroWalksTheAStarPathRoundTheWallThatLuaAsksForAndAnUnreachableSpotSendsNothing()
         {
             EnterMap1();
-            Received<cs_finish_load_resource>();
             Lua("arrived = false Manager.PlayerManager.Instance:SearchRoadForLua(2, { x = 5.6, y = 1.6 }, function() arrived = true end)");
 
             // The path goes from the hero's cell under the wall (column 15 is closed from row 4
@@ -436,7 +457,6 @@ end
         public void TheJumpButtonJumpsInPlaceOrAlongTheWalkAndTheLandingIsSent()
         {
             EnterMap1();
-            Received<cs_finish_load_resource>();
             // The main panel's Lua binds its jump button.
             GameObject button = new GameObject("btn_jump");
             Util.LuaMgr.GetLuaFunction("Run").Call("local go = ... Manager.PlayerManager.Instance:JumpEventBind(go)", button);
@@ -493,7 +513,7 @@ end
         void GoHome(params fitment_info_t[] fitments)
         {
             AddBundles(("home/room.unity3d", "assets/res/home/Room.prefab"), ("anima/anima_elevator.unity3d", "assets/res/anima/Anima_elevator.prefab"),
-                ("home/home1_asset.unity3d", "assets/res/home/home1/chair1.png"));
+                ("home/home1_asset.unity3d", "assets/res/home/home1/chair1.png"), ("home/fengjing_asset.unity3d", "assets/res/home/fengjing/fengjing1.png"));
             GlobalSetItem pirates = Row<GlobalSetItem>();
             pirates.id = 150;
             pirates.name = "0";
