@@ -124,9 +124,10 @@ namespace Game.Tests
 
         const string LuaStandIn = @"
 Calls = {}
+LastArgs = {}
 local function module(name)
     return setmetatable({}, { __index = function(m, f)
-        local fn = function(...) Calls[#Calls + 1] = name .. '.' .. f end
+        local fn = function(...) Calls[#Calls + 1] = name .. '.' .. f LastArgs[name .. '.' .. f] = { ... } end
         rawset(m, f, fn)
         return fn
     end })
@@ -139,6 +140,7 @@ setmetatable(_G, { __index = function(g, name)
 end })
 function CtrlManager.GetPanelName(ctrl) return (string.gsub(ctrl, 'Ctrl$', '')) end
 function Run(chunk, ...) return assert(load(chunk))(...) end
+function LastArg(name) return LastArgs[name] and LastArgs[name][1] end
 function Called(name)
     local n = 0
     for _, c in ipairs(Calls) do if c == name then n = n + 1 end end
@@ -623,6 +625,60 @@ end
             Assert.Equal(-3f, home.FurnitureItems[0].ItemTransform.position.x, 3);
             Assert.False(Lua<bool>("return Manager.HomeManager.Instance:PreviewPanelConfirmClick()"));
             Assert.Null(Received<cs_home_fitment_change>(0.3f));
+        }
+
+        // ---------- pets ----------
+
+        /// <summary>
+        /// The server's enter reply for the hero, filled in by the test.
+        /// </summary>
+        void EnterServer(Action<sc_enter_srv> fill)
+        {
+            sc_enter_srv enter = new sc_enter_srv { base_info = new base_info_t { nick = "hero", head = new head_data_t { head = 1 } }, server_time = 1700000000 };
+            Util.MainCharacterData.charid = HeroId;
+            Util.MainCharacterData.name = null;
+            fill(enter);
+            Send(enter);
+            Assert.True(RunUntil(() => Util.MainCharacterData.name == "hero"));
+        }
+
+        [Fact]
+        public void PetRunDataSkinsAndFavouritesFollowTheServerAndTheLuaPanels()
+        {
+            EnterServer(e =>
+            {
+                e.pet_data_list.Add(new pet_data_t { petid = 1, catch_time = 501 });
+                e.skin_list.Add(new pet_skin_data_t { skin_id = 7 });
+                e.attr_list.Add(new attr_data_t { attr_id = 132, attr_value = 500 });
+            });
+            Assert.True(Util.PetMgr.HasSkinById(7));
+
+            // The treadmill: its pets come with the machine, a moved pet takes its slot, a
+            // dropped one leaves it.
+            sc_init_run_machine machine = new sc_init_run_machine { base_data = new run_machine_base_data_t { userid = HeroId, device_uid = 99 } };
+            machine.pet_data_list.Add(new run_machine_data_t { userid = HeroId, device_uid = 99, idx = 0, pet_id = 1, catch_time = 501 });
+            Send(machine);
+            Send(new sc_update_run_machine_pet_position { data = new run_machine_data_t { userid = HeroId, device_uid = 99, idx = 1, pet_id = 1, catch_time = 500 } });
+            Send(new sc_run_machine_drop_pet { userid = HeroId, device_uid = 99, idx = 0 });
+            Assert.True(RunUntil(() => LuaCalls("TreadmillPanelCtrl.Refresh") == 3));
+            Assert.Equal(new uint[] { 1 }, Util.PetMgr.GetPetRunData(HeroId, 99).ConvertAll(p => p.idx));
+            Assert.Equal(500u, Util.PetMgr.GetPetRunData(HeroId, 99)[0].catch_time);
+
+            // Skins: a new one with a tip opens the skin panel, a deleted one is gone, putting one
+            // on asks the server.
+            Send(new sc_obtain_pet_skin_noti { skin = new pet_skin_data_t { skin_id = 8 }, reason = sync_pet_skin_reason_t.SYNC_PET_SKIN_REASON_ADD_TIPS });
+            Send(new sc_delete_pet_skin_noti { skin_id = 7 });
+            Assert.True(RunUntil(() => LuaCalls("PetInfoPanelCtrl.resetPet") == 1));
+            Assert.True(Util.PetMgr.HasSkinById(8));
+            Assert.False(Util.PetMgr.HasSkinById(7));
+            Assert.Equal(8, Lua<int>("return LastArg('PetSkinGetPanelCtrl.AddGetPetSkinPanel')"));
+            Lua("Manager.PetManager.Instance:PutOnPetSkin(501, 8)");
+            cs_put_on_pet_skin skin = Received<cs_put_on_pet_skin>();
+            Assert.Equal(new[] { 501u, 8u }, new[] { skin.catch_time, skin.skin_id });
+
+            // Favourites: slot 0 holds pet 500; asking for slot 3 fills the first free slot.
+            Lua("Manager.PetManager.Instance:UpdateFaorite(3, 501)");
+            Assert.Equal(new uint[] { 500, 501 }, Received<cs_set_favorite_pets>().catch_time_list);
         }
     }
 }
