@@ -680,5 +680,66 @@ end
             Lua("Manager.PetManager.Instance:UpdateFaorite(3, 501)");
             Assert.Equal(new uint[] { 500, 501 }, Received<cs_set_favorite_pets>().catch_time_list);
         }
+
+        // ---------- nono ----------
+
+        [Fact]
+        public void TheNonoFollowsOnRequestChipsComeAndGoAndSuperNonoLastsUntilItsTime()
+        {
+            // The follow nono is npc 500, which the shipped npc table lacks.
+            NpcItem nono = Row<NpcItem>();
+            nono.id = 500;
+            nono.name = "nono";
+            nono.resource = "nono";
+            nono.isAnimation = 1;
+            nono.awaitAnimation = "idle";
+            nono.walkAnimation = "walk";
+            nono.moveSpeedRate = "1";
+            AddRows("Npc", nono);
+            AddBundles(("npc/nono.unity3d", "assets/res/npc/nono.prefab"));
+            EnterServer(e =>
+            {
+                e.item_info.Add(new grid_data_t { index = 12, item_id = 9001, item_count = 1 });
+                e.attr_list.Add(new attr_data_t { attr_id = 120045, attr_value = 3 });
+            });
+            EnterMap1();
+
+            // The main panel's nono button asks for the packed nono; a second press before the
+            // server answers only tells the player to wait.
+            Lua("NoNoManager.Instance:RandomSetNono()");
+            cs_set_follow_nono_status follow = Received<cs_set_follow_nono_status>();
+            Assert.Equal(set_follow_nono_status_t.NONO_STATUS_SHOW, follow.op_type);
+            Assert.Equal(12u, follow.nono_item_index);
+            Lua("NoNoManager.Instance:RandomSetNono()");
+            Assert.Null(Received<cs_set_follow_nono_status>(0.3f));
+            Send(new sc_inform_follow_nono_change { userid = HeroId, follow_nono = 9001 });
+            Assert.True(RunUntil(() => NoNoManager.Instance.IsHeroNonoFollow() == 9001));
+            Assert.False(NoNoManager.Instance.NonoCanUpdate);
+            Assert.True(RunUntil(() => Util.PlayerMgr.Hero.NonoFollow.Transform != null));
+
+            // A chip comes with a tip naming it, is put in the slot Lua asks for and goes.
+            Send(new sc_update_enhance_chip_info { chip_info = new enhance_chip_info_t { uid = 31, loc = 0, id = 100001 } });
+            Assert.True(RunUntil(() => NoNoManager.Instance.GetChipByLoc(0) != null));
+            Assert.Equal("获得精灵胶囊", Lua<string>("return LastArg('GameManager.ShowTips')"));
+            Lua("NoNoManager.Instance:PutChip(2, 31)");
+            cs_use_enhance_chip use = Received<cs_use_enhance_chip>();
+            Assert.Equal(new[] { 2u, 31u }, new[] { use.loc, use.uid });
+            Send(new sc_delete_enhance_chip { chip_info = new enhance_chip_info_t { uid = 31 } });
+            Assert.True(RunUntil(() => NoNoManager.Instance.GetChipByLoc(0) == null));
+
+            // In the main city the star energy is the whole count the server keeps.
+            Assert.Equal(3, Lua<int>("return NoNoManager.Instance:GetStarEnergy()"));
+
+            // Super nono holds until the end time the server sets, by the server's clock.
+            uint end = Util.ServerTimeModel.CurrentGameTime() + 2;
+            sc_sync_attr sync = new sc_sync_attr();
+            sync.attr_list.Add(new attr_data_t { attr_id = 120056, attr_value = end });
+            Send(sync);
+            Assert.True(RunUntil(() => NoNoManager.Instance.IsSuperNonoActivation()));
+            Assert.InRange(Lua<int>("return NoNoManager.Instance:SuperNonoActivationTime()"), 1, 2);
+            Assert.True(RunUntil(() => !NoNoManager.Instance.IsSuperNonoActivation(), 4));
+            Assert.Equal(0, Lua<int>("return NoNoManager.Instance:SuperNonoActivationTime()"));
+            Assert.True(NoNoManager.Instance.PreferSuperNonoActivation());
+        }
     }
 }
