@@ -741,5 +741,85 @@ end
             Assert.Equal(0, Lua<int>("return NoNoManager.Instance:SuperNonoActivationTime()"));
             Assert.True(NoNoManager.Instance.PreferSuperNonoActivation());
         }
+
+        // ---------- suits and heads ----------
+
+        static SuitItem Suit(uint id, string items, string look)
+        {
+            SuitItem suit = Row<SuitItem>();
+            suit.id = id;
+            suit.ItemID = items;
+            suit.suitbody = "body";
+            suit.suitarm = "RPalm";
+            suit.suitleg = "Rfoot";
+            suit.suitback = "Bdecoration";
+            suit.head = suit.RPalm = suit.Rfoot = suit.Bdecoration = look;
+            return suit;
+        }
+
+        /// <summary>
+        /// Whether a slot of the skeleton shows the attachment (the blank skeleton hands back
+        /// the shown attachment itself, any other one anew).
+        /// </summary>
+        static bool Shows(Spine.Skeleton skeleton, string slot, string attachment)
+        {
+            int index = skeleton.FindSlotIndex(slot);
+            return ReferenceEquals(skeleton.GetAttachment(index, attachment), skeleton.GetAttachment(index, attachment));
+        }
+
+        [Fact]
+        public void ASuitIsPutOnFromThePackageAndAHeadIsGainedAndWorn()
+        {
+            // The default look (suit 0) and suit 2 of four items, one a part.
+            SetRows("Suit", Suit(0, "0", "0"), Suit(2, "41001,41002,41003,41004", "suit2"));
+            List<ItemItem> parts = new List<ItemItem>();
+            for (uint i = 1; i <= 4; i++)
+            {
+                ItemItem part = Row<ItemItem>();
+                part.id = 41000 + i;
+                part.type = 9;
+                part.subType = i;
+                parts.Add(part);
+            }
+            AddRows("Item", parts.ToArray());
+            SeerheadItem head = Row<SeerheadItem>();
+            head.id = 2;
+            head.name = "海盗头";
+            AddRows("Seerhead", head);
+            EnterServer(e =>
+            {
+                for (uint i = 1; i <= 4; i++)
+                {
+                    e.item_info.Add(new grid_data_t { index = 20 + i, item_id = 41000 + i, item_count = 1 });
+                }
+            });
+            EnterMap1();
+
+            // The suit panel's Lua wears the four parts; the server's answer dresses the hero.
+            Lua("Manager.SuitManager.Instance:EquipSuit(41001, 41002, 41003, 41004)");
+            Assert.Equal(new uint[] { 23, 24, 22, 21 }, Received<cs_equip_item>().item_index_list);
+            sc_equip_item worn = new sc_equip_item { userid = HeroId };
+            worn.item_id_list.AddRange(new uint[] { 41001, 41002, 41003, 41004 });
+            Send(worn);
+            Spine.Skeleton skeleton = Util.PlayerMgr.Hero.SkeletonAnimation.Skeleton;
+            Assert.True(RunUntil(() => Shows(skeleton, "body", "suit2")));
+            Assert.True(Shows(skeleton, "RPalm", "suit2") && Shows(skeleton, "Rfoot", "suit2") && Shows(skeleton, "Bdecoration", "suit2"));
+            Assert.True(Util.SuitMgr.IsOnSuit(2));
+            // Taking everything off goes back to the default look.
+            Send(new sc_equip_item { userid = HeroId });
+            Assert.True(RunUntil(() => !Shows(skeleton, "body", "suit2")));
+            Assert.False(Util.SuitMgr.IsOnSuit(2));
+
+            // A head is gained, asked for and worn; the head listeners of the panels hear it.
+            Lua("heads = 0 Manager.HeadManager.Instance:AddBitListerLua(function() heads = heads + 1 end)");
+            Send(new sc_add_head_noti { head = new head_data_t { head = 2 } });
+            Assert.True(RunUntil(() => HeadManager.Instance.GetHead(2) == 2));
+            Lua("Manager.HeadManager.Instance:ChangeHead(2)");
+            Assert.Equal(2u, Received<cs_change_head>().head.head);
+            Send(new sc_change_head { head = new head_data_t { head = 2 } });
+            Assert.True(RunUntil(() => Lua<int>("return heads") == 1));
+            Assert.Equal(2u, Util.MainCharacterData.headData.head);
+            Assert.Equal("已获得头像：海盗头", Lua<string>("return LastArg('GameManager.ShowTips')"));
+        }
     }
 }
