@@ -821,5 +821,68 @@ end
             Assert.Equal(2u, Util.MainCharacterData.headData.head);
             Assert.Equal("已获得头像：海盗头", Lua<string>("return LastArg('GameManager.ShowTips')"));
         }
+
+        // ---------- bits and red dots ----------
+
+        [Fact]
+        public void ABitChangeReachesItsListenersAndTheListenersOfEveryBit()
+        {
+            int heard = 0;
+            Action onFive = () => heard++;
+            EnterServer(e => e.bit_list.Add(new bit_data_t { bit_no = 5 }));
+            // The bits came with the enter reply, so none are asked for again.
+            Assert.Null(Received<cs_sync_bit>(0.3f));
+            Lua("any, five = 0, 0 onFive = function() five = five + 1 end "
+                + "Manager.BitManager.Instance:AddBitListerLua(0, function() any = any + 1 end) Manager.BitManager.Instance:AddBitListerLua(5, onFive)");
+            BitManager.Instance.AddBitListerC(5, onFive);
+            try
+            {
+                Send(new sc_set_bit { bit = new bit_data_t { bit_no = 5, bit_value = true } });
+                Send(new sc_set_bit { bit = new bit_data_t { bit_no = 6, bit_value = true } });
+                Assert.True(RunUntil(() => Lua<int>("return any") == 2));
+                Assert.Equal(1, Lua<int>("return five"));
+                Assert.Equal(1, heard);
+                Assert.True(BitManager.Instance.GetBitValueByNo(5) && BitManager.Instance.GetBitValueByNo(6));
+
+                // A listener taken off hears no more.
+                Lua("Manager.BitManager.Instance:RemoveBitListerLua(5, onFive)");
+                Send(new sc_set_bit { bit = new bit_data_t { bit_no = 5, bit_value = false } });
+                Assert.True(RunUntil(() => Lua<int>("return any") == 3));
+                Assert.Equal(1, Lua<int>("return five"));
+                Assert.Equal(2, heard);
+                Assert.False(BitManager.Instance.GetBitValueByNo(5));
+            }
+            finally
+            {
+                BitManager.Instance.RemoveAllBitListerLua();
+                BitManager.Instance.RemoveAllBitListerC();
+            }
+        }
+
+        [Fact]
+        public void TheNonoLevelThatUnlocksAMadeItemMarksItsButtonOnce()
+        {
+            // Item 40100 can be made once the nono reaches level 3.
+            ExchangeItem make = Row<ExchangeItem>();
+            make.id = 20001;
+            make.Type = 1;
+            make.unlock = "92,3";
+            make.putOut = "40100,1";
+            SetRows("Exchange", make);
+            EnterServer(e => e.attr_list.Add(new attr_data_t { attr_id = 92, attr_value = 3 }));
+
+            // The nono's level-up ends with the star energy the server syncs.
+            sc_sync_attr sync = new sc_sync_attr();
+            sync.attr_list.Add(new attr_data_t { attr_id = 120045, attr_value = 1 });
+            Send(sync);
+            Assert.True(RunUntil(() => LuaCalls("MainPanelCtrl.SetMainBtnRedPoint") == 1));
+            Assert.Equal("@btn_make", Lua<string>("return LastArg('MainPanelCtrl.SetMainBtnRedPoint')"));
+            // The item's new mark shows once.
+            Assert.True(RedPointManager.Instance.AccordingtoIdIsShow(40100));
+            Assert.False(RedPointManager.Instance.AccordingtoIdIsShow(40100));
+            Send(sync);
+            Assert.True(RunUntil(() => LuaCalls("MainPanelCtrl.JudgeJunXianAward") == 2));
+            Assert.Equal(1, LuaCalls("MainPanelCtrl.SetMainBtnRedPoint"));
+        }
     }
 }
