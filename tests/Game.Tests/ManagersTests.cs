@@ -15,6 +15,7 @@ using ProtoBuf;
 using ResourceLoad;
 using UnityEngine;
 using UI;
+using UI.Guide;
 using UnityEngine.EventSystems;
 using Utils;
 using WPlan;
@@ -172,7 +173,8 @@ end
             GameObject ui = new GameObject("UI");
             ui.transform.SetParent(facade.transform);
             new GameObject("EventSystem", typeof(EventSystem)).transform.SetParent(ui.transform);
-            GameObject canvas = new GameObject("Canvas", typeof(Canvas));
+            GameObject canvas = new GameObject("Canvas", typeof(Canvas), typeof(UnityEngine.UI.CanvasScaler));
+            canvas.GetComponent<UnityEngine.UI.CanvasScaler>().referenceResolution = new Vector2(AppConst.DESIGN_SCREEN_WIDTH, AppConst.DESIGN_SCREEN_HEIGHT);
             canvas.transform.SetParent(ui.transform);
             new GameObject("RightJoystick").transform.SetParent(canvas.transform);
             new GameObject("LeftJoystick", typeof(ETCJoystick), typeof(global::UI.Joystike.MyLeftJoystick)).transform.SetParent(canvas.transform);
@@ -883,6 +885,71 @@ end
             Send(sync);
             Assert.True(RunUntil(() => LuaCalls("MainPanelCtrl.JudgeJunXianAward") == 2));
             Assert.Equal(1, LuaCalls("MainPanelCtrl.SetMainBtnRedPoint"));
+        }
+
+        // ---------- guide ----------
+
+        const string GuideXml = @"<?xml version=""1.0"" encoding=""utf-8""?>
+<guides>
+  <guide id=""2"" des=""背包"" isBattle=""false"">
+    <conditions><condition type=""level"" oper=""&gt;="" value=""1""/></conditions>
+    <steps>
+      <step id=""1"" ui=""UI_Common/MainPanel/#btn_bag"" des=""点击这里打开背包"" finish=""0"" eventType=""click"" arrowDirection=""down"" arrowpos=""0,60,0"" imgpos=""0,120,0"" nextStep=""0""/>
+      <step id=""2"" ui="""" des=""背包里是你的道具"" finish=""1"" eventType=""click"" arrowDirection="""" arrowpos=""0,0,0"" imgpos=""0,0,0"" ctrlName=""PackbagPanelCtrl"" methodName=""OnGuideRead"" nextStep=""0""/>
+    </steps>
+  </guide>
+  <guide id=""3"" des=""任务后"" isBattle=""false"">
+    <conditions><condition type=""task"" oper=""=="" value=""7""/></conditions>
+    <steps><step id=""1"" ui="""" des=""任务完成"" finish=""1"" eventType=""click"" arrowDirection="""" arrowpos=""0,0,0"" imgpos=""0,0,0"" nextStep=""0""/></steps>
+  </guide>
+</guides>";
+
+        static void Tap(GameObject target, Vector2 screen)
+        {
+            PointerEventData tap = new PointerEventData(EventSystem.current) { pressPosition = screen, position = screen };
+            target.GetComponent<EventListener>().OnPointerClick(tap);
+        }
+
+        [Fact]
+        public void AGuidePointsAtItsButtonPassesTheTapOnAndEndsAfterItsTextStep()
+        {
+            AddBundles(("ui/guidemaskpanel.unity3d", "assets/res/ui/guidemaskpanel/GuideMaskPanel.prefab"),
+                ("ui/guidetextpanel.unity3d", "assets/res/ui/guidetextpanel/GuideTextPanel.prefab"));
+            File.WriteAllText(_data + "Data/guide.xml", GuideXml);
+            LoadResources();
+            GuideManager.Instance.InitGuide();
+            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+            Assert.True(RunUntil(() => GameObject.Find("MainPanel") != null));
+            int bagClicks = 0;
+            GameObject bag = GameObject.Find("MainPanel").transform.Find("#btn_bag").gameObject;
+            bag.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(() => bagClicks++);
+
+            // The task guide's quest is not done: it ends at once, and its callback runs.
+            Lua("function QuestManager.GetQuestCurrState() return 0 end ended = 0 Manager.GuideManager.Instance:ExecuteGuide(3, function() ended = ended + 1 end)");
+            Assert.Equal(1, Lua<int>("return ended"));
+            Assert.False(Util.UIMgr.IsPanelShow("GuideMaskPanelCtrl"));
+
+            // The bag guide: the mask points at the bag button; a tap on it reaches the button.
+            // (A guide waiting for its mask to load stops its own coroutine once it is there,
+            // which the engine stand-in cannot do yet; with the mask already up, as when one
+            // guide follows another, the guide starts at once.)
+            GuideMaskPanelCtrl mask = UICtrlManager.Instance.GetCtrlByType<GuideMaskPanelCtrl>("GuideMaskPanelCtrl");
+            Util.UIMgr.ShowPanel("GuideMaskPanelCtrl", UILayerType.Top);
+            Assert.True(RunUntil(() => mask.panelView != null));
+            Lua("Manager.GuideManager.Instance:ExecuteGuide(2, function() ended = ended + 1 end)");
+            Assert.True(RunUntil(() => mask.m_guideViewObj != null && mask.m_guideViewObj.GetComponent<EventListener>() != null
+                && mask.m_guideViewObj.GetComponent<EventListener>().onClickData != null));
+            Assert.Equal(1, GuideManager.Instance.m_stepIndex);
+            Assert.True(mask.panelView.m_guidearrow.gameObject.activeSelf);
+            Tap(mask.m_guideViewObj, RectTransformUtility.WorldToScreenPoint(GameObject.Find("GameFacade/UICamera").GetComponent<Camera>(), bag.transform.position));
+            Assert.Equal(1, bagClicks);
+
+            // The text step: a tap anywhere calls its panel's Lua and ends the guide.
+            Assert.Equal(2u, GuideManager.Instance.m_currStep.id);
+            Tap(mask.m_guideViewObj, Vector2.zero);
+            Assert.Equal(1, LuaCalls("PackbagPanelCtrl.OnGuideRead"));
+            Assert.Equal(2, Lua<int>("return ended"));
+            Assert.Null(GuideManager.Instance.currGuide);
         }
     }
 }
