@@ -75,6 +75,10 @@ namespace Game.Tests
             TimerManager.Instance.Init();
             NetworkManager.Instance.Init();
             BuildScene();
+            // The sound manager takes the scene's three audio sources when it is first made, as
+            // the game does once a run; each test has a new scene.
+            typeof(Nanager.AudioManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Nanager.AudioManager.AudioTableHasLoad = false;
 
             // The game's Lua scripts are stood in for, under the name loading runs: every module
             // function records its call and answers nothing; a test defines the few whose answers
@@ -88,6 +92,25 @@ namespace Game.Tests
                 new Network.Handle.MsgHandlerReg().Init();
                 s_Ready = true;
             }
+
+            // Art the shipped data lacks and the jobs here load (blank, as all art is): the home's
+            // room, lift and atlases, the follow nono, the guide panels, a sound.
+            foreach ((string bundle, string asset) in new[] { ("home/room.unity3d", "assets/res/home/Room.prefab"),
+                ("anima/anima_elevator.unity3d", "assets/res/anima/Anima_elevator.prefab"), ("home/home1_asset.unity3d", "assets/res/home/home1/chair1.png"),
+                ("home/fengjing_asset.unity3d", "assets/res/home/fengjing/fengjing1.png"), ("npc/nono.unity3d", "assets/res/npc/nono.prefab"),
+                ("ui/guidemaskpanel.unity3d", "assets/res/ui/guidemaskpanel/GuideMaskPanel.prefab"),
+                ("ui/guidetextpanel.unity3d", "assets/res/ui/guidetextpanel/GuideTextPanel.prefab"), ("sound/sound_map1.unity3d", "assets/res/sound/Sound_map1.mp3") })
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(_data + "res/" + bundle));
+                File.WriteAllText(_data + "res/" + bundle, asset + "\n");
+                File.AppendAllText(_data + "res/res", bundle + ":\n");
+                File.AppendAllText(_data + "files.txt", "res/" + bundle + "|0|2|" + (asset.Length + 1) + "\n");
+            }
+
+            // The bundle index, as loading reads it at start.
+            bool indexed = false;
+            ResourceManager.Instance.InitIndex(() => indexed = true);
+            Assert.True(FrameLoop.RunUntil(() => indexed, 10));
 
             // The client is in the game on a connection to this test's server end.
             _listener = new TcpListener(IPAddress.Loopback, 0);
@@ -159,6 +182,11 @@ end
             foreach (string child in new[] { "Map", "Player", "Item", "Shadow", "Effect", "Audio" })
             {
                 new GameObject(child).transform.SetParent(scene.transform);
+            }
+            GameObject audioSources = new GameObject("AudioSources");
+            for (int i = 0; i < 3; i++)
+            {
+                audioSources.AddComponent<AudioSource>();
             }
             GameObject mapCamera = new GameObject("MapCamera");
             mapCamera.AddComponent<Utility.CameraFollow>();
@@ -349,14 +377,11 @@ end
         const uint HeroId = 7;
 
         /// <summary>
-        /// What loading does before a map can be entered: the bundle index, the shared bundles
-        /// and the object pools they fill, the per-table settings.
+        /// What loading does before a map can be entered: the object pools filled from the
+        /// shared bundles, the per-table settings.
         /// </summary>
         static void LoadResources()
         {
-            bool done = false;
-            ResourceManager.Instance.InitIndex(() => done = true);
-            Assert.True(RunUntil(() => done));
             // Loading fills these pools once a run (the preload is the loading part's); here they
             // are made anew from the same bundles, since the engine's objects go between tests.
             foreach (var pool in s_CommonPools)
@@ -497,27 +522,11 @@ end
         const uint ChairItem = 40100;
 
         /// <summary>
-        /// Bundles a test adds to its copy of the data: the index lines and the bundle files.
-        /// </summary>
-        void AddBundles(params (string bundle, string asset)[] bundles)
-        {
-            foreach ((string bundle, string asset) in bundles)
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(_data + "res/" + bundle));
-                File.WriteAllText(_data + "res/" + bundle, asset + "\n");
-                File.AppendAllText(_data + "res/res", bundle + ":\n");
-                File.AppendAllText(_data + "files.txt", "res/" + bundle + "|0|2|" + (asset.Length + 1) + "\n");
-            }
-        }
-
-        /// <summary>
         /// The hero goes home from map 1 as the home button does; the server answers with the
         /// home scene and the home (room 0 open, a chair in it), and the home loads.
         /// </summary>
         void GoHome(params fitment_info_t[] fitments)
         {
-            AddBundles(("home/room.unity3d", "assets/res/home/Room.prefab"), ("anima/anima_elevator.unity3d", "assets/res/anima/Anima_elevator.prefab"),
-                ("home/home1_asset.unity3d", "assets/res/home/home1/chair1.png"), ("home/fengjing_asset.unity3d", "assets/res/home/fengjing/fengjing1.png"));
             GlobalSetItem pirates = Row<GlobalSetItem>();
             pirates.id = 150;
             pirates.name = "0";
@@ -698,7 +707,6 @@ end
             nono.walkAnimation = "walk";
             nono.moveSpeedRate = "1";
             AddRows("Npc", nono);
-            AddBundles(("npc/nono.unity3d", "assets/res/npc/nono.prefab"));
             EnterServer(e =>
             {
                 e.item_info.Add(new grid_data_t { index = 12, item_id = 9001, item_count = 1 });
@@ -814,14 +822,21 @@ end
 
             // A head is gained, asked for and worn; the head listeners of the panels hear it.
             Lua("heads = 0 Manager.HeadManager.Instance:AddBitListerLua(function() heads = heads + 1 end)");
-            Send(new sc_add_head_noti { head = new head_data_t { head = 2 } });
-            Assert.True(RunUntil(() => HeadManager.Instance.GetHead(2) == 2));
-            Lua("Manager.HeadManager.Instance:ChangeHead(2)");
-            Assert.Equal(2u, Received<cs_change_head>().head.head);
-            Send(new sc_change_head { head = new head_data_t { head = 2 } });
-            Assert.True(RunUntil(() => Lua<int>("return heads") == 1));
-            Assert.Equal(2u, Util.MainCharacterData.headData.head);
-            Assert.Equal("已获得头像：海盗头", Lua<string>("return LastArg('GameManager.ShowTips')"));
+            try
+            {
+                Send(new sc_add_head_noti { head = new head_data_t { head = 2 } });
+                Assert.True(RunUntil(() => HeadManager.Instance.GetHead(2) == 2));
+                Lua("Manager.HeadManager.Instance:ChangeHead(2)");
+                Assert.Equal(2u, Received<cs_change_head>().head.head);
+                Send(new sc_change_head { head = new head_data_t { head = 2 } });
+                Assert.True(RunUntil(() => Lua<int>("return heads") == 1));
+                Assert.Equal(2u, Util.MainCharacterData.headData.head);
+                Assert.Equal("已获得头像：海盗头", Lua<string>("return LastArg('GameManager.ShowTips')"));
+            }
+            finally
+            {
+                HeadManager.Instance.RemoveAllBitListerLua();
+            }
         }
 
         // ---------- bits and red dots ----------
@@ -913,8 +928,6 @@ end
         [Fact]
         public void AGuidePointsAtItsButtonPassesTheTapOnAndEndsAfterItsTextStep()
         {
-            AddBundles(("ui/guidemaskpanel.unity3d", "assets/res/ui/guidemaskpanel/GuideMaskPanel.prefab"),
-                ("ui/guidetextpanel.unity3d", "assets/res/ui/guidetextpanel/GuideTextPanel.prefab"));
             File.WriteAllText(_data + "Data/guide.xml", GuideXml);
             LoadResources();
             GuideManager.Instance.InitGuide();
@@ -950,6 +963,45 @@ end
             Assert.Equal(1, LuaCalls("PackbagPanelCtrl.OnGuideRead"));
             Assert.Equal(2, Lua<int>("return ended"));
             Assert.Null(GuideManager.Instance.currGuide);
+        }
+
+        // ---------- sound ----------
+
+        [Fact]
+        public void AButtonPlaysItsSoundFromAudioSoundXmlAndTheSceneBgmLoopsUntilFadedOut()
+        {
+            SoundPlayItem sound = Row<SoundPlayItem>();
+            sound.id = 1;
+            sound.AudioResource = "Sound_map1";
+            SetRows("SoundPlay", sound);
+            EnterMap1();
+            Nanager.AudioManager audio = Util.AudioMgr;
+            audio.InitParent();
+
+            // A Lua panel binds its button; the click plays the sound AudioSound.xml gives its
+            // path, once, on the effect source.
+            GameObject panel = new GameObject("ChangePetPanel");
+            GameObject confirm = new GameObject("#btn_confirm", typeof(RectTransform), typeof(UnityEngine.UI.Button));
+            confirm.transform.SetParent(panel.transform);
+            global::UI.Base.LuaPanelBase panelBase = panel.AddComponent<global::UI.Base.LuaPanelBase>();
+            panelBase.Init("ChangePetPanelCtrl");
+            panelBase.AddClick(confirm.GetComponent<UnityEngine.UI.Button>(), Util.LuaMgr.GetLuaFunction("ChangePetPanelCtrl.OnConfirm"));
+            confirm.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+            Assert.True(RunUntil(() => audio.effectNick == "Sound_map1"));
+            Assert.Equal(1, LuaCalls("ChangePetPanelCtrl.OnConfirm"));
+            // The (blank, so zero-length) clip over, the manager's update lets the source go.
+            Assert.True(RunUntil(() => !audio.isEffectAudioPlay && audio._effectAudio.clip == null));
+
+            // The map's bgm (sound 1 in its scene file) loops until it is faded out.
+            Lua("Manager.MapManager.Instance:PlaySceneBgm()");
+            Assert.True(RunUntil(() => audio._bgAudio.isPlaying));
+            Assert.Equal("Sound_map1", audio.BgNick);
+            FrameLoop.Run(5);
+            Assert.True(audio._bgAudio.isPlaying);
+            bool faded = false;
+            audio.StopBgmSlow(() => faded = true);
+            Assert.True(RunUntil(() => faded));
+            Assert.False(audio._bgAudio.isPlaying);
         }
     }
 }
