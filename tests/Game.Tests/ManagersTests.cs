@@ -349,27 +349,48 @@ end
 
         // ---------- entering the game ----------
 
-        [Fact]
-        public void EnteringTheServerFillsThePlayerModelClockHeadsBitsAndOnlineTime()
+        /// <summary>
+        /// The server's enter reply for the hero, filled in by the test.
+        /// </summary>
+        void EnterServer(Action<sc_enter_srv> fill)
         {
-            sc_enter_srv enter = new sc_enter_srv();
-            enter.base_info = new base_info_t { nick = "hero", diamond = 30, gold = 500, birthday = 1600000000, head = new head_data_t { head = 1 }, follow_nono = 1 };
-            enter.attr_list.Add(new attr_data_t { attr_id = 102240, attr_value = 600 });
-            enter.attr_list.Add(new attr_data_t { attr_id = 102235, attr_value = 1700000000 - 100 });
-            enter.server_time = 1700000000;
-            enter.token = 77;
-            enter.bit_list.Add(new bit_data_t { bit_no = 5, bit_value = true });
+            sc_enter_srv enter = new sc_enter_srv { base_info = new base_info_t { nick = "hero", head = new head_data_t { head = 1 } }, server_time = 1700000000 };
+            Util.MainCharacterData.charid = HeroId;
+            Util.MainCharacterData.name = null;
+            fill(enter);
             Send(enter);
-
             Assert.True(RunUntil(() => Util.MainCharacterData.name == "hero"));
+        }
+
+        [Fact]
+        public void EnteringTheServerFillsThePlayerModelAndClockAndAnAwardIsClaimedForTheOnlineTime()
+        {
+            EnterServer(e =>
+            {
+                e.base_info.diamond = 30;
+                e.base_info.gold = 500;
+                e.base_info.follow_nono = 1;
+                e.attr_list.Add(new attr_data_t { attr_id = 102240, attr_value = 600 });
+                e.attr_list.Add(new attr_data_t { attr_id = 102235, attr_value = 1700000000 - 100 });
+                e.token = 77;
+                e.bit_list.Add(new bit_data_t { bit_no = 5, bit_value = true });
+            });
             Assert.Equal(77ul, Util.MainCharacterData.token);
             Assert.Equal(500u, Util.MainCharacterData.beans);
+            Assert.Equal(30u, Util.MainCharacterData.diamonds);
+            Assert.Equal(1u, Util.MainCharacterData.headData.head);
             Assert.True(BitManager.Instance.GetBitValueByNo(5));
             Assert.InRange(Util.ServerTimeModel.CurrentGameTime(), 1700000000u, 1700000001u);
             Assert.Equal(1, LuaCalls("MapManager.EnterGame"));
-            // Online time is the stored 600 s plus the 100 s since the login attribute.
-            Assert.True(RunUntil(() => WelfareManager.Instance.onlineTime != 0, 7));
-            Assert.InRange(WelfareManager.Instance.onlineTime, 700u, 706u);
+            // Online time is the stored 600 s plus the 100 s since the login attribute, counted
+            // again every 5 s; the welfare panel claims an award and refreshes on the answer.
+            Assert.True(TimerManager.Instance.HasStartTime("CHECK_ONLINE_TIME"));
+            Assert.InRange(Lua<int>("return Manager.WelfareManager.Instance:GetOnline()"), 700, 701);
+            Lua("Manager.WelfareManager.Instance:GetWelfareAward(2, 1)");
+            cs_get_welfare_award award = Received<cs_get_welfare_award>();
+            Assert.Equal(new[] { 2u, 1u }, new[] { award.welfare_id, award.sub_task_id });
+            Send(new sc_get_welfare_award());
+            Assert.True(RunUntil(() => LuaCalls("MainPetWelfareCtrl.Refresh") == 1));
         }
     
         // ---------- maps ----------
@@ -414,7 +435,7 @@ end
         /// The server's swap to map 1 (scene 1 of the main city), with the scene's npc and item
         /// and the hero and one other player in it, until the map has finished loading.
         /// </summary>
-        void EnterMap1()
+        void EnterMap1(bool mainPanelUp = true)
         {
             LoadResources();
             sc_swap_scene swap = new sc_swap_scene { raid_id = 9999, map_id = 1, scene_id = 1 };
@@ -423,6 +444,12 @@ end
             swap.player_data_list.Add(PlayerData(HeroId, "hero", 3, 3));
             swap.player_data_list.Add(PlayerData(8, "other", 5, 3));
             // The game's Lua shows the main panel once in the game; the map waits for it.
+            if (!mainPanelUp)
+            {
+                AppConst.MAINPANEL_COMPLETE = false;
+                Send(swap);
+                return;
+            }
             Util.UIMgr.ShowPanel("MainPanelCtrl", true);
             Send(swap);
             // Loaded, the client tells the server.
@@ -639,19 +666,6 @@ end
         }
 
         // ---------- pets ----------
-
-        /// <summary>
-        /// The server's enter reply for the hero, filled in by the test.
-        /// </summary>
-        void EnterServer(Action<sc_enter_srv> fill)
-        {
-            sc_enter_srv enter = new sc_enter_srv { base_info = new base_info_t { nick = "hero", head = new head_data_t { head = 1 } }, server_time = 1700000000 };
-            Util.MainCharacterData.charid = HeroId;
-            Util.MainCharacterData.name = null;
-            fill(enter);
-            Send(enter);
-            Assert.True(RunUntil(() => Util.MainCharacterData.name == "hero"));
-        }
 
         [Fact]
         public void PetRunDataSkinsAndFavouritesFollowTheServerAndTheLuaPanels()
@@ -1002,6 +1016,45 @@ end
             audio.StopBgmSlow(() => faded = true);
             Assert.True(RunUntil(() => faded));
             Assert.False(audio._bgAudio.isPlaying);
+        }
+
+        // ---------- timers and the server clock ----------
+
+        [Fact]
+        public void AMapWaitsForTheMainPanelOnAnIntervalThatEndsItselfOnceItIsUp()
+        {
+            EnterMap1(false);
+            Assert.True(RunUntil(() => TimerManager.Instance.HasStartTime("check_main_panel")));
+            // Polled each second, the map stays short of done while the panel is not up.
+            RunUntil(() => false, 2.5f);
+            Assert.True(TimerManager.Instance.HasStartTime("check_main_panel"));
+            Assert.Equal(MapManager.CurrEnterState.DataComplete, MapManager.Instance.EnterState);
+
+            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+            Assert.NotNull(Received<cs_finish_load_resource>(5));
+            Assert.False(TimerManager.Instance.HasStartTime("check_main_panel"));
+            Assert.True(AppConst.MAINPANEL_COMPLETE);
+            // The name is free again.
+            Assert.NotNull(TimerManager.Instance.SetTimeout("check_main_panel", 100, data => { }));
+        }
+
+        [Fact]
+        public void TheServerClockRunsOnFromTheEnterReplyAndAKeepAliveAddsHalfItsRoundTrip()
+        {
+            Util.ServerTimeModel.Reset();
+            EnterServer(e => { e.server_time = 1700000000; e.srv_tm_ms = 900; });
+            Assert.Equal(1700000000u, Util.ServerTimeModel.CurrentGameTime());
+            // 00:00 UTC comes 1 h 46 min 40 s after this moment (22:13:20 UTC).
+            Assert.InRange(Util.ServerTimeModel.GetCurrentToTime(0, 0), 6398, 6400);
+            Assert.True(RunUntil(() => Util.ServerTimeModel.CurrentGameHeadTime() == 1700000001, 2));
+
+            // A keep-alive answered a second later: the reply's time plus half the round trip.
+            Util.ServerTimeModel.SendTimeToServer();
+            Assert.Equal(1700000000u, Received<cs_keep_live>().client_time, 1u);
+            RunUntil(() => false, 1);
+            Send(new sc_keep_live { server_time = 1800000000, srv_tm_ms = 600 });
+            Assert.True(RunUntil(() => Util.ServerTimeModel.CurrentGameTime() >= 1800000000));
+            Assert.Equal(1800000001u, Util.ServerTimeModel.CurrentGameHeadTime());
         }
     }
 }
