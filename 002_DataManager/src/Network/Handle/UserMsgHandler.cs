@@ -739,7 +739,7 @@ namespace Network.Handle
 			var sc_dtype = msg as sc_sync_diamond;
 			_charModel.MainCharacterData.diamonds = sc_dtype.left;
 
-			DefinedEvent.GameEventManager.GetInstance().DispatchEvent("ChangeAttr", DefinedEvent.EventType.AttrAndData, new object[] {0});
+			DefinedEvent.GameEventManager.GetInstance().DispatchEvent("ChangeAttr", DefinedEvent.EventType.AttrAndData, new object[] {0u});
 
 			if (sc_dtype.reason == syn_attr_reason_t.SYNC_ATTR_REASON_CHARGE)
 			{
