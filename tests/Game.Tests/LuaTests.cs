@@ -1,0 +1,144 @@
+using System;
+using System.IO;
+using System.Reflection;
+using ConstDefine;
+using DataManager;
+using LuaInterface;
+using Manager;
+using ProtoBuf;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The game's Lua state as LuaManager opens it: every wrap bound, scripts read from the data
+    /// folder's Lua/.
+    /// </summary>
+    public class LuaTests : IDisposable
+    {
+        const string Script = @"
+LuaTests = {}
+
+-- counts a visit on a GlobalSet row, read through the bindings
+function LuaTests.Visit(id)
+	local row = DataManager.TableManager.GetInstance():GetGlobalSetDataByKey(id)
+	row.note = row.note + 1
+	return row.name
+end
+
+function LuaTests.Errors()
+	local tm = DataManager.TableManager.GetInstance()
+	local _, badKey = pcall(tm.GetGlobalSetDataByKey, tm, 'first')
+	local _, badNew = pcall(onlineproto.pet_data_t.New, 1)
+	return badKey .. '|' .. badNew
+end
+
+function LuaTests.Find(path)
+	local v = _G
+	for part in string.gmatch(path, '[^%.]+') do
+		v = rawget(v, part)
+		if type(v) ~= 'table' then return false end
+	end
+	return true
+end
+";
+
+        readonly string oldDataPath;
+        readonly string dataPath;
+        readonly LuaManager luaMgr;
+
+        public LuaTests()
+        {
+            oldDataPath = AppConst.DataPath;
+            dataPath = Path.Combine(Path.GetTempPath(), "lua-" + Guid.NewGuid().ToString("N")) + "/";
+            Directory.CreateDirectory(dataPath + "Lua/Tests");
+            File.WriteAllText(dataPath + "Lua/Tests/LuaTests.lua", Script);
+            AppConst.DataPath = dataPath;
+
+            luaMgr = new GameObject("LuaTests").AddComponent<LuaManager>();
+            luaMgr.InitStart();
+            luaMgr.DoFile("Tests/LuaTests");
+        }
+
+        public void Dispose()
+        {
+            luaMgr.Reset();
+            AppConst.DataPath = oldDataPath;
+            Directory.Delete(dataPath, true);
+        }
+
+        [Fact]
+        public void LuaReadsALoadedTableRowAndSetsItsField()
+        {
+            GlobalSetItem table = Row(0, null, 0);
+            table.ProtoList = new[] { Row(1, "first", 1), Row(2004, "daily", 7) };
+            table.KeyList = new[] { "1", "2004" };
+            table.ValueList = new uint[] { 0, 1 };
+            table.KeyColumNameList = new[] { "id" };
+            MemoryStream bytes = new MemoryStream();
+            Serializer.Serialize(bytes, table);
+            TableManager.GetInstance().TableLoadCallBacks["GlobalSet"](bytes.ToArray());
+
+            string name = luaMgr.GetLuaFunction("LuaTests.Visit").Invoke<uint, string>(2004);
+
+            Assert.Equal("daily", name);
+            Assert.Equal(8u, TableManager.GetInstance().GetGlobalSetDataByKey(2004).note);
+            Assert.Null(luaMgr.GetLuaFunction("LuaTests.Missing"));
+        }
+
+        [Fact]
+        public void ABadArgumentFromLuaIsALuaErrorWithTheWrapsMessage()
+        {
+            string errors = luaMgr.GetLuaFunction("LuaTests.Errors").Invoke<string>();
+
+            Assert.Equal("bad argument #2 to 'GetGlobalSetDataByKey' (number expected, got string)|invalid arguments to ctor method: onlineproto.pet_data_t.New", errors);
+            LuaException e = Assert.Throws<LuaException>(() => luaMgr.GetLuaFunction("LuaTests.Visit").Call("first"));
+            Assert.Contains("bad argument #2 to 'GetGlobalSetDataByKey' (number expected, got string)", e.Message);
+            // the state goes on working
+            Assert.True(luaMgr.GetLuaFunction("LuaTests.Find").Invoke<string, bool>("LuaTests"));
+        }
+
+        [Fact]
+        public void LuaBinderRegistersEveryWrapAtItsClassName()
+        {
+            LuaFunction find = luaMgr.GetLuaFunction("LuaTests.Find");
+            Assembly game = typeof(LuaBinder).Assembly;
+            int wraps = 0;
+            foreach (Type wrap in game.GetTypes())
+            {
+                if (!wrap.Name.EndsWith("Wrap") || wrap.GetMethod("Register") == null)
+                {
+                    continue;
+                }
+                Type bound = BoundType(game, wrap.Name.Substring(0, wrap.Name.Length - 4));
+                Assert.True(bound != null, wrap.Name);
+                Assert.True(find.Invoke<string, bool>(bound.FullName.Replace('+', '.')), wrap.Name);
+                wraps++;
+            }
+            Assert.True(wraps > 0);
+        }
+
+        /// <summary>The type a wrap binds: its name is the type's full name with '_' for '.'.</summary>
+        static Type BoundType(Assembly game, string name)
+        {
+            foreach (Type t in game.GetTypes())
+            {
+                if (t.FullName.Replace('.', '_').Replace('+', '_') == name)
+                {
+                    return t;
+                }
+            }
+            return null;
+        }
+
+        static GlobalSetItem Row(uint id, string name, uint note)
+        {
+            GlobalSetItem item = (GlobalSetItem)Activator.CreateInstance(typeof(GlobalSetItem), true);
+            item.id = id;
+            item.name = name;
+            item.note = note;
+            return item;
+        }
+    }
+}
