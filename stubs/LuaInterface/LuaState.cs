@@ -74,7 +74,6 @@ local static = {}
 function static.__index(cls, key)
 	local found, v = find(cls, cls, key)
 	if found then return v end
-	error('field or property ' .. tostring(key) .. ' does not exist', 2)
 end
 function static.__newindex(cls, key, value)
 	local f = setter(cls, key)
@@ -733,7 +732,7 @@ return { wrap = wrap, index = index, newindex = newindex, static = static, getpa
         }
 
         /// <summary>obj[key] when no class member has that name: array and list elements (0-based),
-        /// Length and Count.</summary>
+        /// Length and Count; nil for any other key.</summary>
         static int GetFallback(IntPtr L)
         {
             Lua l = Api(L);
@@ -758,7 +757,8 @@ return { wrap = wrap, index = index, newindex = newindex, static = static, getpa
                     return 1;
                 }
             }
-            throw new LuaException("field or property " + KeyText(l) + " does not exist");
+            l.PushNil();
+            return 1;
         }
 
         static int SetFallback(IntPtr L)
