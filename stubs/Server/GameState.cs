@@ -147,6 +147,16 @@ namespace StandInServer
             player.Token = BitConverter.ToUInt64(RandomNumberGenerator.GetBytes(8), 0);
         }
 
+        public Player FindPlayer(uint userId)
+        {
+            lock (_lock)
+            {
+                Player player;
+                _players.TryGetValue(userId, out player);
+                return player;
+            }
+        }
+
         /// <summary>
         /// The connection went away: the player stays for a reconnect.
         /// </summary>

@@ -50,7 +50,9 @@ namespace StandInServer
             }
             else if (connection.Player == null)
             {
-                connection.Send(cmd, null, ErrorIds.NotLoggedIn);
+                // Requests the client queued before a drop can reach a new connection ahead of its
+                // cs_player_reconnect; they belong to no player yet and get no answer.
+                Log.Info("online", "no player on this connection yet, " + request.GetType().Name + " ignored");
             }
             else if (request is cs_player_swap_backend)
             {
@@ -115,6 +117,7 @@ namespace StandInServer
             reply.base_info.x = player.X;
             reply.base_info.y = player.Y;
             reply.base_info.head = new head_data_t();
+            reply.base_info.head.head = _settings.HeadId;
             reply.server_time = (uint)now.ToUnixTimeSeconds();
             reply.srv_tm_ms = (uint)now.Millisecond;
             reply.raid_id = player.RaidId;

@@ -1,6 +1,6 @@
 // Stand-in for the game's servers: the settings of one run, from the command line
 // (--http 18080 --login 18081 --online 18082 --data DIR --www DIR --servers 1,2 --channels 0,101
-// --raid N --map N --scene N). Everything listens on 127.0.0.1; a port of 0 takes a free one.
+// --raid N --map N --scene N --head N). Everything listens on 127.0.0.1; a port of 0 takes a free one.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -26,6 +26,10 @@ namespace StandInServer
         public uint RaidId = 1;
         public uint MapId = 1;
         public uint SceneId = 1;
+        /// <summary>
+        /// The head (Seerhead table) a new role wears.
+        /// </summary>
+        public uint HeadId = 1;
 
         public static Settings Parse(string[] args)
         {
@@ -48,6 +52,7 @@ namespace StandInServer
                     case "--raid": s.RaidId = uint.Parse(v); break;
                     case "--map": s.MapId = uint.Parse(v); break;
                     case "--scene": s.SceneId = uint.Parse(v); break;
+                    case "--head": s.HeadId = uint.Parse(v); break;
                     default: throw new ArgumentException("unknown setting " + args[i]);
                 }
             }
