@@ -1,0 +1,354 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using ConstDefine;
+using Data.Map;
+using Data.Scene;
+using DataManager;
+using Manager;
+using ProtoBuf;
+using ResourceLoad;
+using Scene;
+using Scene.Logic;
+using SceneUtil;
+using SceneUtil.Objects;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Utils;
+using WPlan;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The scene jobs, each through the class that drives it in the game (PlayerManager's frame
+    /// update, MapManager's creation queue, the message handlers). Every test starts from an empty
+    /// engine scene holding the objects the game finds by name, the shipped tables plus the rows
+    /// the test needs, the map path grid of the shipped map 1, and the Lua functions the scene
+    /// code calls into.
+    /// </summary>
+    public class SceneTests : IDisposable
+    {
+        static bool s_ModelsReady;
+        readonly string _root;
+
+        public SceneTests()
+        {
+            FrameLoop.Reset();
+            _root = Path.Combine(Path.GetTempPath(), "scenetest-" + Environment.ProcessId);
+            if (Directory.Exists(_root))
+            {
+                Directory.Delete(_root, true);
+            }
+            Directory.CreateDirectory(Path.Combine(_root, "Resources"));
+            Directory.CreateDirectory(Path.Combine(_root, "data", "Lua"));
+            Application.dataPath = _root;
+            AppConst.DebugMode = false;
+
+            string shipped = ShippedData();
+            AppConst.DataPath = shipped;
+            GameObject managers = new GameObject("Managers");
+            managers.AddComponent<ResourceManager>();
+            TableManager tm = TableManager.GetInstance();
+            foreach (var kv in tm.TableLoadCallBacks)
+            {
+                kv.Value(Util.ResourceMgr.LoadDataFile("Data/Table/" + kv.Key + ".dat"));
+            }
+
+            BuildScene();
+            managers.AddComponent<UIManager>().InitLayers();
+            if (!s_ModelsReady)
+            {
+                Models.ModelManager.Instance.Init();
+                TimerManager.Instance.Init();
+                s_ModelsReady = true;
+            }
+            Util.MainCharacterData.charid = HeroId;
+
+            // The Lua side of the game (UI panels, quests, auto-walk) is stood in for by a script
+            // that records which of its functions the scene code called.
+            GameObject start = new GameObject("GameStart");
+            start.SetActive(false);
+            GameStart.Instance = start.AddComponent<GameStart>();
+            LuaManager lua = start.AddComponent<LuaManager>();
+            AppConst.DataPath = Path.Combine(_root, "data") + "/";
+            lua.InitStart();
+            AppConst.DataPath = shipped;
+            File.WriteAllText(Path.Combine(_root, "data", "Lua", "scenetest.lua"), LuaStandIn);
+            lua.DoFile("scenetest.lua");
+
+            // The game is logged in (NetConnection gets there once the gate server is connected).
+            typeof(Network.NetConnection).GetField("_loginPrecess", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(Network.NetConnection.Instance, Network.NetConnection.LoginProcess.EnterServer);
+            // The map and its resources are loaded, as MapManager leaves it after entering map 1.
+            PlayerManager.Instance.SetPathData(new ParseMapPathData(File.ReadAllText(shipped + "Data/MapPath/Map1.xml"), 1));
+            MapManager.Instance.EnterState = MapManager.CurrEnterState.ResourceComplte;
+        }
+
+        public void Dispose()
+        {
+            FrameLoop.Reset();
+            try
+            {
+                Directory.Delete(_root, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        const string LuaStandIn = @"
+Calls = {}
+local function rec(name)
+    return function(...) Calls[#Calls + 1] = name end
+end
+local function module(name, funcs)
+    local m = {}
+    for _, f in ipairs(funcs) do m[f] = rec(name .. '.' .. f) end
+    _G[name] = m
+end
+module('GameManager', { 'ShowTips', 'ClickNpcHandle', 'ShowPanel' })
+module('MinMapCtrl', { 'CreatMinMapNpc' })
+module('QuickBarCtrl', { 'SelectedNpcChangedHandler' })
+module('AutoWalkManager', { 'InterruptAutoWalk', 'OperatorCallBack', 'PickUpNpcCallBack' })
+module('PlayerManager', { 'TriggerNpc' })
+function CalledCount(name)
+    local n = 0
+    for _, c in ipairs(Calls) do if c == name then n = n + 1 end end
+    return n
+end
+";
+
+        static string ShippedData()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(dir, "StreamingAssets")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            return Path.Combine(dir, "StreamingAssets") + "/";
+        }
+
+        /// <summary>
+        /// The objects of the game's scene that the code finds by name.
+        /// </summary>
+        static void BuildScene()
+        {
+            GameObject scene = new GameObject("Scene");
+            foreach (string child in new[] { "Map", "Player", "Item", "Shadow", "Effect", "Audio" })
+            {
+                new GameObject(child).transform.SetParent(scene.transform);
+            }
+            GameObject mapCamera = new GameObject("MapCamera");
+            mapCamera.AddComponent<Utility.CameraFollow>();
+            GameObject cameraParent = new GameObject("CameraParent");
+            cameraParent.transform.SetParent(mapCamera.transform);
+            new GameObject("Camera", typeof(Camera)).transform.SetParent(cameraParent.transform);
+
+            GameObject facade = new GameObject("GameFacade");
+            new GameObject("UICamera", typeof(Camera)).transform.SetParent(facade.transform);
+            GameObject ui = new GameObject("UI");
+            ui.transform.SetParent(facade.transform);
+            new GameObject("EventSystem", typeof(EventSystem)).transform.SetParent(ui.transform);
+            GameObject canvas = new GameObject("Canvas", typeof(Canvas));
+            canvas.transform.SetParent(ui.transform);
+            new GameObject("RightJoystick").transform.SetParent(canvas.transform);
+            new GameObject("LeftJoystick", typeof(ETCJoystick), typeof(global::UI.Joystike.MyLeftJoystick)).transform.SetParent(canvas.transform);
+        }
+
+        /// <summary>
+        /// A prefab as the game's bundles give it: a blank placeholder that grows the parts asked of
+        /// it. It is put in the object pool of that name, where the scene objects take their models
+        /// from.
+        /// </summary>
+        GameObject PoolPrefab(string name, int count = 4)
+        {
+            File.WriteAllText(Path.Combine(_root, "Resources", name + ".prefab"), "");
+            GameObject prefab = Resources.Load<GameObject>(name);
+            if (!Util.LoadObjectPoolMgr.IsExistPool(name))
+            {
+                Util.LoadObjectPoolMgr.CreatePool(name, true, count, count * 4, prefab, true);
+            }
+            return prefab;
+        }
+
+        /// <summary>
+        /// Loads a table as the shipped rows plus the given ones, through its load callback.
+        /// </summary>
+        static void AddRows<T>(string table, params T[] rows) where T : class
+        {
+            TableManager tm = TableManager.GetInstance();
+            T[] shipped = (T[])typeof(TableManager).GetMethod("Get" + table + "DataList").Invoke(tm, null) ?? new T[0];
+            List<T> all = new List<T>(shipped);
+            all.AddRange(rows);
+            T root = Row<T>();
+            typeof(T).GetField("ProtoList").SetValue(root, all.ToArray());
+            List<string> keys = new List<string>();
+            List<uint> values = new List<uint>();
+            for (int i = 0; i < all.Count; i++)
+            {
+                keys.Add(typeof(T).GetField("id").GetValue(all[i]).ToString());
+                values.Add((uint)i);
+            }
+            typeof(T).GetField("KeyList").SetValue(root, keys.ToArray());
+            typeof(T).GetField("ValueList").SetValue(root, values.ToArray());
+            typeof(T).GetField("KeyColumNameList").SetValue(root, new[] { "id" });
+            MemoryStream bytes = new MemoryStream();
+            Serializer.Serialize(bytes, root);
+            tm.TableLoadCallBacks[table](bytes.ToArray());
+        }
+
+        static T Row<T>() where T : class
+        {
+            return (T)Activator.CreateInstance(typeof(T), true);
+        }
+
+        static NpcItem Npc(uint id, string resource, uint isAnimation)
+        {
+            NpcItem npc = Row<NpcItem>();
+            npc.id = id;
+            npc.name = "npc" + id;
+            npc.resource = resource;
+            npc.isAnimation = isAnimation;
+            npc.awaitAnimation = "idle";
+            npc.walkAnimation = "walk";
+            npc.walkableRect = "0";
+            npc.needTool = "0";
+            npc.moveSpeedRate = "";
+            npc.createLayer = "";
+            return npc;
+        }
+
+        static int LuaCalls(string name)
+        {
+            return Util.LuaMgr.GetLuaFunction("CalledCount").Invoke<string, int>(name);
+        }
+
+        /// <summary>
+        /// Runs frames of the engine with the game's per-frame update (GameStart's Update calls
+        /// MapManager's, which runs the players and spines) until the condition holds.
+        /// </summary>
+        static bool RunUntil(Func<bool> condition, float seconds = 10)
+        {
+            return FrameLoop.RunUntil(() =>
+            {
+                PlayerManager.Instance.Update(Time.deltaTime);
+                TimerManager.Instance.Update(Time.deltaTime);
+                return condition();
+            }, seconds);
+        }
+
+        const uint HeroId = 7;
+
+        NPCData HeroData(Vector2 pos)
+        {
+            PoolPrefab("Player_Pools");
+            NPCData data = new NPCData();
+            data.isMainCharacter = true;
+            data.userId = HeroId;
+            data.serverUid = HeroId;
+            data.name = "hero";
+            data.pos = pos;
+            data.npcType = SceneObjectType.PLAYER;
+            data.isShoingInCamera = true;
+            return data;
+        }
+
+        // ---------- the collision maths ----------
+
+        [Fact]
+        public void CollisionMathsCountsTouchingAndContainedShapesAndNotApartOnes()
+        {
+            // A 100 x 100 square with its top-left corner at (0, 100).
+            RectInt64 rect = new RectInt64(0, 100, 100, 100);
+            Vector2Int64 right = new Vector2Int64(1, 0);
+
+            // An axis-aligned 50 x 20 box starting right on the square's edge touches it.
+            Assert.True(CollisionAlgorithms.IsRectCollideOBBRect(rect, right, new Vector2Int64(100, 50), 50, 20, RectPositionType.LEFT_TOP));
+            // One unit further it is apart.
+            Assert.False(CollisionAlgorithms.IsRectCollideOBBRect(rect, right, new Vector2Int64(101, 50), 50, 20, RectPositionType.LEFT_TOP));
+            // A small box centred inside is contained.
+            Assert.True(CollisionAlgorithms.IsRectCollideOBBRect(rect, right, new Vector2Int64(50, 50), 10, 10, RectPositionType.CENTER));
+            // A box turned 45 degrees whose corner stops short of the square's corner is apart,
+            // though its bounding box overlaps the square.
+            Assert.False(CollisionAlgorithms.IsRectCollideOBBRect(rect, new Vector2Int64(1, 1), new Vector2Int64(130, 130), 40, 40, RectPositionType.CENTER));
+
+            // Rings: a circle inside the hole is apart, one touching the outer edge collides.
+            Vector2Int64 centre = new Vector2Int64(0, 0);
+            Assert.False(CollisionAlgorithms.IsCircleCollideConcentricCircles(new CircleInt64(0, 0, 10), centre, 200, 100));
+            Assert.True(CollisionAlgorithms.IsCircleCollideConcentricCircles(new CircleInt64(250, 0, 50), centre, 200, 100));
+            Assert.False(CollisionAlgorithms.IsCircleCollideConcentricCircles(new CircleInt64(251, 0, 50), centre, 200, 100));
+
+            // A circle lying in the opening of a sector collides, one behind it does not.
+            Vector2Int64 start = new Vector2Int64(0, 0);
+            Vector2Int64 apex = new Vector2Int64(100, 0);
+            Assert.True(CollisionAlgorithms.IsCircleCollideSector(new CircleInt64(180, 0, 10), start, apex, 200, 0, 100));
+            Assert.False(CollisionAlgorithms.IsCircleCollideSector(new CircleInt64(-150, 0, 10), start, apex, 200, 0, 100));
+        }
+
+        // ---------- walking ----------
+
+        [Fact]
+        public void APlayerPetFollowerAndNonoArePlacedAndMoveAlongTheirPaths()
+        {
+            PetItem petRow = Row<PetItem>();
+            petRow.id = 9;
+            petRow.NpcID = 301;
+            petRow.Bubble = "";
+            AddRows("Pet", petRow);
+            NpcItem follower = Npc(301, "petscene301", 1);
+            follower.petID = 9;
+            AddRows("Npc", Npc(300, "pet300", 1), follower, Npc(500, "nono", 1));
+            PoolPrefab("pet300");
+            PoolPrefab("petscene301");
+            PoolPrefab("nono");
+
+            NPCData heroData = HeroData(new Vector2(1, 1));
+            heroData.petData = new onlineproto.pet_data_t();
+            heroData.petData.petid = 9;
+            heroData.nonoFollow = 1;
+            Player hero = PlayerManager.Instance.CreatePlayer(heroData);
+            Assert.Equal(new Vector3(1, 1, 0), hero.Transform.position);
+            Assert.NotNull(hero.PetFollow.Transform);
+            Assert.True(Vector2.Distance(hero.PetFollow.Position, hero.Position) < 2.2f);
+            Assert.NotNull(hero.NonoFollow.Transform);
+
+            // The hero walks its path; the walk-end callback of the end point runs once there.
+            Vector2 end = new Vector2(3.5f, 1);
+            WalkInteractionSceneSpine arrived = null;
+            hero.RegisterWalkEndCallback(end, spine => arrived = spine);
+            hero.WalkToPath(new List<Vector2> { hero.Position, new Vector2(2, 1.5f), end }, Vector2.zero, Vector2.zero, false);
+            Assert.Equal(InteractionSceneSpine.ActionStatus.Walk, hero.CurrActionStatus);
+            Assert.True(RunUntil(() => arrived != null));
+            Assert.Same(hero, arrived);
+            Assert.True(Vector2.Distance(end, hero.Position) < 0.01f);
+            Assert.Equal(InteractionSceneSpine.ActionStatus.Await, hero.CurrActionStatus);
+            // The nono keeps up, at 0.7 beside the hero.
+            Assert.True(RunUntil(() => Vector2.Distance(hero.NonoFollow.Transform.position, end) < 0.8f));
+            // The follower walks a searched path after the hero, stopping short of it.
+            Assert.True(RunUntil(() => Vector2.Distance(hero.PetFollow.Position, end) < 1.2f));
+
+            // Carried far off, the hero leaves its follower behind, which is put back on it.
+            hero.Position = new Vector2(8, 5);
+            Assert.True(RunUntil(() => hero.PetFollow.Position == hero.Position));
+
+            // A wild pet walks the path the server sends for it.
+            NPCData petData = new NPCData();
+            petData.tableID = 300;
+            petData.serverUid = 1000300;
+            petData.npcType = SceneObjectType.Pet;
+            petData.pos = new Vector2(2, 6);
+            petData.npcItem = TableManager.GetInstance().GetNpcDataByKey(300);
+            PlayerManager.Instance.CreatePet(petData);
+            WalkInteractionSceneSpine pet = PlayerManager.Instance.GetSpineByServerUid<WalkInteractionSceneSpine>(1000300);
+            Assert.Equal(new Vector3(2, 6, 0), pet.Transform.position);
+            Vector2 petEnd = new Vector2(2, 8);
+            bool petArrived = false;
+            pet.RegisterWalkEndCallback(petEnd, spine => petArrived = true);
+            pet.WalkToPath(new List<Vector2> { pet.Position, petEnd }, Vector2.zero, Vector2.zero, false);
+            Assert.True(RunUntil(() => petArrived));
+            Assert.True(Vector2.Distance(petEnd, pet.Position) < 0.01f);
+        }
+    }
+}
