@@ -84,6 +84,12 @@ namespace Game.Tests
             // The map and its resources are loaded, as MapManager leaves it after entering map 1.
             PlayerManager.Instance.SetPathData(new ParseMapPathData(File.ReadAllText(shipped + "Data/MapPath/Map1.xml"), 1));
             MapManager.Instance.EnterState = MapManager.CurrEnterState.ResourceComplte;
+            foreach (string hud in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD, HudConst.DEVICETIPSHUD })
+            {
+                PoolPrefab(hud);
+            }
+            PoolPrefab(MapManager.MAP_Transparent_POOL_NAME);
+            PoolPrefab(MapManager.MAP_Geometry_POOL_NAME);
         }
 
         public void Dispose()
@@ -166,10 +172,12 @@ end
         {
             File.WriteAllText(Path.Combine(_root, "Resources", name + ".prefab"), "");
             GameObject prefab = Resources.Load<GameObject>(name);
-            if (!Util.LoadObjectPoolMgr.IsExistPool(name))
+            // A pool left by an earlier test holds objects of a scene that is gone.
+            if (Util.LoadObjectPoolMgr.IsExistPool(name))
             {
-                Util.LoadObjectPoolMgr.CreatePool(name, true, count, count * 4, prefab, true);
+                Util.LoadObjectPoolMgr.RemovePool(name);
             }
+            Util.LoadObjectPoolMgr.CreatePool(name, true, count, count * 4, prefab, true);
             return prefab;
         }
 
@@ -226,17 +234,24 @@ end
         }
 
         /// <summary>
-        /// Runs frames of the engine with the game's per-frame update (GameStart's Update calls
-        /// MapManager's, which runs the players and spines) until the condition holds.
+        /// One frame of the engine with the game's per-frame work, as GameStart's Update does it
+        /// (MapManager's update runs the creation queue, HUDs, players, spines and map items).
         /// </summary>
+        static void Frame()
+        {
+            FrameLoop.Run(1);
+            MapManager.Instance.Update(Time.deltaTime);
+            TimerManager.Instance.Update(Time.deltaTime);
+        }
+
         static bool RunUntil(Func<bool> condition, float seconds = 10)
         {
-            return FrameLoop.RunUntil(() =>
+            float end = Time.realtimeSinceStartup + seconds;
+            while (!condition() && Time.realtimeSinceStartup < end)
             {
-                PlayerManager.Instance.Update(Time.deltaTime);
-                TimerManager.Instance.Update(Time.deltaTime);
-                return condition();
-            }, seconds);
+                Frame();
+            }
+            return condition();
         }
 
         const uint HeroId = 7;
@@ -285,6 +300,77 @@ end
             Vector2Int64 apex = new Vector2Int64(100, 0);
             Assert.True(CollisionAlgorithms.IsCircleCollideSector(new CircleInt64(180, 0, 10), start, apex, 200, 0, 100));
             Assert.False(CollisionAlgorithms.IsCircleCollideSector(new CircleInt64(-150, 0, 10), start, apex, 200, 0, 100));
+        }
+
+        // ---------- creating scene objects over frames and finding them ----------
+
+        static NPCData NpcData(uint uid, uint tableID, Vector2 pos)
+        {
+            NPCData data = new NPCData();
+            data.serverUid = uid;
+            data.tableID = tableID;
+            data.npcType = SceneObjectType.Npc;
+            data.pos = pos;
+            return data;
+        }
+
+        [Fact]
+        public void SceneObjectsAreCreatedAFewAFrameAndFoundAgainByUid()
+        {
+            AiItem ai = Row<AiItem>();
+            ai.id = 4;
+            ai.initialSpeed = 1;
+            AddRows("Ai", ai);
+            NpcItem walker = Npc(311, "npc311", 1);
+            walker.moveSpeedRate = "1";
+            AddRows("Npc", Npc(310, "npc310", 1), walker);
+            PoolPrefab("npc310");
+            PoolPrefab("npc311");
+
+            // After loading, MapManager spreads creation at one object of each kind per frame.
+            SceneObjectCreate create = SceneObjectCreate.Instance;
+            create.SetFrameCreateNum(MapManager.CurrEnterState.ResourceComplte);
+            create.AddWillCreate(NpcData(1000310, 310, new Vector2(2, 2)));
+            NPCData walking = NpcData(1000311, 311, new Vector2(3, 2));
+            walking.ai = 4;
+            create.AddWillCreate(walking);
+            // MapManager records each server unit as it queues it.
+            onlineproto.unit_data_t unit = new onlineproto.unit_data_t();
+            unit.uid = 1000002;
+            unit.id = 2;
+            unit.type = onlineproto.enum_unit_type.unit_type_npc;
+            MapManager.Instance.AddRecordServerCreateNpc(unit);
+            create.AddWillCreate(NpcData(1000002, 2, new Vector2(4, 2)));
+            ItemData item = new ItemData();
+            item.serverUid = 1000400;
+            item.tableID = 100001;
+            item.npcType = SceneObjectType.Item;
+            item.pos = new Vector2(5, 2);
+            create.AddWillCreate(item);
+            Assert.False(create.IsCreate(1000310));
+
+            Frame();
+            SceneObjectGet get = SceneObjectGet.Instance;
+            BaseSceneUtil first = get.GetSceneUtilByUid(1000310, SceneObjectType.Npc);
+            Assert.IsType<InteractionSceneSpine>(first);
+            Assert.Equal(new Vector3(2, 2, 0), first.Transform.position);
+            Assert.IsType<MapItemObject>(get.GetSceneUtilByUid(1000400, SceneObjectType.Item));
+            Assert.False(create.IsCreate(1000311));
+            Assert.Null(get.GetSceneUtilByUid(1000311, SceneObjectType.Npc));
+
+            // The walking NPC (it has both an AI speed and a move rate) comes next, once.
+            Frame();
+            Assert.IsType<WalkInteractionSceneSpine>(get.GetSceneUtilByUid(1000311, SceneObjectType.Npc));
+            Assert.Single(GameObject.Find("Scene/Player").GetComponentsInChildren<Transform>(), t => t.name == "1000311");
+
+            // An NPC without animation is a map object, found through the same lookup.
+            Frame();
+            Assert.True(create.IsCreate(1000002));
+            BaseSceneUtil map = get.GetSceneUtilByUid(1000002, SceneObjectType.Npc);
+            Assert.IsType<MapNpcObject>(map);
+            GameObject go = get.GetGameObjectByUid(1000002, SceneObjectType.Npc);
+            Assert.Same(map.Transform.gameObject, go);
+            Assert.Equal(2u, get.GetNPCData(go.name).tableID);
         }
 
         // ---------- walking ----------
