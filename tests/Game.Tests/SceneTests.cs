@@ -1,12 +1,19 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using ConstDefine;
 using Data.Map;
 using Data.Scene;
 using DataManager;
 using Manager;
+using Network;
+using Network.Command;
+using Network.Handle;
 using ProtoBuf;
 using ResourceLoad;
 using Scene;
@@ -62,6 +69,9 @@ namespace Game.Tests
             {
                 Models.ModelManager.Instance.Init();
                 TimerManager.Instance.Init();
+                CommandConfig.Instance.Parse(File.ReadAllText(shipped + "Data/command.xml"));
+                NetworkManager.Instance.Init();
+                new MsgHandlerReg().Init();
                 s_ModelsReady = true;
             }
             Util.MainCharacterData.charid = HeroId;
@@ -94,6 +104,11 @@ namespace Game.Tests
 
         public void Dispose()
         {
+            if (_server != null)
+            {
+                NetworkManager.Instance.CloseConnection();
+                _server.Dispose();
+            }
             FrameLoop.Reset();
             try
             {
@@ -241,7 +256,128 @@ end
         {
             FrameLoop.Run(1);
             MapManager.Instance.Update(Time.deltaTime);
+            NetworkManager.Instance.Update(Time.deltaTime);
             TimerManager.Instance.Update(Time.deltaTime);
+        }
+
+        SceneServer _server;
+
+        /// <summary>
+        /// Connects the game's socket to a stand-in online server and waits until the server knows
+        /// the client (the client's first message, an empty move acknowledgement, tells it).
+        /// </summary>
+        SceneServer Connect()
+        {
+            _server = new SceneServer();
+            NetworkManager.Instance.AsyncConnection(_server.EndPoint, null, null);
+            Assert.True(RunUntil(() => NetworkManager.Instance.IsConnected()));
+            NetworkManager.Instance.SendCSharpProtoProtocal(new onlineproto.cs_rsp_recv_player_move());
+            Assert.True(RunUntil(() => _server.Received<onlineproto.cs_rsp_recv_player_move>().Count == 1));
+            return _server;
+        }
+
+        /// <summary>
+        /// The online server's end of the socket, as far as the scene needs it: it keeps the
+        /// messages the client sends and sends it messages, in the client's frame (u32 length
+        /// counting itself, seq, command, error id, checksum, protobuf body).
+        /// </summary>
+        sealed class SceneServer : IDisposable
+        {
+            const int HEADER = 20;
+            readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+            readonly List<object> _received = new List<object>();
+            NetworkStream _stream;
+            TcpClient _client;
+            uint _seq;
+
+            public SceneServer()
+            {
+                _listener.Start();
+                new Thread(Serve) { IsBackground = true }.Start();
+            }
+
+            public IPEndPoint EndPoint
+            {
+                get { return (IPEndPoint)_listener.LocalEndpoint; }
+            }
+
+            void Serve()
+            {
+                try
+                {
+                    _client = _listener.AcceptTcpClient();
+                    _stream = _client.GetStream();
+                    byte[] header = new byte[HEADER];
+                    while (Read(header))
+                    {
+                        byte[] body = new byte[BitConverter.ToUInt32(header, 0) - HEADER];
+                        if (!Read(body))
+                        {
+                            return;
+                        }
+                        CommandData command = CommandConfig.Instance.GetCommandData(BitConverter.ToUInt32(header, 8));
+                        Type type = command == null ? null : typeof(onlineproto.cs_distance_ok).Assembly.GetType(command.nameCS);
+                        if (type != null)
+                        {
+                            object message = Serializer.NonGeneric.Deserialize(type, new MemoryStream(body));
+                            lock (_received)
+                            {
+                                _received.Add(message);
+                            }
+                        }
+                    }
+                }
+                catch (Exception)
+                {
+                }
+            }
+
+            bool Read(byte[] buffer)
+            {
+                int read = 0;
+                while (read < buffer.Length)
+                {
+                    int n = _stream.Read(buffer, read, buffer.Length - read);
+                    if (n == 0)
+                    {
+                        return false;
+                    }
+                    read += n;
+                }
+                return true;
+            }
+
+            public List<T> Received<T>()
+            {
+                lock (_received)
+                {
+                    return _received.OfType<T>().ToList();
+                }
+            }
+
+            public void Send<T>(T message)
+            {
+                MemoryStream body = new MemoryStream();
+                Serializer.Serialize(body, message);
+                MemoryStream frame = new MemoryStream();
+                BinaryWriter writer = new BinaryWriter(frame);
+                writer.Write((uint)(HEADER + body.Length));
+                writer.Write(++_seq);
+                writer.Write(CommandConfig.Instance.GetCommandId(typeof(T).FullName));
+                writer.Write(0u);
+                writer.Write(0u);
+                body.WriteTo(frame);
+                frame.WriteTo(_stream);
+            }
+
+            public void Dispose()
+            {
+                if (_client != null)
+                {
+                    _client.Close();
+                }
+                _listener.Stop();
+            }
         }
 
         static bool RunUntil(Func<bool> condition, float seconds = 10)
@@ -371,6 +507,35 @@ end
             GameObject go = get.GetGameObjectByUid(1000002, SceneObjectType.Npc);
             Assert.Same(map.Transform.gameObject, go);
             Assert.Equal(2u, get.GetNPCData(go.name).tableID);
+        }
+
+        // ---------- camera effects ----------
+
+        [Fact]
+        public void APlayerEffectNoticePlaysOncePerEffectUntilItsDurationEnds()
+        {
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneServer server = Connect();
+            string timer = "CameraEffectTime1";
+
+            onlineproto.sc_player_effect_noti notice = new onlineproto.sc_player_effect_noti();
+            notice.userid = HeroId;
+            notice.effect_id = 1;
+            notice.duration = 1;
+            server.Send(notice);
+            Assert.True(RunUntil(() => TimerManager.Instance.HasStartTime(timer)));
+
+            // The effect runs its duration and is then free to play again.
+            Assert.True(RunUntil(() => !TimerManager.Instance.HasStartTime(timer), 3));
+            server.Send(notice);
+            Assert.True(RunUntil(() => TimerManager.Instance.HasStartTime(timer)));
+
+            // A notice for a player not on the map shows nothing.
+            notice.userid = HeroId + 1;
+            notice.effect_id = 2;
+            server.Send(notice);
+            RunUntil(() => false, 0.5f);
+            Assert.False(TimerManager.Instance.HasStartTime("CameraEffectTime2"));
         }
 
         // ---------- walking ----------
