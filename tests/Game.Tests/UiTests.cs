@@ -1,0 +1,522 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text;
+using ConfigData;
+using ConstDefine;
+using DataManager;
+using Loading;
+using Manager;
+using Models;
+using Network;
+using Pool;
+using ProtoBuf;
+using ResourceLoad;
+using UI;
+using UI.Guide;
+using UI.HUD;
+using UI.LoadingPanel;
+using UI.LoginPanel;
+using UI.PackbagCellCtrl;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Utils;
+using WPlan;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The loading, resource and UI jobs, each driven the way GameStart drives it: its Update pumps
+    /// the HTTP, unzip and timer managers once a frame, and the Unity stand-in's frame loop runs the
+    /// coroutines. Every test works in its own folders (bundled content, data folder, Resources).
+    /// </summary>
+    public class UiTests : IDisposable
+    {
+        static bool s_ManagersReady;
+
+        readonly string _root;
+        readonly string _content;
+        readonly string _data;
+
+        public UiTests()
+        {
+            FrameLoop.Reset();
+            _root = Path.Combine(Path.GetTempPath(), "uitest-" + Guid.NewGuid().ToString("N"));
+            _content = Path.Combine(_root, "StreamingAssets");
+            _data = Path.Combine(_root, "data") + "/";
+            Directory.CreateDirectory(_content);
+            Application.dataPath = _root;
+            Application.streamingAssetsPath = _content;
+            Application.persistentDataPath = Path.Combine(_root, "persistent");
+            AppConst.DataPath = _data;
+            AppConst.DebugMode = false;
+            AppConst.IsInitedTableData = false;
+            LocalStorage.InitLocalStoreParam("WPlan", 0);
+            if (!s_ManagersReady)
+            {
+                ModelManager.Instance.Init();
+                TimerManager.Instance.Init();
+                UICtrlManager.Instance.Init();
+                s_ManagersReady = true;
+            }
+
+            // The scene object GameStart sits on, kept inactive so that its Start (the whole game)
+            // does not run; the managers GameStart adds live on an active object.
+            GameObject start = new GameObject("GameStart");
+            start.SetActive(false);
+            GameStart.Instance = start.AddComponent<GameStart>();
+            GameStart.Instance.isDebugMode = false;
+            GameObject facade = new GameObject("GameFacade");
+            GameObject ui = new GameObject("UI");
+            ui.transform.SetParent(facade.transform);
+            new GameObject("EventSystem", typeof(EventSystem)).transform.SetParent(ui.transform);
+            GameObject canvas = new GameObject("Canvas", typeof(Canvas));
+            canvas.transform.SetParent(ui.transform);
+            new GameObject("RightJoystick").transform.SetParent(canvas.transform);
+            new GameObject("LeftJoystick", typeof(ETCJoystick), typeof(global::UI.Joystike.MyLeftJoystick)).transform.SetParent(canvas.transform);
+            GameObject managers = new GameObject("Managers");
+            managers.AddComponent<ResourceManager>();
+            managers.AddComponent<UIManager>().InitLayers();
+        }
+
+        public void Dispose()
+        {
+            ZipUnzipManager.Instance.Dispose();
+            FrameLoop.Reset();
+            try
+            {
+                Directory.Delete(_root, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        // ---------- unpacking the bundled data (GameUnZip, ResourceManager.UnZipAppToPhone) ----------
+
+        [Fact]
+        public void FirstRunUnpacksDataAndLuaIntoTheDataFolderWithTheVersionFileLast()
+        {
+            MakeContent(1);
+
+            Assert.True(Unzip());
+
+            Assert.Equal("table", File.ReadAllText(_data + "Data/Table/Item.dat"));
+            Assert.Equal("GameManager = {}", File.ReadAllText(_data + "Lua/Logic/GameManager.lua"));
+            Assert.Equal(File.ReadAllText(_content + "/Data/version.xml"), File.ReadAllText(_data + "Data/version.xml"));
+            Assert.True(File.Exists(_data + "files.txt"));
+            Assert.False(File.Exists(_data + "Data.zip"));
+            Assert.False(File.Exists(_data + "Lua.zip"));
+        }
+
+        [Fact]
+        public void AnUnchangedVersionSkipsTheUnpackAndANewOneUnpacksAgain()
+        {
+            MakeContent(1);
+            Assert.True(Unzip());
+            File.WriteAllText(_data + "Data/Table/Item.dat", "kept");
+            File.WriteAllText(_data + GameUnZip.PatchInfoPath, "1\tp1.zip\tt\t1");
+
+            Assert.True(Unzip());
+            Assert.Equal("kept", File.ReadAllText(_data + "Data/Table/Item.dat"));
+            Assert.True(File.Exists(_data + GameUnZip.PatchInfoPath));
+
+            MakeContent(2);
+            Assert.True(Unzip());
+            Assert.Equal("table", File.ReadAllText(_data + "Data/Table/Item.dat"));
+            Assert.False(File.Exists(_data + GameUnZip.PatchInfoPath));
+        }
+
+        // ---------- patch (GamePatch, GameZipDownload, ZipUnzipManager) ----------
+
+        [Fact]
+        public void ANewerPackageAsksToUpdateAndGoesOnWhenTheUpdateIsDeclined()
+        {
+            ShowLoginPanel();
+            MakeContent(1);
+            Assert.True(Unzip());
+            Config.Instance.InitUpdateVersionInfo("<config><package version=\"2\" forceUpdate=\"false\" /></config>");
+
+            bool done = false;
+            GamePatch.Instance.Start(() => done = true, Config.Instance.GetValidPackageVersionInfo(), "http://127.0.0.1:1/patch/android/");
+            LoginPanelView view = GameObject.Find("LoginPanel").GetComponent<LoginPanelView>();
+            Assert.True(view.m_containerUpdate.activeSelf);
+            Assert.False(done);
+            view.m_btnCancel_update.onClick.Invoke();
+            Assert.True(done);
+            Assert.False(view.m_containerUpdate.activeSelf);
+        }
+
+        // ---------- asset bundles (ResourceManager) ----------
+
+        [Fact]
+        public void ABundleLoadsWithItsDependencyAndIsUnloadedWhenItsLastUserLetsGo()
+        {
+            MakeContent(1, manifest: "AssetBundleManifest\ncommon.unity3d:\nui/testpanel.unity3d: common.unity3d\n",
+                bundles: new[] { ("common.unity3d", "assets/res/common/Common.png"), ("ui/testpanel.unity3d", "assets/res/ui/TestPanel.prefab") });
+            Assert.True(Unzip());
+            bool indexed = false;
+            ResourceManager.Instance.InitIndex(() => indexed = true);
+            Assert.True(RunUntil(() => indexed));
+
+            UnityEngine.Object[] first = null, second = null;
+            ResourceManager.Instance.LoadPrefab("TestPanel", "TestPanel", objs => first = objs);
+            Assert.True(RunUntil(() => first != null));
+            ResourceManager.Instance.LoadPrefab("TestPanel", "TestPanel", objs => second = objs);
+            Assert.True(RunUntil(() => second != null));
+            Assert.IsType<GameObject>(first[0]);
+            Assert.Same(first[0], second[0]);
+            Assert.Equal("ui/testpanel.unity3d", ResourceManager.Instance.GetRealAssetPath("TestPanel"));
+
+            // A bundle file can't be opened twice while it is loaded.
+            ResourceManager.Instance.UnloadAssetBundle("TestPanel");
+            Assert.False(CanOpen("ui/testpanel.unity3d"));
+            Assert.False(CanOpen("common.unity3d"));
+            ResourceManager.Instance.UnloadAssetBundle("TestPanel");
+            Assert.True(CanOpen("ui/testpanel.unity3d"));
+            Assert.True(CanOpen("common.unity3d"));
+        }
+
+        [Fact]
+        public void TheShippedBundlesPreloadEveryPool()
+        {
+            string shipped = Path.Combine(RepoRoot(), "StreamingAssets");
+            Application.streamingAssetsPath = shipped;
+            Directory.CreateDirectory(_data);
+            File.Copy(Path.Combine(shipped, "files.txt"), _data + "files.txt");
+            bool indexed = false;
+            ResourceManager.Instance.UnZipAppToPhone(null, () => ResourceManager.Instance.InitIndex(() => indexed = true));
+            Assert.True(RunUntil(() => indexed));
+
+            bool done = false;
+            uint lastDone = 0, total = 0;
+            LoadObjectPoolManager.Instance.PreloadCommonAssets(() => done = true, (curr, max) => { lastDone = curr; total = max; });
+            Assert.True(RunUntil(() => done, 20));
+
+            Assert.NotNull(LoadObjectPoolManager.Instance.GetPool("Map_Geometry_Pools").Pop());
+            Assert.NotNull(LoadObjectPoolManager.Instance.GetPool("Map_Transparent_Pools").Pop());
+            Assert.NotNull(LoadObjectPoolManager.Instance.GetPool("Player_Pools").Pop());
+            Assert.Equal(770u, total);
+            Assert.True(lastDone >= total);
+            Assert.True(LoadObjectPoolManager.Instance.IsPreLoadAsset("font.unity3d"));
+        }
+
+        // ---------- login, loading and simple loading panels ----------
+
+        [Fact]
+        public void TheLoginPanelShowsProgressTipsAndAskedDownloads()
+        {
+            ShowLoginPanel();
+            LoginPanelView view = GameObject.Find("LoginPanel").GetComponent<LoginPanelView>();
+
+            LoginPanelCtrl.Instance.ShowTipText(true);
+            LoginPanelCtrl.Instance.SetTipText("解压资源");
+            LoginPanelCtrl.Instance.SetProgress(30, 60);
+            Assert.True(RunUntil(() => view.m_loadingView.value == 50));
+            Assert.Equal("解压资源", view.m_txtContent.text);
+            Assert.True(view.m_txtContent.gameObject.activeSelf);
+
+            bool confirmed = false;
+            LoginPanelCtrl.Instance.ShowDownloadTip("更新？", () => confirmed = true);
+            Assert.True(view.m_containerUpdate.activeSelf);
+            Assert.Equal("更新？", view.m_txtUpdateinfo.text);
+            Assert.False(view.m_btnCancel_update.gameObject.activeSelf);
+            view.m_btnConfirm_update.onClick.Invoke();
+            Assert.True(confirmed);
+            Assert.False(view.m_containerUpdate.activeSelf);
+
+            bool loaded = false;
+            LoginPanelCtrl.Instance.AutoDoLoading(0.3f, () => loaded = true);
+            Assert.True(RunUntil(() => loaded));
+            Assert.Equal(100, view.m_loadingView.value);
+        }
+
+        [Fact]
+        public void TheLoadingPanelKeepsProgressAskedBeforeItIsLoadedAndTheSimpleOneSpins()
+        {
+            MakeContent(1, manifest: "AssetBundleManifest\nui/loadingpanel.unity3d:\nui/simpleloadingpanel.unity3d:\nui/uimask.unity3d:\n",
+                bundles: new[] { ("ui/loadingpanel.unity3d", "assets/res/ui/LoadingPanel.prefab"),
+                    ("ui/simpleloadingpanel.unity3d", "assets/res/ui/SimpleLoadingPanel.prefab"), ("ui/uimask.unity3d", "assets/res/ui/UIMask.prefab") });
+            Assert.True(Unzip());
+            bool indexed = false;
+            ResourceManager.Instance.InitIndex(() => indexed = true);
+            Assert.True(RunUntil(() => indexed));
+            LoadShippedTable("PanelState");
+            LoadingPanelCtrl loading = UICtrlManager.Instance.GetCtrlByType<LoadingPanelCtrl>("LoadingPanelCtrl");
+            loading.SetProgress(1, 4);
+            loading.SetContent("加载地图");
+            Assert.True(RunUntil(() => Util.UIMgr.IsPanelShow("LoadingPanelCtrl") && GameObject.Find("LoadingPanel") != null));
+            LoadingPanelView view = GameObject.Find("LoadingPanel").GetComponent<LoadingPanelView>();
+            Assert.True(RunUntil(() => view.m_loadingBar.value == 25));
+            Assert.Equal("加载地图", view.m_txtContent.text);
+
+            Util.ShowSimpleLoadingPanel();
+            Assert.True(RunUntil(() => GameObject.Find("SimpleLoadingPanel") != null));
+            Transform spinner = GameObject.Find("SimpleLoadingPanel").transform.Find("img_loading");
+            float angle = spinner.localEulerAngles.z;
+            FrameLoop.Run(10);
+            Assert.NotEqual(angle, spinner.localEulerAngles.z);
+        }
+
+        // ---------- guide panels and the panel registry ----------
+
+        [Fact]
+        public void GuideTextGivenBeforeThePanelExistsIsShownWhenItIsCreatedAndTheMaskGoesOnTop()
+        {
+            GuideTextPanelCtrl.ShowText("点这里", new Vector3(10, 20, 0));
+
+            GameObject textPanel = new GameObject("GuideTextPanel", typeof(RectTransform), typeof(Canvas));
+            MakeChild(textPanel, "img_show/#txt_showtext").gameObject.AddComponent<Text>();
+            UICtrlManager.Instance.GetCtrlByName("GuideTextPanelCtrl").Created(textPanel);
+            GuideTextPanelView textView = textPanel.GetComponent<GuideTextPanelView>();
+            Assert.Equal("点这里", textView.m_txtShowtext.text);
+            Assert.Equal(new Vector3(10, 20, 0), textView.m_imgShow.localPosition);
+            Assert.Equal(10000, textPanel.GetComponent<Canvas>().sortingOrder);
+            GuideTextPanelCtrl.ShowText("再点这里", Vector3.zero);
+            Assert.Equal("再点这里", textView.m_txtShowtext.text);
+
+            GameObject maskPanel = new GameObject("GuideMaskPanel", typeof(RectTransform), typeof(Canvas));
+            MakeChild(maskPanel, "#img_guidearrow");
+            GuideMaskPanelCtrl mask = UICtrlManager.Instance.GetCtrlByType<GuideMaskPanelCtrl>("GuideMaskPanelCtrl");
+            mask.Created(maskPanel);
+            Assert.Equal(10001, maskPanel.GetComponent<Canvas>().sortingOrder);
+            Assert.Equal("#img_guidearrow", mask.panelView.m_guidearrow.name);
+            Assert.Null(UICtrlManager.Instance.GetCtrlByName("NoSuchPanelCtrl"));
+        }
+
+        // ---------- cells and widgets the Lua panels use ----------
+
+        [Fact]
+        public void APackbagCellComesFromItsPoolCleanAndShowsWhatItIsGiven()
+        {
+            GameObject prefab = new GameObject("PackbagCell", typeof(RectTransform));
+            prefab.AddComponent<Button>();
+            prefab.AddComponent<DragNScrollComponent>();
+            foreach (string part in new[] { "#img_selected", "#img_lock", "#btn_open", "#img_open", "#img_icon", "#img_bind" })
+            {
+                MakeChild(prefab, part).gameObject.AddComponent<Image>();
+            }
+            MakeChild(prefab, "#txt_count").gameObject.AddComponent<Text>();
+            MakeChild(prefab, "#slider_consume").gameObject.AddComponent<Slider>();
+            Transform frame = MakeChild(prefab, "#img_base");
+            frame.gameObject.AddComponent<Image>();
+            frame.gameObject.AddComponent<FramesComponent>().frames = new[] { Frame(), Frame(), Frame() };
+            Util.LoadObjectPoolMgr.CreatePool(PackbagCellCtrl.POOL_NAME, true, 1, 10, prefab, true);
+            GameObject grid = new GameObject("grid", typeof(RectTransform));
+
+            GameObject cell = PackbagCellCtrl.CreatePackbagCell("cell_1", grid.transform);
+            Assert.Same(grid.transform, cell.transform.parent);
+            Assert.False(cell.transform.Find("#img_icon").gameObject.activeSelf);
+            Assert.False(cell.GetComponent<Button>().enabled);
+
+            PackbagCellCtrl.SetQuality(cell, 2);
+            PackbagCellCtrl.SetCount(cell, 12);
+            PackbagCellCtrl.SetConsume(cell, 30);
+            Transform frameOfCell = cell.transform.Find("#img_base");
+            Assert.Same(frameOfCell.GetComponent<FramesComponent>().frames[2], frameOfCell.GetComponent<Image>().sprite);
+            Assert.Equal("12", cell.transform.Find("#txt_count").GetComponent<Text>().text);
+            Assert.Equal(70, cell.transform.Find("#slider_consume").GetComponent<Slider>().value);
+
+            PackbagCellCtrl.DestoryPackbagCell(cell);
+            Assert.False(cell.activeSelf);
+            Assert.Same(cell, Util.LoadObjectPoolMgr.Pop(PackbagCellCtrl.POOL_NAME));
+        }
+
+        [Fact]
+        public void PointerEventsReachTheListenersTabsAndTheJumpButton()
+        {
+            GameObject go = new GameObject("btn", typeof(RectTransform));
+            PointerEventData data = new PointerEventData(EventSystem.current) { position = new Vector2(5, 6) };
+            List<string> seen = new List<string>();
+            UIEventListener.Get(go).onClickCSharp = g => seen.Add("click " + g.name);
+            EventListener.Get(go).onDown = g => seen.Add("down");
+            EventListener.Get(go).onUpData = (g, e, f) => seen.Add("up " + ((PointerEventData)e).position.x);
+            ExecuteEvents.Execute(go, data, ExecuteEvents.pointerDownHandler);
+            ExecuteEvents.Execute(go, data, ExecuteEvents.pointerUpHandler);
+            ExecuteEvents.Execute(go, data, ExecuteEvents.pointerClickHandler);
+            Assert.Equal(new[] { "down", "up 5", "click btn" }, seen);
+
+            // Tabs: a click selects and reports; while events are off, or on the selected tab, nothing.
+            GameObject tabs = new GameObject("#tabtn_cate", typeof(RectTransform));
+            TabButton tabButton = tabs.AddComponent<TabButton>();
+            GameObject tab0 = MakeChild(tabs, "#obj_cate0").gameObject, tab1 = MakeChild(tabs, "#obj_cate1").gameObject;
+            tab0.AddComponent<TabButtonView>();
+            tab1.AddComponent<TabButtonView>();
+            List<string> tabClicks = new List<string>();
+            tabButton.SelectButton(tab0);
+            tabButton.AddTabClickEvent(g => tabClicks.Add(g.name));
+            ExecuteEvents.Execute(tab0, data, ExecuteEvents.pointerClickHandler);
+            ExecuteEvents.Execute(tab1, data, ExecuteEvents.pointerClickHandler);
+            tabButton.EventIsValid = false;
+            ExecuteEvents.Execute(tab0, data, ExecuteEvents.pointerClickHandler);
+            Assert.Equal(new[] { "#obj_cate1" }, tabClicks);
+
+            // The jump button: a short press is a click, a long one charges and reports on release.
+            GameObject jump = new GameObject("jump", typeof(RectTransform));
+            List<string> jumps = new List<string>();
+            float charge = -1;
+            LongPressOrClickEventTrigger trigger = LongPressOrClickEventTrigger.Get(jump);
+            trigger.onClick = g => jumps.Add("click");
+            trigger.OnStorageCapacityLongPress = (g, e) => charge = e;
+            trigger.OnStorageCapacityClickUp = (g, e) => jumps.Add("charged " + (e > 0));
+            ExecuteEvents.Execute(jump, data, ExecuteEvents.pointerDownHandler);
+            ExecuteEvents.Execute(jump, data, ExecuteEvents.pointerUpHandler);
+            ExecuteEvents.Execute(jump, data, ExecuteEvents.pointerDownHandler);
+            Assert.True(RunUntil(() => charge > 0, 3));
+            ExecuteEvents.Execute(jump, data, ExecuteEvents.pointerUpHandler);
+            Assert.Equal(new[] { "click", "charged True" }, jumps);
+        }
+
+        // ---------- helpers ----------
+
+        /// <summary>
+        /// Runs frames and, as GameStart.Update does, pumps the HTTP, unzip and timer managers.
+        /// </summary>
+        static bool RunUntil(Func<bool> condition, float seconds = 10)
+        {
+            return FrameLoop.RunUntil(() =>
+            {
+                HttpManager.Instance.Update(Time.deltaTime);
+                TimerManager.Instance.Update(Time.deltaTime);
+                ZipUnzipManager.Instance.Update(Time.deltaTime);
+                return condition();
+            }, seconds);
+        }
+
+        bool Unzip()
+        {
+            bool done = false;
+            GameUnZip.Instance.Start(() => done = true);
+            return RunUntil(() => done);
+        }
+
+        /// <summary>
+        /// The bundled content as a build ships it: version.xml, files.txt, Data.zip, Lua.zip and
+        /// the bundle index with its bundles.
+        /// </summary>
+        void MakeContent(int version, int isStreamingAssets = 0, string manifest = null, (string, string)[] bundles = null)
+        {
+            Directory.CreateDirectory(_content + "/Data");
+            string versionXml = "<root><version version=\"" + version + "\" versionName=\"1.0." + version
+                + "\" patchVersion=\"0\" patchVersionName=\"0\" channelId=\"0\" isTestServer=\"0\" serverType=\"0\" isStreamingAssets=\""
+                + isStreamingAssets + "\" /></root>";
+            File.WriteAllText(_content + "/Data/version.xml", versionXml);
+            File.WriteAllBytes(_content + "/Data.zip", Zip(("Table/Item.dat", "table"), ("version.xml", versionXml)));
+            File.WriteAllBytes(_content + "/Lua.zip", Zip(("Logic/GameManager.lua", "GameManager = {}")));
+            Directory.CreateDirectory(_content + "/res");
+            File.WriteAllText(_content + "/res/res", manifest ?? "AssetBundleManifest\nfont.unity3d:\n");
+            List<string> files = new List<string> { "res/res|0|2|0" };
+            foreach ((string name, string text) in bundles ?? new[] { ("font.unity3d", "assets/res/font/font.ttf") })
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(_content + "/res/" + name));
+                File.WriteAllText(_content + "/res/" + name, text);
+                files.Add("res/" + name + "|0|2|" + text.Length);
+            }
+            File.WriteAllLines(_content + "/files.txt", files);
+        }
+
+        static byte[] Zip(params (string name, string text)[] entries)
+        {
+            MemoryStream ms = new MemoryStream();
+            using (ZipArchive zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+            {
+                foreach ((string name, string text) in entries)
+                {
+                    using (Stream s = zip.CreateEntry(name).Open())
+                    {
+                        byte[] b = Encoding.UTF8.GetBytes(text);
+                        s.Write(b, 0, b.Length);
+                    }
+                }
+            }
+            return ms.ToArray();
+        }
+
+
+        void ShowLoginPanel()
+        {
+            Directory.CreateDirectory(_root + "/Resources/LoginPanel");
+            File.WriteAllText(_root + "/Resources/LoginPanel/LoginPanel.prefab", string.Empty);
+            LoginPanelCtrl login = GameStart.Instance.gameObject.AddComponent<LoginPanelCtrl>();
+            login.ShowPanel();
+            login.Show(false);
+        }
+
+
+        static void LoadShippedTable(string name)
+        {
+            byte[] bytes = File.ReadAllBytes(Path.Combine(RepoRoot(), "StreamingAssets", "Data", "Table", name + ".dat"));
+            TableManager.GetInstance().TableLoadCallBacks[name](bytes);
+        }
+
+        static void LoadLanguage(params (uint id, string text)[] rows)
+        {
+            Language0Item table = (Language0Item)Activator.CreateInstance(typeof(Language0Item), true);
+            table.ProtoList = rows.Select(r =>
+            {
+                Language0Item item = (Language0Item)Activator.CreateInstance(typeof(Language0Item), true);
+                item.id = r.id;
+                item.simplifiedChinese = r.text;
+                return item;
+            }).ToArray();
+            table.KeyList = rows.Select(r => r.id.ToString()).ToArray();
+            table.ValueList = Enumerable.Range(0, rows.Length).Select(i => (uint)i).ToArray();
+            table.KeyColumNameList = new[] { "id" };
+            MemoryStream bytes = new MemoryStream();
+            Serializer.Serialize(bytes, table);
+            TableManager.GetInstance().TableLoadCallBacks["Language0"](bytes.ToArray());
+        }
+
+        bool CanOpen(string bundle)
+        {
+            AssetBundleCreateRequest request = AssetBundle.LoadFromFileAsync(_content + "/res/" + bundle);
+            RunUntil(() => request.isDone);
+            AssetBundle ab = request.assetBundle;
+            if (ab == null)
+            {
+                return false;
+            }
+            ab.Unload(true);
+            return true;
+        }
+
+        static Sprite Frame()
+        {
+            return Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), Vector2.zero);
+        }
+
+        static Transform MakeChild(GameObject parent, string path)
+        {
+            Transform t = parent.transform;
+            foreach (string part in path.Split('/'))
+            {
+                Transform child = t.Find(part);
+                if (child == null)
+                {
+                    child = new GameObject(part, typeof(RectTransform)).transform;
+                    child.SetParent(t, false);
+                }
+                t = child;
+            }
+            return t;
+        }
+
+
+
+
+
+        static string RepoRoot()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "Game.csproj")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            return dir;
+        }
+    }
+}
