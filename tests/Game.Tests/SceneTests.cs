@@ -22,6 +22,7 @@ using SceneUtil;
 using SceneUtil.Objects;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Utils;
 using WPlan;
 using Xunit;
@@ -91,7 +92,11 @@ namespace Game.Tests
             // The game is logged in (NetConnection gets there once the gate server is connected).
             typeof(Network.NetConnection).GetField("_loginPrecess", BindingFlags.NonPublic | BindingFlags.Instance)
                 .SetValue(Network.NetConnection.Instance, Network.NetConnection.LoginProcess.EnterServer);
-            // The map and its resources are loaded, as MapManager leaves it after entering map 1.
+            // The map is entered (an earlier test's Clear is undone as EnterMap does) and its
+            // resources are loaded, as MapManager leaves it after entering map 1. The HUD manager
+            // is made anew on this scene's map layer, as at the game's start.
+            typeof(MapManager).GetField("_isClear", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MapManager.Instance, false);
+            typeof(HUDManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             PlayerManager.Instance.SetPathData(new ParseMapPathData(File.ReadAllText(shipped + "Data/MapPath/Map1.xml"), 1));
             MapManager.Instance.EnterState = MapManager.CurrEnterState.ResourceComplte;
             foreach (string hud in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD, HudConst.DEVICETIPSHUD })
@@ -109,6 +114,8 @@ namespace Game.Tests
                 NetworkManager.Instance.CloseConnection();
                 _server.Dispose();
             }
+            // Leaving the map clears its objects, queues and managers.
+            MapManager.Instance.Clear();
             FrameLoop.Reset();
             try
             {
@@ -130,7 +137,8 @@ local function module(name, funcs)
     _G[name] = m
 end
 module('GameManager', { 'ShowTips', 'ClickNpcHandle', 'ShowPanel' })
-module('MinMapCtrl', { 'CreatMinMapNpc' })
+module('MinMapCtrl', { 'CreatMinMapNpc', 'ClearMinMapNpc' })
+module('TaskDirectlyDoCtrl', { 'Clear' })
 module('QuickBarCtrl', { 'SelectedNpcChangedHandler' })
 module('AutoWalkManager', { 'InterruptAutoWalk', 'OperatorCallBack', 'PickUpNpcCallBack' })
 module('PlayerManager', { 'TriggerNpc' })
@@ -536,6 +544,110 @@ end
             server.Send(notice);
             RunUntil(() => false, 0.5f);
             Assert.False(TimerManager.Instance.HasStartTime("CameraEffectTime2"));
+        }
+
+        /// <summary>
+        /// What the engine does when an object's renderer comes into or leaves the camera's view,
+        /// or its collider starts or stops touching another: it calls the message of that name on
+        /// the object's behaviours.
+        /// </summary>
+        static void EngineMessage(GameObject go, string message, params object[] args)
+        {
+            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+            {
+                MethodInfo method = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (method != null)
+                {
+                    method.Invoke(mb, args);
+                }
+            }
+        }
+
+        /// <summary>
+        /// An NPC spine as MapManager's creation queue makes it, loaded and come into view.
+        /// </summary>
+        InteractionSceneSpine VisibleNpc(uint uid, uint tableID, Vector2 pos, string name = null)
+        {
+            NPCData data = NpcData(uid, tableID, pos);
+            data.name = name;
+            data.npcItem = TableManager.GetInstance().GetNpcDataByKey(tableID);
+            onlineproto.unit_data_t unit = new onlineproto.unit_data_t();
+            unit.uid = uid;
+            unit.id = tableID;
+            unit.type = onlineproto.enum_unit_type.unit_type_npc;
+            MapManager.Instance.AddRecordServerCreateNpc(unit);
+            PlayerManager.Instance.CreateInteraction(data);
+            InteractionSceneSpine spine = PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(uid);
+            Frame();
+            EngineMessage(spine.Transform.gameObject, "OnBecameVisible");
+            return spine;
+        }
+
+        // ---------- HUDs ----------
+
+        [Fact]
+        public void AnNpcInViewGetsItsNameHpChangeAndStatusHuds()
+        {
+            SceneStatusItem protect = Row<SceneStatusItem>();
+            protect.id = 20;
+            protect.showPic = "#container_protect";
+            protect.lastTime = 1;
+            AddRows("SceneStatus", protect);
+            AddRows("Npc", Npc(310, "npc310", 1));
+            PoolPrefab("npc310");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            InteractionSceneSpine npc = VisibleNpc(1000310, 310, new Vector2(2, 1), "roger");
+            Transform map = Util.UIMgr.GetLayerByType(UILayerType.Map).transform;
+
+            // The name tag follows an NPC on screen.
+            Assert.True(RunUntil(() => map.Find("1000310-name") != null));
+            Assert.Equal("roger", map.Find("1000310-name/#txt_npcname").GetComponent<Text>().text);
+
+            // A loss of hp rises over it for half a second.
+            PlayerManager.Instance.ChangeSpineHp(1000310, -5);
+            Transform hp = map.Find("1000310-hp");
+            Assert.Equal("HP-5", hp.Find("SubHp").GetComponent<Text>().text);
+            Assert.True(RunUntil(() => !hp.gameObject.activeSelf, 2));
+
+            // A protection status shows its badge, forbids battle, and ends after its time.
+            onlineproto.scene_status_data_t status = new onlineproto.scene_status_data_t();
+            status.status_id = 20;
+            npc.NpcStatus.AddStatus(status);
+            Transform badge = map.Find("1000310-status-20");
+            Assert.True(badge.gameObject.activeSelf);
+            Assert.False(npc.NpcStatus.IsCanBattle());
+            Assert.True(RunUntil(() => npc.NpcStatus.IsCanBattle(), 3));
+            Assert.False(badge.gameObject.activeSelf);
+        }
+
+        // ---------- what is in view, and the selection ----------
+
+        [Fact]
+        public void ObjectsInViewAreRankedByDistanceAndTheNearestInteractiveOneIsSelected()
+        {
+            NpcItem tree = Npc(312, "npc312", 1);
+            tree.interAnimaId = 1;
+            AddRows("Npc", Npc(310, "npc310", 1), tree);
+            PoolPrefab("npc310");
+            PoolPrefab("npc312");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneShowing showing = MapManager.Instance.SceneShowing;
+
+            InteractionSceneSpine near = VisibleNpc(1000310, 310, new Vector2(2, 1));
+            InteractionSceneSpine interactive = VisibleNpc(1000312, 312, new Vector2(4, 1));
+            // MapManager recomputes what is shown while the hero walks.
+            showing.Update();
+            Assert.Equal(new[] { 1000310u, 1000312u }, showing.ShowingDistance.Select(d => d.serverUid));
+            Assert.Equal(3f, interactive.CommonData.distanceToHero);
+            Assert.Equal(1000312u, showing.selectedInteractionUid);
+            Assert.Equal(1, LuaCalls("QuickBarCtrl.SelectedNpcChangedHandler"));
+
+            // Out of view, it is dropped and nothing is left to select.
+            EngineMessage(interactive.Transform.gameObject, "OnBecameInvisible");
+            showing.Update();
+            Assert.DoesNotContain(interactive.CommonData, showing.ShowingDistance);
+            Assert.Equal(0u, showing.selectedInteractionUid);
+            Assert.Equal(10000f, interactive.CommonData.distanceToHero);
         }
 
         // ---------- walking ----------
