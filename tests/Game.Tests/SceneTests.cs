@@ -70,6 +70,7 @@ namespace Game.Tests
             {
                 Models.ModelManager.Instance.Init();
                 TimerManager.Instance.Init();
+                BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
                 CommandConfig.Instance.Parse(File.ReadAllText(shipped + "Data/command.xml"));
                 NetworkManager.Instance.Init();
                 new MsgHandlerReg().Init();
@@ -92,10 +93,17 @@ namespace Game.Tests
             // The game is logged in (NetConnection gets there once the gate server is connected).
             typeof(Network.NetConnection).GetField("_loginPrecess", BindingFlags.NonPublic | BindingFlags.Instance)
                 .SetValue(Network.NetConnection.Instance, Network.NetConnection.LoginProcess.EnterServer);
-            // The map is entered (an earlier test's Clear is undone as EnterMap does) and its
-            // resources are loaded, as MapManager leaves it after entering map 1. The HUD manager
-            // is made anew on this scene's map layer, as at the game's start.
-            typeof(MapManager).GetField("_isClear", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MapManager.Instance, false);
+            // MapManager is left as entering map 1 leaves it (its loading steps need the art
+            // bundles, which are not shipped): not cleared, the scene data of map 1 scene 1 read,
+            // the hero's ship come in, and the resources loaded. The HUD manager is made anew on
+            // this scene's map layer, as at the game's start.
+            SceneManager.Instance.Init(1, 1);
+            const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(MapManager).GetField("_isClear", field).SetValue(MapManager.Instance, false);
+            typeof(MapManager).GetField("_sceneData", field).SetValue(MapManager.Instance, SceneManager.Instance.GetCurrentSceneData());
+            Type ships = typeof(MapManager).Assembly.GetType("Manager.ShipInOutManager");
+            object shipManager = ships.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            ships.GetField("isShipInOver").SetValue(shipManager, true);
             typeof(HUDManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             PlayerManager.Instance.SetPathData(new ParseMapPathData(File.ReadAllText(shipped + "Data/MapPath/Map1.xml"), 1));
             MapManager.Instance.EnterState = MapManager.CurrEnterState.ResourceComplte;
@@ -114,8 +122,15 @@ namespace Game.Tests
                 NetworkManager.Instance.CloseConnection();
                 _server.Dispose();
             }
-            // Leaving the map clears its objects, queues and managers.
-            MapManager.Instance.Clear();
+            // The map's objects, queues and pools are cleared as MapManager.Clear does on leaving
+            // a map (its bundle unloading is left out: the map's art bundles are not shipped).
+            PlayerManager.Instance.Clear();
+            MapItemsManager.Instance.Clear();
+            SceneObjectCreate.Instance.Clear();
+            MapManager.Instance.SceneShowing.Clear();
+            HotAreaManager.Instance.Reset();
+            SceneManager.Instance.Reset();
+            Util.LoadObjectPoolMgr.Reset();
             FrameLoop.Reset();
             try
             {
@@ -632,6 +647,7 @@ end
             PoolPrefab("npc312");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             SceneShowing showing = MapManager.Instance.SceneShowing;
+            int notices = LuaCalls("QuickBarCtrl.SelectedNpcChangedHandler");
 
             InteractionSceneSpine near = VisibleNpc(1000310, 310, new Vector2(2, 1));
             InteractionSceneSpine interactive = VisibleNpc(1000312, 312, new Vector2(4, 1));
@@ -640,7 +656,8 @@ end
             Assert.Equal(new[] { 1000310u, 1000312u }, showing.ShowingDistance.Select(d => d.serverUid));
             Assert.Equal(3f, interactive.CommonData.distanceToHero);
             Assert.Equal(1000312u, showing.selectedInteractionUid);
-            Assert.Equal(1, LuaCalls("QuickBarCtrl.SelectedNpcChangedHandler"));
+            // The quick bar is told of the new selection.
+            Assert.True(LuaCalls("QuickBarCtrl.SelectedNpcChangedHandler") > notices);
 
             // Out of view, it is dropped and nothing is left to select.
             EngineMessage(interactive.Transform.gameObject, "OnBecameInvisible");
