@@ -667,6 +667,79 @@ end
             Assert.Equal(10000f, interactive.CommonData.distanceToHero);
         }
 
+        /// <summary>
+        /// The hero walks to a point the way a tap on the ground sends it there: a searched path,
+        /// sent to the server and walked.
+        /// </summary>
+        static bool HeroWalksTo(Vector2 target)
+        {
+            bool arrived = false;
+            PlayerManager.Instance.GotoPos(target, () => arrived = true);
+            return RunUntil(() => arrived);
+        }
+
+        // ---------- hot areas ----------
+
+        [Fact]
+        public void WalkingIntoAndOutOfAHotAreaTellsTheServerOnce()
+        {
+            AddRows("Npc", Npc(310, "npc310", 1));
+            PoolPrefab("npc310");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneServer server = Connect();
+            InteractionSceneSpine npc = VisibleNpc(1000310, 310, new Vector2(4, 1));
+            npc.NpcData.hotArea = new Vector2(1, 1);
+            // MapManager registers the hot area when the object's model is loaded.
+            HotAreaManager.Instance.Add(npc);
+
+            Assert.True(HeroWalksTo(new Vector2(3.5f, 1)));
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_enter_hot_area>().Count > 0));
+            Assert.Equal(1000310u, server.Received<onlineproto.cs_enter_hot_area>()[0].uid);
+
+            Assert.True(HeroWalksTo(new Vector2(1.5f, 1)));
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_leave_hot_area>().Count > 0));
+            Assert.Equal(1000310u, server.Received<onlineproto.cs_leave_hot_area>()[0].uid);
+            Assert.Single(server.Received<onlineproto.cs_enter_hot_area>());
+        }
+
+        // ---------- scene triggers ----------
+
+        [Fact]
+        public void ScenePhaseAndItemTriggersReportTheirConditionOnceWhenMet()
+        {
+            // A scene whose phase 3 is met with the hero within 1 of (4,1), and whose item 5 is
+            // met with the hero more than 2 away from (1,1).
+            string sceneDir = Path.Combine(_root, "data", "Data", "Scene");
+            Directory.CreateDirectory(sceneDir);
+            File.WriteAllText(Path.Combine(sceneDir, "9_1.xml"),
+                "<root><scene id=\"9\" name=\"triggers\" resource=\"map9\" objectResource=\"map9_object\">" +
+                "<phase id=\"3\" bornCondition=\"INSTANTLY\" touchCondition=\"PLAYER_DISTANCE_LESS-4,1|1|1\">" +
+                "<item id=\"5\" bornCondition=\"INSTANTLY\" touchCondition=\"PLAYER_DISTANCE_MORE-1,1|1|2\"/>" +
+                "</phase></scene></root>");
+            string shipped = AppConst.DataPath;
+            AppConst.DataPath = Path.Combine(_root, "data") + "/";
+            SceneManager.Instance.Init(9, 1);
+            AppConst.DataPath = shipped;
+            SceneManager.Instance.StartCurrentScene();
+
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneServer server = Connect();
+            Assert.True(HeroWalksTo(new Vector2(2.5f, 1)));
+            RunUntil(() => false, 0.3f);
+            Assert.Empty(server.Received<onlineproto.cs_distance_ok>());
+
+            Assert.True(HeroWalksTo(new Vector2(3.5f, 1)));
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_distance_ok>().Count == 2));
+            List<onlineproto.cs_distance_ok> met = server.Received<onlineproto.cs_distance_ok>();
+            Assert.Contains(met, m => m.group_id == 3 && m.logic_idx == 0);
+            Assert.Contains(met, m => m.group_id == 5 && m.logic_idx == 0);
+
+            // Met once, they are not reported again.
+            Assert.True(HeroWalksTo(new Vector2(3.8f, 1)));
+            RunUntil(() => false, 0.3f);
+            Assert.Equal(2, server.Received<onlineproto.cs_distance_ok>().Count);
+        }
+
         // ---------- walking ----------
 
         [Fact]
