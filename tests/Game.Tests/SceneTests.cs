@@ -740,6 +740,94 @@ end
             Assert.Equal(2, server.Received<onlineproto.cs_distance_ok>().Count);
         }
 
+        // ---------- damage ----------
+
+        static DamageItem Damage(uint id, uint npc, uint isSource, uint damageable, string anima)
+        {
+            DamageItem row = Row<DamageItem>();
+            row.id = id;
+            row.objType = (uint)SceneObjectType.Npc;
+            row.objId = npc;
+            row.isDamageSource = isSource;
+            row.damageable = damageable;
+            row.damageAnima = anima;
+            row.damageEffectShift = "0";
+            return row;
+        }
+
+        [Fact]
+        public void ABreakerTouchingABreakableIsReportedAndTheServersBreakPlaysAndRemovesIt()
+        {
+            AddRows("Npc", Npc(320, "npc320", 1), Npc(321, "npc321", 1));
+            AddRows("Damage", Damage(2, 320, 1, 0, ""), Damage(3, 321, 0, 1, "break"));
+            PoolPrefab("npc320");
+            PoolPrefab("npc321");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneServer server = Connect();
+            InteractionSceneSpine breaker = VisibleNpc(1000320, 320, new Vector2(3, 1));
+            InteractionSceneSpine breakable = VisibleNpc(1000321, 321, new Vector2(3.2f, 1));
+            // Their colliders are added on their next frame in view.
+            Frame();
+
+            // The engine reports the breaker's collider entering the breakable's trigger.
+            EngineMessage(breakable.Transform.gameObject, "OnTriggerEnter2D", breaker.Transform.GetComponent<Collider2D>());
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_scene_object_wreck>().Count == 1));
+            onlineproto.cs_scene_object_wreck touched = server.Received<onlineproto.cs_scene_object_wreck>()[0];
+            Assert.Equal(1u, touched.flag);
+            Assert.Equal(1000320u, touched.uid_a);
+            Assert.Equal(1000321u, touched.uid_b);
+
+            // The server confirms: the breakable plays its break, is removed, and the end is
+            // reported.
+            onlineproto.sc_scene_object_wreck_noti wreck = new onlineproto.sc_scene_object_wreck_noti();
+            wreck.uid_a = 1000320;
+            wreck.uid_b = 1000321;
+            server.Send(wreck);
+            Assert.True(RunUntil(() => breakable.CurrActionName == "break"));
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_scene_object_wreck>().Count == 2));
+            onlineproto.cs_scene_object_wreck broken = server.Received<onlineproto.cs_scene_object_wreck>()[1];
+            Assert.Equal(2u, broken.flag);
+            Assert.Equal(1000321u, broken.uid_b);
+            Assert.Null(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000321));
+            Assert.NotNull(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000320));
+        }
+
+        // ---------- map items ----------
+
+        [Fact]
+        public void AServerDropFallsNearTheHeroIsPickedUpAndLeavesTheMapOnceCollected()
+        {
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneServer server = Connect();
+
+            onlineproto.sc_drop_unit_noti drop = new onlineproto.sc_drop_unit_noti();
+            drop.type = (uint)SceneObjectType.Item;
+            drop.uid = 1000500;
+            drop.id = 100001;
+            drop.old_x = 3;
+            drop.old_y = 1;
+            drop.drop_x = 2;
+            drop.drop_y = 1;
+            server.Send(drop);
+            Assert.True(RunUntil(() => MapItemsManager.Instance.GetSceneItemByUid(1000500) != null));
+            MapObjectBase item = MapItemsManager.Instance.GetSceneItemByUid(1000500);
+            Assert.True(item.IsFallObj);
+
+            // It lands where the server dropped it, near enough to be picked up by itself.
+            MapManager.Instance.Recalculation = true;
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_collect_item>().Count == 1));
+            Assert.Equal(1000500u, server.Received<onlineproto.cs_collect_item>()[0].uid);
+            Assert.True(MapItemsManager.Instance.IsOnPickUp);
+
+            onlineproto.sc_collect_item collected = new onlineproto.sc_collect_item();
+            collected.uid = 1000500;
+            collected.userid = HeroId;
+            server.Send(collected);
+            Assert.True(RunUntil(() => MapItemsManager.Instance.GetSceneItemByUid(1000500) == null));
+            Assert.False(MapItemsManager.Instance.IsOnPickUp);
+            Assert.True(item.IsDestroy);
+        }
+
         // ---------- walking ----------
 
         [Fact]
