@@ -15,7 +15,9 @@ using Network.Handle;
 using onlineproto;
 using ProtoBuf;
 using ResourceLoad;
+using SceneUtil;
 using Spine.Unity;
+using Data.Scene;
 using UnityEngine;
 using Utils;
 using WPlan;
@@ -329,6 +331,50 @@ end
             Assert.Equal(0, parent.childCount);
         }
 
+        // ---------- fishing (MapMsgHandler, the hero) ----------
+
+        [Fact]
+        public void TheHeroFishesWhereItCastsUntilTheFishGetsAway()
+        {
+            Player hero = CreateHero();
+            FishItem fish = Row<FishItem>(3);
+            fish.StrengthMin = 10;
+            fish.StrengthMax = 20;
+            fish.VSpeedMin = 2;
+            fish.VSpeedMax = 4;
+            fish.AspeedMin = 1;
+            fish.AspeedMax = 1;
+            SetRows("Fish", fish);
+            using (TcpListener listener = Listen())
+            using (TcpClient server = Connect(listener))
+            {
+                uint cmd;
+                bool bitten = false;
+                FishingManager.Instance.StartFishing(new Vector2(3, 1), 1f, null, () => bitten = true);
+                cs_player_start_fishing cast = Serializer.Deserialize<cs_player_start_fishing>(new MemoryStream(ReadFrame(server, out cmd)));
+                Assert.Equal(new[] { 3f, 1f }, new[] { cast.pos_x, cast.pos_y });
+                Assert.True(FishingManager.Instance.IsFishing);
+                Assert.Equal("fishing", hero.CurrActionName);
+                // A second cast while fishing is not sent.
+                FishingManager.Instance.StartFishing(new Vector2(5, 1), 1f);
+
+                WriteFrame(server, cmd, new sc_player_start_fishing { fish_id = 3 });
+                Assert.True(RunUntil(() => bitten));
+                Assert.InRange(FishingManager.Instance.FishPower(), 10u, 20u);
+                Assert.InRange(FishingManager.Instance.FishSpeed(), 2f, 4f);
+                Assert.Equal(1f, FishingManager.Instance.FishASpeed());
+
+                // Not reeled in within the time: the fish gets away.
+                Assert.True(RunUntil(() => server.Available > 0));
+                cs_player_complete_fishing end = Serializer.Deserialize<cs_player_complete_fishing>(new MemoryStream(ReadFrame(server, out cmd)));
+                Assert.Equal(Cmd("onlineproto.cs_player_complete_fishing"), cmd);
+                Assert.Equal((uint)scene_fishing_result_t.fishing_result_fail_one, end.result);
+                WriteFrame(server, Cmd("onlineproto.sc_player_complete_fishing_noti"), new sc_player_complete_fishing_noti { userid = HeroId, result = end.result });
+                Assert.True(RunUntil(() => !FishingManager.Instance.IsFishing));
+                Assert.Equal(InteractionSceneSpine.ActionStatus.Await, hero.CurrActionStatus);
+            }
+        }
+
         // ---------- pay requests (AbroadSDKManager) ----------
 
         [Fact]
@@ -393,6 +439,67 @@ end
         }
 
         // ---------- helpers ----------
+
+        const uint HeroId = 7;
+
+        /// <summary>
+        /// The main character on map ground, as entering a map makes it: the scene objects the
+        /// code finds by name, the object pools it takes its models and HUDs from.
+        /// </summary>
+        Player CreateHero()
+        {
+            GameObject scene = new GameObject("Scene");
+            foreach (string child in new[] { "Map", "Player", "Item", "Shadow", "Effect", "Audio" })
+            {
+                new GameObject(child).transform.SetParent(scene.transform);
+            }
+            GameObject mapCamera = new GameObject("MapCamera");
+            mapCamera.AddComponent<Utility.CameraFollow>();
+            GameObject cameraParent = new GameObject("CameraParent");
+            cameraParent.transform.SetParent(mapCamera.transform);
+            new GameObject("Camera", typeof(Camera)).transform.SetParent(cameraParent.transform);
+            GameObject facade = new GameObject("GameFacade");
+            GameObject ui = new GameObject("UI");
+            ui.transform.SetParent(facade.transform);
+            new GameObject("EventSystem", typeof(UnityEngine.EventSystems.EventSystem)).transform.SetParent(ui.transform);
+            GameObject canvas = new GameObject("Canvas", typeof(Canvas));
+            canvas.transform.SetParent(ui.transform);
+            new GameObject("RightJoystick").transform.SetParent(canvas.transform);
+            ResourceManager.Instance.gameObject.AddComponent<UIManager>().InitLayers();
+            foreach (string pool in new[] { "Player_Pools", HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD })
+            {
+                PoolPrefab(pool);
+            }
+            Util.MainCharacterData.charid = HeroId;
+            NPCData data = new NPCData();
+            data.isMainCharacter = true;
+            data.userId = HeroId;
+            data.serverUid = HeroId;
+            data.name = "hero";
+            data.pos = new Vector2(1, 1);
+            data.npcType = SceneObjectType.PLAYER;
+            data.isShoingInCamera = true;
+            Player hero = PlayerManager.Instance.CreatePlayer(data);
+            Assert.True(RunUntil(() => hero.Transform != null));
+            return hero;
+        }
+
+        /// <summary>
+        /// A blank prefab in the object pool of that name, where scene objects take their models.
+        /// </summary>
+        void PoolPrefab(string name)
+        {
+            Directory.CreateDirectory(Path.Combine(_root, "Resources"));
+            Application.dataPath = _root;
+            File.WriteAllText(Path.Combine(_root, "Resources", name + ".prefab"), "");
+            GameObject prefab = Resources.Load<GameObject>(name);
+            if (Util.LoadObjectPoolMgr.IsExistPool(name))
+            {
+                Util.LoadObjectPoolMgr.RemovePool(name);
+            }
+            Util.LoadObjectPoolMgr.CreatePool(name, true, 2, 8, prefab, true);
+        }
+
 
         static friend_data_t Friend(uint userid)
         {
@@ -501,6 +608,8 @@ end
             bool connected = false;
             NetworkManager.Instance.AsyncConnection((IPEndPoint)listener.LocalEndpoint, () => connected = true, null);
             TcpClient server = listener.AcceptTcpClient();
+            // A request that is never sent fails the test instead of waiting for ever.
+            server.ReceiveTimeout = 10000;
             Assert.True(RunUntil(() => connected));
             return server;
         }

@@ -221,6 +221,8 @@ namespace Manager
             player.InterruptWalk();
             player.Move.ChangeDirection(pos.x > player.Position.x ? PlayerConst.Direction.right : PlayerConst.Direction.left);
             player.Action.ExecuteAction(FISHING_ACTION, true);
+            // Not idle while fishing, so FinishActionEnd's await action plays again.
+            player.CurrActionStatus = InteractionSceneSpine.ActionStatus.Other;
         }
     }
 }
