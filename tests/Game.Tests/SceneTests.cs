@@ -157,6 +157,7 @@ module('TaskDirectlyDoCtrl', { 'Clear' })
 module('QuickBarCtrl', { 'SelectedNpcChangedHandler' })
 module('AutoWalkManager', { 'InterruptAutoWalk', 'OperatorCallBack', 'PickUpNpcCallBack' })
 module('PlayerManager', { 'TriggerNpc' })
+module('MainPanelCtrl', { 'CollectIngTip', 'CollectIng', 'SetHp', 'CancelAutomaticCollection' })
 function CalledCount(name)
     local n = 0
     for _, c in ipairs(Calls) do if c == name then n = n + 1 end end
@@ -826,6 +827,157 @@ end
             Assert.True(RunUntil(() => MapItemsManager.Instance.GetSceneItemByUid(1000500) == null));
             Assert.False(MapItemsManager.Instance.IsOnPickUp);
             Assert.True(item.IsDestroy);
+        }
+
+        // ---------- the scene messages: cutting trees, synced actions, holding NPCs ----------
+
+        static InterAnimaItem InterAnima(uint id, string seerAnima, string interNum, string objectAnima)
+        {
+            InterAnimaItem row = Row<InterAnimaItem>();
+            row.id = id;
+            row.seerAnima = seerAnima;
+            row.interNum = interNum;
+            row.objectAnima = objectAnima;
+            return row;
+        }
+
+        [Fact]
+        public void ATappedTreeIsWalkedToCutOnTheServersWordAndItsEndReported()
+        {
+            NpcItem tree = Npc(330, "npc330", 1);
+            tree.interAnimaId = 7;
+            tree.gatherPoint = "-1,0";
+            AddRows("Npc", tree);
+            AddRows("InterAnima", InterAnima(7, "chop", "2", "shake"));
+            PoolPrefab("npc330");
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneServer server = Connect();
+            InteractionSceneSpine spine = VisibleNpc(1000330, 330, new Vector2(3.5f, 1));
+
+            // A tap on the tree walks the hero to its gather point and asks to start.
+            PlayerManager.Instance.SearchRoad(spine.Transform.gameObject);
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_start_cut_tree>().Count == 1));
+            Assert.Equal(1000330u, server.Received<onlineproto.cs_start_cut_tree>()[0].uid);
+            Assert.True(Vector2.Distance(hero.Position, new Vector2(2.5f, 1)) < 0.1f);
+
+            onlineproto.sc_start_cut_tree start = new onlineproto.sc_start_cut_tree();
+            start.userid = HeroId;
+            start.uid = 1000330;
+            server.Send(start);
+            Assert.True(RunUntil(() => hero.CurrActionName == "chop"));
+            Assert.Equal("shake", spine.CurrActionName);
+            Assert.Equal(BehaviorStatus.CutTree, hero.CurrBehaviorStatus);
+
+            // Chopped twice, the tree falls and the end is reported.
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_finish_cut_tree>().Count == 1));
+            Assert.Null(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000330));
+
+            onlineproto.sc_finish_cut_tree finish = new onlineproto.sc_finish_cut_tree();
+            finish.userid = HeroId;
+            finish.uid = 1000330;
+            server.Send(finish);
+            Assert.True(RunUntil(() => hero.CurrBehaviorStatus == BehaviorStatus.None));
+            Assert.Equal(InteractionSceneSpine.ActionStatus.Await, hero.CurrActionStatus);
+        }
+
+        [Fact]
+        public void ASyncedActionPlaysOnItsNpcAndThenRemovesTheObjectItNames()
+        {
+            AddRows("Npc", Npc(310, "npc310", 1), Npc(311, "npc311", 1));
+            PoolPrefab("npc310");
+            PoolPrefab("npc311");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneServer server = Connect();
+            InteractionSceneSpine actor = VisibleNpc(1000310, 310, new Vector2(3, 1));
+            VisibleNpc(1000311, 311, new Vector2(4, 1));
+
+            onlineproto.sc_sync_action action = new onlineproto.sc_sync_action();
+            action.uid = 1000310;
+            action.action_name = "wave";
+            action.remove_uid = 1000311;
+            server.Send(action);
+            Assert.True(RunUntil(() => actor.CurrActionName == "wave"));
+            Assert.NotNull(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000311));
+            Assert.True(RunUntil(() => PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000311) == null));
+            Assert.NotNull(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000310));
+        }
+
+        [Fact]
+        public void AHeldNpcIsPickedUpAndPutDownOnTheServersWord()
+        {
+            NpcItem box = Npc(340, "npc340", 1);
+            box.handNum = 1;
+            AddRows("Npc", box);
+            AddRows("InterAnima", InterAnima(41, "pick", "1", ""), InterAnima(43, "putdown", "1", ""));
+            PoolPrefab("npc340");
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneServer server = Connect();
+            VisibleNpc(1000340, 340, new Vector2(2, 1));
+
+            onlineproto.sc_hold_npc hold = new onlineproto.sc_hold_npc();
+            hold.userid = HeroId;
+            hold.uid = 1000340;
+            server.Send(hold);
+            Assert.True(RunUntil(() => hero.CurrActionName == "pick"));
+            Assert.Equal(1000340u, hero.GrabNpcUid);
+            Assert.True(RunUntil(() => hero.CurrActionStatus == InteractionSceneSpine.ActionStatus.Await));
+
+            onlineproto.sc_put_down_npc down = new onlineproto.sc_put_down_npc();
+            down.userid = HeroId;
+            down.uid = 1000340;
+            server.Send(down);
+            Assert.True(RunUntil(() => hero.CurrActionName == "putdown"));
+            Assert.Equal(1000340u, hero.GrabNpcUid);
+            Assert.True(RunUntil(() => hero.GrabNpcUid == 0));
+        }
+
+        // ---------- swipes ----------
+
+        /// <summary>
+        /// One frame in which the mouse is at (x, y) and its button is pressed or released.
+        /// </summary>
+        static void Mouse(float x, float y, bool down = false, bool up = false)
+        {
+            Input.mousePosition = new Vector3(x, y, 0);
+            Input.SetKey(KeyCode.Mouse0, down, up);
+            FrameLoop.Run(1);
+            Input.SetKey(KeyCode.Mouse0, false, false);
+        }
+
+        [Fact]
+        public void ASwipeFiresItsSideOnceAndATapClicks()
+        {
+            // As the pet panel sets it up on its touch area.
+            HandMoveManger hand = new GameObject("TouchBg").AddComponent<HandMoveManger>();
+            List<string> fired = new List<string>();
+            hand.LeftAction = () => fired.Add("left");
+            hand.RightAction = () => fired.Add("right");
+            hand.ClickAction = () => fired.Add("click");
+            FrameLoop.Run(1);
+            float threshold = Screen.width * 0.05f;
+
+            // A drag to the right fires as soon as it passes 5% of the screen width, and only once.
+            Mouse(100, 100, down: true);
+            Mouse(100 + threshold - 1, 100);
+            Assert.Empty(fired);
+            Mouse(100 + threshold + 1, 100);
+            Mouse(100 + threshold * 3, 100);
+            Mouse(100 + threshold * 3, 100, up: true);
+            Assert.Equal(new[] { "right" }, fired);
+
+            // A press and release in place is a click.
+            Mouse(200, 100, down: true);
+            Mouse(200, 100, up: true);
+            Assert.Equal(new[] { "right", "click" }, fired);
+
+            // Leftwards, or a mostly upward drag, fire left.
+            Mouse(300, 100, down: true);
+            Mouse(300 - threshold * 2, 100);
+            Mouse(300 - threshold * 2, 100, up: true);
+            Mouse(300, 100, down: true);
+            Mouse(300 + threshold / 2, 100 + threshold * 2);
+            Mouse(300 + threshold / 2, 100 + threshold * 2, up: true);
+            Assert.Equal(new[] { "right", "click", "left", "left" }, fired);
         }
 
         // ---------- walking ----------
