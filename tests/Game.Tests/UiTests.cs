@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using ConfigData;
 using ConstDefine;
@@ -32,11 +34,14 @@ namespace Game.Tests
     /// <summary>
     /// The loading, resource and UI jobs, each driven the way GameStart drives it: its Update pumps
     /// the HTTP, unzip and timer managers once a frame, and the Unity stand-in's frame loop runs the
-    /// coroutines. Every test works in its own folders (bundled content, data folder, Resources).
+    /// coroutines. Every test works in its own folders (bundled content, data folder, Resources) and
+    /// the HTTP jobs talk to the stand-in update server.
     /// </summary>
     public class UiTests : IDisposable
     {
-        static bool s_ManagersReady;
+        static int s_HttpPort;
+        static StandInServer.HttpServer s_Http;
+        static string s_Www;
 
         readonly string _root;
         readonly string _content;
@@ -56,13 +61,16 @@ namespace Game.Tests
             AppConst.DebugMode = false;
             AppConst.IsInitedTableData = false;
             LocalStorage.InitLocalStoreParam("WPlan", 0);
-            if (!s_ManagersReady)
+            // Started once per run, by whichever test class comes first.
+            if (ModelManager.Instance.GetModelByName("server_game_time_model") == null)
             {
                 ModelManager.Instance.Init();
-                TimerManager.Instance.Init();
-                UICtrlManager.Instance.Init();
-                s_ManagersReady = true;
             }
+            if (UICtrlManager.Instance.GetCtrlByName("LoadingPanelCtrl") == null)
+            {
+                UICtrlManager.Instance.Init();
+            }
+            TimerManager.Instance.Init();
 
             // The scene object GameStart sits on, kept inactive so that its Start (the whole game)
             // does not run; the managers GameStart adds live on an active object.
@@ -86,6 +94,7 @@ namespace Game.Tests
         public void Dispose()
         {
             ZipUnzipManager.Instance.Dispose();
+            TimerManager.Instance.Clear();
             FrameLoop.Reset();
             try
             {
@@ -131,7 +140,70 @@ namespace Game.Tests
             Assert.False(File.Exists(_data + GameUnZip.PatchInfoPath));
         }
 
+        // ---------- server and channel config (HttpLoadTextNormal, ServerConfig) ----------
+
+        [Fact]
+        public void TheServerAndChannelConfigComeFromTheUpdateServer()
+        {
+            StartHttp();
+            AppConst.ChannelID = 0;
+            string serverXml = null, channelXml = null;
+            new HttpLoadTextNormal().GetText(HttpUrl("/update/server_android.xml"), txt => serverXml = txt);
+            new HttpLoadTextNormal().GetText(HttpUrl("/update/channelInfo_normal.xml"), txt => channelXml = txt);
+            Assert.True(RunUntil(() => serverXml != null && channelXml != null));
+
+            ServerConfig config = new ServerConfig();
+            config.Init(serverXml);
+            config.Init(channelXml);
+            Assert.Equal(HttpUrl("/patch"), config.GetUpdateUrl(0));
+            Assert.Equal(HttpUrl("/http"), config.GetHttpServerUrl(0));
+            Assert.Equal("android", config.ServerChannelInfo[0].patchVersionUrl);
+        }
+
+        [Fact]
+        public void AFailedConfigFetchIsRetriedAfterAPause()
+        {
+            int port = FreePort();
+            string text = null;
+            new HttpLoadTextNormal().GetText("http://127.0.0.1:" + port + "/update/server_android.xml", txt => text = txt);
+            // Nothing listens yet: the first try fails, and the retry 2.1 s later finds the server.
+            Assert.False(RunUntil(() => text != null, 1));
+            StandInServer.HttpServer http = new StandInServer.HttpServer(Settings(port, s_Www ?? _root));
+            http.Start();
+            try
+            {
+                Assert.True(RunUntil(() => text != null, 10));
+                Assert.Contains("<update url=", text);
+            }
+            finally
+            {
+                http.Stop();
+            }
+        }
+
         // ---------- patch (GamePatch, GameZipDownload, ZipUnzipManager) ----------
+
+        [Fact]
+        public void APatchIsDownloadedFromWhereAnEarlierTryStoppedAndUnzippedIntoTheDataFolder()
+        {
+            StartHttp();
+            ShowLoginPanel();
+            byte[] patch = Zip(("Data/Table/Item.dat", "patched"), ("res/ui/new.unity3d", "assets/new.prefab"));
+            PublishPatch("p1.zip", patch);
+            MakeContent(1);
+            Assert.True(Unzip());
+            // An earlier run got the first half before it stopped.
+            Directory.CreateDirectory(GamePatch.Instance.patchTmpDir);
+            File.WriteAllBytes(GamePatch.Instance.patchTmpDir + "p1.zip.tmp", patch.Take(patch.Length / 2).ToArray());
+
+            bool done = false;
+            GamePatch.Instance.Start(() => done = true, Config.Instance.GetValidPackageVersionInfo(), HttpUrl("/patch/android/"));
+
+            Assert.True(RunUntil(() => done, 20));
+            Assert.Equal("patched", File.ReadAllText(_data + "Data/Table/Item.dat"));
+            Assert.Equal("assets/new.prefab", File.ReadAllText(_data + "res/ui/new.unity3d"));
+            Assert.Equal("1\tp1.zip\t2024-01-02 03:04\t0", File.ReadAllText(_data + "Data/patch.info"));
+        }
 
         [Fact]
         public void ANewerPackageAsksToUpdateAndGoesOnWhenTheUpdateIsDeclined()
@@ -149,6 +221,76 @@ namespace Game.Tests
             view.m_btnCancel_update.onClick.Invoke();
             Assert.True(done);
             Assert.False(view.m_containerUpdate.activeSelf);
+        }
+
+        [Fact]
+        public void APatchThatFailsToUnzipIsReportedAndTriedAgainUntilItUnzips()
+        {
+            StartHttp();
+            ShowLoginPanel();
+            PublishPatch("p1.zip", Encoding.ASCII.GetBytes("this is not a zip archive at all"));
+            MakeContent(1);
+            Assert.True(Unzip());
+
+            bool done = false;
+            StringWriter log = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(TextWriter.Synchronized(log));
+            try
+            {
+                GamePatch.Instance.Start(() => done = true, Config.Instance.GetValidPackageVersionInfo(), HttpUrl("/patch/android/"));
+                RunUntil(() => log.ToString().Split("解压补丁出错了：").Length > 2, 20);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+
+            Assert.True(log.ToString().Split("解压补丁出错了：" + GamePatch.Instance.patchTmpDir + "p1.zip").Length > 2);
+            Assert.False(done);
+            Assert.False(File.Exists(_data + "Data/patch.info"));
+
+            // The same file is tried again until it unzips.
+            File.WriteAllBytes(GamePatch.Instance.patchTmpDir + "p1.zip", Zip(("Data/Table/Item.dat", "patched")));
+            Assert.True(RunUntil(() => done, 20));
+            Assert.Equal("patched", File.ReadAllText(_data + "Data/Table/Item.dat"));
+            Assert.True(File.Exists(_data + "Data/patch.info"));
+        }
+
+        // ---------- split resource pack (GameStreamingAssets, GameZipDownload, UnZipFile) ----------
+
+        [Fact]
+        public void TheSplitPackIsDownloadedOnceAndItsBundlesLoadFromTheDataFolder()
+        {
+            StartHttp();
+            ShowLoginPanel();
+            MakeContent(1, isStreamingAssets: 1);
+            Assert.True(Unzip());
+            byte[] pack = Zip(("res", "AssetBundleManifest\nfont.unity3d:\nui/packonly.unity3d: font.unity3d\n"),
+                ("ui/packonly.unity3d", "assets/res/ui/PackOnly.prefab"));
+            PublishPatch("pack.zip", pack);
+            Config.Instance.InitUpdateVersionInfo("<config><package version=\"1\" /><streamingAssets name=\"pack.zip\" size=\"" + pack.Length + "\" /></config>");
+
+            bool done = false;
+            GameStreamingAssets.Instance.Start(() => done = true, HttpUrl("/patch/android/"));
+            Assert.True(RunUntil(() => done, 20));
+            Assert.Equal("1", GameStartLoad.Instance.GetPatchInfo()[3]);
+
+            bool indexed = false;
+            ResourceManager.Instance.InitIndex(() => indexed = true);
+            Assert.True(RunUntil(() => indexed));
+            Assert.Contains("res/ui/packonly.unity3d|0|0|0", File.ReadAllLines(_data + "files.txt"));
+            UnityEngine.Object[] loaded = null;
+            ResourceManager.Instance.LoadPrefab("PackOnly", "PackOnly", objs => loaded = objs);
+            Assert.True(RunUntil(() => loaded != null));
+            Assert.Equal("PackOnly", loaded[0].name);
+
+            // Recorded as got: the next start goes on without downloading.
+            File.Delete(_data + "res/ui/packonly.unity3d");
+            bool again = false;
+            GameStreamingAssets.Instance.Start(() => again = true, HttpUrl("/patch/android/"));
+            Assert.True(again);
+            Assert.False(File.Exists(_data + "res/ui/packonly.unity3d"));
         }
 
         // ---------- asset bundles (ResourceManager) ----------
@@ -436,6 +578,17 @@ namespace Game.Tests
             return ms.ToArray();
         }
 
+        /// <summary>
+        /// Puts a pack on the update server under android/ and lists it as patch 1 of version 1
+        /// in the server's version.xml.
+        /// </summary>
+        void PublishPatch(string name, byte[] data)
+        {
+            Directory.CreateDirectory(Path.Combine(s_Www, "android"));
+            File.WriteAllBytes(Path.Combine(s_Www, "android", name), data);
+            Config.Instance.InitUpdateVersionInfo("<config><package version=\"1\" /><patches version=\"1\" lastPatchVer=\"1\">"
+                + "<patch version=\"1\" name=\"" + name + "\" time=\"2024-01-02 03:04\" size=\"" + data.Length + "\" force=\"true\" /></patches></config>");
+        }
 
         void ShowLoginPanel()
         {
@@ -446,6 +599,11 @@ namespace Game.Tests
             login.Show(false);
         }
 
+        static string TipText()
+        {
+            GameObject panel = GameObject.Find("LoginPanel");
+            return panel == null ? null : panel.GetComponent<LoginPanelView>().m_txtContent.text;
+        }
 
         static void LoadShippedTable(string name)
         {
@@ -505,9 +663,39 @@ namespace Game.Tests
             return t;
         }
 
+        void StartHttp()
+        {
+            if (s_Http == null)
+            {
+                s_Www = Path.Combine(Path.GetTempPath(), "uitest-www-" + Guid.NewGuid().ToString("N"));
+                Directory.CreateDirectory(s_Www);
+                s_HttpPort = FreePort();
+                s_Http = new StandInServer.HttpServer(Settings(s_HttpPort, s_Www));
+                s_Http.Start();
+            }
+        }
 
+        static StandInServer.Settings Settings(int port, string www)
+        {
+            StandInServer.Settings settings = StandInServer.Settings.Parse(new string[0]);
+            settings.HttpPort = port;
+            settings.WwwDir = www;
+            return settings;
+        }
 
+        static string HttpUrl(string path)
+        {
+            return "http://127.0.0.1:" + s_HttpPort + path;
+        }
 
+        static int FreePort()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            return port;
+        }
 
         static string RepoRoot()
         {
