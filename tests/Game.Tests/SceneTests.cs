@@ -22,6 +22,7 @@ using SceneUtil;
 using SceneUtil.Objects;
 using UnityEngine;
 using UnityEngine.EventSystems;
+using UnityEngine.UI;
 using Utils;
 using WPlan;
 using Xunit;
@@ -69,6 +70,7 @@ namespace Game.Tests
             {
                 Models.ModelManager.Instance.Init();
                 TimerManager.Instance.Init();
+                BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
                 CommandConfig.Instance.Parse(File.ReadAllText(shipped + "Data/command.xml"));
                 NetworkManager.Instance.Init();
                 new MsgHandlerReg().Init();
@@ -91,7 +93,18 @@ namespace Game.Tests
             // The game is logged in (NetConnection gets there once the gate server is connected).
             typeof(Network.NetConnection).GetField("_loginPrecess", BindingFlags.NonPublic | BindingFlags.Instance)
                 .SetValue(Network.NetConnection.Instance, Network.NetConnection.LoginProcess.EnterServer);
-            // The map and its resources are loaded, as MapManager leaves it after entering map 1.
+            // MapManager is left as entering map 1 leaves it (its loading steps need the art
+            // bundles, which are not shipped): not cleared, the scene data of map 1 scene 1 read,
+            // the hero's ship come in, and the resources loaded. The HUD manager is made anew on
+            // this scene's map layer, as at the game's start.
+            SceneManager.Instance.Init(1, 1);
+            const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(MapManager).GetField("_isClear", field).SetValue(MapManager.Instance, false);
+            typeof(MapManager).GetField("_sceneData", field).SetValue(MapManager.Instance, SceneManager.Instance.GetCurrentSceneData());
+            Type ships = typeof(MapManager).Assembly.GetType("Manager.ShipInOutManager");
+            object shipManager = ships.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
+            ships.GetField("isShipInOver").SetValue(shipManager, true);
+            typeof(HUDManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             PlayerManager.Instance.SetPathData(new ParseMapPathData(File.ReadAllText(shipped + "Data/MapPath/Map1.xml"), 1));
             MapManager.Instance.EnterState = MapManager.CurrEnterState.ResourceComplte;
             foreach (string hud in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD, HudConst.DEVICETIPSHUD })
@@ -109,6 +122,15 @@ namespace Game.Tests
                 NetworkManager.Instance.CloseConnection();
                 _server.Dispose();
             }
+            // The map's objects, queues and pools are cleared as MapManager.Clear does on leaving
+            // a map (its bundle unloading is left out: the map's art bundles are not shipped).
+            PlayerManager.Instance.Clear();
+            MapItemsManager.Instance.Clear();
+            SceneObjectCreate.Instance.Clear();
+            MapManager.Instance.SceneShowing.Clear();
+            HotAreaManager.Instance.Reset();
+            SceneManager.Instance.Reset();
+            Util.LoadObjectPoolMgr.Reset();
             FrameLoop.Reset();
             try
             {
@@ -130,7 +152,8 @@ local function module(name, funcs)
     _G[name] = m
 end
 module('GameManager', { 'ShowTips', 'ClickNpcHandle', 'ShowPanel' })
-module('MinMapCtrl', { 'CreatMinMapNpc' })
+module('MinMapCtrl', { 'CreatMinMapNpc', 'ClearMinMapNpc' })
+module('TaskDirectlyDoCtrl', { 'Clear' })
 module('QuickBarCtrl', { 'SelectedNpcChangedHandler' })
 module('AutoWalkManager', { 'InterruptAutoWalk', 'OperatorCallBack', 'PickUpNpcCallBack' })
 module('PlayerManager', { 'TriggerNpc' })
@@ -536,6 +559,273 @@ end
             server.Send(notice);
             RunUntil(() => false, 0.5f);
             Assert.False(TimerManager.Instance.HasStartTime("CameraEffectTime2"));
+        }
+
+        /// <summary>
+        /// What the engine does when an object's renderer comes into or leaves the camera's view,
+        /// or its collider starts or stops touching another: it calls the message of that name on
+        /// the object's behaviours.
+        /// </summary>
+        static void EngineMessage(GameObject go, string message, params object[] args)
+        {
+            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+            {
+                MethodInfo method = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (method != null)
+                {
+                    method.Invoke(mb, args);
+                }
+            }
+        }
+
+        /// <summary>
+        /// An NPC spine as MapManager's creation queue makes it, loaded and come into view.
+        /// </summary>
+        InteractionSceneSpine VisibleNpc(uint uid, uint tableID, Vector2 pos, string name = null)
+        {
+            NPCData data = NpcData(uid, tableID, pos);
+            data.name = name;
+            data.npcItem = TableManager.GetInstance().GetNpcDataByKey(tableID);
+            onlineproto.unit_data_t unit = new onlineproto.unit_data_t();
+            unit.uid = uid;
+            unit.id = tableID;
+            unit.type = onlineproto.enum_unit_type.unit_type_npc;
+            MapManager.Instance.AddRecordServerCreateNpc(unit);
+            PlayerManager.Instance.CreateInteraction(data);
+            InteractionSceneSpine spine = PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(uid);
+            Frame();
+            EngineMessage(spine.Transform.gameObject, "OnBecameVisible");
+            return spine;
+        }
+
+        // ---------- HUDs ----------
+
+        [Fact]
+        public void AnNpcInViewGetsItsNameHpChangeAndStatusHuds()
+        {
+            SceneStatusItem protect = Row<SceneStatusItem>();
+            protect.id = 20;
+            protect.showPic = "#container_protect";
+            protect.lastTime = 1;
+            AddRows("SceneStatus", protect);
+            AddRows("Npc", Npc(310, "npc310", 1));
+            PoolPrefab("npc310");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            InteractionSceneSpine npc = VisibleNpc(1000310, 310, new Vector2(2, 1), "roger");
+            Transform map = Util.UIMgr.GetLayerByType(UILayerType.Map).transform;
+
+            // The name tag follows an NPC on screen.
+            Assert.True(RunUntil(() => map.Find("1000310-name") != null));
+            Assert.Equal("roger", map.Find("1000310-name/#txt_npcname").GetComponent<Text>().text);
+
+            // A loss of hp rises over it for half a second.
+            PlayerManager.Instance.ChangeSpineHp(1000310, -5);
+            Transform hp = map.Find("1000310-hp");
+            Assert.Equal("HP-5", hp.Find("SubHp").GetComponent<Text>().text);
+            Assert.True(RunUntil(() => !hp.gameObject.activeSelf, 2));
+
+            // A protection status shows its badge, forbids battle, and ends after its time.
+            onlineproto.scene_status_data_t status = new onlineproto.scene_status_data_t();
+            status.status_id = 20;
+            npc.NpcStatus.AddStatus(status);
+            Transform badge = map.Find("1000310-status-20");
+            Assert.True(badge.gameObject.activeSelf);
+            Assert.False(npc.NpcStatus.IsCanBattle());
+            Assert.True(RunUntil(() => npc.NpcStatus.IsCanBattle(), 3));
+            Assert.False(badge.gameObject.activeSelf);
+        }
+
+        // ---------- what is in view, and the selection ----------
+
+        [Fact]
+        public void ObjectsInViewAreRankedByDistanceAndTheNearestInteractiveOneIsSelected()
+        {
+            NpcItem tree = Npc(312, "npc312", 1);
+            tree.interAnimaId = 1;
+            AddRows("Npc", Npc(310, "npc310", 1), tree);
+            PoolPrefab("npc310");
+            PoolPrefab("npc312");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneShowing showing = MapManager.Instance.SceneShowing;
+            int notices = LuaCalls("QuickBarCtrl.SelectedNpcChangedHandler");
+
+            InteractionSceneSpine near = VisibleNpc(1000310, 310, new Vector2(2, 1));
+            InteractionSceneSpine interactive = VisibleNpc(1000312, 312, new Vector2(4, 1));
+            // MapManager recomputes what is shown while the hero walks.
+            showing.Update();
+            Assert.Equal(new[] { 1000310u, 1000312u }, showing.ShowingDistance.Select(d => d.serverUid));
+            Assert.Equal(3f, interactive.CommonData.distanceToHero);
+            Assert.Equal(1000312u, showing.selectedInteractionUid);
+            // The quick bar is told of the new selection.
+            Assert.True(LuaCalls("QuickBarCtrl.SelectedNpcChangedHandler") > notices);
+
+            // Out of view, it is dropped and nothing is left to select.
+            EngineMessage(interactive.Transform.gameObject, "OnBecameInvisible");
+            showing.Update();
+            Assert.DoesNotContain(interactive.CommonData, showing.ShowingDistance);
+            Assert.Equal(0u, showing.selectedInteractionUid);
+            Assert.Equal(10000f, interactive.CommonData.distanceToHero);
+        }
+
+        /// <summary>
+        /// The hero walks to a point the way a tap on the ground sends it there: a searched path,
+        /// sent to the server and walked.
+        /// </summary>
+        static bool HeroWalksTo(Vector2 target)
+        {
+            bool arrived = false;
+            PlayerManager.Instance.GotoPos(target, () => arrived = true);
+            return RunUntil(() => arrived);
+        }
+
+        // ---------- hot areas ----------
+
+        [Fact]
+        public void WalkingIntoAndOutOfAHotAreaTellsTheServerOnce()
+        {
+            AddRows("Npc", Npc(310, "npc310", 1));
+            PoolPrefab("npc310");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneServer server = Connect();
+            InteractionSceneSpine npc = VisibleNpc(1000310, 310, new Vector2(4, 1));
+            npc.NpcData.hotArea = new Vector2(1, 1);
+            // MapManager registers the hot area when the object's model is loaded.
+            HotAreaManager.Instance.Add(npc);
+
+            Assert.True(HeroWalksTo(new Vector2(3.5f, 1)));
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_enter_hot_area>().Count > 0));
+            Assert.Equal(1000310u, server.Received<onlineproto.cs_enter_hot_area>()[0].uid);
+
+            Assert.True(HeroWalksTo(new Vector2(1.5f, 1)));
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_leave_hot_area>().Count > 0));
+            Assert.Equal(1000310u, server.Received<onlineproto.cs_leave_hot_area>()[0].uid);
+            Assert.Single(server.Received<onlineproto.cs_enter_hot_area>());
+        }
+
+        // ---------- scene triggers ----------
+
+        [Fact]
+        public void ScenePhaseAndItemTriggersReportTheirConditionOnceWhenMet()
+        {
+            // A scene whose phase 3 is met with the hero within 1 of (4,1), and whose item 5 is
+            // met with the hero more than 2 away from (1,1).
+            string sceneDir = Path.Combine(_root, "data", "Data", "Scene");
+            Directory.CreateDirectory(sceneDir);
+            File.WriteAllText(Path.Combine(sceneDir, "9_1.xml"),
+                "<root><scene id=\"9\" name=\"triggers\" resource=\"map9\" objectResource=\"map9_object\">" +
+                "<phase id=\"3\" bornCondition=\"INSTANTLY\" touchCondition=\"PLAYER_DISTANCE_LESS-4,1|1|1\">" +
+                "<item id=\"5\" bornCondition=\"INSTANTLY\" touchCondition=\"PLAYER_DISTANCE_MORE-1,1|1|2\"/>" +
+                "</phase></scene></root>");
+            string shipped = AppConst.DataPath;
+            AppConst.DataPath = Path.Combine(_root, "data") + "/";
+            SceneManager.Instance.Init(9, 1);
+            AppConst.DataPath = shipped;
+            SceneManager.Instance.StartCurrentScene();
+
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneServer server = Connect();
+            Assert.True(HeroWalksTo(new Vector2(2.5f, 1)));
+            RunUntil(() => false, 0.3f);
+            Assert.Empty(server.Received<onlineproto.cs_distance_ok>());
+
+            Assert.True(HeroWalksTo(new Vector2(3.5f, 1)));
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_distance_ok>().Count == 2));
+            List<onlineproto.cs_distance_ok> met = server.Received<onlineproto.cs_distance_ok>();
+            Assert.Contains(met, m => m.group_id == 3 && m.logic_idx == 0);
+            Assert.Contains(met, m => m.group_id == 5 && m.logic_idx == 0);
+
+            // Met once, they are not reported again.
+            Assert.True(HeroWalksTo(new Vector2(3.8f, 1)));
+            RunUntil(() => false, 0.3f);
+            Assert.Equal(2, server.Received<onlineproto.cs_distance_ok>().Count);
+        }
+
+        // ---------- damage ----------
+
+        static DamageItem Damage(uint id, uint npc, uint isSource, uint damageable, string anima)
+        {
+            DamageItem row = Row<DamageItem>();
+            row.id = id;
+            row.objType = (uint)SceneObjectType.Npc;
+            row.objId = npc;
+            row.isDamageSource = isSource;
+            row.damageable = damageable;
+            row.damageAnima = anima;
+            row.damageEffectShift = "0";
+            return row;
+        }
+
+        [Fact]
+        public void ABreakerTouchingABreakableIsReportedAndTheServersBreakPlaysAndRemovesIt()
+        {
+            AddRows("Npc", Npc(320, "npc320", 1), Npc(321, "npc321", 1));
+            AddRows("Damage", Damage(2, 320, 1, 0, ""), Damage(3, 321, 0, 1, "break"));
+            PoolPrefab("npc320");
+            PoolPrefab("npc321");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneServer server = Connect();
+            InteractionSceneSpine breaker = VisibleNpc(1000320, 320, new Vector2(3, 1));
+            InteractionSceneSpine breakable = VisibleNpc(1000321, 321, new Vector2(3.2f, 1));
+            // Their colliders are added on their next frame in view.
+            Frame();
+
+            // The engine reports the breaker's collider entering the breakable's trigger.
+            EngineMessage(breakable.Transform.gameObject, "OnTriggerEnter2D", breaker.Transform.GetComponent<Collider2D>());
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_scene_object_wreck>().Count == 1));
+            onlineproto.cs_scene_object_wreck touched = server.Received<onlineproto.cs_scene_object_wreck>()[0];
+            Assert.Equal(1u, touched.flag);
+            Assert.Equal(1000320u, touched.uid_a);
+            Assert.Equal(1000321u, touched.uid_b);
+
+            // The server confirms: the breakable plays its break, is removed, and the end is
+            // reported.
+            onlineproto.sc_scene_object_wreck_noti wreck = new onlineproto.sc_scene_object_wreck_noti();
+            wreck.uid_a = 1000320;
+            wreck.uid_b = 1000321;
+            server.Send(wreck);
+            Assert.True(RunUntil(() => breakable.CurrActionName == "break"));
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_scene_object_wreck>().Count == 2));
+            onlineproto.cs_scene_object_wreck broken = server.Received<onlineproto.cs_scene_object_wreck>()[1];
+            Assert.Equal(2u, broken.flag);
+            Assert.Equal(1000321u, broken.uid_b);
+            Assert.Null(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000321));
+            Assert.NotNull(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000320));
+        }
+
+        // ---------- map items ----------
+
+        [Fact]
+        public void AServerDropFallsNearTheHeroIsPickedUpAndLeavesTheMapOnceCollected()
+        {
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            SceneServer server = Connect();
+
+            onlineproto.sc_drop_unit_noti drop = new onlineproto.sc_drop_unit_noti();
+            drop.type = (uint)SceneObjectType.Item;
+            drop.uid = 1000500;
+            drop.id = 100001;
+            drop.old_x = 3;
+            drop.old_y = 1;
+            drop.drop_x = 2;
+            drop.drop_y = 1;
+            server.Send(drop);
+            Assert.True(RunUntil(() => MapItemsManager.Instance.GetSceneItemByUid(1000500) != null));
+            MapObjectBase item = MapItemsManager.Instance.GetSceneItemByUid(1000500);
+            Assert.True(item.IsFallObj);
+
+            // It lands where the server dropped it, near enough to be picked up by itself.
+            MapManager.Instance.Recalculation = true;
+            Assert.True(RunUntil(() => server.Received<onlineproto.cs_collect_item>().Count == 1));
+            Assert.Equal(1000500u, server.Received<onlineproto.cs_collect_item>()[0].uid);
+            Assert.True(MapItemsManager.Instance.IsOnPickUp);
+
+            onlineproto.sc_collect_item collected = new onlineproto.sc_collect_item();
+            collected.uid = 1000500;
+            collected.userid = HeroId;
+            server.Send(collected);
+            Assert.True(RunUntil(() => MapItemsManager.Instance.GetSceneItemByUid(1000500) == null));
+            Assert.False(MapItemsManager.Instance.IsOnPickUp);
+            Assert.True(item.IsDestroy);
         }
 
         // ---------- walking ----------
