@@ -61,9 +61,12 @@ namespace Game.Tests
             {
                 kv.Value(File.ReadAllBytes(_data + "Data/Table/" + kv.Key + ".dat"));
             }
-            if (!s_Ready)
+            if (ModelManager.Instance.GetModelByName("server_game_time_model") == null)
             {
                 ModelManager.Instance.Init();
+            }
+            if (UICtrlManager.Instance.GetCtrlByName("LoadingPanelCtrl") == null)
+            {
                 UICtrlManager.Instance.Init();
             }
             TimerManager.Instance.Init();

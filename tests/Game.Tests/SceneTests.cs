@@ -68,7 +68,10 @@ namespace Game.Tests
             managers.AddComponent<UIManager>().InitLayers();
             if (!s_ModelsReady)
             {
-                Models.ModelManager.Instance.Init();
+                if (Models.ModelManager.Instance.GetModelByName("server_game_time_model") == null)
+                {
+                    Models.ModelManager.Instance.Init();
+                }
                 TimerManager.Instance.Init();
                 BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
                 CommandConfig.Instance.Parse(File.ReadAllText(shipped + "Data/command.xml"));
