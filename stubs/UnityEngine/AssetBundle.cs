@@ -171,6 +171,14 @@ namespace UnityEngine
             m_Destroyed = true;
         }
 
+        /// <summary>Unloads every open bundle and what was loaded from it (a fresh start, FrameLoop.Reset).</summary>
+        internal static void UnloadAll()
+        {
+            AssetBundle[] open;
+            lock (s_Open) open = new List<AssetBundle>(s_Open.Values).ToArray();
+            foreach (AssetBundle bundle in open) bundle.Unload(true);
+        }
+
         string Find(string name)
         {
             foreach (string asset in m_Assets)

@@ -10,9 +10,10 @@
 //   FrameLoop.RunUntilQuit()            runs frames until Application.Quit is called.
 //   FrameLoop.SendApplicationPause(p)   sends OnApplicationPause(p) and OnApplicationFocus(!p), as the
 //                                       engine does when the app goes to (or comes back from) background.
-//   FrameLoop.Reset()                   destroys every scene object (OnDisable/OnDestroy are sent), drops
-//                                       coroutines and pending work and sets the clock back to frame 0, so
-//                                       that tests start from an empty scene.
+//   FrameLoop.Reset()                   destroys every scene object (OnDisable/OnDestroy are sent), unloads
+//                                       every asset bundle and loaded asset, drops coroutines and pending
+//                                       work and sets the clock back to frame 0, so that tests start from
+//                                       an empty scene, as a new run of the player would.
 // Frames are paced in real time at Application.targetFrameRate (60 when it is not set); Time.deltaTime is
 // the real time since the last frame (at most 1/3 s) times Time.timeScale.
 //
@@ -88,6 +89,8 @@ namespace UnityEngine
             s_PendingDestroy.Clear();
             Action ignored;
             while (s_MainThread.TryDequeue(out ignored)) { }
+            AssetBundle.UnloadAll();
+            Resources.Clear();
             Time.Restart();
             s_LastFrameAt = -1;
             s_QuitDone = false;

@@ -39,6 +39,9 @@ namespace UnityEngine
             return null;
         }
 
+        /// <summary>Forgets every loaded asset (a fresh start, FrameLoop.Reset).</summary>
+        internal static void Clear() { s_Loaded.Clear(); }
+
         /// <summary>Nothing stays loaded but what is referenced; finishes on the next frame.</summary>
         public static AsyncOperation UnloadUnusedAssets()
         {
