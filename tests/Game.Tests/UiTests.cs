@@ -513,6 +513,46 @@ namespace Game.Tests
             Assert.Equal(new[] { "click", "charged True" }, jumps);
         }
 
+        // ---------- account calls of the login page (HttpLogin) ----------
+
+        [Fact]
+        public void AnAccountLoginGoesToTheConfiguredHttpServerAndKeepsTheAccount()
+        {
+            // The stand-in update server has no account service yet, so a listener here answers it.
+            int port = FreePort();
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            string got = null;
+            listener.BeginGetContext(ar =>
+            {
+                HttpListenerContext ctx = listener.EndGetContext(ar);
+                got = ctx.Request.HttpMethod + " " + ctx.Request.Url.AbsolutePath + " " + new StreamReader(ctx.Request.InputStream).ReadToEnd();
+                byte[] body = Encoding.UTF8.GetBytes("{\"code\":0,\"userId\":\"1001\",\"session\":\"s-1\"}");
+                ctx.Response.OutputStream.Write(body, 0, body.Length);
+                ctx.Response.Close();
+            }, null);
+            try
+            {
+                ShowLoginPanel();
+                Config.Instance.LocalVerionInfo.isTestServer = 1;
+                Config.Instance.ServerConfig.Init("<config><test><httpserver url=\"http://127.0.0.1:" + port + "/http\" /></test></config>");
+
+                global::Network.HttpLogin.GetInstance().LoginByMIMINum("1001", "pw");
+                Assert.True(RunUntil(() => global::Network.HttpLogin.GetInstance().Session == "s-1"));
+
+                Assert.Equal("POST /http/account/login userId=1001&pwd=pw&token=", got);
+                Assert.Equal("1001", global::Network.HttpLogin.GetInstance().UserId);
+                Assert.Equal("pw", global::Network.HttpLogin.GetInstance().GetIosAccountInfo().GetValue("1001").pwd);
+                Assert.Equal("1001", LocalStorage.GetString("ios_login_newst_user_id"));
+            }
+            finally
+            {
+                Config.Instance.LocalVerionInfo.isTestServer = 0;
+                listener.Stop();
+            }
+        }
+
         // ---------- helpers ----------
 
         /// <summary>
