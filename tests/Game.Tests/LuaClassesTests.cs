@@ -61,6 +61,7 @@ end
 
         static bool s_HandlersReady;
         readonly string _root;
+        readonly MapManager.CurrEnterState _enterState = MapManager.Instance.EnterState;
         readonly LuaManager _lua;
 
         public LuaClassesTests()
@@ -105,6 +106,7 @@ end
         public void Dispose()
         {
             NetworkManager.Instance.Reset();
+            MapManager.Instance.EnterState = _enterState;
             PirateIncomingManager.Instance.Clear();
             EffectUtil.Destroy();
             _lua.Reset();
@@ -214,25 +216,9 @@ end
         [Fact]
         public void PiratesComeHideAndLeaveAndADestroyMarkIsRepairedThroughTheServer()
         {
-            GameObject home = new GameObject("HomeScene");
-            Transform pirateParent = new GameObject("Pirate").transform;
-            pirateParent.SetParent(home.transform);
-            Transform effectParent = new GameObject("Effect").transform;
-            effectParent.SetParent(home.transform);
-            UseBundles("pirate_test", "fx_test");
-            HomeCoordinateItem coordinate = Row<HomeCoordinateItem>(1);
-            coordinate.HomeId = 2;
-            coordinate.CoordinateArray = "1,1;3,1";
-            SetRows("HomeCoordinate", coordinate);
-            HomePirateItem pirateRow = Row<HomePirateItem>(1);
-            pirateRow.PirateNPC = 40;
-            pirateRow.Pirate = 5;
-            SetRows("HomePirate", pirateRow);
-            NpcItem npc = Row<NpcItem>(40);
-            npc.resource = "pirate_test";
-            npc.walkAnimation = "walk";
-            SetRows("Npc", npc);
-            SetRows("Effect", EffectRow(30, "fx_test"));
+            GameObject home = UseHome();
+            Transform pirateParent = home.transform.Find("Pirate");
+            Transform effectParent = home.transform.Find("Effect");
 
             using (TcpListener listener = Listen())
             using (TcpClient server = Connect(listener))
@@ -279,6 +265,36 @@ end
                 Assert.True(RunUntil(() => Util.PirateComeMgr.DesEffects.Count == 0));
                 FrameLoop.Run(1);
                 Assert.Equal(0, effectParent.childCount);
+            }
+        }
+
+        [Fact]
+        public void ClickingAPirateStopsItAndTheHeroStartsTheBattleOnReachingIt()
+        {
+            UseHome();
+            Player hero = CreateHero(new Vector2(5, 1));
+            using (TcpListener listener = Listen())
+            using (TcpClient server = Connect(listener))
+            {
+                WriteFrame(server, Cmd("onlineproto.sc_sync_home_pirate"), Pirates(sync_home_pirate_reason_t.SYNCPIRATE_REASON_NONE));
+                Assert.True(RunUntil(() => Util.PirateComeMgr.PirateSpines.Count == 1 && Util.PirateComeMgr.PirateSpines[0].gameObject != null));
+                PirateData pirate = Util.PirateComeMgr.PirateSpines[0];
+
+                // A click on bare ground picks no pirate.
+                Util.PirateComeMgr.PirateSpinesClick(new Vector3(8, 4, 0));
+                Assert.Null(Util.PirateComeMgr.CurrentCheckBattlePirate);
+                Vector3 at = pirate.Position;
+                Util.PirateComeMgr.PirateSpinesClick(at);
+                Assert.Same(pirate, Util.PirateComeMgr.CurrentCheckBattlePirate);
+                Assert.False(pirate.IsWalk);
+
+                hero.WalkToPath(new List<Vector2> { hero.Position, at }, Vector2.zero, Vector2.zero, false);
+                Assert.True(RunUntil(() => server.Available > 0, 10, true));
+                uint cmd;
+                cs_battle_home_pirate battle = Serializer.Deserialize<cs_battle_home_pirate>(new MemoryStream(ReadFrame(server, out cmd)));
+                Assert.Equal(Cmd("onlineproto.cs_battle_home_pirate"), cmd);
+                Assert.Equal(900ul, battle.uid);
+                Assert.Equal(5u, battle.battle_id);
             }
         }
 
@@ -336,7 +352,7 @@ end
         [Fact]
         public void TheHeroFishesWhereItCastsUntilTheFishGetsAway()
         {
-            Player hero = CreateHero();
+            Player hero = CreateHero(new Vector2(1, 1));
             FishItem fish = Row<FishItem>(3);
             fish.StrengthMin = 10;
             fish.StrengthMax = 20;
@@ -443,10 +459,36 @@ end
         const uint HeroId = 7;
 
         /// <summary>
+        /// The home scene's pirate and effect layers, a room with two walking points, a pirate
+        /// whose model and a destroy mark whose effect are bundles.
+        /// </summary>
+        GameObject UseHome()
+        {
+            GameObject home = new GameObject("HomeScene");
+            new GameObject("Pirate").transform.SetParent(home.transform);
+            new GameObject("Effect").transform.SetParent(home.transform);
+            UseBundles("pirate_test", "fx_test");
+            HomeCoordinateItem coordinate = Row<HomeCoordinateItem>(1);
+            coordinate.HomeId = 2;
+            coordinate.CoordinateArray = "1,1;3,1";
+            SetRows("HomeCoordinate", coordinate);
+            HomePirateItem pirateRow = Row<HomePirateItem>(1);
+            pirateRow.PirateNPC = 40;
+            pirateRow.Pirate = 5;
+            SetRows("HomePirate", pirateRow);
+            NpcItem npc = Row<NpcItem>(40);
+            npc.resource = "pirate_test";
+            npc.walkAnimation = "walk";
+            SetRows("Npc", npc);
+            SetRows("Effect", EffectRow(30, "fx_test"));
+            return home;
+        }
+
+        /// <summary>
         /// The main character on map ground, as entering a map makes it: the scene objects the
         /// code finds by name, the object pools it takes its models and HUDs from.
         /// </summary>
-        Player CreateHero()
+        Player CreateHero(Vector2 pos)
         {
             GameObject scene = new GameObject("Scene");
             foreach (string child in new[] { "Map", "Player", "Item", "Shadow", "Effect", "Audio" })
@@ -459,6 +501,7 @@ end
             cameraParent.transform.SetParent(mapCamera.transform);
             new GameObject("Camera", typeof(Camera)).transform.SetParent(cameraParent.transform);
             GameObject facade = new GameObject("GameFacade");
+            new GameObject("UICamera", typeof(Camera)).transform.SetParent(facade.transform);
             GameObject ui = new GameObject("UI");
             ui.transform.SetParent(facade.transform);
             new GameObject("EventSystem", typeof(UnityEngine.EventSystems.EventSystem)).transform.SetParent(ui.transform);
@@ -471,12 +514,14 @@ end
                 PoolPrefab(pool);
             }
             Util.MainCharacterData.charid = HeroId;
+            // The map's resources are loaded, as entering a map leaves it.
+            MapManager.Instance.EnterState = MapManager.CurrEnterState.ResourceComplte;
             NPCData data = new NPCData();
             data.isMainCharacter = true;
             data.userId = HeroId;
             data.serverUid = HeroId;
             data.name = "hero";
-            data.pos = new Vector2(1, 1);
+            data.pos = pos;
             data.npcType = SceneObjectType.PLAYER;
             data.isShoingInCamera = true;
             Player hero = PlayerManager.Instance.CreatePlayer(data);
@@ -540,19 +585,34 @@ end
         }
 
         /// <summary>
-        /// Replaces a table with the given rows, loaded through its TableManager callback.
+        /// Loads a table as its shipped rows plus the given ones (which replace a shipped row of
+        /// the same id), through its TableManager callback.
         /// </summary>
         static void SetRows<T>(string table, params T[] rows) where T : class
         {
-            T root = (T)Activator.CreateInstance(typeof(T), true);
+            T[] shipped = (T[])typeof(TableManager).GetMethod("Get" + table + "DataList").Invoke(TableManager.GetInstance(), null) ?? new T[0];
+            List<T> all = new List<T>(rows);
             List<string> keys = new List<string>();
             List<uint> values = new List<uint>();
-            for (int i = 0; i < rows.Length; i++)
+            foreach (T row in rows)
             {
-                keys.Add(typeof(T).GetField("id").GetValue(rows[i]).ToString());
+                keys.Add(typeof(T).GetField("id").GetValue(row).ToString());
+            }
+            foreach (T row in shipped)
+            {
+                string id = typeof(T).GetField("id").GetValue(row).ToString();
+                if (!keys.Contains(id))
+                {
+                    keys.Add(id);
+                    all.Add(row);
+                }
+            }
+            for (int i = 0; i < all.Count; i++)
+            {
                 values.Add((uint)i);
             }
-            typeof(T).GetField("ProtoList").SetValue(root, rows);
+            T root = (T)Activator.CreateInstance(typeof(T), true);
+            typeof(T).GetField("ProtoList").SetValue(root, all.ToArray());
             typeof(T).GetField("KeyList").SetValue(root, keys.ToArray());
             typeof(T).GetField("ValueList").SetValue(root, values.ToArray());
             typeof(T).GetField("KeyColumNameList").SetValue(root, new[] { "id" });
@@ -641,14 +701,19 @@ end
         }
 
         /// <summary>
-        /// Runs frames and, as GameStart.Update does, pumps the network and timer managers.
+        /// Runs frames and, as GameStart.Update does, pumps the network and timer managers (and,
+        /// as the map's update does, moves the players).
         /// </summary>
-        static bool RunUntil(Func<bool> condition, float seconds = 10)
+        static bool RunUntil(Func<bool> condition, float seconds = 10, bool players = false)
         {
             return FrameLoop.RunUntil(() =>
             {
                 NetworkManager.Instance.Update(Time.deltaTime);
                 TimerManager.Instance.Update(Time.deltaTime);
+                if (players)
+                {
+                    PlayerManager.Instance.Update(Time.deltaTime);
+                }
                 return condition();
             }, seconds);
         }
