@@ -74,7 +74,6 @@ local static = {}
 function static.__index(cls, key)
 	local found, v = find(cls, cls, key)
 	if found then return v end
-	error('field or property ' .. tostring(key) .. ' does not exist', 2)
 end
 function static.__newindex(cls, key, value)
 	local f = setter(cls, key)
@@ -118,7 +117,7 @@ return { wrap = wrap, index = index, newindex = newindex, static = static, getpa
         readonly HashSet<IntPtr> classTables = new HashSet<IntPtr>();
         readonly HashSet<Type> placed = new HashSet<Type>();
         readonly Dictionary<IntPtr, LuaBaseRef> refs = new Dictionary<IntPtr, LuaBaseRef>();
-        readonly Dictionary<KeyValuePair<IntPtr, Type>, Delegate> delegates = new Dictionary<KeyValuePair<IntPtr, Type>, Delegate>();
+        readonly Dictionary<KeyValuePair<IntPtr, Type>, KeyValuePair<LuaFunction, Delegate>> delegates = new Dictionary<KeyValuePair<IntPtr, Type>, KeyValuePair<LuaFunction, Delegate>>();
         readonly List<KeraLua.LuaFunction> callbacks = new List<KeraLua.LuaFunction>();
         readonly List<string> searchPaths = new List<string>();
         int uboxRef, markerRef, wrapRef, indexRef, newindexRef, staticRef, getpathRef, onerrorRef, tostringRef, callRef;
@@ -656,13 +655,13 @@ return { wrap = wrap, index = index, newindex = newindex, static = static, getpa
         internal Delegate GetDelegate(Type t, LuaFunction func)
         {
             KeyValuePair<IntPtr, Type> key = new KeyValuePair<IntPtr, Type>(func.pointer, t);
-            Delegate d;
-            if (!delegates.TryGetValue(key, out d))
+            KeyValuePair<LuaFunction, Delegate> made;
+            if (!delegates.TryGetValue(key, out made) || made.Key != func)
             {
-                d = ToLua.MakeDelegate(t, func);
-                delegates[key] = d;
+                made = new KeyValuePair<LuaFunction, Delegate>(func, ToLua.MakeDelegate(t, func));
+                delegates[key] = made;
             }
-            return d;
+            return made.Value;
         }
 
         // ---- errors ----
@@ -733,7 +732,7 @@ return { wrap = wrap, index = index, newindex = newindex, static = static, getpa
         }
 
         /// <summary>obj[key] when no class member has that name: array and list elements (0-based),
-        /// Length and Count.</summary>
+        /// Length and Count; nil for any other key.</summary>
         static int GetFallback(IntPtr L)
         {
             Lua l = Api(L);
@@ -758,7 +757,8 @@ return { wrap = wrap, index = index, newindex = newindex, static = static, getpa
                     return 1;
                 }
             }
-            throw new LuaException("field or property " + KeyText(l) + " does not exist");
+            l.PushNil();
+            return 1;
         }
 
         static int SetFallback(IntPtr L)
