@@ -463,6 +463,11 @@ end
         [Fact]
         public void ASwappedSceneLoadsTheShippedMapAndPlacesItsUnitsAndPlayers()
         {
+            // Lua asks for the main city's map 1; a second ask for the same raid is dropped.
+            Lua("Manager.MapManager.Instance:ChangeMap(9999, 0, 0, 1, 1) Manager.MapManager.Instance:ChangeMap(9999, 0, 0, 1, 1)");
+            cs_swap_scene ask = Received<cs_swap_scene>();
+            Assert.Equal(new[] { 9999u, 1u, 1u }, new[] { ask.raid_id, ask.map_id, ask.scene_id });
+            Assert.Null(Received<cs_swap_scene>(0.3f));
             EnterMap1();
             Assert.Equal(1u, MapManager.Instance.MapId);
             Assert.Equal(MapManager.MapType.MainCity, MapManager.Instance.CurrMapType);
