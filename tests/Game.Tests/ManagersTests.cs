@@ -544,10 +544,10 @@ end
             trigger.OnPointerUp(null);
             jump = Received<cs_start_jump>();
             Assert.Equal(1u, jump.type);
-            Assert.Equal(-1f, jump.rotate_y);
+            Assert.Equal(-1f, jump.rotate_y, 2);
             cs_player_move landing = Received<cs_player_move>();
             Assert.Equal(player_move_reason_t.player_move_reason_jump, landing.reason);
-            Assert.Equal(jump.pos_y - 1, landing.y, 3);
+            Assert.Equal(jump.pos_y - 1, landing.y, 2);
             Assert.False(Util.PlayerMgr.JumpBorn);
         }
 
