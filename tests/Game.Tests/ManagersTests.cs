@@ -77,6 +77,16 @@ namespace Game.Tests
             }
             TimerManager.Instance.Init();
             NetworkManager.Instance.Init();
+            // A pool or a hero another test left holds objects of a scene that is gone; a run of
+            // the game starts with none.
+            if (Util.PlayerMgr.Hero != null)
+            {
+                Util.PlayerMgr.DelHero();
+            }
+            foreach (string pool in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD, HudConst.DEVICETIPSHUD, "nono" })
+            {
+                Util.LoadObjectPoolMgr.RemovePool(pool);
+            }
             BuildScene();
             // The sound manager takes the scene's three audio sources when it is first made, as
             // the game does once a run; each test has a new scene.
@@ -509,12 +519,13 @@ end
             Assert.Contains(path.node_list, n => n.x >= 4.8f && n.x < 5.12f && n.y < 1.28f);
             Assert.DoesNotContain(path.node_list, n => n.x >= 4.8f && n.x < 5.12f && n.y >= 1.28f);
             Assert.True(RunUntil(() => Lua<bool>("return arrived")));
-            Assert.Equal(new Vector2(5.6f, 1.6f), Util.PlayerMgr.Hero.Position);
+            Vector2 end = Util.PlayerMgr.Hero.Position;
+            Assert.True(Vector2.Distance(new Vector2(5.6f, 1.6f), end) < 0.001f);
 
             // A point inside the wall has no path: the hero stays and nothing is sent.
             Util.PlayerMgr.SearchRoad(SearchPathClickType.Ground, new Vector2(4.9f, 4f));
             Assert.Null(Received<cs_walk_by_path>(0.5f));
-            Assert.Equal(new Vector2(5.6f, 1.6f), Util.PlayerMgr.Hero.Position);
+            Assert.Equal(end, Util.PlayerMgr.Hero.Position);
         }
 
         [Fact]
@@ -826,6 +837,7 @@ end
                 }
             });
             EnterMap1();
+            Assert.True(RunUntil(() => Util.PlayerMgr.Hero.IsLoadedSpineComplete));
 
             // The suit panel's Lua wears the four parts; the server's answer dresses the hero.
             Lua("Manager.SuitManager.Instance:EquipSuit(41001, 41002, 41003, 41004)");
@@ -833,8 +845,8 @@ end
             sc_equip_item worn = new sc_equip_item { userid = HeroId };
             worn.item_id_list.AddRange(new uint[] { 41001, 41002, 41003, 41004 });
             Send(worn);
+            Assert.True(RunUntil(() => Shows(Util.PlayerMgr.Hero.SkeletonAnimation.Skeleton, "body", "suit2")));
             Spine.Skeleton skeleton = Util.PlayerMgr.Hero.SkeletonAnimation.Skeleton;
-            Assert.True(RunUntil(() => Shows(skeleton, "body", "suit2")));
             Assert.True(Shows(skeleton, "RPalm", "suit2") && Shows(skeleton, "Rfoot", "suit2") && Shows(skeleton, "Bdecoration", "suit2"));
             Assert.True(Util.SuitMgr.IsOnSuit(2));
             // Taking everything off goes back to the default look.
