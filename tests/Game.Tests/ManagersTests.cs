@@ -684,6 +684,37 @@ end
             Assert.Null(Received<cs_home_fitment_change>(0.3f));
         }
 
+        [Fact]
+        public void ALockedRoomIsBoughtWithItsMaterialsAndOpensOnTheServersExchange()
+        {
+            // Room 1 costs a capsule; the hero has one.
+            ExchangeItem room = Row<ExchangeItem>();
+            room.id = 10001;
+            room.unlock = "92,0";
+            room.getIn = "100001,1";
+            SetRows("Exchange", room);
+            Util.MainCharacterData.PackageData.listPackbags.Add(new grid_data_t { index = 30, item_id = 100001, item_count = 1 });
+            GoHome();
+            HomeManager home = Util.HomeMgr;
+            Assert.False(home.Rooms[1].IsUnlock);
+
+            // A tap on the room's lock asks the repair panel, whose confirm buys the room.
+            Input.SetMouseButton(0, true, true, false);
+            Frame();
+            home.Rooms[1].RoomLock.GetComponent<EventListener>().OnPointerDown(null);
+            Input.SetMouseButton(0, false, false, true);
+            Frame();
+            Input.SetMouseButton(0, false, false, false);
+            home.Rooms[1].RoomLock.GetComponent<EventListener>().OnPointerUp(null);
+            Assert.Equal(1, LuaCalls("ConfirmRepairPanelCtrl.Show"));
+            Util.ConfirmPanelYesCallBack();
+            Assert.Equal(10001u, Received<cs_exchange>().exchange_id);
+            Send(new sc_exchange { exchange_id = 10001 });
+            Assert.True(RunUntil(() => home.Rooms[1].IsUnlock));
+            Assert.Contains(1, home.AlreadyOpenRoomIndex);
+            Assert.False(home.Rooms[1].RoomLock.activeSelf);
+        }
+
         // ---------- pets ----------
 
         [Fact]
