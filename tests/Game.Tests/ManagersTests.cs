@@ -305,38 +305,6 @@ end
             return null;
         }
 
-        /// <summary>
-        /// Loads a table as the shipped rows plus the given ones, through its load callback.
-        /// </summary>
-        static void AddRows<T>(string table, params T[] rows) where T : class
-        {
-            List<T> all = new List<T>((T[])typeof(TableManager).GetMethod("Get" + table + "DataList").Invoke(TableManager.GetInstance(), null) ?? new T[0]);
-            all.AddRange(rows);
-            SetRows(table, all.ToArray());
-        }
-
-        /// <summary>
-        /// Loads a table holding only the given rows, through its load callback.
-        /// </summary>
-        static void SetRows<T>(string table, params T[] rows) where T : class
-        {
-            List<T> all = new List<T>(rows);
-            T root = Row<T>();
-            typeof(T).GetField("ProtoList").SetValue(root, rows);
-            FieldInfo key = typeof(T).GetField("id") ?? typeof(T).GetField("ID") ?? typeof(T).GetFields()[0];
-            typeof(T).GetField("KeyList").SetValue(root, all.ConvertAll(r => key.GetValue(r).ToString()).ToArray());
-            typeof(T).GetField("ValueList").SetValue(root, all.ConvertAll(r => (uint)all.IndexOf(r)).ToArray());
-            typeof(T).GetField("KeyColumNameList").SetValue(root, new[] { key.Name });
-            MemoryStream bytes = new MemoryStream();
-            Serializer.Serialize(bytes, root);
-            TableManager.GetInstance().TableLoadCallBacks[table](bytes.ToArray());
-        }
-
-        static T Row<T>() where T : class
-        {
-            return (T)Activator.CreateInstance(typeof(T), true);
-        }
-
         static void CopyTree(string from, string to)
         {
             foreach (string dir in Directory.GetDirectories(from, "*", SearchOption.AllDirectories))
@@ -430,10 +398,10 @@ end
             AppConst.Res_Loaded = true;
             // The map's loading watchdog reads its limit from setting 179, which the shipped
             // table lacks.
-            GlobalSetItem limit = Row<GlobalSetItem>();
+            GlobalSetItem limit = TestTables.Row<GlobalSetItem>();
             limit.id = 179;
             limit.name = "30";
-            AddRows("GlobalSet", limit);
+            TestTables.Add("GlobalSet", limit);
             AppConst.MAX_PLAYER_NUM = StringUtil.StringToUint(TableManager.GetInstance().GetGlobalSetDataByKey(2004).name);
             Util.PlayerMgr.TableInitComplete();
             Util.MainCharacterData.charid = HeroId;
@@ -573,23 +541,23 @@ end
         /// </summary>
         void GoHome(params fitment_info_t[] fitments)
         {
-            GlobalSetItem pirates = Row<GlobalSetItem>();
+            GlobalSetItem pirates = TestTables.Row<GlobalSetItem>();
             pirates.id = 150;
             pirates.name = "0";
-            AddRows("GlobalSet", pirates);
-            DeviceItem chair = Row<DeviceItem>();
+            TestTables.Add("GlobalSet", pirates);
+            DeviceItem chair = TestTables.Row<DeviceItem>();
             chair.id = ChairDevice;
             chair.itemid = ChairItem;
             chair.type = 8;
             chair.animation = "0";
             chair.deviation = "0";
             // The shipped device row names no item; the home's devices are the test's chair.
-            SetRows("Device", chair);
-            ItemItem chairItem = Row<ItemItem>();
+            TestTables.Set("Device", chair);
+            ItemItem chairItem = TestTables.Row<ItemItem>();
             chairItem.id = ChairItem;
             chairItem.subType = 3;
             chairItem.resource = "chair1";
-            AddRows("Item", chairItem);
+            TestTables.Add("Item", chairItem);
             EnterMap1();
             FrameLoop.Run(2);
 
@@ -688,11 +656,11 @@ end
         public void ALockedRoomIsBoughtWithItsMaterialsAndOpensOnTheServersExchange()
         {
             // Room 1 costs a capsule; the hero has one.
-            ExchangeItem room = Row<ExchangeItem>();
+            ExchangeItem room = TestTables.Row<ExchangeItem>();
             room.id = 10001;
             room.unlock = "92,0";
             room.getIn = "100001,1";
-            SetRows("Exchange", room);
+            TestTables.Set("Exchange", room);
             Util.MainCharacterData.PackageData.listPackbags.Add(new grid_data_t { index = 30, item_id = 100001, item_count = 1 });
             GoHome();
             HomeManager home = Util.HomeMgr;
@@ -762,7 +730,7 @@ end
         public void TheNonoFollowsOnRequestChipsComeAndGoAndSuperNonoLastsUntilItsTime()
         {
             // The follow nono is npc 500, which the shipped npc table lacks.
-            NpcItem nono = Row<NpcItem>();
+            NpcItem nono = TestTables.Row<NpcItem>();
             nono.id = 500;
             nono.name = "nono";
             nono.resource = "nono";
@@ -770,7 +738,7 @@ end
             nono.awaitAnimation = "idle";
             nono.walkAnimation = "walk";
             nono.moveSpeedRate = "1";
-            AddRows("Npc", nono);
+            TestTables.Add("Npc", nono);
             EnterServer(e =>
             {
                 e.item_info.Add(new grid_data_t { index = 12, item_id = 9001, item_count = 1 });
@@ -820,7 +788,7 @@ end
 
         static SuitItem Suit(uint id, string items, string look)
         {
-            SuitItem suit = Row<SuitItem>();
+            SuitItem suit = TestTables.Row<SuitItem>();
             suit.id = id;
             suit.ItemID = items;
             suit.suitbody = "body";
@@ -845,21 +813,21 @@ end
         public void ASuitIsPutOnFromThePackageAndAHeadIsGainedAndWorn()
         {
             // The default look (suit 0) and suit 2 of four items, one a part.
-            SetRows("Suit", Suit(0, "0", "0"), Suit(2, "41001,41002,41003,41004", "suit2"));
+            TestTables.Set("Suit", Suit(0, "0", "0"), Suit(2, "41001,41002,41003,41004", "suit2"));
             List<ItemItem> parts = new List<ItemItem>();
             for (uint i = 1; i <= 4; i++)
             {
-                ItemItem part = Row<ItemItem>();
+                ItemItem part = TestTables.Row<ItemItem>();
                 part.id = 41000 + i;
                 part.type = 9;
                 part.subType = i;
                 parts.Add(part);
             }
-            AddRows("Item", parts.ToArray());
-            SeerheadItem head = Row<SeerheadItem>();
+            TestTables.Add("Item", parts.ToArray());
+            SeerheadItem head = TestTables.Row<SeerheadItem>();
             head.id = 2;
             head.name = "海盗头";
-            AddRows("Seerhead", head);
+            TestTables.Add("Seerhead", head);
             EnterServer(e =>
             {
                 for (uint i = 1; i <= 4; i++)
@@ -945,12 +913,12 @@ end
         public void TheNonoLevelThatUnlocksAMadeItemMarksItsButtonOnce()
         {
             // Item 40100 can be made once the nono reaches level 3.
-            ExchangeItem make = Row<ExchangeItem>();
+            ExchangeItem make = TestTables.Row<ExchangeItem>();
             make.id = 20001;
             make.Type = 1;
             make.unlock = "92,3";
             make.putOut = "40100,1";
-            SetRows("Exchange", make);
+            TestTables.Set("Exchange", make);
             EnterServer(e => e.attr_list.Add(new attr_data_t { attr_id = 92, attr_value = 3 }));
 
             // The nono's level-up ends with the star energy the server syncs.
@@ -1035,10 +1003,10 @@ end
         [Fact]
         public void AButtonPlaysItsSoundFromAudioSoundXmlAndTheSceneBgmLoopsUntilFadedOut()
         {
-            SoundPlayItem sound = Row<SoundPlayItem>();
+            SoundPlayItem sound = TestTables.Row<SoundPlayItem>();
             sound.id = 1;
             sound.AudioResource = "Sound_map1";
-            SetRows("SoundPlay", sound);
+            TestTables.Set("SoundPlay", sound);
             EnterMap1();
             Nanager.AudioManager audio = Util.AudioMgr;
             audio.InitParent();
