@@ -38,7 +38,7 @@ namespace Game.Tests
     /// </summary>
     public class SceneTests : IDisposable
     {
-        static bool s_ModelsReady;
+        static bool s_HandlersReady;
         readonly string _root;
 
         public SceneTests()
@@ -66,15 +66,20 @@ namespace Game.Tests
 
             BuildScene();
             managers.AddComponent<UIManager>().InitLayers();
-            if (!s_ModelsReady)
+            // The managers GameStart starts: the models once per run, whichever test class comes
+            // first; the message handlers once by this class (a second registration is ignored).
+            if (Models.ModelManager.Instance.GetModelByName("server_game_time_model") == null)
             {
                 Models.ModelManager.Instance.Init();
-                TimerManager.Instance.Init();
-                BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
-                CommandConfig.Instance.Parse(File.ReadAllText(shipped + "Data/command.xml"));
-                NetworkManager.Instance.Init();
+            }
+            TimerManager.Instance.Init();
+            BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
+            CommandConfig.Instance.Parse(File.ReadAllText(shipped + "Data/command.xml"));
+            NetworkManager.Instance.Init();
+            if (!s_HandlersReady)
+            {
                 new MsgHandlerReg().Init();
-                s_ModelsReady = true;
+                s_HandlersReady = true;
             }
             Util.MainCharacterData.charid = HeroId;
 
@@ -119,7 +124,7 @@ namespace Game.Tests
         {
             if (_server != null)
             {
-                NetworkManager.Instance.CloseConnection();
+                NetworkManager.Instance.Reset();
                 _server.Dispose();
             }
             // The map's objects, queues and pools are cleared as MapManager.Clear does on leaving
