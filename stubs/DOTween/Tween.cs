@@ -15,7 +15,6 @@ namespace DG.Tweening
         public object target;
         public TweenCallback onUpdate;
         public TweenCallback onComplete;
-        public TweenCallback onKill;
 
         internal float duration;
         internal float delay;
@@ -150,10 +149,6 @@ namespace DG.Tweening
             isActive = false;
             isPlaying = false;
             TweenManager.Remove(this);
-            if (onKill != null)
-            {
-                onKill();
-            }
         }
     }
 }

@@ -20,12 +20,6 @@ namespace Spine
             get { return name; }
         }
 
-        public float Duration
-        {
-            get { return duration; }
-            set { duration = value; }
-        }
-
         public override string ToString()
         {
             return name;

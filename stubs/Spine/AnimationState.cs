@@ -42,7 +42,6 @@ namespace Spine
             }
             TrackEntry entry = new TrackEntry();
             entry.animation = animation;
-            entry.trackIndex = trackIndex;
             entry.loop = loop;
             _tracks[trackIndex] = entry;
             return entry;

@@ -4,17 +4,11 @@ using System;
 namespace Spine
 {
     /// <summary>
-    /// List whose backing array is public; Items may be longer than Count in the real runtime,
-    /// here it always has exactly Count elements.
+    /// List whose backing array is public; here the array always holds exactly the items.
     /// </summary>
     public class ExposedList<T>
     {
         public T[] Items = new T[0];
-
-        public int Count
-        {
-            get { return Items.Length; }
-        }
 
         public void Add(T item)
         {

@@ -9,7 +9,6 @@ namespace Spine
     {
         public const float DefaultDuration = 1f;
 
-        public string name;
         public ExposedList<Animation> animations = new ExposedList<Animation>();
 
         public ExposedList<Animation> Animations

@@ -7,7 +7,6 @@ namespace Spine
     public class TrackEntry
     {
         public Animation animation;
-        internal int trackIndex;
         internal bool loop;
         internal float trackTime;
         internal int completedCount;
@@ -17,21 +16,9 @@ namespace Spine
             get { return animation; }
         }
 
-        public int TrackIndex
-        {
-            get { return trackIndex; }
-        }
-
         public bool Loop
         {
             get { return loop; }
-            set { loop = value; }
-        }
-
-        public float TrackTime
-        {
-            get { return trackTime; }
-            set { trackTime = value; }
         }
 
         /// <summary>
