@@ -859,8 +859,10 @@ end
             SceneServer server = Connect();
             InteractionSceneSpine spine = VisibleNpc(1000330, 330, new Vector2(3.5f, 1));
 
-            // A tap on the tree walks the hero to its gather point and asks to start.
-            PlayerManager.Instance.SearchRoad(spine.Transform.gameObject);
+            // A tap on the tree (the engine reports the press on its collider) walks the hero to
+            // its gather point and asks to start.
+            EngineMessage(spine.Transform.gameObject, "OnMouseDown");
+            Assert.Equal(1, LuaCalls("GameManager.ClickNpcHandle"));
             Assert.True(RunUntil(() => server.Received<onlineproto.cs_start_cut_tree>().Count == 1));
             Assert.Equal(1000330u, server.Received<onlineproto.cs_start_cut_tree>()[0].uid);
             Assert.True(Vector2.Distance(hero.Position, new Vector2(2.5f, 1)) < 0.1f);
