@@ -38,7 +38,7 @@ namespace Game.Tests
     /// </summary>
     public class SceneTests : IDisposable
     {
-        static bool s_HandlersReady;
+        static bool s_ModelsReady;
         readonly string _root;
 
         public SceneTests()
@@ -66,20 +66,18 @@ namespace Game.Tests
 
             BuildScene();
             managers.AddComponent<UIManager>().InitLayers();
-            // The managers GameStart starts: the models once per run, whichever test class comes
-            // first; the message handlers once by this class (a second registration is ignored).
-            if (Models.ModelManager.Instance.GetModelByName("server_game_time_model") == null)
+            if (!s_ModelsReady)
             {
-                Models.ModelManager.Instance.Init();
-            }
-            TimerManager.Instance.Init();
-            BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
-            CommandConfig.Instance.Parse(File.ReadAllText(shipped + "Data/command.xml"));
-            NetworkManager.Instance.Init();
-            if (!s_HandlersReady)
-            {
+                if (Models.ModelManager.Instance.GetModelByName("server_game_time_model") == null)
+                {
+                    Models.ModelManager.Instance.Init();
+                }
+                TimerManager.Instance.Init();
+                BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
+                CommandConfig.Instance.Parse(File.ReadAllText(shipped + "Data/command.xml"));
+                NetworkManager.Instance.Init();
                 new MsgHandlerReg().Init();
-                s_HandlersReady = true;
+                s_ModelsReady = true;
             }
             Util.MainCharacterData.charid = HeroId;
 
