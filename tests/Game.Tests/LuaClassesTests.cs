@@ -107,6 +107,9 @@ end
         {
             NetworkManager.Instance.Reset();
             MapManager.Instance.EnterState = _enterState;
+            // The hero and the pools it came from go as on leaving a map.
+            PlayerManager.Instance.Clear();
+            Util.LoadObjectPoolMgr.Reset();
             PirateIncomingManager.Instance.Clear();
             EffectUtil.Destroy();
             _lua.Reset();
