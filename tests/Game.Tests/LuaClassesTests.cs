@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using ConstDefine;
 using DataManager;
 using Home;
@@ -95,6 +96,8 @@ end
             _lua.InitStart();
             _lua.DoFile("LuaClassesTests");
             new GameObject("Managers").AddComponent<ResourceManager>();
+            // Pooled objects wait under it.
+            new GameObject("GameFacade");
             if (!s_HandlersReady)
             {
                 new MsgHandlerReg().Init();
@@ -107,9 +110,15 @@ end
         {
             NetworkManager.Instance.Reset();
             MapManager.Instance.EnterState = _enterState;
-            // The hero and the pools it came from go as on leaving a map.
+            // The hero and the pools it and the effects came from go, as on leaving a map; the
+            // effect's prefab is forgotten too, its bundle index going with this test.
             PlayerManager.Instance.Clear();
-            Util.LoadObjectPoolMgr.Reset();
+            foreach (string pool in new[] { "fx_test", "Player_Pools", HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD })
+            {
+                Util.LoadObjectPoolMgr.RemovePool(pool);
+            }
+            object prefabs = typeof(Pool.LoadObjectPoolCreaterBase).GetField("_prefabs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Util.LoadObjectPoolMgr);
+            ((DictionaryList<string, GameObject>)prefabs).Remove("fx_test");
             PirateIncomingManager.Instance.Clear();
             EffectUtil.Destroy();
             _lua.Reset();
@@ -304,7 +313,7 @@ end
         // ---------- effects (EffectUtil) ----------
 
         [Fact]
-        public void ATimedEffectSitsAtItsOffsetInItsOrderThenEndsAndTellsItsCaller()
+        public void ATimedEffectSitsAtItsOffsetInItsOrderThenEndsAndTellsItsCallerAndIsReused()
         {
             UseBundles("fx_test");
             SetRows("Effect", EffectRow(30, "fx_test"));
@@ -323,8 +332,15 @@ end
             Assert.Null(ended);
             Assert.True(RunUntil(() => ended != null));
             Assert.Same(parent, ended);
-            FrameLoop.Run(1);
             Assert.Equal(0, parent.childCount);
+            Assert.False(loaded.activeSelf);
+
+            // The ended effect waits in its pool and is handed out again at once.
+            GameObject again = null;
+            EffectUtil.AddEffect(30, parent, go => again = go);
+            Assert.Same(loaded, again);
+            Assert.True(again.activeSelf);
+            Assert.Equal(Vector3.zero, again.transform.localPosition);
         }
 
         [Fact]
@@ -503,7 +519,7 @@ end
             GameObject cameraParent = new GameObject("CameraParent");
             cameraParent.transform.SetParent(mapCamera.transform);
             new GameObject("Camera", typeof(Camera)).transform.SetParent(cameraParent.transform);
-            GameObject facade = new GameObject("GameFacade");
+            GameObject facade = GameObject.Find("GameFacade");
             new GameObject("UICamera", typeof(Camera)).transform.SetParent(facade.transform);
             GameObject ui = new GameObject("UI");
             ui.transform.SetParent(facade.transform);

@@ -52,9 +52,10 @@ namespace Utils
         public bool isUI;
 
         /// <summary>
-        /// 加载出来的特效，加载完成前为空
+        /// 取出的特效，加载完成前为空；poolName 是它回收到的对象池
         /// </summary>
         public GameObject gameObject;
+        public string poolName;
         /// <summary>
         /// 加载完成前就被销毁时置位，加载回来的特效直接丢弃
         /// </summary>

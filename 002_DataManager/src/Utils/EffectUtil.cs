@@ -7,8 +7,9 @@ using UnityEngine;
 namespace Utils
 {
     /// <summary>
-    /// 特效工具类：按特效表id加载特效预设，挂到父节点下，按需偏移、排序、循环，到时自动销毁。
-    /// 加载中和已加载的特效都记在列表里，可按 uid 或 特效id+父节点 销毁，切地图时全部销毁。
+    /// 特效工具类：按特效表id从对象池取出一个剩余的特效（没有池时先加载预设建池），挂到父节点下，
+    /// 按需偏移、排序、循环，到时自动回收。加载中和已取出的特效都记在列表里，
+    /// 可按 uid 或 特效id+父节点 回收，切地图时全部回收。
     /// </summary>
     public class EffectUtil
     {
@@ -74,9 +75,10 @@ namespace Utils
                 return;
             }
             _effects.Add(data);
-            Util.ResourceMgr.LoadPrefab(item.resource, item.resource, delegate (UnityEngine.Object[] objs)
+            // A pool already made hands an effect back at once; otherwise it is made first.
+            Util.LoadObjectPoolMgr.PreloadObjects(item.resource, delegate (GameObject[] objs)
             {
-                OnEffectLoaded(data, item, objs);
+                OnEffectLoaded(data, item.resource, objs.Length > 0 ? objs[0] : null);
             });
         }
 
@@ -128,18 +130,26 @@ namespace Utils
             AddEffect(data);
         }
 
-        private static void OnEffectLoaded(EffectLoadData data, EffectItem item, UnityEngine.Object[] objs)
+        private static void OnEffectLoaded(EffectLoadData data, string poolName, GameObject go)
         {
-            // 加载期间被销毁，或父节点已不在，丢弃
-            if (data.isDestroyed || data.parent == null || objs == null || objs.Length == 0 || !(objs[0] is GameObject))
+            if (go == null)
             {
                 _effects.Remove(data);
                 return;
             }
-            GameObject go = (GameObject)UnityEngine.Object.Instantiate(objs[0]);
-            go.name = item.resource;
+            // 加载期间被销毁，或父节点已不在，放回池里
+            if (data.isDestroyed || data.parent == null)
+            {
+                _effects.Remove(data);
+                Recycle(poolName, go);
+                return;
+            }
+            data.poolName = poolName;
             go.transform.SetParent(data.parent, false);
             go.transform.localPosition = ParseOffset(data.offset);
+            go.transform.localRotation = Quaternion.identity;
+            go.transform.localScale = Vector3.one;
+            go.SetActive(true);
             data.gameObject = go;
 
             SetEffect(go, data.isLoop);
@@ -209,13 +219,33 @@ namespace Utils
             }
             if (data.gameObject != null)
             {
-                UnityEngine.Object.Destroy(data.gameObject);
+                Recycle(data.poolName, data.gameObject);
                 data.gameObject = null;
             }
             if (data.luaCallBack != null)
             {
                 data.luaCallBack.Dispose();
                 data.luaCallBack = null;
+            }
+        }
+
+        /// <summary>
+        /// 放回对象池；池已清掉（切地图）时直接销毁
+        /// </summary>
+        private static void Recycle(string poolName, GameObject go)
+        {
+            if (go == null)
+            {
+                return;
+            }
+            if (Util.LoadObjectPoolMgr.IsExistPool(poolName))
+            {
+                go.SetActive(false);
+                Util.LoadObjectPoolMgr.Push(poolName, go);
+            }
+            else
+            {
+                UnityEngine.Object.Destroy(go);
             }
         }
 
