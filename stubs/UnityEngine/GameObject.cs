@@ -8,7 +8,8 @@
 // parts:
 //  - Transform.Find(path) creates each missing child on the path (as a placeholder, with a RectTransform);
 //  - GetComponent<T>() / GetComponent(Type) / GetComponentInChildren<T>() add a T to the object when none
-//    is found and T is a concrete Component type (null for an interface or abstract type).
+//    is found and T is a concrete Component type; for an abstract engine type with a single kind in the
+//    stand-in (LayoutGroup: GridLayoutGroup) that kind; null for an interface or another abstract type.
 // Objects made by code (new GameObject, AddComponent) behave exactly as in the engine: Find returns null
 // and GetComponent returns null when the part is missing.
 //
@@ -172,7 +173,13 @@ namespace UnityEngine
         /// <summary>A placeholder answers for a part it lacks by growing it (see the header).</summary>
         internal Component AddForPlaceholder(Type type)
         {
-            if (!m_IsPlaceholder || m_Destroyed || type.IsAbstract || type.IsInterface || !typeof(Component).IsAssignableFrom(type)) return null;
+            if (!m_IsPlaceholder || m_Destroyed || type.IsInterface || !typeof(Component).IsAssignableFrom(type)) return null;
+            if (type.IsAbstract)
+            {
+                Type[] kinds = type.Assembly == typeof(GameObject).Assembly ? Array.FindAll(type.Assembly.GetTypes(), t => !t.IsAbstract && type.IsAssignableFrom(t)) : new Type[0];
+                if (kinds.Length != 1) return null;
+                type = kinds[0];
+            }
             return AddComponent(type);
         }
 
