@@ -3,6 +3,9 @@
 // cs_player_reconnect (cmd 110) with its token, follows back/foreground swaps, swaps scenes, and lets
 // the player exit.
 using System;
+using System.Globalization;
+using System.IO;
+using System.Xml.Linq;
 using onlineproto;
 
 namespace StandInServer
@@ -128,7 +131,7 @@ namespace StandInServer
         }
 
         /// <summary>
-        /// The player alone is in the scene it asked for.
+        /// The player is in the scene it asked for, with the units the scene opens with.
         /// </summary>
         private void SwapScene(Connection connection, cs_swap_scene request)
         {
@@ -146,7 +149,45 @@ namespace StandInServer
             self.x = player.X;
             self.y = player.Y;
             reply.player_data_list.Add(self);
+            AddSceneUnits(reply);
             Reply(connection, reply);
+        }
+
+        /// <summary>
+        /// The units of the scene file the client has too (Data/Scene/MAP_SCENE.xml): every object
+        /// of an item born at once in a phase born at once, where the file places it.
+        /// </summary>
+        private void AddSceneUnits(sc_swap_scene reply)
+        {
+            string file = Path.Combine(_settings.DataDir, "Data", "Scene", reply.map_id + "_" + reply.scene_id + ".xml");
+            if (!File.Exists(file))
+            {
+                return;
+            }
+            foreach (XElement phase in XDocument.Load(file).Root.Element("scene").Elements("phase"))
+            {
+                foreach (XElement item in phase.Elements("item"))
+                {
+                    if ((string)phase.Attribute("bornCondition") != "INSTANTLY" || (string)item.Attribute("bornCondition") != "INSTANTLY")
+                    {
+                        continue;
+                    }
+                    foreach (XElement obj in item.Elements("object"))
+                    {
+                        string[] at = ((string)obj.Attribute("bornPosition")).Split(',');
+                        unit_data_t unit = new unit_data_t();
+                        unit.uid = reply.map_id * 1000000 + (uint)item.Attribute("id") * 1000 + (uint)obj.Attribute("id");
+                        unit.id = (uint)obj.Attribute("npc");
+                        unit.type = (enum_unit_type)Enum.Parse<Data.Scene.SceneObjectType>((string)obj.Attribute("type"));
+                        unit.phase_id = (uint)phase.Attribute("id");
+                        unit.group_id = (uint)item.Attribute("id");
+                        unit.object_id = (uint)obj.Attribute("id");
+                        unit.x = float.Parse(at[0], CultureInfo.InvariantCulture);
+                        unit.y = float.Parse(at[1], CultureInfo.InvariantCulture);
+                        reply.unit_data_list.Add(unit);
+                    }
+                }
+            }
         }
 
         private void Reply(Connection connection, object reply)
