@@ -418,12 +418,6 @@ end
             }
             BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
             AppConst.Res_Loaded = true;
-            // The map's loading watchdog reads its limit from setting 179, which the shipped
-            // table lacks.
-            GlobalSetItem limit = Row<GlobalSetItem>();
-            limit.id = 179;
-            limit.name = "30";
-            AddRows("GlobalSet", limit);
             AppConst.MAX_PLAYER_NUM = StringUtil.StringToUint(TableManager.GetInstance().GetGlobalSetDataByKey(2004).name);
             Util.PlayerMgr.TableInitComplete();
             Util.MainCharacterData.charid = HeroId;
