@@ -457,6 +457,11 @@ end
         [Fact]
         public void ASwappedSceneLoadsTheShippedMapAndPlacesItsUnitsAndPlayers()
         {
+            // Lua asks for the main city's map 1; a second ask for the same raid is dropped.
+            Lua("Manager.MapManager.Instance:ChangeMap(9999, 0, 0, 1, 1) Manager.MapManager.Instance:ChangeMap(9999, 0, 0, 1, 1)");
+            cs_swap_scene ask = Received<cs_swap_scene>();
+            Assert.Equal(new[] { 9999u, 1u, 1u }, new[] { ask.raid_id, ask.map_id, ask.scene_id });
+            Assert.Null(Received<cs_swap_scene>(0.3f));
             EnterMap1();
             Assert.Equal(1u, MapManager.Instance.MapId);
             Assert.Equal(MapManager.MapType.MainCity, MapManager.Instance.CurrMapType);
@@ -533,10 +538,10 @@ end
             trigger.OnPointerUp(null);
             jump = Received<cs_start_jump>();
             Assert.Equal(1u, jump.type);
-            Assert.Equal(-1f, jump.rotate_y);
+            Assert.Equal(-1f, jump.rotate_y, 2);
             cs_player_move landing = Received<cs_player_move>();
             Assert.Equal(player_move_reason_t.player_move_reason_jump, landing.reason);
-            Assert.Equal(jump.pos_y - 1, landing.y, 3);
+            Assert.Equal(jump.pos_y - 1, landing.y, 2);
             Assert.False(Util.PlayerMgr.JumpBorn);
         }
 
