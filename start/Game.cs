@@ -100,6 +100,11 @@ namespace Start
             {
                 Child(scene, name);
             }
+            GameObject home = new GameObject("HomeScene");
+            foreach (string name in new[] { "Rooms", "Device", "Wall", "WallOn", "Floor", "FloorOn", "Pirate", "Effect" })
+            {
+                Child(home, name);
+            }
             GameObject mapCamera = new GameObject("MapCamera", typeof(Utility.CameraFollow), typeof(cn.sharesdk.unity3d.ShareSDK), typeof(SDKCall.SDKCallback));
             Child(Child(mapCamera, "CameraParent"), "Camera", typeof(Camera));
             new GameObject("TrackingEventsManager", typeof(TrackingEventsManager));

@@ -1,29 +1,29 @@
--- GameManager: the Lua side of the game that the C# calls by name.
+-- GameManager: the game's Lua entry, run by GameStartLoad (Logic/GameManager) once the bindings are
+-- registered. It loads the managers and panel controllers the C# calls by name.
+require "Logic/CtrlManager"
+require "Logic/MapManager"
+require "Logic/QuestManager"
+require "Logic/HomeManager"
+require "Controller/MainPanelCtrl"
+require "Controller/MinMapCtrl"
+require "Controller/TaskDirectlyDoCtrl"
+require "Controller/ShipPanelCtrl"
+
 GameManager = {}
-CtrlManager = {}
-MapManager = {}
 
+-- Lua is ready; isDebugLua is 1 when the scripts run from the editor's folders.
 function GameManager.OnInitOK(isDebugLua)
-	print("GameManager.OnInitOK", isDebugLua)
+	GameManager.isDebugLua = isDebugLua == 1
+	print("[lua] GameManager ready")
 end
 
+-- Shows a Lua panel by its controller's name on the common layer.
 function GameManager.ShowPanel(ctrlName)
-	print("GameManager.ShowPanel", ctrlName)
-	Manager.UIManager.Instance:ShowPanel(ctrlName, true)
+	print("[lua] show " .. ctrlName)
+	Manager.UIManager.Instance:ShowPanel(ctrlName, Manager.UILayerType.Common, true)
 end
 
+-- A short message to the player.
 function GameManager.ShowTips(text)
 	print("[tips] " .. tostring(text))
-end
-
-function CtrlManager.GetPanelName(ctrlName)
-	return (string.gsub(ctrlName, "Ctrl$", ""))
-end
-
-function CtrlManager.GetCtrlName(ctrlName)
-	return ctrlName
-end
-
-function MapManager.EnterGame(data)
-	print("MapManager.EnterGame", data.base_info.nick)
 end

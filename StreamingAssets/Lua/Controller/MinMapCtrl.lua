@@ -1,0 +1,10 @@
+-- MinMapCtrl: the units the minimap marks, by server uid.
+MinMapCtrl = { npcs = {} }
+
+function MinMapCtrl.CreatMinMapNpc(npcData)
+	MinMapCtrl.npcs[npcData.serverUid] = npcData
+end
+
+function MinMapCtrl.ClearMinMapNpc()
+	MinMapCtrl.npcs = {}
+end

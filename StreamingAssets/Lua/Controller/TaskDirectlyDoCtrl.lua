@@ -1,0 +1,6 @@
+-- TaskDirectlyDoCtrl: the quest shortcuts shown for the current map.
+TaskDirectlyDoCtrl = { tasks = {} }
+
+function TaskDirectlyDoCtrl.Clear()
+	TaskDirectlyDoCtrl.tasks = {}
+end
