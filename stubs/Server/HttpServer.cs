@@ -1,7 +1,8 @@
 // Stand-in for the game's servers: the update/config web server. The client reaches it by URL
 // (hosts like update.example, through http_proxy pointing here), so it answers by path alone:
 // server_*.xml and channelInfo_*.xml (addresses on this machine), ip.txt (127.0.0.1:loginPort),
-// misc.js telemetry (accepted, logged and dropped), and the files under /patch/ from the www folder,
+// misc.js telemetry (accepted, logged and dropped), the account service's form POSTs under
+// /http/account/ (the httpserver of the server XML), and the files under /patch/ from the www folder,
 // with Range requests answered so a download can resume.
 using System;
 using System.Collections.Generic;
@@ -17,10 +18,12 @@ namespace StandInServer
     {
         private readonly Settings _settings;
         private readonly TcpListener _listener;
+        private readonly AccountService _accounts;
 
-        public HttpServer(Settings settings)
+        public HttpServer(Settings settings, AccountService accounts = null)
         {
             _settings = settings;
+            _accounts = accounts ?? new AccountService();
             _listener = new TcpListener(IPAddress.Parse(settings.Host), settings.HttpPort);
         }
 
@@ -83,21 +86,22 @@ namespace StandInServer
                         return;
                     }
                     string length;
+                    byte[] body = new byte[0];
                     if (headers.TryGetValue("content-length", out length))
                     {
-                        //请求体（表单参数）读完丢掉
-                        byte[] skip = new byte[int.Parse(length)];
+                        //请求体（表单参数）
+                        body = new byte[int.Parse(length)];
                         int read = 0;
-                        while (read < skip.Length)
+                        while (read < body.Length)
                         {
-                            int n = stream.Read(skip, read, skip.Length - read);
+                            int n = stream.Read(body, read, body.Length - read);
                             if (n == 0) break;
                             read += n;
                         }
                     }
                     string range;
                     headers.TryGetValue("range", out range);
-                    Respond(stream, method, target, range);
+                    Respond(stream, method, target, range, Encoding.UTF8.GetString(body));
                 }
                 catch (IOException)
                 {
@@ -139,7 +143,7 @@ namespace StandInServer
             return true;
         }
 
-        private void Respond(NetworkStream stream, string method, string target, string range)
+        private void Respond(NetworkStream stream, string method, string target, string range, string body)
         {
             //经代理来的请求行是完整URL，只看路径
             string pathAndQuery = target.StartsWith("http://") ? new Uri(target).PathAndQuery : target;
@@ -164,6 +168,16 @@ namespace StandInServer
             {
                 Log.Info("telemetry", q >= 0 ? pathAndQuery.Substring(q + 1) : string.Empty);
                 SendText(stream, method, "application/javascript", string.Empty);
+            }
+            else if (path.StartsWith("/http/account/") && method == "POST")
+            {
+                string reply = _accounts.Handle(name, ParseForm(body));
+                if (reply == null)
+                {
+                    Send(stream, method, "404 Not Found", "text/plain", Encoding.UTF8.GetBytes("not found"), 0, null);
+                    return;
+                }
+                SendText(stream, method, "application/json", reply);
             }
             else if (path.StartsWith("/patch/"))
             {
@@ -199,6 +213,22 @@ namespace StandInServer
                     .Append(BaseUrl).Append("/patch/download\" />\n");
             }
             return sb.Append("  </channelInfo>\n</config>\n").ToString();
+        }
+
+        /// <summary>
+        /// An application/x-www-form-urlencoded body as name -> value.
+        /// </summary>
+        private static Dictionary<string, string> ParseForm(string body)
+        {
+            Dictionary<string, string> form = new Dictionary<string, string>();
+            foreach (string pair in body.Split('&', StringSplitOptions.RemoveEmptyEntries))
+            {
+                int eq = pair.IndexOf('=');
+                string key = eq >= 0 ? pair.Substring(0, eq) : pair;
+                string value = eq >= 0 ? pair.Substring(eq + 1) : string.Empty;
+                form[Uri.UnescapeDataString(key.Replace('+', ' '))] = Uri.UnescapeDataString(value.Replace('+', ' '));
+            }
+            return form;
         }
 
         private void SendFile(NetworkStream stream, string method, string relative, string range)

@@ -1,6 +1,7 @@
 // Stand-in for the game's servers: the login server. It logs accounts in (an account it has not
-// seen gets no avatar, so the client creates a role), makes roles and random nicks, and lists the
-// gate and the online servers, all on this machine.
+// seen gets no avatar, so the client creates a role; a user of the account service only with the
+// session it got there), makes roles and random nicks, and lists the gate and the online servers,
+// all on this machine.
 using System.Collections.Generic;
 using loginproto;
 
@@ -11,19 +12,21 @@ namespace StandInServer
         private readonly Settings _settings;
         private readonly GameState _state;
         private readonly CommandTable _commands;
+        private readonly AccountService _accounts;
 
-        public LoginService(Settings settings, GameState state, CommandTable commands)
+        public LoginService(Settings settings, GameState state, CommandTable commands, AccountService accounts)
         {
             _settings = settings;
             _state = state;
             _commands = commands;
+            _accounts = accounts;
         }
 
         public void Handle(Connection connection, uint cmd, object request)
         {
             if (request is cs_login_srv)
             {
-                Login(connection, (cs_login_srv)request);
+                Login(connection, cmd, (cs_login_srv)request);
             }
             else if (request is cs_random_nick)
             {
@@ -69,10 +72,16 @@ namespace StandInServer
         }
 
         /// <summary>
-        /// The account is the channel's user: the same channel user gets the same userid back.
+        /// The account is the channel's user: the same channel user gets the same userid back. A
+        /// user of the account service must bring the session its last login there got.
         /// </summary>
-        private void Login(Connection connection, cs_login_srv request)
+        private void Login(Connection connection, uint cmd, cs_login_srv request)
         {
+            if (_accounts.Refuses(request.channel_userid, request.session))
+            {
+                connection.Send(cmd, null, ErrorIds.SessionInvalid);
+                return;
+            }
             string user = string.IsNullOrEmpty(request.channel_userid) ? request.userid.ToString() : request.channel_userid;
             Account account = _state.Login(request.channel_id + "_" + user);
             connection.Account = account;

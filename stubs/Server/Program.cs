@@ -1,5 +1,6 @@
-// Stand-in for the game's servers: the console program. It starts the update/config web server and
-// the login and online socket servers on 127.0.0.1 and runs until stopped (Ctrl+C):
+// Stand-in for the game's servers: the console program. It starts the update/config web server (with
+// the account service) and the login and online socket servers on 127.0.0.1 and runs until stopped
+// (Ctrl+C):
 //   dotnet run --project stubs/Server -- [--http 18080] [--login 18081] [--online 18082] ...
 // The client finds it through http_proxy=http://127.0.0.1:18080 (its config hosts are not this
 // machine's); every address it is given after that is 127.0.0.1.

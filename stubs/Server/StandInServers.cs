@@ -1,5 +1,5 @@
-// Stand-in for the game's servers: the three servers of one run, sharing one GameState and the
-// command numbers of the client's Data/command.xml.
+// Stand-in for the game's servers: the three servers of one run, sharing one GameState, the
+// accounts of the account service and the command numbers of the client's Data/command.xml.
 using System.IO;
 
 namespace StandInServer
@@ -10,6 +10,7 @@ namespace StandInServer
         public FrameServer Login;
         public FrameServer Online;
         public GameState State;
+        public AccountService Accounts;
 
         public static StandInServers Start(Settings settings)
         {
@@ -17,8 +18,9 @@ namespace StandInServer
                 typeof(loginproto.cs_login_srv).Assembly);
             StandInServers servers = new StandInServers();
             servers.State = new GameState();
-            servers.Http = new HttpServer(settings);
-            servers.Login = new FrameServer("login", settings.Host, settings.LoginPort, commands, new LoginService(settings, servers.State, commands));
+            servers.Accounts = new AccountService();
+            servers.Http = new HttpServer(settings, servers.Accounts);
+            servers.Login = new FrameServer("login", settings.Host, settings.LoginPort, commands, new LoginService(settings, servers.State, commands, servers.Accounts));
             servers.Online = new FrameServer("online", settings.Host, settings.OnlinePort, commands, new OnlineService(settings, servers.State, commands));
             servers.Http.Start();
             servers.Login.Start();

@@ -218,6 +218,18 @@ namespace Game.Tests
             Assert.True(RunUntil(() => NetworkManager.Instance.Seq > seq));
         }
 
+        [Fact]
+        public void AGuestOfTheAccountServiceLogsInToTheLoginServerWithTheSessionItGotThere()
+        {
+            // The login page's guest button: the account service makes the account, and the
+            // login server takes its user id with the session the service gave.
+            EnterAsNewAccount(() => HttpLogin.GetInstance().TouristRegistration());
+
+            Player player = s_Servers.State.FindPlayer(Util.MainCharacterData.charid);
+            Assert.Equal("0_" + HttpLogin.GetInstance().UserId, player.Account.Key);
+            Assert.Equal(_nick, Util.MainCharacterData.name);
+        }
+
         // ---------- HttpManager against the stand-in web server ----------
 
         [Fact]
@@ -278,6 +290,14 @@ namespace Game.Tests
         /// </summary>
         void EnterAsNewAccount(string account)
         {
+            EnterAsNewAccount(() => NetConnection.Instance.ConnectAndLogin(account, string.Empty));
+        }
+
+        /// <summary>
+        /// The same, with the account given by logIn.
+        /// </summary>
+        void EnterAsNewAccount(Action logIn)
+        {
             StartServers();
             string serverXml = null;
             HttpManager.Instance.GetHttpTextFileContent(HttpUrl("/update/server_android.xml"), obj => serverXml = (string)obj);
@@ -300,7 +320,7 @@ namespace Game.Tests
             Util.UIMgr.ShowPanel("MainPanelCtrl", true);
             string oldSession = Util.MainCharacterData.session;
             ulong oldToken = Util.MainCharacterData.token;
-            NetConnection.Instance.ConnectAndLogin(account, string.Empty);
+            logIn();
             Assert.True(RunUntil(() => NetConnection.Instance.LoginPrecess == NetConnection.LoginProcess.Login && Util.MainCharacterData.session != oldSession));
 
             // A new account has no role: the create-role panel asks for a random nick and sends it.

@@ -518,38 +518,33 @@ namespace Game.Tests
         [Fact]
         public void AnAccountLoginGoesToTheConfiguredHttpServerAndKeepsTheAccount()
         {
-            // The stand-in update server has no account service yet, so a listener here answers it.
-            int port = FreePort();
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
-            string got = null;
-            listener.BeginGetContext(ar =>
-            {
-                HttpListenerContext ctx = listener.EndGetContext(ar);
-                got = ctx.Request.HttpMethod + " " + ctx.Request.Url.AbsolutePath + " " + new StreamReader(ctx.Request.InputStream).ReadToEnd();
-                byte[] body = Encoding.UTF8.GetBytes("{\"code\":0,\"userId\":\"1001\",\"session\":\"s-1\"}");
-                ctx.Response.OutputStream.Write(body, 0, body.Length);
-                ctx.Response.Close();
-            }, null);
+            // A guest gets its number and password from the stand-in's account service, then logs in
+            // with them as the login page does for a kept account.
+            StartHttp();
+            ShowLoginPanel();
+            Config.Instance.LocalVerionInfo.isTestServer = 1;
+            Config.Instance.ServerConfig.Init("<config><test><httpserver url=\"" + HttpUrl("/http") + "\" /></test></config>");
+            global::Network.HttpLogin login = global::Network.HttpLogin.GetInstance();
             try
             {
-                ShowLoginPanel();
-                Config.Instance.LocalVerionInfo.isTestServer = 1;
-                Config.Instance.ServerConfig.Init("<config><test><httpserver url=\"http://127.0.0.1:" + port + "/http\" /></test></config>");
+                string before = login.Session;
+                login.TouristRegistration();
+                Assert.True(RunUntil(() => login.Session != before));
+                string userId = login.UserId;
+                string pwd = login.GetIosAccountInfo().GetValue(userId).pwd;
+                string guestSession = login.Session;
+                Assert.False(string.IsNullOrEmpty(pwd));
 
-                global::Network.HttpLogin.GetInstance().LoginByMIMINum("1001", "pw");
-                Assert.True(RunUntil(() => global::Network.HttpLogin.GetInstance().Session == "s-1"));
+                login.LoginByMIMINum(userId, pwd);
+                Assert.True(RunUntil(() => login.Session != guestSession));
 
-                Assert.Equal("POST /http/account/login userId=1001&pwd=pw&token=", got);
-                Assert.Equal("1001", global::Network.HttpLogin.GetInstance().UserId);
-                Assert.Equal("pw", global::Network.HttpLogin.GetInstance().GetIosAccountInfo().GetValue("1001").pwd);
-                Assert.Equal("1001", LocalStorage.GetString("ios_login_newst_user_id"));
+                Assert.Equal(userId, login.UserId);
+                Assert.Equal("1", login.GetIosAccountInfo().GetValue(userId).isTourist);
+                Assert.Equal(userId, LocalStorage.GetString("ios_login_newst_user_id"));
             }
             finally
             {
                 Config.Instance.LocalVerionInfo.isTestServer = 0;
-                listener.Stop();
             }
         }
 
