@@ -40,6 +40,7 @@ namespace Game.Tests
     {
         static bool s_ModelsReady;
         readonly string _root;
+        readonly List<string> _pools = new List<string>();
 
         public SceneTests()
         {
@@ -104,12 +105,20 @@ namespace Game.Tests
             const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
             typeof(MapManager).GetField("_isClear", field).SetValue(MapManager.Instance, false);
             typeof(MapManager).GetField("_sceneData", field).SetValue(MapManager.Instance, SceneManager.Instance.GetCurrentSceneData());
+            typeof(MapManager).GetField("_currMapType", field).SetValue(MapManager.Instance, MapManager.MapType.MainCity);
             Type ships = typeof(MapManager).Assembly.GetType("Manager.ShipInOutManager");
             object shipManager = ships.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
             ships.GetField("isShipInOver").SetValue(shipManager, true);
             typeof(HUDManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             PlayerManager.Instance.SetPathData(new ParseMapPathData(File.ReadAllText(shipped + "Data/MapPath/Map1.xml"), 1));
             MapManager.Instance.EnterState = MapManager.CurrEnterState.ResourceComplte;
+            // Nothing left over from an earlier test holds the hero back: no jump or gathering
+            // under way, no stop, no locked or unreachable selection.
+            PlayerManager.Instance.JumpBorn = false;
+            MapPathManager.Instance.BStop = false;
+            CutTreeManager.Instance.StopUpdate();
+            MapManager.Instance.SceneShowing.UnableWalkCollect.Clear();
+            MapManager.Instance.SceneShowing.ReLockSelect();
             foreach (string hud in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD, HudConst.DEVICETIPSHUD })
             {
                 PoolPrefab(hud);
@@ -134,6 +143,10 @@ namespace Game.Tests
             HotAreaManager.Instance.Reset();
             SceneManager.Instance.Reset();
             Util.LoadObjectPoolMgr.Reset();
+            foreach (string pool in _pools)
+            {
+                Util.LoadObjectPoolMgr.RemovePool(pool);
+            }
             FrameLoop.Reset();
             try
             {
@@ -220,6 +233,7 @@ end
                 Util.LoadObjectPoolMgr.RemovePool(name);
             }
             Util.LoadObjectPoolMgr.CreatePool(name, true, count, count * 4, prefab, true);
+            _pools.Add(name);
             return prefab;
         }
 
