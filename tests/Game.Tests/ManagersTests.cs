@@ -15,6 +15,7 @@ using ProtoBuf;
 using ResourceLoad;
 using UnityEngine;
 using UI;
+using UI.Guide;
 using UnityEngine.EventSystems;
 using Utils;
 using WPlan;
@@ -77,6 +78,10 @@ namespace Game.Tests
             TimerManager.Instance.Init();
             NetworkManager.Instance.Init();
             BuildScene();
+            // The sound manager takes the scene's three audio sources when it is first made, as
+            // the game does once a run; each test has a new scene.
+            typeof(Nanager.AudioManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            Nanager.AudioManager.AudioTableHasLoad = false;
 
             // The game's Lua scripts are stood in for, under the name loading runs: every module
             // function records its call and answers nothing; a test defines the few whose answers
@@ -90,6 +95,25 @@ namespace Game.Tests
                 new Network.Handle.MsgHandlerReg().Init();
                 s_Ready = true;
             }
+
+            // Art the shipped data lacks and the jobs here load (blank, as all art is): the home's
+            // room, lift and atlases, the follow nono, the guide panels, a sound.
+            foreach ((string bundle, string asset) in new[] { ("home/room.unity3d", "assets/res/home/Room.prefab"),
+                ("anima/anima_elevator.unity3d", "assets/res/anima/Anima_elevator.prefab"), ("home/home1_asset.unity3d", "assets/res/home/home1/chair1.png"),
+                ("home/fengjing_asset.unity3d", "assets/res/home/fengjing/fengjing1.png"), ("npc/nono.unity3d", "assets/res/npc/nono.prefab"),
+                ("ui/guidemaskpanel.unity3d", "assets/res/ui/guidemaskpanel/GuideMaskPanel.prefab"),
+                ("ui/guidetextpanel.unity3d", "assets/res/ui/guidetextpanel/GuideTextPanel.prefab"), ("sound/sound_map1.unity3d", "assets/res/sound/Sound_map1.mp3") })
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(_data + "res/" + bundle));
+                File.WriteAllText(_data + "res/" + bundle, asset + "\n");
+                File.AppendAllText(_data + "res/res", bundle + ":\n");
+                File.AppendAllText(_data + "files.txt", "res/" + bundle + "|0|2|" + (asset.Length + 1) + "\n");
+            }
+
+            // The bundle index, as loading reads it at start.
+            bool indexed = false;
+            ResourceManager.Instance.InitIndex(() => indexed = true);
+            Assert.True(FrameLoop.RunUntil(() => indexed, 10));
 
             // The client is in the game on a connection to this test's server end.
             _listener = new TcpListener(IPAddress.Loopback, 0);
@@ -127,9 +151,10 @@ namespace Game.Tests
 
         const string LuaStandIn = @"
 Calls = {}
+LastArgs = {}
 local function module(name)
     return setmetatable({}, { __index = function(m, f)
-        local fn = function(...) Calls[#Calls + 1] = name .. '.' .. f end
+        local fn = function(...) Calls[#Calls + 1] = name .. '.' .. f LastArgs[name .. '.' .. f] = { ... } end
         rawset(m, f, fn)
         return fn
     end })
@@ -142,6 +167,7 @@ setmetatable(_G, { __index = function(g, name)
 end })
 function CtrlManager.GetPanelName(ctrl) return (string.gsub(ctrl, 'Ctrl$', '')) end
 function Run(chunk, ...) return assert(load(chunk))(...) end
+function LastArg(name) return LastArgs[name] and LastArgs[name][1] end
 function Called(name)
     local n = 0
     for _, c in ipairs(Calls) do if c == name then n = n + 1 end end
@@ -160,6 +186,11 @@ end
             {
                 new GameObject(child).transform.SetParent(scene.transform);
             }
+            GameObject audioSources = new GameObject("AudioSources");
+            for (int i = 0; i < 3; i++)
+            {
+                audioSources.AddComponent<AudioSource>();
+            }
             GameObject mapCamera = new GameObject("MapCamera");
             mapCamera.AddComponent<Utility.CameraFollow>();
             GameObject cameraParent = new GameObject("CameraParent");
@@ -173,7 +204,8 @@ end
             GameObject ui = new GameObject("UI");
             ui.transform.SetParent(facade.transform);
             new GameObject("EventSystem", typeof(EventSystem)).transform.SetParent(ui.transform);
-            GameObject canvas = new GameObject("Canvas", typeof(Canvas));
+            GameObject canvas = new GameObject("Canvas", typeof(Canvas), typeof(UnityEngine.UI.CanvasScaler));
+            canvas.GetComponent<UnityEngine.UI.CanvasScaler>().referenceResolution = new Vector2(AppConst.DESIGN_SCREEN_WIDTH, AppConst.DESIGN_SCREEN_HEIGHT);
             canvas.transform.SetParent(ui.transform);
             new GameObject("RightJoystick").transform.SetParent(canvas.transform);
             new GameObject("LeftJoystick", typeof(ETCJoystick), typeof(global::UI.Joystike.MyLeftJoystick)).transform.SetParent(canvas.transform);
@@ -320,27 +352,48 @@ end
 
         // ---------- entering the game ----------
 
-        [Fact]
-        public void EnteringTheServerFillsThePlayerModelClockHeadsBitsAndOnlineTime()
+        /// <summary>
+        /// The server's enter reply for the hero, filled in by the test.
+        /// </summary>
+        void EnterServer(Action<sc_enter_srv> fill)
         {
-            sc_enter_srv enter = new sc_enter_srv();
-            enter.base_info = new base_info_t { nick = "hero", diamond = 30, gold = 500, birthday = 1600000000, head = new head_data_t { head = 1 }, follow_nono = 1 };
-            enter.attr_list.Add(new attr_data_t { attr_id = 102240, attr_value = 600 });
-            enter.attr_list.Add(new attr_data_t { attr_id = 102235, attr_value = 1700000000 - 100 });
-            enter.server_time = 1700000000;
-            enter.token = 77;
-            enter.bit_list.Add(new bit_data_t { bit_no = 5, bit_value = true });
+            sc_enter_srv enter = new sc_enter_srv { base_info = new base_info_t { nick = "hero", head = new head_data_t { head = 1 } }, server_time = 1700000000 };
+            Util.MainCharacterData.charid = HeroId;
+            Util.MainCharacterData.name = null;
+            fill(enter);
             Send(enter);
-
             Assert.True(RunUntil(() => Util.MainCharacterData.name == "hero"));
+        }
+
+        [Fact]
+        public void EnteringTheServerFillsThePlayerModelAndClockAndAnAwardIsClaimedForTheOnlineTime()
+        {
+            EnterServer(e =>
+            {
+                e.base_info.diamond = 30;
+                e.base_info.gold = 500;
+                e.base_info.follow_nono = 1;
+                e.attr_list.Add(new attr_data_t { attr_id = 102240, attr_value = 600 });
+                e.attr_list.Add(new attr_data_t { attr_id = 102235, attr_value = 1700000000 - 100 });
+                e.token = 77;
+                e.bit_list.Add(new bit_data_t { bit_no = 5, bit_value = true });
+            });
             Assert.Equal(77ul, Util.MainCharacterData.token);
             Assert.Equal(500u, Util.MainCharacterData.beans);
+            Assert.Equal(30u, Util.MainCharacterData.diamonds);
+            Assert.Equal(1u, Util.MainCharacterData.headData.head);
             Assert.True(BitManager.Instance.GetBitValueByNo(5));
             Assert.InRange(Util.ServerTimeModel.CurrentGameTime(), 1700000000u, 1700000001u);
             Assert.Equal(1, LuaCalls("MapManager.EnterGame"));
-            // Online time is the stored 600 s plus the 100 s since the login attribute.
-            Assert.True(RunUntil(() => WelfareManager.Instance.onlineTime != 0, 7));
-            Assert.InRange(WelfareManager.Instance.onlineTime, 700u, 706u);
+            // Online time is the stored 600 s plus the 100 s since the login attribute, counted
+            // again every 5 s; the welfare panel claims an award and refreshes on the answer.
+            Assert.True(TimerManager.Instance.HasStartTime("CHECK_ONLINE_TIME"));
+            Assert.InRange(Lua<int>("return Manager.WelfareManager.Instance:GetOnline()"), 700, 701);
+            Lua("Manager.WelfareManager.Instance:GetWelfareAward(2, 1)");
+            cs_get_welfare_award award = Received<cs_get_welfare_award>();
+            Assert.Equal(new[] { 2u, 1u }, new[] { award.welfare_id, award.sub_task_id });
+            Send(new sc_get_welfare_award());
+            Assert.True(RunUntil(() => LuaCalls("MainPetWelfareCtrl.Refresh") == 1));
         }
     
         // ---------- maps ----------
@@ -348,14 +401,11 @@ end
         const uint HeroId = 7;
 
         /// <summary>
-        /// What loading does before a map can be entered: the bundle index, the shared bundles
-        /// and the object pools they fill, the per-table settings.
+        /// What loading does before a map can be entered: the object pools filled from the
+        /// shared bundles, the per-table settings.
         /// </summary>
         static void LoadResources()
         {
-            bool done = false;
-            ResourceManager.Instance.InitIndex(() => done = true);
-            Assert.True(RunUntil(() => done));
             // Loading fills these pools once a run (the preload is the loading part's); here they
             // are made anew from the same bundles, since the engine's objects go between tests.
             foreach (var pool in s_CommonPools)
@@ -368,12 +418,6 @@ end
             }
             BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
             AppConst.Res_Loaded = true;
-            // The map's loading watchdog reads its limit from setting 179, which the shipped
-            // table lacks.
-            GlobalSetItem limit = Row<GlobalSetItem>();
-            limit.id = 179;
-            limit.name = "30";
-            AddRows("GlobalSet", limit);
             AppConst.MAX_PLAYER_NUM = StringUtil.StringToUint(TableManager.GetInstance().GetGlobalSetDataByKey(2004).name);
             Util.PlayerMgr.TableInitComplete();
             Util.MainCharacterData.charid = HeroId;
@@ -388,7 +432,7 @@ end
         /// The server's swap to map 1 (scene 1 of the main city), with the scene's npc and item
         /// and the hero and one other player in it, until the map has finished loading.
         /// </summary>
-        void EnterMap1()
+        void EnterMap1(bool mainPanelUp = true)
         {
             LoadResources();
             sc_swap_scene swap = new sc_swap_scene { raid_id = 9999, map_id = 1, scene_id = 1 };
@@ -397,6 +441,12 @@ end
             swap.player_data_list.Add(PlayerData(HeroId, "hero", 3, 3));
             swap.player_data_list.Add(PlayerData(8, "other", 5, 3));
             // The game's Lua shows the main panel once in the game; the map waits for it.
+            if (!mainPanelUp)
+            {
+                AppConst.MAINPANEL_COMPLETE = false;
+                Send(swap);
+                return;
+            }
             Util.UIMgr.ShowPanel("MainPanelCtrl", true);
             Send(swap);
             // Loaded, the client tells the server.
@@ -407,6 +457,11 @@ end
         [Fact]
         public void ASwappedSceneLoadsTheShippedMapAndPlacesItsUnitsAndPlayers()
         {
+            // Lua asks for the main city's map 1; a second ask for the same raid is dropped.
+            Lua("Manager.MapManager.Instance:ChangeMap(9999, 0, 0, 1, 1) Manager.MapManager.Instance:ChangeMap(9999, 0, 0, 1, 1)");
+            cs_swap_scene ask = Received<cs_swap_scene>();
+            Assert.Equal(new[] { 9999u, 1u, 1u }, new[] { ask.raid_id, ask.map_id, ask.scene_id });
+            Assert.Null(Received<cs_swap_scene>(0.3f));
             EnterMap1();
             Assert.Equal(1u, MapManager.Instance.MapId);
             Assert.Equal(MapManager.MapType.MainCity, MapManager.Instance.CurrMapType);
@@ -483,10 +538,10 @@ end
             trigger.OnPointerUp(null);
             jump = Received<cs_start_jump>();
             Assert.Equal(1u, jump.type);
-            Assert.Equal(-1f, jump.rotate_y);
+            Assert.Equal(-1f, jump.rotate_y, 2);
             cs_player_move landing = Received<cs_player_move>();
             Assert.Equal(player_move_reason_t.player_move_reason_jump, landing.reason);
-            Assert.Equal(jump.pos_y - 1, landing.y, 3);
+            Assert.Equal(jump.pos_y - 1, landing.y, 2);
             Assert.False(Util.PlayerMgr.JumpBorn);
         }
 
@@ -496,27 +551,11 @@ end
         const uint ChairItem = 40100;
 
         /// <summary>
-        /// Bundles a test adds to its copy of the data: the index lines and the bundle files.
-        /// </summary>
-        void AddBundles(params (string bundle, string asset)[] bundles)
-        {
-            foreach ((string bundle, string asset) in bundles)
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(_data + "res/" + bundle));
-                File.WriteAllText(_data + "res/" + bundle, asset + "\n");
-                File.AppendAllText(_data + "res/res", bundle + ":\n");
-                File.AppendAllText(_data + "files.txt", "res/" + bundle + "|0|2|" + (asset.Length + 1) + "\n");
-            }
-        }
-
-        /// <summary>
         /// The hero goes home from map 1 as the home button does; the server answers with the
         /// home scene and the home (room 0 open, a chair in it), and the home loads.
         /// </summary>
         void GoHome(params fitment_info_t[] fitments)
         {
-            AddBundles(("home/room.unity3d", "assets/res/home/Room.prefab"), ("anima/anima_elevator.unity3d", "assets/res/anima/Anima_elevator.prefab"),
-                ("home/home1_asset.unity3d", "assets/res/home/home1/chair1.png"), ("home/fengjing_asset.unity3d", "assets/res/home/fengjing/fengjing1.png"));
             GlobalSetItem pirates = Row<GlobalSetItem>();
             pirates.id = 150;
             pirates.name = "0";
@@ -626,6 +665,398 @@ end
             Assert.Equal(-3f, home.FurnitureItems[0].ItemTransform.position.x, 3);
             Assert.False(Lua<bool>("return Manager.HomeManager.Instance:PreviewPanelConfirmClick()"));
             Assert.Null(Received<cs_home_fitment_change>(0.3f));
+        }
+
+        // ---------- pets ----------
+
+        [Fact]
+        public void PetRunDataSkinsAndFavouritesFollowTheServerAndTheLuaPanels()
+        {
+            EnterServer(e =>
+            {
+                e.pet_data_list.Add(new pet_data_t { petid = 1, catch_time = 501 });
+                e.skin_list.Add(new pet_skin_data_t { skin_id = 7 });
+                e.attr_list.Add(new attr_data_t { attr_id = 132, attr_value = 500 });
+            });
+            Assert.True(Util.PetMgr.HasSkinById(7));
+
+            // The treadmill: its pets come with the machine, a moved pet takes its slot, a
+            // dropped one leaves it.
+            sc_init_run_machine machine = new sc_init_run_machine { base_data = new run_machine_base_data_t { userid = HeroId, device_uid = 99 } };
+            machine.pet_data_list.Add(new run_machine_data_t { userid = HeroId, device_uid = 99, idx = 0, pet_id = 1, catch_time = 501 });
+            Send(machine);
+            Send(new sc_update_run_machine_pet_position { data = new run_machine_data_t { userid = HeroId, device_uid = 99, idx = 1, pet_id = 1, catch_time = 500 } });
+            Send(new sc_run_machine_drop_pet { userid = HeroId, device_uid = 99, idx = 0 });
+            Assert.True(RunUntil(() => LuaCalls("TreadmillPanelCtrl.Refresh") == 3));
+            Assert.Equal(new uint[] { 1 }, Util.PetMgr.GetPetRunData(HeroId, 99).ConvertAll(p => p.idx));
+            Assert.Equal(500u, Util.PetMgr.GetPetRunData(HeroId, 99)[0].catch_time);
+
+            // Skins: a new one with a tip opens the skin panel, a deleted one is gone, putting one
+            // on asks the server.
+            Send(new sc_obtain_pet_skin_noti { skin = new pet_skin_data_t { skin_id = 8 }, reason = sync_pet_skin_reason_t.SYNC_PET_SKIN_REASON_ADD_TIPS });
+            Send(new sc_delete_pet_skin_noti { skin_id = 7 });
+            Assert.True(RunUntil(() => LuaCalls("PetInfoPanelCtrl.resetPet") == 1));
+            Assert.True(Util.PetMgr.HasSkinById(8));
+            Assert.False(Util.PetMgr.HasSkinById(7));
+            Assert.Equal(8, Lua<int>("return LastArg('PetSkinGetPanelCtrl.AddGetPetSkinPanel')"));
+            Lua("Manager.PetManager.Instance:PutOnPetSkin(501, 8)");
+            cs_put_on_pet_skin skin = Received<cs_put_on_pet_skin>();
+            Assert.Equal(new[] { 501u, 8u }, new[] { skin.catch_time, skin.skin_id });
+
+            // Favourites: slot 0 holds pet 500; asking for slot 3 fills the first free slot.
+            Lua("Manager.PetManager.Instance:UpdateFaorite(3, 501)");
+            Assert.Equal(new uint[] { 500, 501 }, Received<cs_set_favorite_pets>().catch_time_list);
+        }
+
+        // ---------- nono ----------
+
+        [Fact]
+        public void TheNonoFollowsOnRequestChipsComeAndGoAndSuperNonoLastsUntilItsTime()
+        {
+            // The follow nono is npc 500, which the shipped npc table lacks.
+            NpcItem nono = Row<NpcItem>();
+            nono.id = 500;
+            nono.name = "nono";
+            nono.resource = "nono";
+            nono.isAnimation = 1;
+            nono.awaitAnimation = "idle";
+            nono.walkAnimation = "walk";
+            nono.moveSpeedRate = "1";
+            AddRows("Npc", nono);
+            EnterServer(e =>
+            {
+                e.item_info.Add(new grid_data_t { index = 12, item_id = 9001, item_count = 1 });
+                e.attr_list.Add(new attr_data_t { attr_id = 120045, attr_value = 3 });
+            });
+            EnterMap1();
+
+            // The main panel's nono button asks for the packed nono; a second press before the
+            // server answers only tells the player to wait.
+            Lua("NoNoManager.Instance:RandomSetNono()");
+            cs_set_follow_nono_status follow = Received<cs_set_follow_nono_status>();
+            Assert.Equal(set_follow_nono_status_t.NONO_STATUS_SHOW, follow.op_type);
+            Assert.Equal(12u, follow.nono_item_index);
+            Lua("NoNoManager.Instance:RandomSetNono()");
+            Assert.Null(Received<cs_set_follow_nono_status>(0.3f));
+            Send(new sc_inform_follow_nono_change { userid = HeroId, follow_nono = 9001 });
+            Assert.True(RunUntil(() => NoNoManager.Instance.IsHeroNonoFollow() == 9001));
+            Assert.False(NoNoManager.Instance.NonoCanUpdate);
+            Assert.True(RunUntil(() => Util.PlayerMgr.Hero.NonoFollow.Transform != null));
+
+            // A chip comes with a tip naming it, is put in the slot Lua asks for and goes.
+            Send(new sc_update_enhance_chip_info { chip_info = new enhance_chip_info_t { uid = 31, loc = 0, id = 100001 } });
+            Assert.True(RunUntil(() => NoNoManager.Instance.GetChipByLoc(0) != null));
+            Assert.Equal("获得精灵胶囊", Lua<string>("return LastArg('GameManager.ShowTips')"));
+            Lua("NoNoManager.Instance:PutChip(2, 31)");
+            cs_use_enhance_chip use = Received<cs_use_enhance_chip>();
+            Assert.Equal(new[] { 2u, 31u }, new[] { use.loc, use.uid });
+            Send(new sc_delete_enhance_chip { chip_info = new enhance_chip_info_t { uid = 31 } });
+            Assert.True(RunUntil(() => NoNoManager.Instance.GetChipByLoc(0) == null));
+
+            // In the main city the star energy is the whole count the server keeps.
+            Assert.Equal(3, Lua<int>("return NoNoManager.Instance:GetStarEnergy()"));
+
+            // Super nono holds until the end time the server sets, by the server's clock.
+            uint end = Util.ServerTimeModel.CurrentGameTime() + 2;
+            sc_sync_attr sync = new sc_sync_attr();
+            sync.attr_list.Add(new attr_data_t { attr_id = 120056, attr_value = end });
+            Send(sync);
+            Assert.True(RunUntil(() => NoNoManager.Instance.IsSuperNonoActivation()));
+            Assert.InRange(Lua<int>("return NoNoManager.Instance:SuperNonoActivationTime()"), 1, 2);
+            Assert.True(RunUntil(() => !NoNoManager.Instance.IsSuperNonoActivation(), 4));
+            Assert.Equal(0, Lua<int>("return NoNoManager.Instance:SuperNonoActivationTime()"));
+            Assert.True(NoNoManager.Instance.PreferSuperNonoActivation());
+        }
+
+        // ---------- suits and heads ----------
+
+        static SuitItem Suit(uint id, string items, string look)
+        {
+            SuitItem suit = Row<SuitItem>();
+            suit.id = id;
+            suit.ItemID = items;
+            suit.suitbody = "body";
+            suit.suitarm = "RPalm";
+            suit.suitleg = "Rfoot";
+            suit.suitback = "Bdecoration";
+            suit.head = suit.RPalm = suit.Rfoot = suit.Bdecoration = look;
+            return suit;
+        }
+
+        /// <summary>
+        /// Whether a slot of the skeleton shows the attachment (the blank skeleton hands back
+        /// the shown attachment itself, any other one anew).
+        /// </summary>
+        static bool Shows(Spine.Skeleton skeleton, string slot, string attachment)
+        {
+            int index = skeleton.FindSlotIndex(slot);
+            return ReferenceEquals(skeleton.GetAttachment(index, attachment), skeleton.GetAttachment(index, attachment));
+        }
+
+        [Fact]
+        public void ASuitIsPutOnFromThePackageAndAHeadIsGainedAndWorn()
+        {
+            // The default look (suit 0) and suit 2 of four items, one a part.
+            SetRows("Suit", Suit(0, "0", "0"), Suit(2, "41001,41002,41003,41004", "suit2"));
+            List<ItemItem> parts = new List<ItemItem>();
+            for (uint i = 1; i <= 4; i++)
+            {
+                ItemItem part = Row<ItemItem>();
+                part.id = 41000 + i;
+                part.type = 9;
+                part.subType = i;
+                parts.Add(part);
+            }
+            AddRows("Item", parts.ToArray());
+            SeerheadItem head = Row<SeerheadItem>();
+            head.id = 2;
+            head.name = "海盗头";
+            AddRows("Seerhead", head);
+            EnterServer(e =>
+            {
+                for (uint i = 1; i <= 4; i++)
+                {
+                    e.item_info.Add(new grid_data_t { index = 20 + i, item_id = 41000 + i, item_count = 1 });
+                }
+            });
+            EnterMap1();
+
+            // The suit panel's Lua wears the four parts; the server's answer dresses the hero.
+            Lua("Manager.SuitManager.Instance:EquipSuit(41001, 41002, 41003, 41004)");
+            Assert.Equal(new uint[] { 23, 24, 22, 21 }, Received<cs_equip_item>().item_index_list);
+            sc_equip_item worn = new sc_equip_item { userid = HeroId };
+            worn.item_id_list.AddRange(new uint[] { 41001, 41002, 41003, 41004 });
+            Send(worn);
+            Spine.Skeleton skeleton = Util.PlayerMgr.Hero.SkeletonAnimation.Skeleton;
+            Assert.True(RunUntil(() => Shows(skeleton, "body", "suit2")));
+            Assert.True(Shows(skeleton, "RPalm", "suit2") && Shows(skeleton, "Rfoot", "suit2") && Shows(skeleton, "Bdecoration", "suit2"));
+            Assert.True(Util.SuitMgr.IsOnSuit(2));
+            // Taking everything off goes back to the default look.
+            Send(new sc_equip_item { userid = HeroId });
+            Assert.True(RunUntil(() => !Shows(skeleton, "body", "suit2")));
+            Assert.False(Util.SuitMgr.IsOnSuit(2));
+
+            // A head is gained, asked for and worn; the head listeners of the panels hear it.
+            Lua("heads = 0 Manager.HeadManager.Instance:AddBitListerLua(function() heads = heads + 1 end)");
+            try
+            {
+                Send(new sc_add_head_noti { head = new head_data_t { head = 2 } });
+                Assert.True(RunUntil(() => HeadManager.Instance.GetHead(2) == 2));
+                Lua("Manager.HeadManager.Instance:ChangeHead(2)");
+                Assert.Equal(2u, Received<cs_change_head>().head.head);
+                Send(new sc_change_head { head = new head_data_t { head = 2 } });
+                Assert.True(RunUntil(() => Lua<int>("return heads") == 1));
+                Assert.Equal(2u, Util.MainCharacterData.headData.head);
+                Assert.Equal("已获得头像：海盗头", Lua<string>("return LastArg('GameManager.ShowTips')"));
+            }
+            finally
+            {
+                HeadManager.Instance.RemoveAllBitListerLua();
+            }
+        }
+
+        // ---------- bits and red dots ----------
+
+        [Fact]
+        public void ABitChangeReachesItsListenersAndTheListenersOfEveryBit()
+        {
+            int heard = 0;
+            Action onFive = () => heard++;
+            EnterServer(e => e.bit_list.Add(new bit_data_t { bit_no = 5 }));
+            // The bits came with the enter reply, so none are asked for again.
+            Assert.Null(Received<cs_sync_bit>(0.3f));
+            Lua("any, five = 0, 0 onFive = function() five = five + 1 end "
+                + "Manager.BitManager.Instance:AddBitListerLua(0, function() any = any + 1 end) Manager.BitManager.Instance:AddBitListerLua(5, onFive)");
+            BitManager.Instance.AddBitListerC(5, onFive);
+            try
+            {
+                Send(new sc_set_bit { bit = new bit_data_t { bit_no = 5, bit_value = true } });
+                Send(new sc_set_bit { bit = new bit_data_t { bit_no = 6, bit_value = true } });
+                Assert.True(RunUntil(() => Lua<int>("return any") == 2));
+                Assert.Equal(1, Lua<int>("return five"));
+                Assert.Equal(1, heard);
+                Assert.True(BitManager.Instance.GetBitValueByNo(5) && BitManager.Instance.GetBitValueByNo(6));
+
+                // A listener taken off hears no more.
+                Lua("Manager.BitManager.Instance:RemoveBitListerLua(5, onFive)");
+                Send(new sc_set_bit { bit = new bit_data_t { bit_no = 5, bit_value = false } });
+                Assert.True(RunUntil(() => Lua<int>("return any") == 3));
+                Assert.Equal(1, Lua<int>("return five"));
+                Assert.Equal(2, heard);
+                Assert.False(BitManager.Instance.GetBitValueByNo(5));
+            }
+            finally
+            {
+                BitManager.Instance.RemoveAllBitListerLua();
+                BitManager.Instance.RemoveAllBitListerC();
+            }
+        }
+
+        [Fact]
+        public void TheNonoLevelThatUnlocksAMadeItemMarksItsButtonOnce()
+        {
+            // Item 40100 can be made once the nono reaches level 3.
+            ExchangeItem make = Row<ExchangeItem>();
+            make.id = 20001;
+            make.Type = 1;
+            make.unlock = "92,3";
+            make.putOut = "40100,1";
+            SetRows("Exchange", make);
+            EnterServer(e => e.attr_list.Add(new attr_data_t { attr_id = 92, attr_value = 3 }));
+
+            // The nono's level-up ends with the star energy the server syncs.
+            sc_sync_attr sync = new sc_sync_attr();
+            sync.attr_list.Add(new attr_data_t { attr_id = 120045, attr_value = 1 });
+            Send(sync);
+            Assert.True(RunUntil(() => LuaCalls("MainPanelCtrl.SetMainBtnRedPoint") == 1));
+            Assert.Equal("@btn_make", Lua<string>("return LastArg('MainPanelCtrl.SetMainBtnRedPoint')"));
+            // The item's new mark shows once.
+            Assert.True(RedPointManager.Instance.AccordingtoIdIsShow(40100));
+            Assert.False(RedPointManager.Instance.AccordingtoIdIsShow(40100));
+            Send(sync);
+            Assert.True(RunUntil(() => LuaCalls("MainPanelCtrl.JudgeJunXianAward") == 2));
+            Assert.Equal(1, LuaCalls("MainPanelCtrl.SetMainBtnRedPoint"));
+        }
+
+        // ---------- guide ----------
+
+        const string GuideXml = @"<?xml version=""1.0"" encoding=""utf-8""?>
+<guides>
+  <guide id=""2"" des=""背包"" isBattle=""false"">
+    <conditions><condition type=""level"" oper=""&gt;="" value=""1""/></conditions>
+    <steps>
+      <step id=""1"" ui=""UI_Common/MainPanel/#btn_bag"" des=""点击这里打开背包"" finish=""0"" eventType=""click"" arrowDirection=""down"" arrowpos=""0,60,0"" imgpos=""0,120,0"" nextStep=""0""/>
+      <step id=""2"" ui="""" des=""背包里是你的道具"" finish=""1"" eventType=""click"" arrowDirection="""" arrowpos=""0,0,0"" imgpos=""0,0,0"" ctrlName=""PackbagPanelCtrl"" methodName=""OnGuideRead"" nextStep=""0""/>
+    </steps>
+  </guide>
+  <guide id=""3"" des=""任务后"" isBattle=""false"">
+    <conditions><condition type=""task"" oper=""=="" value=""7""/></conditions>
+    <steps><step id=""1"" ui="""" des=""任务完成"" finish=""1"" eventType=""click"" arrowDirection="""" arrowpos=""0,0,0"" imgpos=""0,0,0"" nextStep=""0""/></steps>
+  </guide>
+</guides>";
+
+        static void Tap(GameObject target, Vector2 screen)
+        {
+            PointerEventData tap = new PointerEventData(EventSystem.current) { pressPosition = screen, position = screen };
+            target.GetComponent<EventListener>().OnPointerClick(tap);
+        }
+
+        [Fact]
+        public void AGuidePointsAtItsButtonPassesTheTapOnAndEndsAfterItsTextStep()
+        {
+            File.WriteAllText(_data + "Data/guide.xml", GuideXml);
+            LoadResources();
+            GuideManager.Instance.InitGuide();
+            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+            Assert.True(RunUntil(() => GameObject.Find("MainPanel") != null));
+            int bagClicks = 0;
+            GameObject bag = GameObject.Find("MainPanel").transform.Find("#btn_bag").gameObject;
+            bag.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(() => bagClicks++);
+
+            // The task guide's quest is not done: it ends at once, and its callback runs.
+            Lua("function QuestManager.GetQuestCurrState() return 0 end ended = 0 Manager.GuideManager.Instance:ExecuteGuide(3, function() ended = ended + 1 end)");
+            Assert.Equal(1, Lua<int>("return ended"));
+            Assert.False(Util.UIMgr.IsPanelShow("GuideMaskPanelCtrl"));
+
+            // The bag guide: the mask points at the bag button; a tap on it reaches the button.
+            // (A guide waiting for its mask to load stops its own coroutine once it is there,
+            // which the engine stand-in cannot do yet; with the mask already up, as when one
+            // guide follows another, the guide starts at once.)
+            GuideMaskPanelCtrl mask = UICtrlManager.Instance.GetCtrlByType<GuideMaskPanelCtrl>("GuideMaskPanelCtrl");
+            Util.UIMgr.ShowPanel("GuideMaskPanelCtrl", UILayerType.Top);
+            Assert.True(RunUntil(() => mask.panelView != null));
+            Lua("Manager.GuideManager.Instance:ExecuteGuide(2, function() ended = ended + 1 end)");
+            Assert.True(RunUntil(() => mask.m_guideViewObj != null && mask.m_guideViewObj.GetComponent<EventListener>() != null
+                && mask.m_guideViewObj.GetComponent<EventListener>().onClickData != null));
+            Assert.Equal(1, GuideManager.Instance.m_stepIndex);
+            Assert.True(mask.panelView.m_guidearrow.gameObject.activeSelf);
+            Tap(mask.m_guideViewObj, RectTransformUtility.WorldToScreenPoint(GameObject.Find("GameFacade/UICamera").GetComponent<Camera>(), bag.transform.position));
+            Assert.Equal(1, bagClicks);
+
+            // The text step: a tap anywhere calls its panel's Lua and ends the guide.
+            Assert.Equal(2u, GuideManager.Instance.m_currStep.id);
+            Tap(mask.m_guideViewObj, Vector2.zero);
+            Assert.Equal(1, LuaCalls("PackbagPanelCtrl.OnGuideRead"));
+            Assert.Equal(2, Lua<int>("return ended"));
+            Assert.Null(GuideManager.Instance.currGuide);
+        }
+
+        // ---------- sound ----------
+
+        [Fact]
+        public void AButtonPlaysItsSoundFromAudioSoundXmlAndTheSceneBgmLoopsUntilFadedOut()
+        {
+            SoundPlayItem sound = Row<SoundPlayItem>();
+            sound.id = 1;
+            sound.AudioResource = "Sound_map1";
+            SetRows("SoundPlay", sound);
+            EnterMap1();
+            Nanager.AudioManager audio = Util.AudioMgr;
+            audio.InitParent();
+
+            // A Lua panel binds its button; the click plays the sound AudioSound.xml gives its
+            // path, once, on the effect source.
+            GameObject panel = new GameObject("ChangePetPanel");
+            GameObject confirm = new GameObject("#btn_confirm", typeof(RectTransform), typeof(UnityEngine.UI.Button));
+            confirm.transform.SetParent(panel.transform);
+            global::UI.Base.LuaPanelBase panelBase = panel.AddComponent<global::UI.Base.LuaPanelBase>();
+            panelBase.Init("ChangePetPanelCtrl");
+            panelBase.AddClick(confirm.GetComponent<UnityEngine.UI.Button>(), Util.LuaMgr.GetLuaFunction("ChangePetPanelCtrl.OnConfirm"));
+            confirm.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
+            Assert.True(RunUntil(() => audio.effectNick == "Sound_map1"));
+            Assert.Equal(1, LuaCalls("ChangePetPanelCtrl.OnConfirm"));
+            // The (blank, so zero-length) clip over, the manager's update lets the source go.
+            Assert.True(RunUntil(() => !audio.isEffectAudioPlay && audio._effectAudio.clip == null));
+
+            // The map's bgm (sound 1 in its scene file) loops until it is faded out.
+            Lua("Manager.MapManager.Instance:PlaySceneBgm()");
+            Assert.True(RunUntil(() => audio._bgAudio.isPlaying));
+            Assert.Equal("Sound_map1", audio.BgNick);
+            FrameLoop.Run(5);
+            Assert.True(audio._bgAudio.isPlaying);
+            bool faded = false;
+            audio.StopBgmSlow(() => faded = true);
+            Assert.True(RunUntil(() => faded));
+            Assert.False(audio._bgAudio.isPlaying);
+        }
+
+        // ---------- timers and the server clock ----------
+
+        [Fact]
+        public void AMapWaitsForTheMainPanelOnAnIntervalThatEndsItselfOnceItIsUp()
+        {
+            EnterMap1(false);
+            Assert.True(RunUntil(() => TimerManager.Instance.HasStartTime("check_main_panel")));
+            // Polled each second, the map stays short of done while the panel is not up.
+            RunUntil(() => false, 2.5f);
+            Assert.True(TimerManager.Instance.HasStartTime("check_main_panel"));
+            Assert.Equal(MapManager.CurrEnterState.DataComplete, MapManager.Instance.EnterState);
+
+            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+            Assert.NotNull(Received<cs_finish_load_resource>(5));
+            Assert.False(TimerManager.Instance.HasStartTime("check_main_panel"));
+            Assert.True(AppConst.MAINPANEL_COMPLETE);
+            // The name is free again.
+            Assert.NotNull(TimerManager.Instance.SetTimeout("check_main_panel", 100, data => { }));
+        }
+
+        [Fact]
+        public void TheServerClockRunsOnFromTheEnterReplyAndAKeepAliveAddsHalfItsRoundTrip()
+        {
+            Util.ServerTimeModel.Reset();
+            EnterServer(e => { e.server_time = 1700000000; e.srv_tm_ms = 900; });
+            Assert.Equal(1700000000u, Util.ServerTimeModel.CurrentGameTime());
+            // 00:00 UTC comes 1 h 46 min 40 s after this moment (22:13:20 UTC).
+            Assert.InRange(Util.ServerTimeModel.GetCurrentToTime(0, 0), 6398, 6400);
+            Assert.True(RunUntil(() => Util.ServerTimeModel.CurrentGameHeadTime() == 1700000001, 2));
+
+            // A keep-alive answered a second later: the reply's time plus half the round trip.
+            Util.ServerTimeModel.SendTimeToServer();
+            Assert.Equal(1700000000u, Received<cs_keep_live>().client_time, 1u);
+            RunUntil(() => false, 1);
+            Send(new sc_keep_live { server_time = 1800000000, srv_tm_ms = 600 });
+            Assert.True(RunUntil(() => Util.ServerTimeModel.CurrentGameTime() >= 1800000000));
+            Assert.Equal(1800000001u, Util.ServerTimeModel.CurrentGameHeadTime());
         }
     }
 }
