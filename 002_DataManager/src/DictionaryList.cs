@@ -53,12 +53,15 @@ public class DictionaryList<K, V>
     }
 
     /// <summary>
-    /// 没有该键时返回默认值
+    /// 没有该键时返回默认值（空键也一样：ResourceManager 记下空包名后仍会来取）
     /// </summary>
     public V GetValue(K key)
     {
-        V value;
-        _dic.TryGetValue(key, out value);
+        V value = default(V);
+        if (key != null)
+        {
+            _dic.TryGetValue(key, out value);
+        }
         return value;
     }
 
