@@ -40,6 +40,7 @@ namespace Game.Tests
     {
         static bool s_ModelsReady;
         readonly string _root;
+        readonly List<string> _pools = new List<string>();
 
         public SceneTests()
         {
@@ -104,12 +105,20 @@ namespace Game.Tests
             const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
             typeof(MapManager).GetField("_isClear", field).SetValue(MapManager.Instance, false);
             typeof(MapManager).GetField("_sceneData", field).SetValue(MapManager.Instance, SceneManager.Instance.GetCurrentSceneData());
+            typeof(MapManager).GetField("_currMapType", field).SetValue(MapManager.Instance, MapManager.MapType.MainCity);
             Type ships = typeof(MapManager).Assembly.GetType("Manager.ShipInOutManager");
             object shipManager = ships.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
             ships.GetField("isShipInOver").SetValue(shipManager, true);
             typeof(HUDManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             PlayerManager.Instance.SetPathData(new ParseMapPathData(File.ReadAllText(shipped + "Data/MapPath/Map1.xml"), 1));
             MapManager.Instance.EnterState = MapManager.CurrEnterState.ResourceComplte;
+            // Nothing left over from an earlier test holds the hero back: no jump or gathering
+            // under way, no stop, no locked or unreachable selection.
+            PlayerManager.Instance.JumpBorn = false;
+            MapPathManager.Instance.BStop = false;
+            CutTreeManager.Instance.StopUpdate();
+            MapManager.Instance.SceneShowing.UnableWalkCollect.Clear();
+            MapManager.Instance.SceneShowing.ReLockSelect();
             foreach (string hud in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD, HudConst.DEVICETIPSHUD })
             {
                 PoolPrefab(hud);
@@ -122,7 +131,7 @@ namespace Game.Tests
         {
             if (_server != null)
             {
-                NetworkManager.Instance.CloseConnection();
+                NetworkManager.Instance.Reset();
                 _server.Dispose();
             }
             // The map's objects, queues and pools are cleared as MapManager.Clear does on leaving
@@ -134,6 +143,10 @@ namespace Game.Tests
             HotAreaManager.Instance.Reset();
             SceneManager.Instance.Reset();
             Util.LoadObjectPoolMgr.Reset();
+            foreach (string pool in _pools)
+            {
+                Util.LoadObjectPoolMgr.RemovePool(pool);
+            }
             FrameLoop.Reset();
             try
             {
@@ -220,6 +233,7 @@ end
                 Util.LoadObjectPoolMgr.RemovePool(name);
             }
             Util.LoadObjectPoolMgr.CreatePool(name, true, count, count * 4, prefab, true);
+            _pools.Add(name);
             return prefab;
         }
 
@@ -857,8 +871,10 @@ end
             SceneServer server = Connect();
             InteractionSceneSpine spine = VisibleNpc(1000330, 330, new Vector2(3.5f, 1));
 
-            // A tap on the tree walks the hero to its gather point and asks to start.
-            PlayerManager.Instance.SearchRoad(spine.Transform.gameObject);
+            // A tap on the tree (the engine reports the press on its collider) walks the hero to
+            // its gather point and asks to start.
+            EngineMessage(spine.Transform.gameObject, "OnMouseDown");
+            Assert.Equal(1, LuaCalls("GameManager.ClickNpcHandle"));
             Assert.True(RunUntil(() => server.Received<onlineproto.cs_start_cut_tree>().Count == 1));
             Assert.Equal(1000330u, server.Received<onlineproto.cs_start_cut_tree>()[0].uid);
             Assert.True(Vector2.Distance(hero.Position, new Vector2(2.5f, 1)) < 0.1f);
