@@ -107,6 +107,14 @@ namespace StandInServer
                 player.RaidId = _settings.RaidId;
                 player.MapId = _settings.MapId;
                 player.SceneId = _settings.SceneId;
+                //新角色站在场景的出生点
+                XElement scene = SceneFile(player.MapId, player.SceneId);
+                if (scene != null)
+                {
+                    string[] born = ((string)scene.Attribute("bornPosition")).Split(',');
+                    player.X = float.Parse(born[0], CultureInfo.InvariantCulture);
+                    player.Y = float.Parse(born[1], CultureInfo.InvariantCulture);
+                }
             }
             Log.Info("online", "user " + account.UserId + " (" + account.Nick + ") entered server " + request.server_id
                 + " from channel " + request.channel_id + " user " + request.channel_userid);
@@ -154,17 +162,17 @@ namespace StandInServer
         }
 
         /// <summary>
-        /// The units of the scene file the client has too (Data/Scene/MAP_SCENE.xml): every object
-        /// of an item born at once in a phase born at once, where the file places it.
+        /// The units of the scene file: every object of an item born at once in a phase born at
+        /// once, where the file places it.
         /// </summary>
         private void AddSceneUnits(sc_swap_scene reply)
         {
-            string file = Path.Combine(_settings.DataDir, "Data", "Scene", reply.map_id + "_" + reply.scene_id + ".xml");
-            if (!File.Exists(file))
+            XElement scene = SceneFile(reply.map_id, reply.scene_id);
+            if (scene == null)
             {
                 return;
             }
-            foreach (XElement phase in XDocument.Load(file).Root.Element("scene").Elements("phase"))
+            foreach (XElement phase in scene.Elements("phase"))
             {
                 foreach (XElement item in phase.Elements("item"))
                 {
@@ -188,6 +196,16 @@ namespace StandInServer
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// The scene element of the scene file the client has too (Data/Scene/MAP_SCENE.xml); null
+        /// when there is none.
+        /// </summary>
+        private XElement SceneFile(uint mapId, uint sceneId)
+        {
+            string file = Path.Combine(_settings.DataDir, "Data", "Scene", mapId + "_" + sceneId + ".xml");
+            return File.Exists(file) ? XDocument.Load(file).Root.Element("scene") : null;
         }
 
         private void Reply(Connection connection, object reply)
