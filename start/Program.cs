@@ -4,9 +4,12 @@
 // login panel come from here, as the engine's input would bring them. The hard-coded *.example hosts
 // reach the stand-in servers through http_proxy.
 //
-//   dotnet run --project start -- [--account NAME] [--frames N] [--proxy http://127.0.0.1:PORT] [--run DIR]
+//   dotnet run --project start -- [--account NUMBER] [--frames N] [--proxy http://127.0.0.1:PORT] [--run DIR]
 //
-// Without --proxy the stand-in servers (stubs/Server) run in this process on free ports.
+// The account is the game's own account id (a number); it is asked for when not given. Without --proxy
+// the stand-in servers (stubs/Server) run in this process on free ports. The run folder (the device's
+// persistent and cache folders) is <temp>/wplan-start, emptied first, unless --run names one to keep.
+// It ends after the second login (exit code 0) or at the frame limit (exit code 1).
 using System;
 using System.IO;
 using StandInServer;
@@ -20,7 +23,7 @@ namespace Start
         {
             string account = null;
             string proxy = null;
-            string run = Path.Combine(Path.GetTempPath(), "wplan-start");
+            string run = null;
             int frames = 0;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
@@ -35,8 +38,17 @@ namespace Start
             }
             if (string.IsNullOrEmpty(account))
             {
-                Console.Write("account: ");
+                Console.Write("account (a number): ");
                 account = Console.ReadLine().Trim();
+            }
+            if (run == null)
+            {
+                // A fresh run folder each time: first run of the game on this device.
+                run = Path.Combine(Path.GetTempPath(), "wplan-start");
+                if (Directory.Exists(run))
+                {
+                    Directory.Delete(run, true);
+                }
             }
 
             StandInServers servers = null;
