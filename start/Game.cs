@@ -18,7 +18,7 @@ namespace Start
     {
         /// <summary>
         /// Runs the game until the second login has put the hero in the map again (true) or the
-        /// frame limit (0: none) is reached (false). The scene is left as it is.
+        /// frame limit is reached (false). The scene is left as it is.
         /// </summary>
         public static bool Run(string root, string runDir, string proxy, string account, int frames)
         {
@@ -36,7 +36,7 @@ namespace Start
 
             int logins = 0;
             int inMapFrame = -1;
-            for (int frame = 1; frames <= 0 || frame <= frames; frame++)
+            for (int frame = 1; frame <= frames; frame++)
             {
                 FrameLoop.Run(1);
                 if (inMapFrame < 0)
@@ -57,7 +57,9 @@ namespace Start
                 }
                 else if (frame - inMapFrame == KeepAliveFrames)
                 {
-                    // The player logs out once keep-alive has run a few rounds.
+                    // The player logs out once keep-alive has run a few rounds, through the game's own
+                    // logout and relogin (Util.ShowReLogin: GameStart.Logout, then the login panel
+                    // again; the reason is only logged).
                     Console.WriteLine("[start] keep-alive: server time " + Util.ServerTimeModel.CurrentGameTime() + "; logging out");
                     Util.ShowReLogin(ConstDefine.AppConst.ReloginReason.Net);
                     inMapFrame = -1;

@@ -9,7 +9,8 @@
 // The account is the game's own account id (a number); it is asked for when not given. Without --proxy
 // the stand-in servers (stubs/Server) run in this process on free ports. The run folder (the device's
 // persistent and cache folders) is <temp>/wplan-start, emptied first, unless --run names one to keep.
-// It ends after the second login (exit code 0) or at the frame limit (exit code 1).
+// It ends after the second login (exit code 0) or at the frame limit, 3000 frames (100 s at the
+// game's 30 fps) unless --frames says otherwise (exit code 1).
 using System;
 using System.IO;
 using StandInServer;
@@ -24,7 +25,7 @@ namespace Start
             string account = null;
             string proxy = null;
             string run = null;
-            int frames = 0;
+            int frames = 3000;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 switch (args[i])
