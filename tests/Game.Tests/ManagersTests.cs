@@ -83,7 +83,7 @@ namespace Game.Tests
             {
                 Util.PlayerMgr.DelHero();
             }
-            foreach (string pool in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD, HudConst.DEVICETIPSHUD, "nono" })
+            foreach (string pool in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD, HudConst.DEVICETIPSHUD, MapManager.SEER_MODEL_NAME, "nono" })
             {
                 Util.LoadObjectPoolMgr.RemovePool(pool);
             }
@@ -395,6 +395,11 @@ end
                 Util.LoadObjectPoolMgr.CreatePool(pool.name, true, 0, pool.max, model, true);
             }
             BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
+            if (ConfigData.Config.Instance.PreloadConf.GetScenePreLoadItems("firstEnter") == null)
+            {
+                ConfigData.Config.Instance.PreloadConf.Init(Util.ResourceMgr.LoadTextFileByPath("Data/preloadRes.xml"));
+            }
+            Util.LoadObjectPoolMgr.PreLoadObjects("firstEnter");
             AppConst.Res_Loaded = true;
             AppConst.MAX_PLAYER_NUM = StringUtil.StringToUint(TableManager.GetInstance().GetGlobalSetDataByKey(2004).name);
             Util.PlayerMgr.TableInitComplete();
