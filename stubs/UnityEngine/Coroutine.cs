@@ -67,6 +67,8 @@ namespace UnityEngine
                     Stop();
                     return;
                 }
+                // The routine may have stopped itself (StopCoroutine) in the step it just ran.
+                if (m_Done) return;
                 if (!moved)
                 {
                     m_Stack.Pop();
