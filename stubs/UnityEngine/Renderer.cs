@@ -5,8 +5,10 @@ namespace UnityEngine
 {
     public class Renderer : Component
     {
-        Material m_SharedMaterial;
-        Material m_Instance;
+        // As in the engine, a renderer starts with a default material (a blank one here); a copy made by
+        // Instantiate shares the material and makes its own instance on first use.
+        Material m_SharedMaterial = new Material((Shader)null);
+        [System.NonSerialized] Material m_Instance;
         bool m_Enabled = true;
 
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
