@@ -88,7 +88,8 @@ namespace Start
             Child(facade, "UICamera", typeof(Camera));
             GameObject ui = Child(facade, "UI");
             Child(ui, "EventSystem", typeof(EventSystem));
-            GameObject canvas = Child(ui, "Canvas", typeof(Canvas));
+            GameObject canvas = Child(ui, "Canvas", typeof(Canvas), typeof(CanvasScaler));
+            canvas.GetComponent<CanvasScaler>().referenceResolution = new Vector2(ConstDefine.AppConst.DESIGN_SCREEN_WIDTH, ConstDefine.AppConst.DESIGN_SCREEN_HEIGHT);
             GameObject left = Child(canvas, "LeftJoystick", typeof(ETCJoystick), typeof(UI.Joystike.MyLeftJoystick));
             Child(left, "JumpDirectionTip");
             GameObject right = Child(canvas, "RightJoystick");
@@ -108,7 +109,9 @@ namespace Start
                 Child(home, name);
             }
             GameObject mapCamera = new GameObject("MapCamera", typeof(Utility.CameraFollow), typeof(cn.sharesdk.unity3d.ShareSDK), typeof(SDKCall.SDKCallback));
-            Child(Child(mapCamera, "CameraParent"), "Camera", typeof(Camera));
+            Child(Child(mapCamera, "CameraParent"), "Camera", typeof(Camera)).tag = "MainCamera";
+            // The sound manager's three sources: background music, effects, battle effects.
+            new GameObject("AudioSources", typeof(AudioSource), typeof(AudioSource), typeof(AudioSource));
             new GameObject("TrackingEventsManager", typeof(TrackingEventsManager));
         }
 
