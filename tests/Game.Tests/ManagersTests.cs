@@ -106,20 +106,6 @@ namespace Game.Tests
                 s_Ready = true;
             }
 
-            // Art the shipped data lacks and the jobs here load (blank, as all art is): the home's
-            // room, lift and atlases, the follow nono, the guide panels, a sound.
-            foreach ((string bundle, string asset) in new[] { ("home/room.unity3d", "assets/res/home/Room.prefab"),
-                ("anima/anima_elevator.unity3d", "assets/res/anima/Anima_elevator.prefab"), ("home/home1_asset.unity3d", "assets/res/home/home1/chair1.png"),
-                ("home/fengjing_asset.unity3d", "assets/res/home/fengjing/fengjing1.png"), ("npc/nono.unity3d", "assets/res/npc/nono.prefab"),
-                ("ui/guidemaskpanel.unity3d", "assets/res/ui/guidemaskpanel/GuideMaskPanel.prefab"),
-                ("ui/guidetextpanel.unity3d", "assets/res/ui/guidetextpanel/GuideTextPanel.prefab"), ("sound/sound_map1.unity3d", "assets/res/sound/Sound_map1.mp3") })
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(_data + "res/" + bundle));
-                File.WriteAllText(_data + "res/" + bundle, asset + "\n");
-                File.AppendAllText(_data + "res/res", bundle + ":\n");
-                File.AppendAllText(_data + "files.txt", "res/" + bundle + "|0|2|" + (asset.Length + 1) + "\n");
-            }
-
             // The bundle index, as loading reads it at start.
             bool indexed = false;
             ResourceManager.Instance.InitIndex(() => indexed = true);
@@ -531,7 +517,8 @@ end
 
         // ---------- home ----------
 
-        const uint ChairDevice = 5;
+        // The shipped wooden chair: device 1, item 40100.
+        const uint ChairDevice = 1;
         const uint ChairItem = 40100;
 
         /// <summary>
@@ -540,23 +527,6 @@ end
         /// </summary>
         void GoHome(params fitment_info_t[] fitments)
         {
-            GlobalSetItem pirates = TestTables.Row<GlobalSetItem>();
-            pirates.id = 150;
-            pirates.name = "0";
-            TestTables.Add("GlobalSet", pirates);
-            DeviceItem chair = TestTables.Row<DeviceItem>();
-            chair.id = ChairDevice;
-            chair.itemid = ChairItem;
-            chair.type = 8;
-            chair.animation = "0";
-            chair.deviation = "0";
-            // The shipped device row names no item; the home's devices are the test's chair.
-            TestTables.Set("Device", chair);
-            ItemItem chairItem = TestTables.Row<ItemItem>();
-            chairItem.id = ChairItem;
-            chairItem.subType = 3;
-            chairItem.resource = "chair1";
-            TestTables.Add("Item", chairItem);
             EnterMap1();
             FrameLoop.Run(2);
 
@@ -564,15 +534,6 @@ end
             Assert.Equal(HeroId, Received<cs_switch_home>().hostid);
             Send(new sc_swap_scene { raid_id = 10000 });
             Assert.True(RunUntil(() => MapManager.Instance.CurrMapType == MapManager.MapType.Home));
-            // In the engine a sprite renderer always has its default sprite material, which the
-            // placing code tints; the stand-in leaves it unset, so the pooled sprites get one.
-            List<GameObject> sprites = new List<GameObject>();
-            for (int i = 0; i < 6; i++)
-            {
-                sprites.Add(Util.LoadObjectPoolMgr.Pop(MapManager.MAP_Transparent_POOL_NAME));
-                sprites[i].GetComponent<SpriteRenderer>().material = new Material((Shader)null);
-            }
-            sprites.ForEach(go => Util.LoadObjectPoolMgr.Push(MapManager.MAP_Transparent_POOL_NAME, go));
 
             sc_switch_home home = new sc_switch_home { hostid = HeroId, room_open_state = 1, x = 0, y = -2 };
             home.fitment_list.AddRange(fitments);
@@ -621,7 +582,7 @@ end
 
             // The decorating panel's Lua enters the preview and takes a chair from the package.
             Util.MainCharacterData.PackageData.listPackbags.Add(new grid_data_t { index = 21, item_id = ChairItem, item_count = 1 });
-            Lua("local h = Manager.HomeManager.Instance h:EnterOrExitPreview(true) h:PreCreatFur(DataManager.TableManager.GetInstance():GetDeviceDataByKey(5))");
+            Lua("local h = Manager.HomeManager.Instance h:EnterOrExitPreview(true) h:PreCreatFur(DataManager.TableManager.GetInstance():GetDeviceDataByKey(1))");
             Home.FurnitureData piece = home.PrecreationFur;
 
             Drag(piece.ItemTransform, new Vector2(2, 0));
@@ -654,12 +615,7 @@ end
         [Fact]
         public void ALockedRoomIsBoughtWithItsMaterialsAndOpensOnTheServersExchange()
         {
-            // Room 1 costs a capsule; the hero has one.
-            ExchangeItem room = TestTables.Row<ExchangeItem>();
-            room.id = 10001;
-            room.unlock = "92,0";
-            room.getIn = "100001,1";
-            TestTables.Set("Exchange", room);
+            // Room 1 costs a capsule (exchange 10001); the hero has one.
             Util.MainCharacterData.PackageData.listPackbags.Add(new grid_data_t { index = 30, item_id = 100001, item_count = 1 });
             GoHome();
             HomeManager home = Util.HomeMgr;
@@ -728,16 +684,6 @@ end
         [Fact]
         public void TheNonoFollowsOnRequestChipsComeAndGoAndSuperNonoLastsUntilItsTime()
         {
-            // The follow nono is npc 500, which the shipped npc table lacks.
-            NpcItem nono = TestTables.Row<NpcItem>();
-            nono.id = 500;
-            nono.name = "nono";
-            nono.resource = "nono";
-            nono.isAnimation = 1;
-            nono.awaitAnimation = "idle";
-            nono.walkAnimation = "walk";
-            nono.moveSpeedRate = "1";
-            TestTables.Add("Npc", nono);
             EnterServer(e =>
             {
                 e.item_info.Add(new grid_data_t { index = 12, item_id = 9001, item_count = 1 });
@@ -823,10 +769,6 @@ end
                 parts.Add(part);
             }
             TestTables.Add("Item", parts.ToArray());
-            SeerheadItem head = TestTables.Row<SeerheadItem>();
-            head.id = 2;
-            head.name = "海盗头";
-            TestTables.Add("Seerhead", head);
             EnterServer(e =>
             {
                 for (uint i = 1; i <= 4; i++)
@@ -911,13 +853,7 @@ end
         [Fact]
         public void TheNonoLevelThatUnlocksAMadeItemMarksItsButtonOnce()
         {
-            // Item 40100 can be made once the nono reaches level 3.
-            ExchangeItem make = TestTables.Row<ExchangeItem>();
-            make.id = 20001;
-            make.Type = 1;
-            make.unlock = "92,3";
-            make.putOut = "40100,1";
-            TestTables.Set("Exchange", make);
+            // Item 40100 can be made once the nono reaches level 3 (exchange 1).
             EnterServer(e => e.attr_list.Add(new attr_data_t { attr_id = 92, attr_value = 3 }));
 
             // The nono's level-up ends with the star energy the server syncs.
@@ -936,21 +872,6 @@ end
 
         // ---------- guide ----------
 
-        const string GuideXml = @"<?xml version=""1.0"" encoding=""utf-8""?>
-<guides>
-  <guide id=""2"" des=""背包"" isBattle=""false"">
-    <conditions><condition type=""level"" oper=""&gt;="" value=""1""/></conditions>
-    <steps>
-      <step id=""1"" ui=""UI_Common/MainPanel/#btn_bag"" des=""点击这里打开背包"" finish=""0"" eventType=""click"" arrowDirection=""down"" arrowpos=""0,60,0"" imgpos=""0,120,0"" nextStep=""0""/>
-      <step id=""2"" ui="""" des=""背包里是你的道具"" finish=""1"" eventType=""click"" arrowDirection="""" arrowpos=""0,0,0"" imgpos=""0,0,0"" ctrlName=""PackbagPanelCtrl"" methodName=""OnGuideRead"" nextStep=""0""/>
-    </steps>
-  </guide>
-  <guide id=""3"" des=""任务后"" isBattle=""false"">
-    <conditions><condition type=""task"" oper=""=="" value=""7""/></conditions>
-    <steps><step id=""1"" ui="""" des=""任务完成"" finish=""1"" eventType=""click"" arrowDirection="""" arrowpos=""0,0,0"" imgpos=""0,0,0"" nextStep=""0""/></steps>
-  </guide>
-</guides>";
-
         static void Tap(GameObject target, Vector2 screen)
         {
             PointerEventData tap = new PointerEventData(EventSystem.current) { pressPosition = screen, position = screen };
@@ -960,7 +881,6 @@ end
         [Fact]
         public void AGuidePointsAtItsButtonPassesTheTapOnAndEndsAfterItsTextStep()
         {
-            File.WriteAllText(_data + "Data/guide.xml", GuideXml);
             LoadResources();
             GuideManager.Instance.InitGuide();
             Util.UIMgr.ShowPanel("MainPanelCtrl", true);
@@ -970,18 +890,13 @@ end
             bag.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(() => bagClicks++);
 
             // The task guide's quest is not done: it ends at once, and its callback runs.
-            Lua("function QuestManager.GetQuestCurrState() return 0 end ended = 0 Manager.GuideManager.Instance:ExecuteGuide(3, function() ended = ended + 1 end)");
+            Lua("function QuestManager.GetQuestCurrState() return 0 end ended = 0 Manager.GuideManager.Instance:ExecuteGuide(2, function() ended = ended + 1 end)");
             Assert.Equal(1, Lua<int>("return ended"));
             Assert.False(Util.UIMgr.IsPanelShow("GuideMaskPanelCtrl"));
 
             // The bag guide: the mask points at the bag button; a tap on it reaches the button.
-            // (A guide waiting for its mask to load stops its own coroutine once it is there,
-            // which the engine stand-in cannot do yet; with the mask already up, as when one
-            // guide follows another, the guide starts at once.)
             GuideMaskPanelCtrl mask = UICtrlManager.Instance.GetCtrlByType<GuideMaskPanelCtrl>("GuideMaskPanelCtrl");
-            Util.UIMgr.ShowPanel("GuideMaskPanelCtrl", UILayerType.Top);
-            Assert.True(RunUntil(() => mask.panelView != null));
-            Lua("Manager.GuideManager.Instance:ExecuteGuide(2, function() ended = ended + 1 end)");
+            Lua("Manager.GuideManager.Instance:ExecuteGuide(1, function() ended = ended + 1 end)");
             Assert.True(RunUntil(() => mask.m_guideViewObj != null && mask.m_guideViewObj.GetComponent<EventListener>() != null
                 && mask.m_guideViewObj.GetComponent<EventListener>().onClickData != null));
             Assert.Equal(1, GuideManager.Instance.m_stepIndex);
@@ -1002,10 +917,6 @@ end
         [Fact]
         public void AButtonPlaysItsSoundFromAudioSoundXmlAndTheSceneBgmLoopsUntilFadedOut()
         {
-            SoundPlayItem sound = TestTables.Row<SoundPlayItem>();
-            sound.id = 1;
-            sound.AudioResource = "Sound_map1";
-            TestTables.Set("SoundPlay", sound);
             EnterMap1();
             Nanager.AudioManager audio = Util.AudioMgr;
             audio.InitParent();

@@ -1011,7 +1011,7 @@ end
             AddRows("Pet", petRow);
             NpcItem follower = Npc(301, "petscene301", 1);
             follower.petID = 9;
-            AddRows("Npc", Npc(300, "pet300", 1), follower, Npc(500, "nono", 1));
+            AddRows("Npc", Npc(300, "pet300", 1), follower);
             PoolPrefab("pet300");
             PoolPrefab("petscene301");
             PoolPrefab("nono");
