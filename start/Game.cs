@@ -80,9 +80,9 @@ namespace Start
         }
 
         /// <summary>
-        /// The scene's objects that the code finds by name.
+        /// The scene's objects that the code finds by name (the tests build their scene with it too).
         /// </summary>
-        static void BuildScene()
+        public static void BuildScene()
         {
             GameObject facade = new GameObject("GameFacade");
             Child(facade, "UICamera", typeof(Camera));
@@ -111,7 +111,11 @@ namespace Start
             GameObject mapCamera = new GameObject("MapCamera", typeof(Utility.CameraFollow), typeof(cn.sharesdk.unity3d.ShareSDK), typeof(SDKCall.SDKCallback));
             Child(Child(mapCamera, "CameraParent"), "Camera", typeof(Camera)).tag = "MainCamera";
             // The sound manager's three sources: background music, effects, battle effects.
-            new GameObject("AudioSources", typeof(AudioSource), typeof(AudioSource), typeof(AudioSource));
+            GameObject audioSources = new GameObject("AudioSources");
+            for (int i = 0; i < 3; i++)
+            {
+                audioSources.AddComponent<AudioSource>();
+            }
             new GameObject("TrackingEventsManager", typeof(TrackingEventsManager));
         }
 
