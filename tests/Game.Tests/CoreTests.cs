@@ -23,7 +23,7 @@ using Xunit;
 
 namespace Game.Tests
 {
-    public class CoreTests
+    public class CoreTests : TestWorld
     {
         [Fact]
         public void DebugerKeepsItsLogFileAndStartsANewOnePastTheLimit()
@@ -59,60 +59,16 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ATableLoadsThroughItsCallbackAndIsFoundByKey()
+        public void EveryTableLoadsFromTheShippedFilesAndIsFoundByKey()
         {
-            GlobalSetItem row = Row(2004, "daily", 7);
-            GlobalSetItem table = Row(0, null, 0);
-            table.ProtoList = new[] { Row(1, "first", 1), row };
-            table.KeyList = new[] { "1", "2004" };
-            table.ValueList = new uint[] { 0, 1 };
-            table.KeyColumNameList = new[] { "id" };
-            MemoryStream bytes = new MemoryStream();
-            Serializer.Serialize(bytes, table);
-
-            TableManager.GetInstance().TableLoadCallBacks["GlobalSet"](bytes.ToArray());
-
-            GlobalSetItem found = TableManager.GetInstance().GetGlobalSetDataByKey(2004);
-            Assert.Equal("daily", found.name);
-            Assert.Equal(7u, found.note);
-            Assert.Null(TableManager.GetInstance().GetGlobalSetDataByKey(3));
-        }
-
-        /// <summary>
-        /// The data folder is the repository's StreamingAssets, where the shipped tables and XML
-        /// configs live at the paths the game reads under Util.DataPath.
-        /// </summary>
-        static void UseShippedData()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "StreamingAssets")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            AppConst.DataPath = Path.Combine(dir, "StreamingAssets") + "/";
-            if (Util.ResourceMgr == null)
-            {
-                new GameObject("ResourceManager").AddComponent<ResourceManager>();
-            }
-        }
-
-        static void LoadShippedTables()
-        {
-            UseShippedData();
             TableManager tm = TableManager.GetInstance();
             foreach (var kv in tm.TableLoadCallBacks)
             {
                 kv.Value(Util.ResourceMgr.LoadDataFile("Data/Table/" + kv.Key + ".dat"));
             }
-        }
-
-        [Fact]
-        public void EveryTableLoadsFromTheShippedFilesAndIsFoundByKey()
-        {
-            LoadShippedTables();
-            TableManager tm = TableManager.GetInstance();
             Assert.Equal(96, tm.TableLoadCallBacks.Count);
             Assert.Equal(50u, StringUtil.StringToUint(tm.GetGlobalSetDataByKey(2004).name));
+            Assert.Null(tm.GetGlobalSetDataByKey(3));
             Assert.Equal(2u, tm.GetInstanceDataByKey(9999).type);
             Assert.Equal("seer", tm.GetNpcDataByKey(1).resource);
             Assert.Single(tm.GetServerListDataList());
@@ -125,8 +81,6 @@ namespace Game.Tests
         [Fact]
         public void EachXmlConfigIsParsedByItsManagerAndReadBack()
         {
-            UseShippedData();
-
             PrizeXmlItemManager.Instance.InitPrizeXml();
             Data.Prize.PrizeXmlItem prize = PrizeXmlItemManager.Instance.GetPrizeItem(1);
             Assert.Equal(new uint[] { 1, 2 }, prize.prizeItemList.ConvertAll(p => p.type));
@@ -358,7 +312,6 @@ namespace Game.Tests
         [Fact]
         public void AStarFindsAPathRoundAWallAndNoneWhenTheGoalIsWalledIn()
         {
-            LoadShippedTables();
             AStarUtil.AStar.Instance.Init(Grid("(2,0)(2,1)(2,2)(2,3)"));
             AStar_2D.Path found = null;
             AStar_2D.PathRequestStatus status = AStar_2D.PathRequestStatus.InvalidIndex;
@@ -378,15 +331,6 @@ namespace Game.Tests
             AStarUtil.AStar.Instance.SearchPath(new Vector2(0, 0), new Vector2(4, 0), (p, s) => { found = p; status = s; });
             Assert.Equal(AStar_2D.PathRequestStatus.PathNotFound, status);
             AStarUtil.AStar.Instance.Clear();
-        }
-
-        static GlobalSetItem Row(uint id, string name, uint note)
-        {
-            GlobalSetItem item = (GlobalSetItem)Activator.CreateInstance(typeof(GlobalSetItem), true);
-            item.id = id;
-            item.name = name;
-            item.note = note;
-            return item;
         }
     }
 }

@@ -5,6 +5,7 @@ using ConstDefine;
 using DataManager;
 using LuaInterface;
 using Manager;
+using Utils;
 using ProtoBuf;
 using UnityEngine;
 using Xunit;
@@ -15,7 +16,7 @@ namespace Game.Tests
     /// The game's Lua state as LuaManager opens it: every wrap bound, scripts read from the data
     /// folder's Lua/.
     /// </summary>
-    public class LuaTests : IDisposable
+    public class LuaTests : TestWorld
     {
         const string Script = @"
 LuaTests = {}
@@ -44,41 +45,20 @@ function LuaTests.Find(path)
 end
 ";
 
-        readonly string oldDataPath;
-        readonly string dataPath;
         readonly LuaManager luaMgr;
 
         public LuaTests()
         {
-            oldDataPath = AppConst.DataPath;
-            dataPath = Path.Combine(Path.GetTempPath(), "lua-" + Guid.NewGuid().ToString("N")) + "/";
-            Directory.CreateDirectory(dataPath + "Lua/Tests");
-            File.WriteAllText(dataPath + "Lua/Tests/LuaTests.lua", Script);
-            AppConst.DataPath = dataPath;
-
-            luaMgr = new GameObject("LuaTests").AddComponent<LuaManager>();
-            luaMgr.InitStart();
+            luaMgr = Util.LuaMgr;
+            Directory.CreateDirectory(Data + "Lua/Tests");
+            File.WriteAllText(Data + "Lua/Tests/LuaTests.lua", Script);
             luaMgr.DoFile("Tests/LuaTests");
-        }
-
-        public void Dispose()
-        {
-            luaMgr.Reset();
-            AppConst.DataPath = oldDataPath;
-            Directory.Delete(dataPath, true);
         }
 
         [Fact]
         public void LuaReadsALoadedTableRowAndSetsItsField()
         {
-            GlobalSetItem table = Row(0, null, 0);
-            table.ProtoList = new[] { Row(1, "first", 1), Row(2004, "daily", 7) };
-            table.KeyList = new[] { "1", "2004" };
-            table.ValueList = new uint[] { 0, 1 };
-            table.KeyColumNameList = new[] { "id" };
-            MemoryStream bytes = new MemoryStream();
-            Serializer.Serialize(bytes, table);
-            TableManager.GetInstance().TableLoadCallBacks["GlobalSet"](bytes.ToArray());
+            TestTables.Set("GlobalSet", Row(1, "first", 1), Row(2004, "daily", 7));
 
             string name = luaMgr.GetLuaFunction("LuaTests.Visit").Invoke<uint, string>(2004);
 
@@ -134,8 +114,7 @@ end
 
         static GlobalSetItem Row(uint id, string name, uint note)
         {
-            GlobalSetItem item = (GlobalSetItem)Activator.CreateInstance(typeof(GlobalSetItem), true);
-            item.id = id;
+            GlobalSetItem item = TestTables.Row<GlobalSetItem>(id);
             item.name = name;
             item.note = note;
             return item;

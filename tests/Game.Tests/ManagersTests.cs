@@ -31,287 +31,25 @@ namespace Game.Tests
     /// objects the game finds by name and a Lua stand-in for the game's scripts that records the
     /// functions the C# side calls.
     /// </summary>
-    public class ManagersTests : IDisposable
+    public class ManagersTests : TestWorld
     {
-        static bool s_Ready;
         /// <summary>The object pools that loading fills once per run from the shipped bundles.</summary>
         static readonly (string name, string prefab, int max)[] s_CommonPools =
         {
             (MapManager.MAP_Geometry_POOL_NAME, "Map_Geometry", 5000), (MapManager.MAP_Transparent_POOL_NAME, "Map_Transparent", 2000), (MapManager.PLAYER_POOL_NAME, "Anima_Seer", 100),
         };
-        static readonly MethodInfo s_GameStartUpdate = typeof(GameStart).GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic);
-
-        readonly string _root;
-        readonly string _data;
-        readonly TcpListener _listener;
-        readonly TcpClient _server;
 
         public ManagersTests()
         {
-            FrameLoop.Reset();
-            _root = Path.Combine(Path.GetTempPath(), "managerstest-" + Guid.NewGuid().ToString("N"));
-            _data = Path.Combine(_root, "data") + "/";
-            CopyTree(Path.Combine(RepoRoot(), "StreamingAssets"), _data);
-            Directory.CreateDirectory(Path.Combine(_root, "Resources"));
-            Directory.CreateDirectory(_data + "Lua/Logic");
-            Application.dataPath = _root;
-            Application.streamingAssetsPath = _data.TrimEnd('/');
-            Application.persistentDataPath = Path.Combine(_root, "persistent");
-            AppConst.DataPath = _data;
-            AppConst.DebugMode = false;
-            LocalStorage.InitLocalStoreParam("WPlan", 0);
-
-            CommandConfig.Instance.Parse(File.ReadAllText(_data + "Data/command.xml"));
-            ErrorCode.Instance.Parse(File.ReadAllText(_data + "Data/errno.xml"));
-            foreach (var kv in TableManager.GetInstance().TableLoadCallBacks)
-            {
-                kv.Value(File.ReadAllBytes(_data + "Data/Table/" + kv.Key + ".dat"));
-            }
-            if (ModelManager.Instance.GetModelByName("server_game_time_model") == null)
-            {
-                ModelManager.Instance.Init();
-            }
-            if (UICtrlManager.Instance.GetCtrlByName("LoadingPanelCtrl") == null)
-            {
-                UICtrlManager.Instance.Init();
-            }
-            TimerManager.Instance.Init();
-            NetworkManager.Instance.Init();
-            // A pool or a hero another test left holds objects of a scene that is gone; a run of
-            // the game starts with none.
-            if (Util.PlayerMgr.Hero != null)
-            {
-                Util.PlayerMgr.DelHero();
-            }
-            foreach (string pool in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD, HudConst.DEVICETIPSHUD, MapManager.SEER_MODEL_NAME, "nono" })
-            {
-                Util.LoadObjectPoolMgr.RemovePool(pool);
-            }
-            BuildScene();
-            // The sound manager takes the scene's three audio sources when it is first made, as
-            // the game does once a run; each test has a new scene.
-            typeof(Nanager.AudioManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            Nanager.AudioManager.AudioTableHasLoad = false;
-
-            // The game's Lua scripts are stood in for, under the name loading runs: every module
-            // function records its call and answers nothing; a test defines the few whose answers
-            // it needs.
-            LuaManager lua = GameStart.Instance.gameObject.AddComponent<LuaManager>();
-            File.WriteAllText(_data + "Lua/Logic/GameManager.lua", LuaStandIn);
-            lua.InitStart();
-            lua.DoFile("Logic/GameManager");
-            if (!s_Ready)
-            {
-                new Network.Handle.MsgHandlerReg().Init();
-                s_Ready = true;
-            }
-
             // The bundle index, as loading reads it at start.
             bool indexed = false;
             ResourceManager.Instance.InitIndex(() => indexed = true);
             Assert.True(FrameLoop.RunUntil(() => indexed, 10));
 
             // The client is in the game on a connection to this test's server end.
-            _listener = new TcpListener(IPAddress.Loopback, 0);
-            _listener.Start();
-            bool connected = false;
-            NetworkManager.Instance.AsyncConnection((IPEndPoint)_listener.LocalEndpoint, () => connected = true, null);
-            _server = _listener.AcceptTcpClient();
-            Assert.True(RunUntil(() => connected));
+            Connect();
             typeof(NetConnection).GetField("_loginPrecess", BindingFlags.NonPublic | BindingFlags.Instance)
                 .SetValue(NetConnection.Instance, NetConnection.LoginProcess.EnterServer);
-        }
-
-        public void Dispose()
-        {
-            // The game's own reset between two sessions; the common pools go with the engine's
-            // objects.
-            GameStart.Instance.Logout();
-            foreach (var pool in s_CommonPools)
-            {
-                Util.LoadObjectPoolMgr.RemovePool(pool.name);
-            }
-            NetworkManager.Instance.Reset();
-            TimerManager.Instance.Clear();
-            _server.Close();
-            _listener.Stop();
-            FrameLoop.Reset();
-            try
-            {
-                Directory.Delete(_root, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
-        const string LuaStandIn = @"
-Calls = {}
-LastArgs = {}
-local function module(name)
-    return setmetatable({}, { __index = function(m, f)
-        local fn = function(...) Calls[#Calls + 1] = name .. '.' .. f LastArgs[name .. '.' .. f] = { ... } end
-        rawset(m, f, fn)
-        return fn
-    end })
-end
-setmetatable(_G, { __index = function(g, name)
-    if type(name) ~= 'string' or not name:match('^%u') then return nil end
-    local m = module(name)
-    rawset(g, name, m)
-    return m
-end })
-function CtrlManager.GetPanelName(ctrl) return (string.gsub(ctrl, 'Ctrl$', '')) end
-function Run(chunk, ...) return assert(load(chunk))(...) end
-function LastArg(name) return LastArgs[name] and LastArgs[name][1] end
-function Called(name)
-    local n = 0
-    for _, c in ipairs(Calls) do if c == name then n = n + 1 end end
-    return n
-end
-";
-
-        /// <summary>
-        /// The objects of the game's scene that the code finds by name; GameStart sits inactive,
-        /// its Update is run by Frame as the engine would run it.
-        /// </summary>
-        static void BuildScene()
-        {
-            GameObject scene = new GameObject("Scene");
-            foreach (string child in new[] { "Map", "Player", "Item", "Shadow", "Effect", "Audio" })
-            {
-                new GameObject(child).transform.SetParent(scene.transform);
-            }
-            GameObject audioSources = new GameObject("AudioSources");
-            for (int i = 0; i < 3; i++)
-            {
-                audioSources.AddComponent<AudioSource>();
-            }
-            GameObject mapCamera = new GameObject("MapCamera");
-            mapCamera.AddComponent<Utility.CameraFollow>();
-            GameObject cameraParent = new GameObject("CameraParent");
-            cameraParent.transform.SetParent(mapCamera.transform);
-            GameObject camera = new GameObject("Camera", typeof(Camera));
-            camera.tag = "MainCamera";
-            camera.transform.SetParent(cameraParent.transform);
-
-            GameObject facade = new GameObject("GameFacade");
-            new GameObject("UICamera", typeof(Camera)).transform.SetParent(facade.transform);
-            GameObject ui = new GameObject("UI");
-            ui.transform.SetParent(facade.transform);
-            new GameObject("EventSystem", typeof(EventSystem)).transform.SetParent(ui.transform);
-            GameObject canvas = new GameObject("Canvas", typeof(Canvas), typeof(UnityEngine.UI.CanvasScaler));
-            canvas.GetComponent<UnityEngine.UI.CanvasScaler>().referenceResolution = new Vector2(AppConst.DESIGN_SCREEN_WIDTH, AppConst.DESIGN_SCREEN_HEIGHT);
-            canvas.transform.SetParent(ui.transform);
-            new GameObject("RightJoystick").transform.SetParent(canvas.transform);
-            new GameObject("LeftJoystick", typeof(ETCJoystick), typeof(global::UI.Joystike.MyLeftJoystick)).transform.SetParent(canvas.transform);
-
-            GameObject home = new GameObject("HomeScene");
-            foreach (string child in new[] { "Rooms", "Device", "Wall", "WallOn", "Floor", "FloorOn", "Pirate", "Effect" })
-            {
-                new GameObject(child).transform.SetParent(home.transform);
-            }
-
-            GameObject start = new GameObject("GameStart");
-            start.SetActive(false);
-            GameStart.Instance = start.AddComponent<GameStart>();
-            GameObject managers = new GameObject("Managers");
-            managers.AddComponent<ResourceManager>();
-            managers.AddComponent<UIManager>().InitLayers();
-        }
-
-        /// <summary>
-        /// One engine frame with GameStart's per-frame update (map, home, async work, network,
-        /// timers, UI, sound).
-        /// </summary>
-        static void Frame()
-        {
-            FrameLoop.Run(1);
-            s_GameStartUpdate.Invoke(GameStart.Instance, null);
-        }
-
-        static bool RunUntil(Func<bool> condition, float seconds = 10)
-        {
-            float end = Time.realtimeSinceStartup + seconds;
-            while (!condition() && Time.realtimeSinceStartup < end)
-            {
-                Frame();
-            }
-            return condition();
-        }
-
-        static int LuaCalls(string name)
-        {
-            return Util.LuaMgr.GetLuaFunction("Called").Invoke<string, int>(name);
-        }
-
-        /// <summary>
-        /// A server message, framed as the servers frame it, on the client's socket.
-        /// </summary>
-        void Send(object message, uint errorId = 0)
-        {
-            MemoryStream body = new MemoryStream();
-            Serializer.NonGeneric.Serialize(body, message);
-            BinaryWriter writer = new BinaryWriter(_server.GetStream());
-            writer.Write((uint)(20 + body.Length));
-            writer.Write(1u);
-            writer.Write(CommandConfig.Instance.GetCommandId(message.GetType().FullName));
-            writer.Write(errorId);
-            writer.Write(0u);
-            writer.Write(body.ToArray());
-        }
-
-        /// <summary>
-        /// The next message of type T the client sent, skipping others; null if none comes.
-        /// </summary>
-        T Received<T>(float seconds = 5) where T : class
-        {
-            uint wanted = CommandConfig.Instance.GetCommandId(typeof(T).FullName);
-            NetworkStream stream = _server.GetStream();
-            BinaryReader reader = new BinaryReader(stream);
-            float end = Time.realtimeSinceStartup + seconds;
-            while (Time.realtimeSinceStartup < end)
-            {
-                if (!stream.DataAvailable)
-                {
-                    Frame();
-                    continue;
-                }
-                uint length = reader.ReadUInt32();
-                reader.ReadUInt32();
-                uint cmd = reader.ReadUInt32();
-                reader.ReadUInt32();
-                reader.ReadUInt32();
-                byte[] body = reader.ReadBytes((int)length - 20);
-                if (cmd == wanted)
-                {
-                    return Serializer.Deserialize<T>(new MemoryStream(body));
-                }
-            }
-            return null;
-        }
-
-        static void CopyTree(string from, string to)
-        {
-            foreach (string dir in Directory.GetDirectories(from, "*", SearchOption.AllDirectories))
-            {
-                Directory.CreateDirectory(to + Path.GetRelativePath(from, dir));
-            }
-            Directory.CreateDirectory(to);
-            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
-            {
-                File.Copy(file, to + Path.GetRelativePath(from, file));
-            }
-        }
-
-        static string RepoRoot()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "Game.csproj")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            return dir;
         }
 
         // ---------- entering the game ----------
@@ -362,8 +100,6 @@ end
     
         // ---------- maps ----------
 
-        const uint HeroId = 7;
-
         /// <summary>
         /// What loading does before a map can be entered: the object pools filled from the
         /// shared bundles, the per-table settings.
@@ -377,10 +113,8 @@ end
                 GameObject model = null;
                 Util.ResourceMgr.LoadPrefab(pool.prefab, pool.prefab, objs => model = objs[0] as GameObject);
                 Assert.True(RunUntil(() => model != null));
-                Util.LoadObjectPoolMgr.RemovePool(pool.name);
                 Util.LoadObjectPoolMgr.CreatePool(pool.name, true, 0, pool.max, model, true);
             }
-            BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
             if (ConfigData.Config.Instance.PreloadConf.GetScenePreLoadItems("firstEnter") == null)
             {
                 ConfigData.Config.Instance.PreloadConf.Init(Util.ResourceMgr.LoadTextFileByPath("Data/preloadRes.xml"));
@@ -442,19 +176,6 @@ end
             Assert.NotNull(MapManager.Instance.MapParent.Find("map1_ground"));
             Assert.NotNull(MapManager.Instance.MapParent.Find("map1_cloud"));
             Assert.False(AStarUtil.AStar.Instance.IsWalkable(new Vector2(15, 10)));
-        }
-
-        /// <summary>
-        /// Runs a chunk of Lua as the game's scripts would; what it returns comes back.
-        /// </summary>
-        static T Lua<T>(string chunk)
-        {
-            return Util.LuaMgr.GetLuaFunction("Run").Invoke<string, T>(chunk);
-        }
-
-        static void Lua(string chunk)
-        {
-            Util.LuaMgr.GetLuaFunction("Run").Call(chunk);
         }
 
         [Fact]

@@ -36,89 +36,11 @@ namespace Game.Tests
     /// the test needs, the map path grid of the shipped map 1, and the Lua functions the scene
     /// code calls into.
     /// </summary>
-    public class SceneTests : IDisposable
+    public class SceneTests : TestWorld
     {
-        static bool s_ModelsReady;
-        readonly string _root;
-        readonly List<string> _pools = new List<string>();
-
         public SceneTests()
         {
-            FrameLoop.Reset();
-            _root = Path.Combine(Path.GetTempPath(), "scenetest-" + Environment.ProcessId);
-            if (Directory.Exists(_root))
-            {
-                Directory.Delete(_root, true);
-            }
-            Directory.CreateDirectory(Path.Combine(_root, "Resources"));
-            Directory.CreateDirectory(Path.Combine(_root, "data", "Lua"));
-            Application.dataPath = _root;
-            AppConst.DebugMode = false;
-
-            string shipped = ShippedData();
-            AppConst.DataPath = shipped;
-            GameObject managers = new GameObject("Managers");
-            managers.AddComponent<ResourceManager>();
-            TableManager tm = TableManager.GetInstance();
-            foreach (var kv in tm.TableLoadCallBacks)
-            {
-                kv.Value(Util.ResourceMgr.LoadDataFile("Data/Table/" + kv.Key + ".dat"));
-            }
-
-            BuildScene();
-            managers.AddComponent<UIManager>().InitLayers();
-            if (!s_ModelsReady)
-            {
-                if (Models.ModelManager.Instance.GetModelByName("server_game_time_model") == null)
-                {
-                    Models.ModelManager.Instance.Init();
-                }
-                TimerManager.Instance.Init();
-                BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
-                CommandConfig.Instance.Parse(File.ReadAllText(shipped + "Data/command.xml"));
-                NetworkManager.Instance.Init();
-                new MsgHandlerReg().Init();
-                s_ModelsReady = true;
-            }
-            Util.MainCharacterData.charid = HeroId;
-
-            // The Lua side of the game (UI panels, quests, auto-walk) is stood in for by a script
-            // that records which of its functions the scene code called.
-            GameObject start = new GameObject("GameStart");
-            start.SetActive(false);
-            GameStart.Instance = start.AddComponent<GameStart>();
-            LuaManager lua = start.AddComponent<LuaManager>();
-            AppConst.DataPath = Path.Combine(_root, "data") + "/";
-            lua.InitStart();
-            AppConst.DataPath = shipped;
-            File.WriteAllText(Path.Combine(_root, "data", "Lua", "scenetest.lua"), LuaStandIn);
-            lua.DoFile("scenetest.lua");
-
-            // The game is logged in (NetConnection gets there once the gate server is connected).
-            typeof(Network.NetConnection).GetField("_loginPrecess", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(Network.NetConnection.Instance, Network.NetConnection.LoginProcess.EnterServer);
-            // MapManager is left as entering map 1 leaves it (its loading steps need the art
-            // bundles, which are not shipped): not cleared, the scene data of map 1 scene 1 read,
-            // the hero's ship come in, and the resources loaded. The HUD manager is made anew on
-            // this scene's map layer, as at the game's start.
-            SceneManager.Instance.Init(1, 1);
-            const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
-            typeof(MapManager).GetField("_isClear", field).SetValue(MapManager.Instance, false);
-            typeof(MapManager).GetField("_sceneData", field).SetValue(MapManager.Instance, SceneManager.Instance.GetCurrentSceneData());
-            typeof(MapManager).GetField("_currMapType", field).SetValue(MapManager.Instance, MapManager.MapType.MainCity);
-            Type ships = typeof(MapManager).Assembly.GetType("Manager.ShipInOutManager");
-            object shipManager = ships.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null);
-            ships.GetField("isShipInOver").SetValue(shipManager, true);
-            typeof(HUDManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            PlayerManager.Instance.SetPathData(new ParseMapPathData(File.ReadAllText(shipped + "Data/MapPath/Map1.xml"), 1));
-            MapManager.Instance.EnterState = MapManager.CurrEnterState.ResourceComplte;
-            // Nothing left over from an earlier test holds the hero back: no jump or gathering
-            // under way, no stop, no locked or unreachable selection.
-            PlayerManager.Instance.JumpBorn = false;
-            MapPathManager.Instance.BStop = false;
-            CutTreeManager.Instance.StopUpdate();
-            MapManager.Instance.SceneShowing.UnableWalkCollect.Clear();
-            MapManager.Instance.SceneShowing.ReLockSelect();
+            InMap1();
             foreach (string hud in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD, HudConst.DEVICETIPSHUD })
             {
                 PoolPrefab(hud);
@@ -127,150 +49,9 @@ namespace Game.Tests
             PoolPrefab(MapManager.MAP_Geometry_POOL_NAME);
         }
 
-        public void Dispose()
-        {
-            if (_server != null)
-            {
-                NetworkManager.Instance.Reset();
-                _server.Dispose();
-            }
-            // The map's objects, queues and pools are cleared as MapManager.Clear does on leaving
-            // a map (its bundle unloading is left out: the map's art bundles are not shipped).
-            PlayerManager.Instance.Clear();
-            MapItemsManager.Instance.Clear();
-            SceneObjectCreate.Instance.Clear();
-            MapManager.Instance.SceneShowing.Clear();
-            HotAreaManager.Instance.Reset();
-            SceneManager.Instance.Reset();
-            Util.LoadObjectPoolMgr.Reset();
-            foreach (string pool in _pools)
-            {
-                Util.LoadObjectPoolMgr.RemovePool(pool);
-            }
-            FrameLoop.Reset();
-            try
-            {
-                Directory.Delete(_root, true);
-            }
-            catch (IOException)
-            {
-            }
-        }
-
-        const string LuaStandIn = @"
-Calls = {}
-local function rec(name)
-    return function(...) Calls[#Calls + 1] = name end
-end
-local function module(name, funcs)
-    local m = {}
-    for _, f in ipairs(funcs) do m[f] = rec(name .. '.' .. f) end
-    _G[name] = m
-end
-module('GameManager', { 'ShowTips', 'ClickNpcHandle', 'ShowPanel' })
-module('MinMapCtrl', { 'CreatMinMapNpc', 'ClearMinMapNpc' })
-module('TaskDirectlyDoCtrl', { 'Clear' })
-module('QuickBarCtrl', { 'SelectedNpcChangedHandler' })
-module('AutoWalkManager', { 'InterruptAutoWalk', 'OperatorCallBack', 'PickUpNpcCallBack' })
-module('PlayerManager', { 'TriggerNpc' })
-module('MainPanelCtrl', { 'CollectIngTip', 'CollectIng', 'SetHp', 'CancelAutomaticCollection' })
-function CalledCount(name)
-    local n = 0
-    for _, c in ipairs(Calls) do if c == name then n = n + 1 end end
-    return n
-end
-";
-
-        static string ShippedData()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "StreamingAssets")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            return Path.Combine(dir, "StreamingAssets") + "/";
-        }
-
-        /// <summary>
-        /// The objects of the game's scene that the code finds by name.
-        /// </summary>
-        static void BuildScene()
-        {
-            GameObject scene = new GameObject("Scene");
-            foreach (string child in new[] { "Map", "Player", "Item", "Shadow", "Effect", "Audio" })
-            {
-                new GameObject(child).transform.SetParent(scene.transform);
-            }
-            GameObject mapCamera = new GameObject("MapCamera");
-            mapCamera.AddComponent<Utility.CameraFollow>();
-            GameObject cameraParent = new GameObject("CameraParent");
-            cameraParent.transform.SetParent(mapCamera.transform);
-            new GameObject("Camera", typeof(Camera)).transform.SetParent(cameraParent.transform);
-
-            GameObject facade = new GameObject("GameFacade");
-            new GameObject("UICamera", typeof(Camera)).transform.SetParent(facade.transform);
-            GameObject ui = new GameObject("UI");
-            ui.transform.SetParent(facade.transform);
-            new GameObject("EventSystem", typeof(EventSystem)).transform.SetParent(ui.transform);
-            GameObject canvas = new GameObject("Canvas", typeof(Canvas));
-            canvas.transform.SetParent(ui.transform);
-            new GameObject("RightJoystick").transform.SetParent(canvas.transform);
-            new GameObject("LeftJoystick", typeof(ETCJoystick), typeof(global::UI.Joystike.MyLeftJoystick)).transform.SetParent(canvas.transform);
-        }
-
-        /// <summary>
-        /// A prefab as the game's bundles give it: a blank placeholder that grows the parts asked of
-        /// it. It is put in the object pool of that name, where the scene objects take their models
-        /// from.
-        /// </summary>
-        GameObject PoolPrefab(string name, int count = 4)
-        {
-            File.WriteAllText(Path.Combine(_root, "Resources", name + ".prefab"), "");
-            GameObject prefab = Resources.Load<GameObject>(name);
-            // A pool left by an earlier test holds objects of a scene that is gone.
-            if (Util.LoadObjectPoolMgr.IsExistPool(name))
-            {
-                Util.LoadObjectPoolMgr.RemovePool(name);
-            }
-            Util.LoadObjectPoolMgr.CreatePool(name, true, count, count * 4, prefab, true);
-            _pools.Add(name);
-            return prefab;
-        }
-
-        /// <summary>
-        /// Loads a table as the shipped rows plus the given ones, through its load callback.
-        /// </summary>
-        static void AddRows<T>(string table, params T[] rows) where T : class
-        {
-            TableManager tm = TableManager.GetInstance();
-            T[] shipped = (T[])typeof(TableManager).GetMethod("Get" + table + "DataList").Invoke(tm, null) ?? new T[0];
-            List<T> all = new List<T>(shipped);
-            all.AddRange(rows);
-            T root = Row<T>();
-            typeof(T).GetField("ProtoList").SetValue(root, all.ToArray());
-            List<string> keys = new List<string>();
-            List<uint> values = new List<uint>();
-            for (int i = 0; i < all.Count; i++)
-            {
-                keys.Add(typeof(T).GetField("id").GetValue(all[i]).ToString());
-                values.Add((uint)i);
-            }
-            typeof(T).GetField("KeyList").SetValue(root, keys.ToArray());
-            typeof(T).GetField("ValueList").SetValue(root, values.ToArray());
-            typeof(T).GetField("KeyColumNameList").SetValue(root, new[] { "id" });
-            MemoryStream bytes = new MemoryStream();
-            Serializer.Serialize(bytes, root);
-            tm.TableLoadCallBacks[table](bytes.ToArray());
-        }
-
-        static T Row<T>() where T : class
-        {
-            return (T)Activator.CreateInstance(typeof(T), true);
-        }
-
         static NpcItem Npc(uint id, string resource, uint isAnimation)
         {
-            NpcItem npc = Row<NpcItem>();
+            NpcItem npc = TestTables.Row<NpcItem>();
             npc.id = id;
             npc.name = "npc" + id;
             npc.resource = resource;
@@ -282,169 +63,6 @@ end
             npc.moveSpeedRate = "";
             npc.createLayer = "";
             return npc;
-        }
-
-        static int LuaCalls(string name)
-        {
-            return Util.LuaMgr.GetLuaFunction("CalledCount").Invoke<string, int>(name);
-        }
-
-        /// <summary>
-        /// One frame of the engine with the game's per-frame work, as GameStart's Update does it
-        /// (MapManager's update runs the creation queue, HUDs, players, spines and map items).
-        /// </summary>
-        static void Frame()
-        {
-            FrameLoop.Run(1);
-            MapManager.Instance.Update(Time.deltaTime);
-            NetworkManager.Instance.Update(Time.deltaTime);
-            TimerManager.Instance.Update(Time.deltaTime);
-        }
-
-        SceneServer _server;
-
-        /// <summary>
-        /// Connects the game's socket to a stand-in online server and waits until the server knows
-        /// the client (the client's first message, an empty move acknowledgement, tells it).
-        /// </summary>
-        SceneServer Connect()
-        {
-            _server = new SceneServer();
-            NetworkManager.Instance.AsyncConnection(_server.EndPoint, null, null);
-            Assert.True(RunUntil(() => NetworkManager.Instance.IsConnected()));
-            NetworkManager.Instance.SendCSharpProtoProtocal(new onlineproto.cs_rsp_recv_player_move());
-            Assert.True(RunUntil(() => _server.Received<onlineproto.cs_rsp_recv_player_move>().Count == 1));
-            return _server;
-        }
-
-        /// <summary>
-        /// The online server's end of the socket, as far as the scene needs it: it keeps the
-        /// messages the client sends and sends it messages, in the client's frame (u32 length
-        /// counting itself, seq, command, error id, checksum, protobuf body).
-        /// </summary>
-        sealed class SceneServer : IDisposable
-        {
-            const int HEADER = 20;
-            readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
-            readonly List<object> _received = new List<object>();
-            NetworkStream _stream;
-            TcpClient _client;
-            uint _seq;
-
-            public SceneServer()
-            {
-                _listener.Start();
-                new Thread(Serve) { IsBackground = true }.Start();
-            }
-
-            public IPEndPoint EndPoint
-            {
-                get { return (IPEndPoint)_listener.LocalEndpoint; }
-            }
-
-            void Serve()
-            {
-                try
-                {
-                    _client = _listener.AcceptTcpClient();
-                    _stream = _client.GetStream();
-                    byte[] header = new byte[HEADER];
-                    while (Read(header))
-                    {
-                        byte[] body = new byte[BitConverter.ToUInt32(header, 0) - HEADER];
-                        if (!Read(body))
-                        {
-                            return;
-                        }
-                        CommandData command = CommandConfig.Instance.GetCommandData(BitConverter.ToUInt32(header, 8));
-                        Type type = command == null ? null : typeof(onlineproto.cs_distance_ok).Assembly.GetType(command.nameCS);
-                        if (type != null)
-                        {
-                            object message = Serializer.NonGeneric.Deserialize(type, new MemoryStream(body));
-                            lock (_received)
-                            {
-                                _received.Add(message);
-                            }
-                        }
-                    }
-                }
-                catch (Exception)
-                {
-                }
-            }
-
-            bool Read(byte[] buffer)
-            {
-                int read = 0;
-                while (read < buffer.Length)
-                {
-                    int n = _stream.Read(buffer, read, buffer.Length - read);
-                    if (n == 0)
-                    {
-                        return false;
-                    }
-                    read += n;
-                }
-                return true;
-            }
-
-            public List<T> Received<T>()
-            {
-                lock (_received)
-                {
-                    return _received.OfType<T>().ToList();
-                }
-            }
-
-            public void Send<T>(T message)
-            {
-                MemoryStream body = new MemoryStream();
-                Serializer.Serialize(body, message);
-                MemoryStream frame = new MemoryStream();
-                BinaryWriter writer = new BinaryWriter(frame);
-                writer.Write((uint)(HEADER + body.Length));
-                writer.Write(++_seq);
-                writer.Write(CommandConfig.Instance.GetCommandId(typeof(T).FullName));
-                writer.Write(0u);
-                writer.Write(0u);
-                body.WriteTo(frame);
-                frame.WriteTo(_stream);
-            }
-
-            public void Dispose()
-            {
-                if (_client != null)
-                {
-                    _client.Close();
-                }
-                _listener.Stop();
-            }
-        }
-
-        static bool RunUntil(Func<bool> condition, float seconds = 10)
-        {
-            float end = Time.realtimeSinceStartup + seconds;
-            while (!condition() && Time.realtimeSinceStartup < end)
-            {
-                Frame();
-            }
-            return condition();
-        }
-
-        const uint HeroId = 7;
-
-        NPCData HeroData(Vector2 pos)
-        {
-            PoolPrefab("Player_Pools");
-            NPCData data = new NPCData();
-            data.isMainCharacter = true;
-            data.userId = HeroId;
-            data.serverUid = HeroId;
-            data.name = "hero";
-            data.pos = pos;
-            data.npcType = SceneObjectType.PLAYER;
-            data.isShoingInCamera = true;
-            return data;
         }
 
         // ---------- the collision maths ----------
@@ -494,13 +112,13 @@ end
         [Fact]
         public void SceneObjectsAreCreatedAFewAFrameAndFoundAgainByUid()
         {
-            AiItem ai = Row<AiItem>();
+            AiItem ai = TestTables.Row<AiItem>();
             ai.id = 4;
             ai.initialSpeed = 1;
-            AddRows("Ai", ai);
+            TestTables.Add("Ai", ai);
             NpcItem walker = Npc(311, "npc311", 1);
             walker.moveSpeedRate = "1";
-            AddRows("Npc", Npc(310, "npc310", 1), walker);
+            TestTables.Add("Npc", Npc(310, "npc310", 1), walker);
             PoolPrefab("npc310");
             PoolPrefab("npc311");
 
@@ -556,7 +174,7 @@ end
         public void APlayerEffectNoticePlaysOncePerEffectUntilItsDurationEnds()
         {
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
-            SceneServer server = Connect();
+            TestServer server = Connect();
             string timer = "CameraEffectTime1";
 
             onlineproto.sc_player_effect_noti notice = new onlineproto.sc_player_effect_noti();
@@ -621,12 +239,12 @@ end
         [Fact]
         public void AnNpcInViewGetsItsNameHpChangeAndStatusHuds()
         {
-            SceneStatusItem protect = Row<SceneStatusItem>();
+            SceneStatusItem protect = TestTables.Row<SceneStatusItem>();
             protect.id = 20;
             protect.showPic = "#container_protect";
             protect.lastTime = 1;
-            AddRows("SceneStatus", protect);
-            AddRows("Npc", Npc(310, "npc310", 1));
+            TestTables.Add("SceneStatus", protect);
+            TestTables.Add("Npc", Npc(310, "npc310", 1));
             PoolPrefab("npc310");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             InteractionSceneSpine npc = VisibleNpc(1000310, 310, new Vector2(2, 1), "roger");
@@ -660,7 +278,7 @@ end
         {
             NpcItem tree = Npc(312, "npc312", 1);
             tree.interAnimaId = 1;
-            AddRows("Npc", Npc(310, "npc310", 1), tree);
+            TestTables.Add("Npc", Npc(310, "npc310", 1), tree);
             PoolPrefab("npc310");
             PoolPrefab("npc312");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
@@ -701,23 +319,23 @@ end
         [Fact]
         public void WalkingIntoAndOutOfAHotAreaTellsTheServerOnce()
         {
-            AddRows("Npc", Npc(310, "npc310", 1));
+            TestTables.Add("Npc", Npc(310, "npc310", 1));
             PoolPrefab("npc310");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
-            SceneServer server = Connect();
+            TestServer server = Connect();
             InteractionSceneSpine npc = VisibleNpc(1000310, 310, new Vector2(4, 1));
             npc.NpcData.hotArea = new Vector2(1, 1);
             // MapManager registers the hot area when the object's model is loaded.
             HotAreaManager.Instance.Add(npc);
 
             Assert.True(HeroWalksTo(new Vector2(3.5f, 1)));
-            Assert.True(RunUntil(() => server.Received<onlineproto.cs_enter_hot_area>().Count > 0));
-            Assert.Equal(1000310u, server.Received<onlineproto.cs_enter_hot_area>()[0].uid);
+            Assert.True(RunUntil(() => server.All<onlineproto.cs_enter_hot_area>().Count > 0));
+            Assert.Equal(1000310u, server.All<onlineproto.cs_enter_hot_area>()[0].uid);
 
             Assert.True(HeroWalksTo(new Vector2(1.5f, 1)));
-            Assert.True(RunUntil(() => server.Received<onlineproto.cs_leave_hot_area>().Count > 0));
-            Assert.Equal(1000310u, server.Received<onlineproto.cs_leave_hot_area>()[0].uid);
-            Assert.Single(server.Received<onlineproto.cs_enter_hot_area>());
+            Assert.True(RunUntil(() => server.All<onlineproto.cs_leave_hot_area>().Count > 0));
+            Assert.Equal(1000310u, server.All<onlineproto.cs_leave_hot_area>()[0].uid);
+            Assert.Single(server.All<onlineproto.cs_enter_hot_area>());
         }
 
         // ---------- scene triggers ----------
@@ -727,42 +345,37 @@ end
         {
             // A scene whose phase 3 is met with the hero within 1 of (4,1), and whose item 5 is
             // met with the hero more than 2 away from (1,1).
-            string sceneDir = Path.Combine(_root, "data", "Data", "Scene");
-            Directory.CreateDirectory(sceneDir);
-            File.WriteAllText(Path.Combine(sceneDir, "9_1.xml"),
+            File.WriteAllText(Data + "Data/Scene/9_1.xml",
                 "<root><scene id=\"9\" name=\"triggers\" resource=\"map9\" objectResource=\"map9_object\">" +
                 "<phase id=\"3\" bornCondition=\"INSTANTLY\" touchCondition=\"PLAYER_DISTANCE_LESS-4,1|1|1\">" +
                 "<item id=\"5\" bornCondition=\"INSTANTLY\" touchCondition=\"PLAYER_DISTANCE_MORE-1,1|1|2\"/>" +
                 "</phase></scene></root>");
-            string shipped = AppConst.DataPath;
-            AppConst.DataPath = Path.Combine(_root, "data") + "/";
             SceneManager.Instance.Init(9, 1);
-            AppConst.DataPath = shipped;
             SceneManager.Instance.StartCurrentScene();
 
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
-            SceneServer server = Connect();
+            TestServer server = Connect();
             Assert.True(HeroWalksTo(new Vector2(2.5f, 1)));
             RunUntil(() => false, 0.3f);
-            Assert.Empty(server.Received<onlineproto.cs_distance_ok>());
+            Assert.Empty(server.All<onlineproto.cs_distance_ok>());
 
             Assert.True(HeroWalksTo(new Vector2(3.5f, 1)));
-            Assert.True(RunUntil(() => server.Received<onlineproto.cs_distance_ok>().Count == 2));
-            List<onlineproto.cs_distance_ok> met = server.Received<onlineproto.cs_distance_ok>();
+            Assert.True(RunUntil(() => server.All<onlineproto.cs_distance_ok>().Count == 2));
+            List<onlineproto.cs_distance_ok> met = server.All<onlineproto.cs_distance_ok>();
             Assert.Contains(met, m => m.group_id == 3 && m.logic_idx == 0);
             Assert.Contains(met, m => m.group_id == 5 && m.logic_idx == 0);
 
             // Met once, they are not reported again.
             Assert.True(HeroWalksTo(new Vector2(3.8f, 1)));
             RunUntil(() => false, 0.3f);
-            Assert.Equal(2, server.Received<onlineproto.cs_distance_ok>().Count);
+            Assert.Equal(2, server.All<onlineproto.cs_distance_ok>().Count);
         }
 
         // ---------- damage ----------
 
         static DamageItem Damage(uint id, uint npc, uint isSource, uint damageable, string anima)
         {
-            DamageItem row = Row<DamageItem>();
+            DamageItem row = TestTables.Row<DamageItem>();
             row.id = id;
             row.objType = (uint)SceneObjectType.Npc;
             row.objId = npc;
@@ -776,12 +389,12 @@ end
         [Fact]
         public void ABreakerTouchingABreakableIsReportedAndTheServersBreakPlaysAndRemovesIt()
         {
-            AddRows("Npc", Npc(320, "npc320", 1), Npc(321, "npc321", 1));
-            AddRows("Damage", Damage(2, 320, 1, 0, ""), Damage(3, 321, 0, 1, "break"));
+            TestTables.Add("Npc", Npc(320, "npc320", 1), Npc(321, "npc321", 1));
+            TestTables.Add("Damage", Damage(2, 320, 1, 0, ""), Damage(3, 321, 0, 1, "break"));
             PoolPrefab("npc320");
             PoolPrefab("npc321");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
-            SceneServer server = Connect();
+            TestServer server = Connect();
             InteractionSceneSpine breaker = VisibleNpc(1000320, 320, new Vector2(3, 1));
             InteractionSceneSpine breakable = VisibleNpc(1000321, 321, new Vector2(3.2f, 1));
             // Their colliders are added on their next frame in view.
@@ -789,8 +402,8 @@ end
 
             // The engine reports the breaker's collider entering the breakable's trigger.
             EngineMessage(breakable.Transform.gameObject, "OnTriggerEnter2D", breaker.Transform.GetComponent<Collider2D>());
-            Assert.True(RunUntil(() => server.Received<onlineproto.cs_scene_object_wreck>().Count == 1));
-            onlineproto.cs_scene_object_wreck touched = server.Received<onlineproto.cs_scene_object_wreck>()[0];
+            Assert.True(RunUntil(() => server.All<onlineproto.cs_scene_object_wreck>().Count == 1));
+            onlineproto.cs_scene_object_wreck touched = server.All<onlineproto.cs_scene_object_wreck>()[0];
             Assert.Equal(1u, touched.flag);
             Assert.Equal(1000320u, touched.uid_a);
             Assert.Equal(1000321u, touched.uid_b);
@@ -802,8 +415,8 @@ end
             wreck.uid_b = 1000321;
             server.Send(wreck);
             Assert.True(RunUntil(() => breakable.CurrActionName == "break"));
-            Assert.True(RunUntil(() => server.Received<onlineproto.cs_scene_object_wreck>().Count == 2));
-            onlineproto.cs_scene_object_wreck broken = server.Received<onlineproto.cs_scene_object_wreck>()[1];
+            Assert.True(RunUntil(() => server.All<onlineproto.cs_scene_object_wreck>().Count == 2));
+            onlineproto.cs_scene_object_wreck broken = server.All<onlineproto.cs_scene_object_wreck>()[1];
             Assert.Equal(2u, broken.flag);
             Assert.Equal(1000321u, broken.uid_b);
             Assert.Null(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000321));
@@ -816,7 +429,7 @@ end
         public void AServerDropFallsNearTheHeroIsPickedUpAndLeavesTheMapOnceCollected()
         {
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
-            SceneServer server = Connect();
+            TestServer server = Connect();
 
             onlineproto.sc_drop_unit_noti drop = new onlineproto.sc_drop_unit_noti();
             drop.type = (uint)SceneObjectType.Item;
@@ -833,8 +446,8 @@ end
 
             // It lands where the server dropped it, near enough to be picked up by itself.
             MapManager.Instance.Recalculation = true;
-            Assert.True(RunUntil(() => server.Received<onlineproto.cs_collect_item>().Count == 1));
-            Assert.Equal(1000500u, server.Received<onlineproto.cs_collect_item>()[0].uid);
+            Assert.True(RunUntil(() => server.All<onlineproto.cs_collect_item>().Count == 1));
+            Assert.Equal(1000500u, server.All<onlineproto.cs_collect_item>()[0].uid);
             Assert.True(MapItemsManager.Instance.IsOnPickUp);
 
             onlineproto.sc_collect_item collected = new onlineproto.sc_collect_item();
@@ -850,7 +463,7 @@ end
 
         static InterAnimaItem InterAnima(uint id, string seerAnima, string interNum, string objectAnima)
         {
-            InterAnimaItem row = Row<InterAnimaItem>();
+            InterAnimaItem row = TestTables.Row<InterAnimaItem>();
             row.id = id;
             row.seerAnima = seerAnima;
             row.interNum = interNum;
@@ -864,19 +477,19 @@ end
             NpcItem tree = Npc(330, "npc330", 1);
             tree.interAnimaId = 7;
             tree.gatherPoint = "-1,0";
-            AddRows("Npc", tree);
-            AddRows("InterAnima", InterAnima(7, "chop", "2", "shake"));
+            TestTables.Add("Npc", tree);
+            TestTables.Add("InterAnima", InterAnima(7, "chop", "2", "shake"));
             PoolPrefab("npc330");
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
-            SceneServer server = Connect();
+            TestServer server = Connect();
             InteractionSceneSpine spine = VisibleNpc(1000330, 330, new Vector2(3.5f, 1));
 
             // A tap on the tree (the engine reports the press on its collider) walks the hero to
             // its gather point and asks to start.
             EngineMessage(spine.Transform.gameObject, "OnMouseDown");
             Assert.Equal(1, LuaCalls("GameManager.ClickNpcHandle"));
-            Assert.True(RunUntil(() => server.Received<onlineproto.cs_start_cut_tree>().Count == 1));
-            Assert.Equal(1000330u, server.Received<onlineproto.cs_start_cut_tree>()[0].uid);
+            Assert.True(RunUntil(() => server.All<onlineproto.cs_start_cut_tree>().Count == 1));
+            Assert.Equal(1000330u, server.All<onlineproto.cs_start_cut_tree>()[0].uid);
             Assert.True(Vector2.Distance(hero.Position, new Vector2(2.5f, 1)) < 0.1f);
 
             onlineproto.sc_start_cut_tree start = new onlineproto.sc_start_cut_tree();
@@ -888,7 +501,7 @@ end
             Assert.Equal(BehaviorStatus.CutTree, hero.CurrBehaviorStatus);
 
             // Chopped twice, the tree falls and the end is reported.
-            Assert.True(RunUntil(() => server.Received<onlineproto.cs_finish_cut_tree>().Count == 1));
+            Assert.True(RunUntil(() => server.All<onlineproto.cs_finish_cut_tree>().Count == 1));
             Assert.Null(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000330));
 
             onlineproto.sc_finish_cut_tree finish = new onlineproto.sc_finish_cut_tree();
@@ -902,11 +515,11 @@ end
         [Fact]
         public void ASyncedActionPlaysOnItsNpcAndThenRemovesTheObjectItNames()
         {
-            AddRows("Npc", Npc(310, "npc310", 1), Npc(311, "npc311", 1));
+            TestTables.Add("Npc", Npc(310, "npc310", 1), Npc(311, "npc311", 1));
             PoolPrefab("npc310");
             PoolPrefab("npc311");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
-            SceneServer server = Connect();
+            TestServer server = Connect();
             InteractionSceneSpine actor = VisibleNpc(1000310, 310, new Vector2(3, 1));
             VisibleNpc(1000311, 311, new Vector2(4, 1));
 
@@ -926,11 +539,11 @@ end
         {
             NpcItem box = Npc(340, "npc340", 1);
             box.handNum = 1;
-            AddRows("Npc", box);
-            AddRows("InterAnima", InterAnima(41, "pick", "1", ""), InterAnima(43, "putdown", "1", ""));
+            TestTables.Add("Npc", box);
+            TestTables.Add("InterAnima", InterAnima(41, "pick", "1", ""), InterAnima(43, "putdown", "1", ""));
             PoolPrefab("npc340");
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
-            SceneServer server = Connect();
+            TestServer server = Connect();
             VisibleNpc(1000340, 340, new Vector2(2, 1));
 
             onlineproto.sc_hold_npc hold = new onlineproto.sc_hold_npc();
@@ -1004,14 +617,14 @@ end
         [Fact]
         public void APlayerPetFollowerAndNonoArePlacedAndMoveAlongTheirPaths()
         {
-            PetItem petRow = Row<PetItem>();
+            PetItem petRow = TestTables.Row<PetItem>();
             petRow.id = 9;
             petRow.NpcID = 301;
             petRow.Bubble = "";
-            AddRows("Pet", petRow);
+            TestTables.Add("Pet", petRow);
             NpcItem follower = Npc(301, "petscene301", 1);
             follower.petID = 9;
-            AddRows("Npc", Npc(300, "pet300", 1), follower);
+            TestTables.Add("Npc", Npc(300, "pet300", 1), follower);
             PoolPrefab("pet300");
             PoolPrefab("petscene301");
             PoolPrefab("nono");

@@ -19,10 +19,28 @@ namespace Game.Tests
             return (T)Activator.CreateInstance(typeof(T), true);
         }
 
-        /// <summary>Loads a table as its current rows plus the given ones.</summary>
+        /// <summary>A blank row with its id.</summary>
+        public static T Row<T>(uint id) where T : class
+        {
+            T row = Row<T>();
+            Key(typeof(T)).SetValue(row, id);
+            return row;
+        }
+
+        static FieldInfo Key(Type row)
+        {
+            return row.GetField("id") ?? row.GetField("ID");
+        }
+
+        /// <summary>Loads a table as its current rows plus the given ones (which replace a row of the same id).</summary>
         public static void Add<T>(string table, params T[] rows) where T : class
         {
             List<T> all = new List<T>((T[])typeof(TableManager).GetMethod("Get" + table + "DataList").Invoke(TableManager.GetInstance(), null) ?? new T[0]);
+            FieldInfo key = Key(typeof(T));
+            foreach (T row in rows)
+            {
+                all.RemoveAll(r => key.GetValue(r).Equals(key.GetValue(row)));
+            }
             all.AddRange(rows);
             Set(table, all.ToArray());
         }
@@ -31,7 +49,7 @@ namespace Game.Tests
         public static void Set<T>(string table, params T[] rows) where T : class
         {
             List<T> all = new List<T>(rows);
-            FieldInfo key = typeof(T).GetField("id") ?? typeof(T).GetField("ID");
+            FieldInfo key = Key(typeof(T));
             T root = Row<T>();
             typeof(T).GetField("ProtoList").SetValue(root, rows);
             typeof(T).GetField("KeyList").SetValue(root, all.ConvertAll(r => key.GetValue(r).ToString()).ToArray());

@@ -37,72 +37,16 @@ namespace Game.Tests
     /// coroutines. Every test works in its own folders (bundled content, data folder, Resources) and
     /// the HTTP jobs talk to the stand-in update server.
     /// </summary>
-    public class UiTests : IDisposable
+    public class UiTests : TestWorld
     {
-        static int s_HttpPort;
-        static StandInServer.HttpServer s_Http;
-        static string s_Www;
-
-        readonly string _root;
         readonly string _content;
         readonly string _data;
 
-        public UiTests()
+        public UiTests() : base(false)
         {
-            FrameLoop.Reset();
-            _root = Path.Combine(Path.GetTempPath(), "uitest-" + Guid.NewGuid().ToString("N"));
-            _content = Path.Combine(_root, "StreamingAssets");
-            _data = Path.Combine(_root, "data") + "/";
-            Directory.CreateDirectory(_content);
-            Application.dataPath = _root;
-            Application.streamingAssetsPath = _content;
-            Application.persistentDataPath = Path.Combine(_root, "persistent");
-            AppConst.DataPath = _data;
-            AppConst.DebugMode = false;
+            _content = Path.Combine(Root, "StreamingAssets");
+            _data = Data;
             AppConst.IsInitedTableData = false;
-            LocalStorage.InitLocalStoreParam("WPlan", 0);
-            // Started once per run, by whichever test class comes first.
-            if (ModelManager.Instance.GetModelByName("server_game_time_model") == null)
-            {
-                ModelManager.Instance.Init();
-            }
-            if (UICtrlManager.Instance.GetCtrlByName("LoadingPanelCtrl") == null)
-            {
-                UICtrlManager.Instance.Init();
-            }
-            TimerManager.Instance.Init();
-
-            // The scene object GameStart sits on, kept inactive so that its Start (the whole game)
-            // does not run; the managers GameStart adds live on an active object.
-            GameObject start = new GameObject("GameStart");
-            start.SetActive(false);
-            GameStart.Instance = start.AddComponent<GameStart>();
-            GameStart.Instance.isDebugMode = false;
-            GameObject facade = new GameObject("GameFacade");
-            GameObject ui = new GameObject("UI");
-            ui.transform.SetParent(facade.transform);
-            new GameObject("EventSystem", typeof(EventSystem)).transform.SetParent(ui.transform);
-            GameObject canvas = new GameObject("Canvas", typeof(Canvas));
-            canvas.transform.SetParent(ui.transform);
-            new GameObject("RightJoystick").transform.SetParent(canvas.transform);
-            new GameObject("LeftJoystick", typeof(ETCJoystick), typeof(global::UI.Joystike.MyLeftJoystick)).transform.SetParent(canvas.transform);
-            GameObject managers = new GameObject("Managers");
-            managers.AddComponent<ResourceManager>();
-            managers.AddComponent<UIManager>().InitLayers();
-        }
-
-        public void Dispose()
-        {
-            ZipUnzipManager.Instance.Dispose();
-            TimerManager.Instance.Clear();
-            FrameLoop.Reset();
-            try
-            {
-                Directory.Delete(_root, true);
-            }
-            catch (IOException)
-            {
-            }
         }
 
         // ---------- unpacking the bundled data (GameUnZip, ResourceManager.UnZipAppToPhone) ----------
@@ -145,7 +89,6 @@ namespace Game.Tests
         [Fact]
         public void TheServerAndChannelConfigComeFromTheUpdateServer()
         {
-            StartHttp();
             AppConst.ChannelID = 0;
             string serverXml = null, channelXml = null;
             new HttpLoadTextNormal().GetText(HttpUrl("/update/server_android.xml"), txt => serverXml = txt);
@@ -168,7 +111,7 @@ namespace Game.Tests
             new HttpLoadTextNormal().GetText("http://127.0.0.1:" + port + "/update/server_android.xml", txt => text = txt);
             // Nothing listens yet: the first try fails, and the retry 2.1 s later finds the server.
             Assert.False(RunUntil(() => text != null, 1));
-            StandInServer.HttpServer http = new StandInServer.HttpServer(Settings(port, s_Www ?? _root));
+            StandInServer.HttpServer http = new StandInServer.HttpServer(Settings(port, Www));
             http.Start();
             try
             {
@@ -186,7 +129,6 @@ namespace Game.Tests
         [Fact]
         public void APatchIsDownloadedFromWhereAnEarlierTryStoppedAndUnzippedIntoTheDataFolder()
         {
-            StartHttp();
             ShowLoginPanel();
             byte[] patch = Zip(("Data/Table/Item.dat", "patched"), ("res/ui/new.unity3d", "assets/new.prefab"));
             PublishPatch("p1.zip", patch);
@@ -226,7 +168,6 @@ namespace Game.Tests
         [Fact]
         public void APatchThatFailsToUnzipIsReportedAndTriedAgainUntilItUnzips()
         {
-            StartHttp();
             ShowLoginPanel();
             PublishPatch("p1.zip", Encoding.ASCII.GetBytes("this is not a zip archive at all"));
             MakeContent(1);
@@ -262,7 +203,6 @@ namespace Game.Tests
         [Fact]
         public void TheSplitPackIsDownloadedOnceAndItsBundlesLoadFromTheDataFolder()
         {
-            StartHttp();
             ShowLoginPanel();
             MakeContent(1, isStreamingAssets: 1);
             Assert.True(Unzip());
@@ -326,7 +266,7 @@ namespace Game.Tests
         [Fact]
         public void TheShippedBundlesPreloadEveryPool()
         {
-            string shipped = Path.Combine(RepoRoot(), "StreamingAssets");
+            string shipped = Shipped;
             Application.streamingAssetsPath = shipped;
             Directory.CreateDirectory(_data);
             File.Copy(Path.Combine(shipped, "files.txt"), _data + "files.txt");
@@ -387,7 +327,6 @@ namespace Game.Tests
             bool indexed = false;
             ResourceManager.Instance.InitIndex(() => indexed = true);
             Assert.True(RunUntil(() => indexed));
-            LoadShippedTable("PanelState");
             LoadingPanelCtrl loading = UICtrlManager.Instance.GetCtrlByType<LoadingPanelCtrl>("LoadingPanelCtrl");
             loading.SetProgress(1, 4);
             loading.SetContent("加载地图");
@@ -446,7 +385,7 @@ namespace Game.Tests
             MakeChild(prefab, "#slider_consume").gameObject.AddComponent<Slider>();
             Transform frame = MakeChild(prefab, "#img_base");
             frame.gameObject.AddComponent<Image>();
-            frame.gameObject.AddComponent<FramesComponent>().frames = new[] { Frame(), Frame(), Frame() };
+            frame.gameObject.AddComponent<FramesComponent>().frames = new[] { Blank(), Blank(), Blank() };
             Util.LoadObjectPoolMgr.CreatePool(PackbagCellCtrl.POOL_NAME, true, 1, 10, prefab, true);
             GameObject grid = new GameObject("grid", typeof(RectTransform));
 
@@ -520,7 +459,6 @@ namespace Game.Tests
         {
             // A guest gets its number and password from the stand-in's account service, then logs in
             // with them as the login page does for a kept account.
-            StartHttp();
             ShowLoginPanel();
             Config.Instance.LocalVerionInfo.isTestServer = 1;
             Config.Instance.ServerConfig.Init("<config><test><httpserver url=\"" + HttpUrl("/http") + "\" /></test></config>");
@@ -549,20 +487,6 @@ namespace Game.Tests
         }
 
         // ---------- helpers ----------
-
-        /// <summary>
-        /// Runs frames and, as GameStart.Update does, pumps the HTTP, unzip and timer managers.
-        /// </summary>
-        static bool RunUntil(Func<bool> condition, float seconds = 10)
-        {
-            return FrameLoop.RunUntil(() =>
-            {
-                HttpManager.Instance.Update(Time.deltaTime);
-                TimerManager.Instance.Update(Time.deltaTime);
-                ZipUnzipManager.Instance.Update(Time.deltaTime);
-                return condition();
-            }, seconds);
-        }
 
         bool Unzip()
         {
@@ -619,16 +543,14 @@ namespace Game.Tests
         /// </summary>
         void PublishPatch(string name, byte[] data)
         {
-            Directory.CreateDirectory(Path.Combine(s_Www, "android"));
-            File.WriteAllBytes(Path.Combine(s_Www, "android", name), data);
+            Directory.CreateDirectory(Path.Combine(Www, "android"));
+            File.WriteAllBytes(Path.Combine(Www, "android", name), data);
             Config.Instance.InitUpdateVersionInfo("<config><package version=\"1\" /><patches version=\"1\" lastPatchVer=\"1\">"
                 + "<patch version=\"1\" name=\"" + name + "\" time=\"2024-01-02 03:04\" size=\"" + data.Length + "\" force=\"true\" /></patches></config>");
         }
 
         void ShowLoginPanel()
         {
-            Directory.CreateDirectory(_root + "/Resources/LoginPanel");
-            File.WriteAllText(_root + "/Resources/LoginPanel/LoginPanel.prefab", string.Empty);
             LoginPanelCtrl login = GameStart.Instance.gameObject.AddComponent<LoginPanelCtrl>();
             login.ShowPanel();
             login.Show(false);
@@ -638,12 +560,6 @@ namespace Game.Tests
         {
             GameObject panel = GameObject.Find("LoginPanel");
             return panel == null ? null : panel.GetComponent<LoginPanelView>().m_txtContent.text;
-        }
-
-        static void LoadShippedTable(string name)
-        {
-            byte[] bytes = File.ReadAllBytes(Path.Combine(RepoRoot(), "StreamingAssets", "Data", "Table", name + ".dat"));
-            TableManager.GetInstance().TableLoadCallBacks[name](bytes);
         }
 
         static void LoadLanguage(params (uint id, string text)[] rows)
@@ -677,7 +593,7 @@ namespace Game.Tests
             return true;
         }
 
-        static Sprite Frame()
+        static Sprite Blank()
         {
             return Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), Vector2.zero);
         }
@@ -698,29 +614,12 @@ namespace Game.Tests
             return t;
         }
 
-        void StartHttp()
-        {
-            if (s_Http == null)
-            {
-                s_Www = Path.Combine(Path.GetTempPath(), "uitest-www-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(s_Www);
-                s_HttpPort = FreePort();
-                s_Http = new StandInServer.HttpServer(Settings(s_HttpPort, s_Www));
-                s_Http.Start();
-            }
-        }
-
         static StandInServer.Settings Settings(int port, string www)
         {
             StandInServer.Settings settings = StandInServer.Settings.Parse(new string[0]);
             settings.HttpPort = port;
             settings.WwwDir = www;
             return settings;
-        }
-
-        static string HttpUrl(string path)
-        {
-            return "http://127.0.0.1:" + s_HttpPort + path;
         }
 
         static int FreePort()
@@ -730,16 +629,6 @@ namespace Game.Tests
             int port = ((IPEndPoint)l.LocalEndpoint).Port;
             l.Stop();
             return port;
-        }
-
-        static string RepoRoot()
-        {
-            string dir = AppContext.BaseDirectory;
-            while (!File.Exists(Path.Combine(dir, "Game.csproj")))
-            {
-                dir = Path.GetDirectoryName(dir);
-            }
-            return dir;
         }
     }
 }

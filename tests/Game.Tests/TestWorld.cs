@@ -1,0 +1,461 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using ConstDefine;
+using DataManager;
+using Manager;
+using Models;
+using Network;
+using Network.Command;
+using ProtoBuf;
+using ResourceLoad;
+using StandInServer;
+using UnityEngine;
+using Utils;
+using WPlan;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The world a test class runs the game in, made anew for each test as a new run of the player
+    /// would find it: an empty engine scene with the objects the start program builds, a data
+    /// folder of its own (a copy of the shipped StreamingAssets, or an empty one), the shipped
+    /// tables, command.xml and errno.xml, the managers started, and a Lua stand-in for the game's
+    /// scripts. GameStart sits on an inactive object, so that its Start (the whole game) does not
+    /// run; Frame runs its per-frame update as the engine would. Dispose ends the session with the
+    /// game's own logout and empties the scene.
+    /// </summary>
+    public abstract class TestWorld : IDisposable
+    {
+        public const uint HeroId = 7;
+        static readonly MethodInfo s_Update = typeof(GameStart).GetMethod("Update", BindingFlags.Instance | BindingFlags.NonPublic);
+        static bool s_Started;
+        static StandInServers s_Servers;
+
+        protected readonly string Root;
+        /// <summary>The data folder (Util.DataPath), ending in '/'.</summary>
+        protected readonly string Data;
+        protected TestServer Server;
+
+        protected TestWorld(bool shippedData = true)
+        {
+            FrameLoop.Reset();
+            Root = Path.Combine(Path.GetTempPath(), "gametest-" + Guid.NewGuid().ToString("N"));
+            Data = Path.Combine(Root, "data") + "/";
+            CopyTree(Path.Combine(RepoRoot, "Resources"), Path.Combine(Root, "Resources"));
+            if (shippedData)
+            {
+                CopyTree(Shipped, Data);
+            }
+            Directory.CreateDirectory(Data + "Lua/Logic");
+            Directory.CreateDirectory(Root + "/StreamingAssets");
+            Application.dataPath = Root;
+            Application.streamingAssetsPath = shippedData ? Data.TrimEnd('/') : Root + "/StreamingAssets";
+            Application.persistentDataPath = Path.Combine(Root, "persistent");
+            AppConst.DataPath = Data;
+            AppConst.DebugMode = false;
+            AppConst.Res_Loaded = false;
+            LocalStorage.InitLocalStoreParam("WPlan", 0);
+
+            // What loading reads at the start of a run.
+            CommandConfig.Instance.Parse(File.ReadAllText(Shipped + "Data/command.xml"));
+            ErrorCode.Instance.Parse(File.ReadAllText(Shipped + "Data/errno.xml"));
+            LoadTables();
+            BattleDataLoader.ResLoaderProxy = new Proxy.ResLoaderProxy();
+            if (!s_Started)
+            {
+                ModelManager.Instance.Init();
+                global::UI.UICtrlManager.Instance.Init();
+            }
+            TimerManager.Instance.Init();
+            NetworkManager.Instance.Init();
+
+            // The scene: the start program's objects, GameStart, and the managers it adds.
+            Start.Game.BuildScene();
+            GameObject start = new GameObject("GameStart");
+            start.SetActive(false);
+            GameStart.Instance = start.AddComponent<GameStart>();
+            GameStart.Instance.isDebugMode = false;
+            GameObject managers = new GameObject("Managers");
+            managers.AddComponent<ResourceManager>();
+            managers.AddComponent<UIManager>().InitLayers();
+            // The managers that hold objects of the scene they were first used in (the sound
+            // sources, the HUD layer, the pooled objects) start anew with this one.
+            foreach (Type type in new[] { typeof(Nanager.AudioManager), typeof(global::Scene.HUDManager), typeof(Pool.ObjectPoolManager), typeof(Pool.LoadObjectPoolManager) })
+            {
+                type.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            }
+            Nanager.AudioManager.AudioTableHasLoad = false;
+
+            // The game's Lua scripts are stood in for, under the name loading runs: every module
+            // function records its call and answers nothing; a test defines the few whose answers
+            // it needs.
+            File.WriteAllText(Data + "Lua/Logic/GameManager.lua", LuaStandIn);
+            LuaManager lua = start.AddComponent<LuaManager>();
+            lua.InitStart();
+            lua.DoFile("Logic/GameManager");
+            if (!s_Started)
+            {
+                new Network.Handle.MsgHandlerReg().Init();
+                s_Started = true;
+            }
+        }
+
+        public virtual void Dispose()
+        {
+            // The game's own reset between two sessions, as after loading; then the engine's
+            // objects go.
+            // (It opens the game's scripts again: the stand-in, whatever a test unpacked.)
+            AppConst.Res_Loaded = true;
+            Directory.CreateDirectory(Data + "Lua/Logic");
+            File.WriteAllText(Data + "Lua/Logic/GameManager.lua", LuaStandIn);
+            GameStart.Instance.Logout();
+            Util.LuaMgr.Reset();
+            if (Server != null)
+            {
+                Server.Dispose();
+            }
+            FrameLoop.Reset();
+            try
+            {
+                Directory.Delete(Root, true);
+            }
+            catch (IOException)
+            {
+            }
+        }
+
+        const string LuaStandIn = @"
+Calls = {}
+LastArgs = {}
+local function module(name)
+    return setmetatable({}, { __index = function(m, f)
+        local fn = function(...) Calls[#Calls + 1] = name .. '.' .. f LastArgs[name .. '.' .. f] = { ... } end
+        rawset(m, f, fn)
+        return fn
+    end })
+end
+setmetatable(_G, { __index = function(g, name)
+    if type(name) ~= 'string' or not name:match('^%u') then return nil end
+    local m = module(name)
+    rawset(g, name, m)
+    return m
+end })
+function CtrlManager.GetPanelName(ctrl) return (string.gsub(ctrl, 'Ctrl$', '')) end
+function Run(chunk, ...) return assert(load(chunk))(...) end
+function LastArg(name) return LastArgs[name] and LastArgs[name][1] end
+function Called(name)
+    local n = 0
+    for _, c in ipairs(Calls) do if c == name then n = n + 1 end end
+    return n
+end
+";
+
+        // ---------- the frame loop ----------
+
+        /// <summary>
+        /// One engine frame with GameStart's per-frame update (map, home, async work, network,
+        /// timers, UI, HTTP, unzip, sound).
+        /// </summary>
+        public static void Frame()
+        {
+            FrameLoop.Run(1);
+            s_Update.Invoke(GameStart.Instance, null);
+        }
+
+        public static bool RunUntil(Func<bool> condition, float seconds = 10)
+        {
+            float end = Time.realtimeSinceStartup + seconds;
+            while (!condition() && Time.realtimeSinceStartup < end)
+            {
+                Frame();
+            }
+            return condition();
+        }
+
+        // ---------- Lua ----------
+
+        /// <summary>
+        /// Runs a chunk of Lua as the game's scripts would; what it returns comes back.
+        /// </summary>
+        public static T Lua<T>(string chunk)
+        {
+            return Util.LuaMgr.GetLuaFunction("Run").Invoke<string, T>(chunk);
+        }
+
+        public static void Lua(string chunk)
+        {
+            Util.LuaMgr.GetLuaFunction("Run").Call(chunk);
+        }
+
+        /// <summary>How many times the stand-in's function of that name was called.</summary>
+        public static int LuaCalls(string name)
+        {
+            return Util.LuaMgr.GetLuaFunction("Called").Invoke<string, int>(name);
+        }
+
+        // ---------- data ----------
+
+        public static readonly string RepoRoot = FindRepoRoot();
+        /// <summary>The shipped StreamingAssets, ending in '/'.</summary>
+        public static readonly string Shipped = Path.Combine(RepoRoot, "StreamingAssets") + "/";
+
+        static string FindRepoRoot()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "Game.csproj")))
+            {
+                dir = Path.GetDirectoryName(dir);
+            }
+            return dir;
+        }
+
+        public static void CopyTree(string from, string to)
+        {
+            Directory.CreateDirectory(to);
+            foreach (string dir in Directory.GetDirectories(from, "*", SearchOption.AllDirectories))
+            {
+                Directory.CreateDirectory(Path.Combine(to, Path.GetRelativePath(from, dir)));
+            }
+            foreach (string file in Directory.GetFiles(from, "*", SearchOption.AllDirectories))
+            {
+                File.Copy(file, Path.Combine(to, Path.GetRelativePath(from, file)));
+            }
+        }
+
+        /// <summary>Every table from its shipped file, through its load callback.</summary>
+        public static void LoadTables()
+        {
+            foreach (var kv in TableManager.GetInstance().TableLoadCallBacks)
+            {
+                kv.Value(File.ReadAllBytes(Shipped + "Data/Table/" + kv.Key + ".dat"));
+            }
+        }
+
+        /// <summary>
+        /// A prefab as the game's bundles give it: a blank placeholder that grows the parts asked of
+        /// it, put in the object pool of that name, where the scene objects take their models from.
+        /// </summary>
+        protected GameObject PoolPrefab(string name, int count = 4)
+        {
+            File.WriteAllText(Path.Combine(Root, "Resources", name + ".prefab"), "");
+            GameObject prefab = Resources.Load<GameObject>(name);
+            Util.LoadObjectPoolMgr.RemovePool(name);
+            Util.LoadObjectPoolMgr.CreatePool(name, true, count, count * 4, prefab, true);
+            return prefab;
+        }
+
+        /// <summary>The main character's data, as the enter reply gives it, and the pool of its model.</summary>
+        protected Data.Scene.NPCData HeroData(Vector2 pos)
+        {
+            PoolPrefab("Player_Pools");
+            Data.Scene.NPCData data = new Data.Scene.NPCData();
+            data.isMainCharacter = true;
+            data.userId = HeroId;
+            data.serverUid = HeroId;
+            data.name = "hero";
+            data.pos = pos;
+            data.npcType = global::Data.Scene.SceneObjectType.PLAYER;
+            data.isShoingInCamera = true;
+            return data;
+        }
+
+        /// <summary>
+        /// MapManager as entering map 1 (scene 1 of the main city) leaves it, without its loading
+        /// steps: the scene data read, the hero's ship come in, the resources loaded, the path grid
+        /// of the shipped map, and the client logged in.
+        /// </summary>
+        protected static void InMap1()
+        {
+            typeof(NetConnection).GetField("_loginPrecess", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(NetConnection.Instance, NetConnection.LoginProcess.EnterServer);
+            SceneManager.Instance.Init(1, 1);
+            const BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(MapManager).GetField("_isClear", field).SetValue(MapManager.Instance, false);
+            typeof(MapManager).GetField("_sceneData", field).SetValue(MapManager.Instance, SceneManager.Instance.GetCurrentSceneData());
+            typeof(MapManager).GetField("_currMapType", field).SetValue(MapManager.Instance, MapManager.MapType.MainCity);
+            Type ships = typeof(MapManager).Assembly.GetType("Manager.ShipInOutManager");
+            ships.GetField("isShipInOver").SetValue(ships.GetProperty("Instance", BindingFlags.Public | BindingFlags.Static).GetValue(null), true);
+            PlayerManager.Instance.SetPathData(new Data.Map.ParseMapPathData(File.ReadAllText(Shipped + "Data/MapPath/Map1.xml"), 1));
+            MapManager.Instance.EnterState = MapManager.CurrEnterState.ResourceComplte;
+            Util.MainCharacterData.charid = HeroId;
+            // Nothing left over from an earlier session holds the hero back: no jump or gathering
+            // under way, no stop, no locked or unreachable selection.
+            PlayerManager.Instance.JumpBorn = false;
+            MapPathManager.Instance.BStop = false;
+            global::Scene.CutTreeManager.Instance.StopUpdate();
+            MapManager.Instance.SceneShowing.UnableWalkCollect.Clear();
+            MapManager.Instance.SceneShowing.ReLockSelect();
+        }
+
+        // ---------- servers ----------
+
+        /// <summary>
+        /// The stand-in servers on free ports, started once for the run, as the client keeps the
+        /// first server addresses it is given; their web server serves Www.
+        /// </summary>
+        public static StandInServers Servers
+        {
+            get
+            {
+                if (s_Servers == null)
+                {
+                    Settings settings = Settings.Parse(new string[0]);
+                    settings.HttpPort = 0;
+                    settings.LoginPort = 0;
+                    settings.OnlinePort = 0;
+                    settings.WwwDir = Www;
+                    Directory.CreateDirectory(Www);
+                    s_Servers = StandInServers.Start(settings);
+                }
+                return s_Servers;
+            }
+        }
+
+        public static readonly string Www = Path.Combine(Path.GetTempPath(), "gametest-www-" + Environment.ProcessId);
+
+        public static string HttpUrl(string path)
+        {
+            return "http://127.0.0.1:" + Servers.Http.Port + path;
+        }
+
+        /// <summary>The client's socket connected, through NetworkManager, to a test's server end.</summary>
+        protected TestServer Connect()
+        {
+            Server = new TestServer();
+            return Server;
+        }
+
+        protected void Send(object message, uint errorId = 0)
+        {
+            Server.Send(message, errorId);
+        }
+
+        protected T Received<T>(float seconds = 5) where T : class
+        {
+            return Server.Received<T>(seconds);
+        }
+    }
+
+    /// <summary>
+    /// The server's end of the client's socket: it reads the frames the client sends and sends it
+    /// frames, in the client's frame (u32 length counting itself, seq, command, error id, checksum,
+    /// protobuf body), the commands from command.xml.
+    /// </summary>
+    public sealed class TestServer : IDisposable
+    {
+        public sealed class Frame
+        {
+            public uint Seq, Cmd, ErrorId;
+            public byte[] Body;
+            /// <summary>The body read as the message class command.xml names for the command.</summary>
+            public object Message;
+        }
+
+        readonly TcpListener _listener = new TcpListener(IPAddress.Loopback, 0);
+        readonly TcpClient _client;
+        readonly List<Frame> _frames = new List<Frame>();
+        int _read;
+        uint _seq;
+
+        public TestServer()
+        {
+            _listener.Start();
+            bool connected = false;
+            NetworkManager.Instance.AsyncConnection((IPEndPoint)_listener.LocalEndpoint, () => connected = true, null);
+            _client = _listener.AcceptTcpClient();
+            Assert.True(TestWorld.RunUntil(() => connected));
+        }
+
+        public void Send(object message, uint errorId = 0)
+        {
+            SendFrame(++_seq, CommandConfig.Instance.GetCommandId(message.GetType().FullName), errorId, message);
+        }
+
+        public void SendFrame(uint seq, uint cmd, uint errorId, object message)
+        {
+            MemoryStream body = new MemoryStream();
+            if (message != null)
+            {
+                Serializer.NonGeneric.Serialize(body, message);
+            }
+            BinaryWriter writer = new BinaryWriter(_client.GetStream());
+            writer.Write((uint)(20 + body.Length));
+            writer.Write(seq);
+            writer.Write(cmd);
+            writer.Write(errorId);
+            writer.Write(0u);
+            writer.Write(body.ToArray());
+        }
+
+        /// <summary>Every message of type T the client has sent so far.</summary>
+        public List<T> All<T>()
+        {
+            Poll();
+            return _frames.FindAll(f => f.Message is T).ConvertAll(f => (T)f.Message);
+        }
+
+        /// <summary>The next frame the client sends; null if none comes in time.</summary>
+        public Frame Next(float seconds = 5)
+        {
+            TestWorld.RunUntil(() => { Poll(); return _read < _frames.Count; }, seconds);
+            return _read < _frames.Count ? _frames[_read++] : null;
+        }
+
+        /// <summary>The body of the next frame the client sends, and its command.</summary>
+        public byte[] Read(out uint cmd, float seconds = 10)
+        {
+            Frame frame = Next(seconds);
+            Assert.NotNull(frame);
+            cmd = frame.Cmd;
+            return frame.Body;
+        }
+
+        /// <summary>The next message of type T the client sends, skipping others; null if none comes.</summary>
+        public T Received<T>(float seconds = 5) where T : class
+        {
+            float end = Time.realtimeSinceStartup + seconds;
+            for (Frame frame = Next(seconds); frame != null; frame = Next(end - Time.realtimeSinceStartup))
+            {
+                if (frame.Message is T)
+                {
+                    return (T)frame.Message;
+                }
+            }
+            return null;
+        }
+
+        void Poll()
+        {
+            NetworkStream stream = _client.GetStream();
+            BinaryReader reader = new BinaryReader(stream);
+            while (stream.DataAvailable)
+            {
+                Frame frame = new Frame();
+                uint length = reader.ReadUInt32();
+                frame.Seq = reader.ReadUInt32();
+                frame.Cmd = reader.ReadUInt32();
+                frame.ErrorId = reader.ReadUInt32();
+                reader.ReadUInt32();
+                frame.Body = reader.ReadBytes((int)length - 20);
+                CommandData command = CommandConfig.Instance.GetCommandData(frame.Cmd);
+                Type type = command == null ? null : typeof(onlineproto.cs_keep_live).Assembly.GetType(command.nameCS);
+                if (type != null)
+                {
+                    frame.Message = Serializer.NonGeneric.Deserialize(type, new MemoryStream(frame.Body));
+                }
+                _frames.Add(frame);
+            }
+        }
+
+        public void Dispose()
+        {
+            _client.Close();
+            _listener.Stop();
+        }
+    }
+}
