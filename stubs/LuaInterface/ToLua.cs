@@ -98,74 +98,24 @@ namespace LuaInterface
 
         public static string[] CheckStringArray(IntPtr L, int stackPos)
         {
-            Lua l = LuaState.Api(L);
-            switch (l.Type(stackPos))
-            {
-                case LuaType.None:
-                case LuaType.Nil:
-                    return null;
-                case LuaType.Table:
-                    int t = l.AbsIndex(stackPos);
-                    string[] arr = new string[(int)l.RawLen(t)];
-                    for (int i = 0; i < arr.Length; i++)
-                    {
-                        l.RawGetInteger(t, i + 1);
-                        LuaType et = l.Type(-1);
-                        if (et != LuaType.String && et != LuaType.Number && et != LuaType.Nil)
-                        {
-                            l.Pop(1);
-                            throw BadArgument(L, stackPos, typeof(string[]));
-                        }
-                        arr[i] = l.ToString(-1, false);
-                        l.Pop(1);
-                    }
-                    return arr;
-                case LuaType.UserData:
-                    string[] a = ToObject(L, stackPos) as string[];
-                    if (a != null)
-                    {
-                        return a;
-                    }
-                    break;
-            }
-            throw BadArgument(L, stackPos, typeof(string[]));
+            return CheckArray(L, stackPos,
+                l => l.Type(-1) == LuaType.String || l.Type(-1) == LuaType.Number || l.Type(-1) == LuaType.Nil,
+                l => l.ToString(-1, false));
         }
 
         public static T[] CheckNumberArray<T>(IntPtr L, int stackPos)
         {
-            Lua l = LuaState.Api(L);
-            switch (l.Type(stackPos))
-            {
-                case LuaType.None:
-                case LuaType.Nil:
-                    return null;
-                case LuaType.Table:
-                    int t = l.AbsIndex(stackPos);
-                    T[] arr = new T[(int)l.RawLen(t)];
-                    for (int i = 0; i < arr.Length; i++)
-                    {
-                        l.RawGetInteger(t, i + 1);
-                        if (!l.IsNumber(-1))
-                        {
-                            l.Pop(1);
-                            throw BadArgument(L, stackPos, typeof(T[]));
-                        }
-                        arr[i] = (T)NumberAs(l.ToNumber(-1), typeof(T));
-                        l.Pop(1);
-                    }
-                    return arr;
-                case LuaType.UserData:
-                    T[] a = ToObject(L, stackPos) as T[];
-                    if (a != null)
-                    {
-                        return a;
-                    }
-                    break;
-            }
-            throw BadArgument(L, stackPos, typeof(T[]));
+            return CheckArray(L, stackPos, l => l.IsNumber(-1), l => (T)NumberAs(l.ToNumber(-1), typeof(T)));
         }
 
         public static T[] CheckObjectArray<T>(IntPtr L, int stackPos)
+        {
+            return CheckArray(L, stackPos, null, l => (T)ConvertTo(L, l.GetTop(), typeof(T)));
+        }
+
+        /// <summary>nil gives null; a pushed T[] is itself; a table gives its elements 1..n, each read by
+        /// read from the top of the stack once isElement (when given) has taken it.</summary>
+        static T[] CheckArray<T>(IntPtr L, int stackPos, Func<Lua, bool> isElement, Func<Lua, T> read)
         {
             Lua l = LuaState.Api(L);
             switch (l.Type(stackPos))
@@ -179,9 +129,14 @@ namespace LuaInterface
                     for (int i = 0; i < arr.Length; i++)
                     {
                         l.RawGetInteger(t, i + 1);
+                        if (isElement != null && !isElement(l))
+                        {
+                            l.Pop(1);
+                            throw BadArgument(L, stackPos, typeof(T[]));
+                        }
                         try
                         {
-                            arr[i] = (T)ConvertTo(L, l.GetTop(), typeof(T));
+                            arr[i] = read(l);
                         }
                         finally
                         {

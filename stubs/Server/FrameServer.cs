@@ -2,66 +2,27 @@
 // frame; each client gets its own reading thread and its requests go to one IFrameService.
 using System;
 using System.IO;
-using System.Net;
 using System.Net.Sockets;
-using System.Threading;
 
 namespace StandInServer
 {
-    public class FrameServer
+    public class FrameServer : TcpServer
     {
         private readonly string _name;
-        private readonly TcpListener _listener;
         private readonly CommandTable _commands;
         private readonly IFrameService _service;
 
         public FrameServer(string name, string host, int port, CommandTable commands, IFrameService service)
+            : base(host, port)
         {
             _name = name;
-            _listener = new TcpListener(IPAddress.Parse(host), port);
             _commands = commands;
             _service = service;
         }
 
-        public int Port
+        protected override void Serve(TcpClient client)
         {
-            get { return ((IPEndPoint)_listener.LocalEndpoint).Port; }
-        }
-
-        public void Start()
-        {
-            _listener.Start();
-            Thread accept = new Thread(AcceptLoop);
-            accept.IsBackground = true;
-            accept.Start();
-        }
-
-        public void Stop()
-        {
-            _listener.Stop();
-        }
-
-        private void AcceptLoop()
-        {
-            while (true)
-            {
-                TcpClient client;
-                try
-                {
-                    client = _listener.AcceptTcpClient();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                Thread reader = new Thread(() => Serve(new Connection(client)));
-                reader.IsBackground = true;
-                reader.Start();
-            }
-        }
-
-        private void Serve(Connection connection)
-        {
+            Connection connection = new Connection(client);
             Log.Info(_name, "connected " + connection.Remote);
             try
             {

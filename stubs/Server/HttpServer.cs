@@ -10,58 +10,19 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using System.Threading;
 
 namespace StandInServer
 {
-    public class HttpServer
+    public class HttpServer : TcpServer
     {
         private readonly Settings _settings;
-        private readonly TcpListener _listener;
         private readonly AccountService _accounts;
 
         public HttpServer(Settings settings, AccountService accounts = null)
+            : base(settings.Host, settings.HttpPort)
         {
             _settings = settings;
             _accounts = accounts ?? new AccountService();
-            _listener = new TcpListener(IPAddress.Parse(settings.Host), settings.HttpPort);
-        }
-
-        public int Port
-        {
-            get { return ((IPEndPoint)_listener.LocalEndpoint).Port; }
-        }
-
-        public void Start()
-        {
-            _listener.Start();
-            Thread accept = new Thread(AcceptLoop);
-            accept.IsBackground = true;
-            accept.Start();
-        }
-
-        public void Stop()
-        {
-            _listener.Stop();
-        }
-
-        private void AcceptLoop()
-        {
-            while (true)
-            {
-                TcpClient client;
-                try
-                {
-                    client = _listener.AcceptTcpClient();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
-                Thread worker = new Thread(() => Serve(client));
-                worker.IsBackground = true;
-                worker.Start();
-            }
         }
 
         private string BaseUrl
@@ -72,7 +33,7 @@ namespace StandInServer
         /// <summary>
         /// One request per connection, answered with Connection: close.
         /// </summary>
-        private void Serve(TcpClient client)
+        protected override void Serve(TcpClient client)
         {
             using (client)
             {
