@@ -260,6 +260,19 @@ namespace Game.Tests
             // (The blank skeleton hands back the shown attachment itself, any other one anew.)
             Assert.Same(skeleton.GetAttachment(body, "seer_red"), skeleton.GetAttachment(body, "seer_red"));
 
+            // Another player on the map is redressed from what it wears.
+            NPCData otherData = HeroData(new Vector2(2, 1));
+            otherData.isMainCharacter = false;
+            otherData.userId = otherData.serverUid = 8;
+            otherData.equipList = new List<uint>();
+            Player other = PlayerManager.Instance.CreatePlayer(otherData);
+            Assert.True(RunUntil(() => other.IsLoadedSpineComplete));
+            Send(new sc_change_color { userid = 8, color = 1 });
+            Assert.True(RunUntil(() => other.NpcData.colar == 1));
+            Spine.Skeleton otherSkeleton = other.SkeletonAnimation.Skeleton;
+            int otherBody = otherSkeleton.FindSlotIndex("body");
+            Assert.Same(otherSkeleton.GetAttachment(otherBody, "seer_red"), otherSkeleton.GetAttachment(otherBody, "seer_red"));
+
             // Dressed in four items, the colour is kept but the suit not redrawn.
             Util.MainCharacterData.listEquip = new List<uint> { 41001, 41002, 41003, 41004 };
             Send(new sc_change_color { userid = HeroId, color = 0 });
