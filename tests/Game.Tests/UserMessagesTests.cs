@@ -311,7 +311,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ASpeedChangeInPixelsSpeedsTheHeroAndItsPet()
+        public void ASpeedChangeInPixelsSpeedsTheHeroOrASceneObject()
         {
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             float speed = hero.Move.Speed;
@@ -328,7 +328,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AStateIsAddedToAndRemovedFromTheHero()
+        public void AStateIsAddedToAndRemovedFromTheHeroOrASceneObject()
         {
             SceneStatusItem protect = TestTables.Row<SceneStatusItem>(20);
             protect.showPic = "#container_protect";
