@@ -158,10 +158,9 @@ namespace Network.Handle
             var hero = Util.PlayerMgr.Hero;
             if (hero != null)
             {
-                // Speed arrives scaled by 100. If speed is an integer type, this division
-                // truncates, for example 250 gives 2, not 2.5. The hp value is applied even when
+                // Speed arrives scaled by 100: 250 gives 2.5. The hp value is applied even when
                 // no hero exists yet.
-                hero.Move.Speed = sc_sync_player_speed_hp.speed / 100;
+                hero.Move.Speed = sc_sync_player_speed_hp.speed / 100f;
             }
             Util.MainCharacterData.hp = (int)sc_sync_player_speed_hp.hp;
         }
