@@ -316,7 +316,7 @@ namespace Game.Tests
 
             Send(new sc_start_jump { userid = OtherId, type = 1, rotate_x = 1, rotate_y = 0 });
             Assert.True(RunUntil(() => other.CurrActionName == "jump"));
-            // The jump carries the figure, 0.5 s at 2 a second along its direction.
+            // The jump carries its figure along its direction by distance (2) times time (0.5).
             Assert.True(RunUntil(() => Vector2.Distance(other.Transform.position, new Vector2(3, 1)) < 0.01f));
 
             Send(new sc_start_jump { userid = HeroId, type = 1, rotate_x = 1, rotate_y = 0 });
