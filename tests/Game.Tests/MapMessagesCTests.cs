@@ -194,17 +194,29 @@ namespace Game.Tests
 
         // ---------- bubbles ----------
 
-        [Fact]
-        public void TheHeroFloatsInABubbleUntilTheServerBurstsIt()
+        /// <summary>
+        /// The hero on a sea planet, with bubble 1000350 in view at (3, 2); times is global
+        /// setting 39 (the bubble's seconds: unused, before entry, after entry).
+        /// </summary>
+        Player OnSeaPlanetByABubble(string times)
         {
-            TestTables.Add("GlobalSet", Global(41, "350"), Global(39, "5,30,10"));
+            TestTables.Add("GlobalSet", Global(41, "350"), Global(39, times));
             TestTables.Add("Npc", Npc(350));
+            // The bubbles read their settings once, when first used.
             typeof(AirBladder).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(MapManager).GetField("_planetId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MapManager.Instance, 3u);
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             // Entering a sea planet with the hero loaded starts the bubbles.
             AirBladder.Instance.Init();
-            InteractionSceneSpine bubble = ServerNpc(1000350, 350, new Vector2(3, 2));
+            ServerNpc(1000350, 350, new Vector2(3, 2));
+            return hero;
+        }
+
+        [Fact]
+        public void TheHeroFloatsInABubbleUntilTheServerBurstsIt()
+        {
+            Player hero = OnSeaPlanetByABubble("5,30,10");
+            InteractionSceneSpine bubble = PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000350);
 
             Send(new sc_scene_bubble_floating_noti { userid = HeroId, uid = 1000350 });
             Assert.True(RunUntil(() => hero.Position == new Vector2(3, 2)));
@@ -218,13 +230,7 @@ namespace Game.Tests
         public void TheHerosBubbleBurstsByItselfWhenItsTimeRunsOutAndTellsTheServer()
         {
             // One second in the bubble once entered.
-            TestTables.Add("GlobalSet", Global(41, "350"), Global(39, "5,30,1"));
-            TestTables.Add("Npc", Npc(350));
-            typeof(AirBladder).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            typeof(MapManager).GetField("_planetId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MapManager.Instance, 3u);
-            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
-            AirBladder.Instance.Init();
-            ServerNpc(1000350, 350, new Vector2(3, 2));
+            OnSeaPlanetByABubble("5,30,1");
 
             Send(new sc_scene_bubble_floating_noti { userid = HeroId, uid = 1000350 });
             cs_scene_bubble_burst burst = Received<cs_scene_bubble_burst>(3);
