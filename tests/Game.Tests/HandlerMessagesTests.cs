@@ -1,0 +1,277 @@
+using System.Collections.Generic;
+using DataManager;
+using Manager;
+using onlineproto;
+using UnityEngine;
+using Utils;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The pet, egg, home, friend, processing-bin and login handlers' messages: each pushed by the
+    /// server's end of the client's socket, through NetworkManager to the handler MsgHandlerReg
+    /// registered, into the manager it updates and the Lua panels it refreshes.
+    /// </summary>
+    public class HandlerMessagesTests : TestWorld
+    {
+        public HandlerMessagesTests()
+        {
+            Connect();
+        }
+
+        static friend_data_t Friend(uint userid)
+        {
+            return new friend_data_t { userid = userid, nick = "p" + userid };
+        }
+
+        static device_state_t Device(uint index, uint start, uint total, uint finished, uint picked)
+        {
+            return new device_state_t { device_index = index, exchange_id = 5, start_making_time = start, total_count = total, finished_count = finished, picked_count = picked };
+        }
+
+        // ---------- the treadmill (PetMsgHandler) ----------
+
+        [Fact]
+        public void TheTreadmillsLevelFriendsAndUsableDevicesComeFromTheServer()
+        {
+            Send(new sc_update_run_machine_base_info { data = new run_machine_base_data_t { userid = HeroId, device_uid = 99, device_level = 3 } });
+            Assert.True(RunUntil(() => LuaCalls("TreadmillPanelCtrl.ResetSpeedCardData") == 1));
+            Assert.Equal(1, LuaCalls("TreadmillPanelCtrl.UpdateTreadmillLevelData"));
+            Assert.Equal(3u, Util.PetMgr.GetPetRunMachineBaseData(HeroId, 99).device_level);
+
+            sc_get_friend_list_with_run_machine friends = new sc_get_friend_list_with_run_machine();
+            friends.infos.Add(new friend_run_machine_info_t { friend_id = 5, friend_name = "five", left_pos_num = 2 });
+            Send(friends);
+            Assert.True(RunUntil(() => LuaCalls("TreadmillPanelCtrl.ShowFriendView") == 1));
+            Assert.Equal("five", Util.PetMgr.FriendRunMachine[0].friend_name);
+
+            // The treadmills loading must load go to the panel as they come.
+            sc_get_player_usable_run_machine_device_data usable = new sc_get_player_usable_run_machine_device_data();
+            usable.device_uids.AddRange(new uint[] { 7, 8 });
+            Send(usable);
+            Assert.True(RunUntil(() => LuaCalls("TreadmillPanelCtrl.OnChooseFriendComplete") == 1));
+            Assert.Equal(8, Lua<int>("return LastArg('TreadmillPanelCtrl.OnChooseFriendComplete')[1]"));
+        }
+
+        [Fact]
+        public void TheTreadmillsExpTipNamesTheExpOrSaysThereIsNone()
+        {
+            Language0Item got = TestTables.Row<Language0Item>(2332);
+            got.simplifiedChinese = got.traditionalChinese = "exp+";
+            Language0Item none = TestTables.Row<Language0Item>(2333);
+            none.simplifiedChinese = none.traditionalChinese = "no exp";
+            TestTables.Add("Language0", got, none);
+
+            Send(new sc_get_run_machine_pet_exp { exp = 15 });
+            Assert.True(RunUntil(() => LuaCalls("GameManager.ShowTips") == 1));
+            Assert.Equal("exp+15", Lua<string>("return LastArg('GameManager.ShowTips')"));
+            Send(new sc_get_run_machine_pet_exp { exp = 0 });
+            Assert.True(RunUntil(() => LuaCalls("GameManager.ShowTips") == 2));
+            Assert.Equal("no exp", Lua<string>("return LastArg('GameManager.ShowTips')"));
+        }
+
+        // ---------- eggs (EggMsgHandler) ----------
+
+        [Fact]
+        public void FriendsSharedPetsAndNearbyPlayersAreKeptAsTheServerSendsThem()
+        {
+            sc_get_friend_shared_pets shared = new sc_get_friend_shared_pets();
+            shared.shared_pet_list.Add(new shared_pet_data_t());
+            shared.shared_pet_list.Add(new shared_pet_data_t());
+            Send(shared);
+            sc_search_for_nearby_players near = new sc_search_for_nearby_players();
+            near.player_list.Add(new player_info_t { userid = 30, nick = "near" });
+            Send(near);
+            Assert.True(RunUntil(() => Util.EggMgr.NearPlayer.Count == 1));
+            Assert.Equal(2, Util.EggMgr.SharePets.Count);
+            Assert.Equal("near", Util.EggMgr.NearPlayer[0].nick);
+        }
+
+        // ---------- friends (FriendMsgHandler) ----------
+
+        [Fact]
+        public void ARemovedFriendOrBlockedPlayerLeavesItsList()
+        {
+            sc_get_friend_data list = new sc_get_friend_data();
+            list.friend_list.Add(Friend(101));
+            list.friend_list.Add(Friend(102));
+            list.black_list.Add(Friend(103));
+            Send(list);
+            Assert.True(RunUntil(() => Util.FriendMgr.friendCount == 2));
+
+            Lua("Manager.FriendManager.Instance:removeFriend(101)");
+            Assert.Equal(101u, Received<cs_remove_friend>().userid);
+            Send(new sc_remove_friend { userid = 101 });
+            Assert.True(RunUntil(() => Util.FriendMgr.friendCount == 1));
+            Assert.False(Util.FriendMgr.CheckIsYourFriendByUseid(101));
+            Assert.True(Util.FriendMgr.CheckIsYourFriendByUseid(102));
+
+            Lua("Manager.FriendManager.Instance:RemoveBlack(103)");
+            Assert.Equal(103u, Received<cs_remove_blacklist>().userid);
+            Send(new sc_remove_blacklist { user = Friend(103) });
+            Assert.True(RunUntil(() => Util.FriendMgr.blackCount == 0));
+            Assert.False(Util.FriendMgr.CheckIsYourBlcikByUseid(103));
+        }
+
+        [Fact]
+        public void RecommendedFriendsAPageOfFansAndAChatPartnerComeFromTheServer()
+        {
+            Send(new sc_get_friend_data());
+            Lua("Manager.FriendManager.Instance:GetRecommendedFriend()");
+            Assert.NotNull(Received<cs_get_recommended_friend>());
+            sc_get_recommended_friend recommended = new sc_get_recommended_friend();
+            recommended.friend_list.Add(Friend(201));
+            recommended.friend_list.Add(Friend(202));
+            Send(recommended);
+            Assert.True(RunUntil(() => Util.FriendMgr.recommendedFriendCount == 2));
+
+            Util.FriendMgr.fanEnd = 10;
+            Lua("Manager.FriendManager.Instance:GetFans()");
+            Assert.Equal(10u, Received<cs_get_fans>().end_index);
+            sc_get_fans fans = new sc_get_fans { total_count = 25, start_index = 10, end_index = 20 };
+            fans.fans_list.Add(Friend(301));
+            Send(fans);
+            Assert.True(RunUntil(() => Util.FriendMgr.fansCount == 25));
+            Assert.Equal(new uint[] { 10, 20 }, new[] { Util.FriendMgr.fanStart, Util.FriendMgr.fanEnd });
+            Assert.Equal(301u, Util.FriendMgr.fansList[0].userid);
+
+            // A chat partner goes first among the recent contacts, once.
+            Send(new sc_get_chat_friend_info { friend_info = Friend(401) });
+            Send(new sc_get_chat_friend_info { friend_info = Friend(402) });
+            Send(new sc_get_chat_friend_info { friend_info = Friend(401) });
+            Assert.True(RunUntil(() => Util.FriendMgr.lastSpeakCount == 2 && Util.FriendMgr.recentlist[0].userid == 401));
+            Assert.Equal(402u, Util.FriendMgr.recentlist[1].userid);
+        }
+
+        // ---------- the processing bin (HomeMsgHandler, ProcessingBinHandler) ----------
+
+        [Fact]
+        public void ADeviceJobIsPutInFinishedAndPickedUpAsTheServerTells()
+        {
+            ProcessingBinManager bin = ProcessingBinManager.Instance;
+            sc_get_home_device_state state = new sc_get_home_device_state();
+            state.device_list.Add(Device(1, 0, 0, 0, 0));
+            Send(state);
+            Assert.True(RunUntil(() => LuaCalls("CarrierPanelCtrl.notiryGetList") == 1));
+            Assert.Equal(1, LuaCalls("ProcessingBin1PanelCtrl.notiryGetList"));
+            Assert.Single(bin.ProcessingItem);
+
+            // A new job in device 2: added beside device 1.
+            Send(new sc_put_into_device { device_state = Device(2, 1700000000, 3, 0, 0) });
+            Assert.True(RunUntil(() => LuaCalls("ProcessingBin1PanelCtrl.resetPut") == 1));
+            Assert.Equal(new uint[] { 1, 2 }, bin.ProcessingItem.ConvertAll(d => d.device_index));
+
+            // The panel finishes it; the server's answer takes the entry's place.
+            Lua("ProcessingBinManager.Instance:FinishOnceItemByUid(2)");
+            Assert.Equal(2u, Received<cs_make_finish>().device_index);
+            Send(new sc_make_finish { device_state = Device(2, 0, 3, 3, 0) });
+            Assert.True(RunUntil(() => bin.GetProcessingBinDataByUid(2).finished_count == 3));
+            Send(new sc_device_pick_up { device_state = Device(2, 0, 3, 3, 3) });
+            Assert.True(RunUntil(() => bin.GetProcessingBinDataByUid(2).picked_count == 3));
+            Assert.Equal(2, bin.ProcessingItem.Count);
+            Assert.Equal(4, LuaCalls("CarrierPanelCtrl.notiryGetList"));
+            Assert.Equal(4, LuaCalls("ProcessingBin1PanelCtrl.notiryGetList"));
+        }
+
+        [Fact]
+        public void AJobIsAcceleratedOrCancelledOnTheServersWordAndAnUnknownDeviceIsNotAdded()
+        {
+            ProcessingBinManager bin = ProcessingBinManager.Instance;
+            sc_get_home_device_state state = new sc_get_home_device_state();
+            state.device_list.Add(Device(4, 1700000000, 5, 1, 0));
+            state.device_list.Add(Device(6, 1700000000, 2, 0, 0));
+            Send(state);
+            Assert.True(RunUntil(() => LuaCalls("CarrierPanelCtrl.notiryGetList") == 1));
+
+            // The super nono speeds device 4 up.
+            Lua("ProcessingBinManager.Instance:SuperNonoFinishOnceItemByUid(4)");
+            Assert.Equal(4u, Received<cs_accelerate_make>().device_index);
+            Send(new sc_accelerate_make { device_state = Device(4, 0, 5, 5, 0) });
+            Assert.True(RunUntil(() => bin.GetProcessingBinDataByUid(4).finished_count == 5));
+            Assert.Equal(2, LuaCalls("ProcessingBin1PanelCtrl.notiryGetList"));
+
+            // Device 6 is cancelled: the panel clears it and asks; the answer reloads the lists.
+            Lua("local m = ProcessingBinManager.Instance m:CancelDeciveAction(6) m:CancelActionById(6)");
+            Assert.Equal(6u, Received<cs_cancel_make>().device_index);
+            Assert.Equal(new uint[] { 0, 0 }, new[] { bin.GetProcessingBinDataByUid(6).start_making_time, bin.GetProcessingBinDataByUid(6).total_count });
+            Send(new sc_cancel_make());
+            Assert.True(RunUntil(() => LuaCalls("CarrierPanelCtrl.notiryGetList") == 2));
+
+            // A finish for a device the bin does not hold changes nothing.
+            Send(new sc_make_finish { device_state = Device(9, 0, 1, 1, 0) });
+            Assert.True(RunUntil(() => LuaCalls("CarrierPanelCtrl.notiryGetList") == 3));
+            Assert.Null(bin.GetProcessingBinDataByUid(9));
+            Assert.Equal(2, bin.ProcessingItem.Count);
+        }
+
+        [Fact]
+        public void HatchingBindingAndFitmentNoticesRefreshTheirPanels()
+        {
+            Send(new sc_start_hatch_pet());
+            Send(new sc_finish_hatch_pet());
+            Send(new sc_pet_bind_device());
+            Send(new sc_home_fitment_change());
+            Assert.True(RunUntil(() => LuaCalls("HomeMakeNewPanelCtrl.ChangeAllDeviceBtnState") == 1));
+            Assert.Equal(2, LuaCalls("PetHatchPanelCtrl.refresh"));
+            Assert.Equal(1, LuaCalls("ProcessingBin1PanelCtrl.showPet"));
+        }
+        // ---------- pets (LoginMsgHandler) ----------
+
+        [Fact]
+        public void SyncedPetsAreAddedReskinnedAndDeletedAndANewOneThatCanLearnIsMarked()
+        {
+            // Pet 900 learns skill 77 at level 5.
+            PetItem kind = TestTables.Row<PetItem>(900);
+            kind.learnSkill = "77";
+            TestTables.Add("Pet", kind);
+            LearnSkillItem skill = TestTables.Row<LearnSkillItem>(77);
+            skill.level = 5;
+            TestTables.Add("LearnSkill", skill);
+            Util.MainCharacterData.listAttributes = new List<attr_data_t>();
+            Util.PetMgr.Pets = new List<pet_data_t> { new pet_data_t { petid = 900, catch_time = 501, level = 1 } };
+            Util.PetMgr.CanLearnCatchTime.Clear();
+            Util.PetMgr.GetNewPets.Clear();
+            Lua("function BattlePanelCtrl.IsShow() return true end");
+
+            Send(new sc_sync_pet { reason = syncpet_reason_t.SYNCPET_REASON_NEW, pet_data = new pet_data_t { petid = 900, catch_time = 502, level = 5 } });
+            Assert.True(RunUntil(() => LuaCalls("PetReformPanelCtrl.Refresh") == 1));
+            Assert.Equal(1, LuaCalls("PetInfoPanelCtrl.Refresh"));
+            Assert.Equal(new uint[] { 502 }, Util.PetMgr.CanLearnCatchTime);
+            Assert.Equal("@btn_pet", Lua<string>("return LastArg('MainPanelCtrl.SetMainBtnRedPoint')"));
+            // Out of battle the catch goes to the battle manager.
+            Assert.Equal(502, Lua<int>("return LastArg('BattleManager.SetCatchPetId')"));
+
+            Send(new sc_sync_pet { reason = syncpet_reason_t.SYNCPET_REASON_NEW_PET, pet_data = new pet_data_t { petid = 900, catch_time = 503, level = 1 } });
+            Send(new sc_sync_pet { reason = syncpet_reason_t.SYNCPET_REASON_SKIN, pet_data = new pet_data_t { petid = 900, catch_time = 501, level = 1, skin_id = 9 } });
+            Send(new sc_sync_pet { reason = syncpet_reason_t.SYNCPET_REASON_DEL, pet_data = new pet_data_t { catch_time = 502 } });
+            Assert.True(RunUntil(() => LuaCalls("BattlePanelCtrl.UpdatePetExp") == 4));
+            Assert.Equal(new uint[] { 501, 503 }, Util.PetMgr.Pets.ConvertAll(p => p.catch_time));
+            Assert.Equal(9u, Util.PetMgr.GetPetByCatchTime(501).skin_id);
+            Assert.Equal(503u, Util.PetMgr.GetNewPets[0].catch_time);
+            Assert.Equal(2, LuaCalls("MainPanelCtrl.SetMainBtnRedPoint"));
+            Assert.Equal(1, LuaCalls("PetInfoPanelCtrl.Refresh"));
+        }
+
+        [Fact]
+        public void ASavedTacticReplacesItsTeamAndTheTeamPanelsRefresh()
+        {
+            tactic_data_t first = new tactic_data_t { tactic_id = 1 };
+            first.pos_data_list.Add(new tactic_one_pos_data_t { pet_catch_tm = 501 });
+            Util.PetMgr.listTactic = new List<tactic_data_t> { first, new tactic_data_t { tactic_id = 2 } };
+
+            tactic_data_t saved = new tactic_data_t { tactic_id = 1 };
+            saved.pos_data_list.Add(new tactic_one_pos_data_t { pet_catch_tm = 502 });
+            Send(new sc_tactic_save { tactic_data = saved });
+            Assert.True(RunUntil(() => LuaCalls("PetStorePanelCtrl.onRefresh") == 1));
+            Assert.Equal(1, LuaCalls("FightTeamPanelCtrl.onChangeTactic"));
+            Assert.Equal(1, LuaCalls("PetteamPanelCtrl.onChangeTactic"));
+            Assert.Equal(502u, Util.PetMgr.GetTeamPetData(1)[0].pet_catch_tm);
+            Assert.Equal(2, Util.PetMgr.listTactic.Count);
+
+            // A team not held yet is added.
+            Send(new sc_tactic_save { tactic_data = new tactic_data_t { tactic_id = 3 } });
+            Assert.True(RunUntil(() => Util.PetMgr.listTactic.Count == 3));
+        }
+    }
+}
