@@ -1,6 +1,9 @@
 using System.Collections.Generic;
+using System.IO;
+using ConstDefine;
 using DataManager;
 using Manager;
+using ResourceLoad;
 using onlineproto;
 using UnityEngine;
 using Utils;
@@ -15,9 +18,37 @@ namespace Game.Tests
     /// </summary>
     public class HandlerMessagesTests : TestWorld
     {
+        readonly List<grid_data_t> _package;
+
         public HandlerMessagesTests()
         {
             Connect();
+            _package = Util.MainCharacterData.PackageData.listPackbags;
+        }
+
+        /// <summary>The hero's package as the test found it, for the tests after.</summary>
+        public override void Dispose()
+        {
+            Util.MainCharacterData.PackageData.listPackbags = _package;
+            base.Dispose();
+        }
+
+        /// <summary>
+        /// Bundles shipped beside the others (in the data folder's manifest and file list), each
+        /// holding the one asset named, and the bundle index read as loading reads it.
+        /// </summary>
+        void Bundles(params (string bundle, string asset)[] bundles)
+        {
+            foreach ((string bundle, string asset) in bundles)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(Data + "res/" + bundle));
+                File.WriteAllText(Data + "res/" + bundle, asset + "\n");
+                File.AppendAllText(Data + "res/res", bundle + ":\n");
+                File.AppendAllText(Data + "files.txt", "res/" + bundle + "|0|2|" + (asset.Length + 1) + "\n");
+            }
+            bool indexed = false;
+            ResourceManager.Instance.InitIndex(() => indexed = true);
+            Assert.True(RunUntil(() => indexed));
         }
 
         static friend_data_t Friend(uint userid)
@@ -46,7 +77,7 @@ namespace Game.Tests
             Assert.True(RunUntil(() => LuaCalls("TreadmillPanelCtrl.ShowFriendView") == 1));
             Assert.Equal("five", Util.PetMgr.FriendRunMachine[0].friend_name);
 
-            // The treadmills loading must load go to the panel as they come.
+            // The treadmills that loading must load go to the panel.
             sc_get_player_usable_run_machine_device_data usable = new sc_get_player_usable_run_machine_device_data();
             usable.device_uids.AddRange(new uint[] { 7, 8 });
             Send(usable);
@@ -206,16 +237,15 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void HatchingBindingAndFitmentNoticesRefreshTheirPanels()
+        public void HatchingAndFitmentNoticesRefreshTheirPanels()
         {
             Send(new sc_start_hatch_pet());
             Send(new sc_finish_hatch_pet());
-            Send(new sc_pet_bind_device());
             Send(new sc_home_fitment_change());
             Assert.True(RunUntil(() => LuaCalls("HomeMakeNewPanelCtrl.ChangeAllDeviceBtnState") == 1));
             Assert.Equal(2, LuaCalls("PetHatchPanelCtrl.refresh"));
-            Assert.Equal(1, LuaCalls("ProcessingBin1PanelCtrl.showPet"));
         }
+
         // ---------- pets (LoginMsgHandler) ----------
 
         [Fact]
@@ -272,6 +302,110 @@ namespace Game.Tests
             // A team not held yet is added.
             Send(new sc_tactic_save { tactic_data = new tactic_data_t { tactic_id = 3 } });
             Assert.True(RunUntil(() => Util.PetMgr.listTactic.Count == 3));
+        }
+
+        [Fact]
+        public void AnEvolutionPlaysItsSound()
+        {
+            Bundles(("sound/sound_pet_evolve.unity3d", "assets/res/sound/Sound_pet_evolve.mp3"));
+            Send(new sc_pet_evolution());
+            Assert.True(RunUntil(() => Util.AudioMgr.effectNick == "Sound_pet_evolve"));
+            Assert.True(Util.AudioMgr.isEffectAudioPlay);
+        }
+
+        // ---------- choosing the first pet (LoginMsgHandler) ----------
+
+        [Fact]
+        public void AChosenPetClosesTheChoiceAndLoadingWaitsForThePlanetTeamPanel()
+        {
+            Bundles(("ui/changepetpanel.unity3d", "assets/res/ui/ChangePetPanel.prefab"), ("ui/planetteampanel.unity3d", "assets/res/ui/PlanetTeamPanel.prefab"));
+            Util.UIMgr.ShowPanel("ChangePetPanelCtrl", UILayerType.Top, false);
+            Assert.True(RunUntil(() => GameObject.Find("ChangePetPanel") != null));
+            Util.MainCharacterData.listAttributes = new List<attr_data_t> { new attr_data_t { attr_id = 120044, attr_value = 1 } };
+
+            Send(new sc_choose_pet());
+            Assert.True(RunUntil(() => Util.UIMgr.IsPanelShow("LoadingPanelCtrl")));
+            Assert.False(Util.UIMgr.IsPanelShow("ChangePetPanelCtrl"));
+            // The loading runs its second and then waits, polling, for the team panel.
+            Assert.True(RunUntil(() => TimerManager.Instance.HasStartTime("CheckPlantTeamPanelShowing_timer"), 3));
+            Assert.True(Util.UIMgr.IsPanelShow("LoadingPanelCtrl"));
+            Util.UIMgr.ShowPanel("PlanetTeamPanelCtrl", true);
+            Assert.True(RunUntil(() => !Util.UIMgr.IsPanelShow("LoadingPanelCtrl"), 2));
+            Assert.False(TimerManager.Instance.HasStartTime("CheckPlantTeamPanelShowing_timer"));
+        }
+
+        [Fact]
+        public void WithNoPetChosenTheChoiceOpensAndLoadingEndsOnceItIsUpAndASecondHasPassed()
+        {
+            // The panel offers pets 5, 1 and 3, each loaded from its bundle.
+            Bundles(("ui/changepetpanel.unity3d", "assets/res/ui/ChangePetPanel.prefab"), ("pet/pet5.unity3d", "assets/res/pet/pet5.prefab"),
+                ("pet/pet1.unity3d", "assets/res/pet/pet1.prefab"), ("pet/pet3.unity3d", "assets/res/pet/pet3.prefab"));
+            foreach (uint id in new uint[] { 5, 1, 3 })
+            {
+                PetItem pet = TestTables.Row<PetItem>(id);
+                pet.resName = "pet" + id;
+                TestTables.Add("Pet", pet);
+            }
+            Util.MainCharacterData.listAttributes = new List<attr_data_t>();
+            Send(new sc_choose_pet());
+            Assert.True(RunUntil(() => Util.UIMgr.IsPanelShow("LoadingPanelCtrl") && GameObject.Find("ChangePetPanel") != null));
+            Assert.True(RunUntil(() => !Util.UIMgr.IsPanelShow("LoadingPanelCtrl"), 3));
+            Assert.True(Util.UIMgr.IsPanelShow("ChangePetPanelCtrl"));
+        }
+
+        // ---------- a pet bound to a home device (ProcessingBinHandler) ----------
+
+        [Fact]
+        public void APetBoundToADeviceStandsUnderItAtHome()
+        {
+            // Pet 7's scene model is in its bundle; the hero owns one, caught at 601.
+            Bundles(("pet/scenepet7.unity3d", "assets/res/pet/scenepet7.prefab"));
+            PetItem kind = TestTables.Row<PetItem>(7);
+            kind.SceneResName = "scenepet7";
+            TestTables.Add("Pet", kind);
+            Util.PetMgr.Pets = new List<pet_data_t> { new pet_data_t { petid = 7, catch_time = 601 } };
+
+            // Loading's pools, then the server's swap to the hero's home, the shipped wooden chair
+            // (item 40100, a package grid of index 11) in room 0.
+            foreach ((string pool, string prefab) in new[] { (MapManager.MAP_Geometry_POOL_NAME, "Map_Geometry"), (MapManager.MAP_Transparent_POOL_NAME, "Map_Transparent"), (MapManager.PLAYER_POOL_NAME, "Anima_Seer") })
+            {
+                GameObject model = null;
+                Util.ResourceMgr.LoadPrefab(prefab, prefab, objs => model = objs[0] as GameObject);
+                Assert.True(RunUntil(() => model != null));
+                Util.LoadObjectPoolMgr.CreatePool(pool, true, 0, 100, model, true);
+            }
+            AppConst.Res_Loaded = true;
+            Util.MainCharacterData.charid = HeroId;
+            Util.PlayerMgr.CreatePlayer(HeroData(new Vector2(0, 0)));
+            grid_data_t chair = new grid_data_t { index = 11, item_id = 40100, item_count = 1 };
+            Util.MainCharacterData.PackageData.listPackbags = new List<grid_data_t> { chair };
+            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+            // As the home button does once the loading panel is up.
+            Util.HomeMgr.Clear();
+            Util.HomeMgr.SendSwitchHomeMsg();
+            Assert.Equal(HeroId, Received<cs_switch_home>().hostid);
+            Send(new sc_swap_scene { raid_id = 10000 });
+            Assert.True(RunUntil(() => MapManager.Instance.CurrMapType == MapManager.MapType.Home));
+            sc_switch_home home = new sc_switch_home { hostid = HeroId, room_open_state = 1, x = 0, y = -2 };
+            home.fitment_list.Add(new fitment_info_t { device_id = 1, item_id = 40100, index = 11, x = -2, y = -1.15f, room_no = 0 });
+            Send(home);
+            Assert.True(RunUntil(() => LuaCalls("HomeManager.LoadHomeNeedAss") == 1));
+            Util.HomeMgr.HomeResManager.StartLoadAss(4, new[] { "home1" }, new string[0]);
+            Assert.True(RunUntil(() => Util.HomeMgr.IsLoadingComplete));
+
+            // The processing panel binds pet 601 to the chair (the package's grid says so); the
+            // server's word puts the pet under it.
+            chair.bind_pet = 601;
+            Send(new sc_pet_bind_device());
+            Transform device = Util.HomeMgr.FurnitureItems[0].ItemTransform;
+            Assert.True(RunUntil(() => device.GetComponentsInChildren<PetInHomeData>().Length == 1));
+            Assert.Equal(601u, device.GetComponentsInChildren<PetInHomeData>()[0].Catchtime);
+            Assert.Equal(1, LuaCalls("ProcessingBin1PanelCtrl.showPet"));
+
+            // Unbound, it goes.
+            chair.bind_pet = 0;
+            Send(new sc_pet_bind_device());
+            Assert.True(RunUntil(() => device.GetComponentsInChildren<PetInHomeData>().Length == 0));
         }
     }
 }
