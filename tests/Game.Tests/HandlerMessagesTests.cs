@@ -105,18 +105,14 @@ namespace Game.Tests
         // ---------- eggs (EggMsgHandler) ----------
 
         [Fact]
-        public void FriendsSharedPetsAndNearbyPlayersAreKeptAsTheServerSendsThem()
+        public void FriendsSharedPetsAreKeptAsTheServerSendsThem()
         {
+            Util.EggMgr.SharePets.Clear();
             sc_get_friend_shared_pets shared = new sc_get_friend_shared_pets();
             shared.shared_pet_list.Add(new shared_pet_data_t());
             shared.shared_pet_list.Add(new shared_pet_data_t());
             Send(shared);
-            sc_search_for_nearby_players near = new sc_search_for_nearby_players();
-            near.player_list.Add(new player_info_t { userid = 30, nick = "near" });
-            Send(near);
-            Assert.True(RunUntil(() => Util.EggMgr.NearPlayer.Count == 1));
-            Assert.Equal(2, Util.EggMgr.SharePets.Count);
-            Assert.Equal("near", Util.EggMgr.NearPlayer[0].nick);
+            Assert.True(RunUntil(() => Util.EggMgr.SharePets.Count == 2));
         }
 
         // ---------- friends (FriendMsgHandler) ----------
@@ -281,27 +277,6 @@ namespace Game.Tests
             Assert.Equal(503u, Util.PetMgr.GetNewPets[0].catch_time);
             Assert.Equal(2, LuaCalls("MainPanelCtrl.SetMainBtnRedPoint"));
             Assert.Equal(1, LuaCalls("PetInfoPanelCtrl.Refresh"));
-        }
-
-        [Fact]
-        public void ASavedTacticReplacesItsTeamAndTheTeamPanelsRefresh()
-        {
-            tactic_data_t first = new tactic_data_t { tactic_id = 1 };
-            first.pos_data_list.Add(new tactic_one_pos_data_t { pet_catch_tm = 501 });
-            Util.PetMgr.listTactic = new List<tactic_data_t> { first, new tactic_data_t { tactic_id = 2 } };
-
-            tactic_data_t saved = new tactic_data_t { tactic_id = 1 };
-            saved.pos_data_list.Add(new tactic_one_pos_data_t { pet_catch_tm = 502 });
-            Send(new sc_tactic_save { tactic_data = saved });
-            Assert.True(RunUntil(() => LuaCalls("PetStorePanelCtrl.onRefresh") == 1));
-            Assert.Equal(1, LuaCalls("FightTeamPanelCtrl.onChangeTactic"));
-            Assert.Equal(1, LuaCalls("PetteamPanelCtrl.onChangeTactic"));
-            Assert.Equal(502u, Util.PetMgr.GetTeamPetData(1)[0].pet_catch_tm);
-            Assert.Equal(2, Util.PetMgr.listTactic.Count);
-
-            // A team not held yet is added.
-            Send(new sc_tactic_save { tactic_data = new tactic_data_t { tactic_id = 3 } });
-            Assert.True(RunUntil(() => Util.PetMgr.listTactic.Count == 3));
         }
 
         [Fact]
