@@ -290,10 +290,27 @@ namespace Game.Tests
 
         // ---------- choosing the first pet (LoginMsgHandler) ----------
 
+        /// <summary>
+        /// The bundles of the pet-choice panel, of pets 5, 1 and 3 it offers (with their rows) and
+        /// of the planet team panel.
+        /// </summary>
+        void PetChoice()
+        {
+            Bundles(("ui/changepetpanel.unity3d", "assets/res/ui/ChangePetPanel.prefab"), ("ui/planetteampanel.unity3d", "assets/res/ui/PlanetTeamPanel.prefab"),
+                ("pet/pet5.unity3d", "assets/res/pet/pet5.prefab"), ("pet/pet1.unity3d", "assets/res/pet/pet1.prefab"), ("pet/pet3.unity3d", "assets/res/pet/pet3.prefab"));
+            foreach (uint id in new uint[] { 5, 1, 3 })
+            {
+                PetItem pet = TestTables.Row<PetItem>(id);
+                pet.resName = "pet" + id;
+                pet.high = pet.weight = "1";
+                TestTables.Add("Pet", pet);
+            }
+        }
+
         [Fact]
         public void AChosenPetClosesTheChoiceAndLoadingWaitsForThePlanetTeamPanel()
         {
-            Bundles(("ui/changepetpanel.unity3d", "assets/res/ui/ChangePetPanel.prefab"), ("ui/planetteampanel.unity3d", "assets/res/ui/PlanetTeamPanel.prefab"));
+            PetChoice();
             Util.UIMgr.ShowPanel("ChangePetPanelCtrl", UILayerType.Top, false);
             Assert.True(RunUntil(() => GameObject.Find("ChangePetPanel") != null));
             Util.MainCharacterData.listAttributes = new List<attr_data_t> { new attr_data_t { attr_id = 120044, attr_value = 1 } };
@@ -310,22 +327,22 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void WithNoPetChosenTheChoiceOpensAndLoadingEndsOnceItIsUpAndASecondHasPassed()
+        public void WithNoPetChosenTheChoiceOpensAgainWithItsPetsAndLoadingEndsOnceItIsUp()
         {
-            // The panel offers pets 5, 1 and 3, each loaded from its bundle.
-            Bundles(("ui/changepetpanel.unity3d", "assets/res/ui/ChangePetPanel.prefab"), ("pet/pet5.unity3d", "assets/res/pet/pet5.prefab"),
-                ("pet/pet1.unity3d", "assets/res/pet/pet1.prefab"), ("pet/pet3.unity3d", "assets/res/pet/pet3.prefab"));
-            foreach (uint id in new uint[] { 5, 1, 3 })
-            {
-                PetItem pet = TestTables.Row<PetItem>(id);
-                pet.resName = "pet" + id;
-                TestTables.Add("Pet", pet);
-            }
+            PetChoice();
+            System.Func<int> pets = () => GameObject.Find("ChangePetPanel") == null ? -1 : GameObject.Find("ChangePetPanel").GetComponentsInChildren<Spine.Unity.SkeletonAnimation>().Length;
+            // The choice was open once already and closed (as a chosen reply closes it).
+            Util.UIMgr.ShowPanel("ChangePetPanelCtrl", UILayerType.Top, false);
+            Assert.True(RunUntil(() => pets() == 3));
+            Util.UIMgr.DestroyPanel("ChangePetPanelCtrl");
+            Assert.True(RunUntil(() => GameObject.Find("ChangePetPanel") == null));
+
             Util.MainCharacterData.listAttributes = new List<attr_data_t>();
             Send(new sc_choose_pet());
-            Assert.True(RunUntil(() => Util.UIMgr.IsPanelShow("LoadingPanelCtrl") && GameObject.Find("ChangePetPanel") != null));
+            Assert.True(RunUntil(() => Util.UIMgr.IsPanelShow("LoadingPanelCtrl")));
             Assert.True(RunUntil(() => !Util.UIMgr.IsPanelShow("LoadingPanelCtrl"), 3));
             Assert.True(Util.UIMgr.IsPanelShow("ChangePetPanelCtrl"));
+            Assert.Equal(3, pets());
         }
 
         // ---------- a pet bound to a home device (ProcessingBinHandler) ----------

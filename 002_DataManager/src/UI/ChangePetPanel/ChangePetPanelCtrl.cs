@@ -79,6 +79,7 @@ namespace UI.ChangePetPanel
 		private void InitData()
 		{
 			_isMove = false;
+			preFebIndex = 0;
 			CurPetIndex[0] = 0;
 			CurPetIndex[1] = 1;
 			CurPetIndex[2] = 2;
