@@ -280,6 +280,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void InBattleANewPetShowsThePickUpSaveTheOneTheChoiceGave()
+        {
+            Util.PetMgr.Pets = new List<pet_data_t>();
+            Lua("function BattleManager.GetCurrBattleStatus() return '5' end");
+            // The pet the choice panel asked for comes without the popup, once.
+            global::UI.ChangePetPanel.ChangePetPanelCtrl.HasChoose = true;
+            Send(new sc_sync_pet { reason = syncpet_reason_t.SYNCPET_REASON_NEW_PET, pet_data = new pet_data_t { petid = 5, catch_time = 701 } });
+            Send(new sc_sync_pet { reason = syncpet_reason_t.SYNCPET_REASON_NEW_PET, pet_data = new pet_data_t { petid = 6, catch_time = 702 } });
+            Assert.True(RunUntil(() => Util.PetMgr.Pets.Count == 2));
+            Assert.False(global::UI.ChangePetPanel.ChangePetPanelCtrl.HasChoose);
+            Assert.Equal(1, LuaCalls("GameManager.ShowPetGet"));
+            Assert.Equal(702u, Util.PetMgr.petId);
+            Assert.Equal(0, LuaCalls("BattleManager.SetCatchPetId"));
+        }
+
+        [Fact]
         public void AnEvolutionPlaysItsSound()
         {
             Bundles(("sound/sound_pet_evolve.unity3d", "assets/res/sound/Sound_pet_evolve.mp3"));
