@@ -84,8 +84,12 @@ namespace SceneUtil
                         result = effect;
                     }
                     break;
+                case Data.Scene.SceneObjectType.PLAYER:
+                    // A player is found by its user id.
+                    result = Utils.Util.PlayerMgr.GetPlayerByUserId(uid);
+                    break;
                 default:
-                    // PLAYER and Sound are not handled here and reach this log.
+                    // Sound is not handled here and reaches this log.
                     Debuger.LogError("GetSceneUtilByUid 类型错误");
                     break;
             }

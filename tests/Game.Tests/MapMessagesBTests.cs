@@ -1,0 +1,584 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using ConstDefine;
+using Data.Map.MapItem;
+using Data.Scene;
+using DataManager;
+using Manager;
+using ResourceLoad;
+using onlineproto;
+using Scene;
+using SceneUtil;
+using UnityEngine;
+using UnityEngine.UI;
+using Utils;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The map messages that move, show and hide the scene's objects, each pushed by the server
+    /// into the client's socket in map 1 and followed through its handler into the manager that
+    /// does the job (SceneProtocolAgent, ThrowManager, BossBornManager, the follow pets and nonos).
+    /// </summary>
+    public class MapMessagesBTests : TestWorld
+    {
+        public MapMessagesBTests()
+        {
+            InMap1();
+            foreach (string hud in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, HudConst.SEERTIPSHUD, HudConst.DEVICETIPSHUD })
+            {
+                PoolPrefab(hud);
+            }
+            PoolPrefab(MapManager.MAP_Transparent_POOL_NAME);
+            PoolPrefab(MapManager.MAP_Geometry_POOL_NAME);
+        }
+
+        static NpcItem Npc(uint id)
+        {
+            NpcItem npc = TestTables.Row<NpcItem>();
+            npc.id = id;
+            npc.name = "npc" + id;
+            npc.resource = "npc" + id;
+            npc.isAnimation = 1;
+            npc.awaitAnimation = "idle";
+            npc.walkAnimation = "walk";
+            npc.walkableRect = "0";
+            npc.needTool = "0";
+            npc.moveSpeedRate = "";
+            npc.createLayer = "";
+            return npc;
+        }
+
+        /// <summary>
+        /// An NPC spine of a server unit, as MapManager's creation queue makes it, loaded and come
+        /// into view.
+        /// </summary>
+        InteractionSceneSpine VisibleNpc(uint uid, uint tableID, Vector2 pos, bool walk = false)
+        {
+            PoolPrefab("npc" + tableID);
+            NPCData data = new NPCData();
+            data.serverUid = uid;
+            data.tableID = tableID;
+            data.npcType = SceneObjectType.Npc;
+            data.pos = pos;
+            data.npcItem = TableManager.GetInstance().GetNpcDataByKey(tableID);
+            unit_data_t unit = new unit_data_t();
+            unit.uid = uid;
+            unit.id = tableID;
+            unit.type = enum_unit_type.unit_type_npc;
+            unit.x = pos.x;
+            unit.y = pos.y;
+            MapManager.Instance.AddRecordServerCreateNpc(unit);
+            if (walk)
+            {
+                PlayerManager.Instance.CreateWalkInteraction(data);
+            }
+            else
+            {
+                PlayerManager.Instance.CreateInteraction(data);
+            }
+            InteractionSceneSpine spine = PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(uid);
+            Frame();
+            foreach (MonoBehaviour mb in spine.Transform.GetComponents<MonoBehaviour>())
+            {
+                MethodInfo visible = mb.GetType().GetMethod("OnBecameVisible", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (visible != null)
+                {
+                    visible.Invoke(mb, null);
+                }
+            }
+            return spine;
+        }
+
+        Player Hero()
+        {
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            return hero;
+        }
+
+        Player OtherPlayer(uint userId, Vector2 pos)
+        {
+            NPCData data = HeroData(pos);
+            data.isMainCharacter = false;
+            data.userId = data.serverUid = userId;
+            data.name = "other";
+            return PlayerManager.Instance.CreatePlayer(data);
+        }
+
+        /// <summary>
+        /// What the Spine runtime does when the animation playing reaches an event keyed in its
+        /// art (the art is not shipped, so its animations have none): it raises the state's Event.
+        /// </summary>
+        static void SpineEvent(InteractionSceneSpine spine, string name)
+        {
+            Spine.AnimationState state = spine.SkeletonAnimation.AnimationState;
+            var raise = (Spine.AnimationState.TrackEntryEventDelegate)typeof(Spine.AnimationState)
+                .GetField("Event", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(state);
+            raise(null, new Spine.Event(0, new Spine.EventData(name)));
+        }
+
+        /// <summary>
+        /// One bundle per UI prefab under res/ui, listed in the bundle index that ResourceManager
+        /// reads, as a build packs them.
+        /// </summary>
+        void UsePanelBundles(params string[] panels)
+        {
+            foreach (string panel in panels)
+            {
+                File.AppendAllText(Data + "res/res", "ui/" + panel.ToLower() + ".unity3d:\n");
+                File.WriteAllText(Data + "res/ui/" + panel.ToLower() + ".unity3d", "assets/res/ui/" + panel + ".prefab");
+            }
+            bool indexed = false;
+            ResourceManager.Instance.InitIndex(() => indexed = true);
+            Assert.True(RunUntil(() => indexed));
+        }
+
+        // ---------- throwing ----------
+
+        [Fact]
+        public void TheHerosNpcThrowIsHeldReleasedOnItsEventLandsAndIsReported()
+        {
+            NpcItem box = Npc(350);
+            box.handNum = 1;
+            box.throwRadius = "4";
+            TestTables.Add("Npc", box);
+            Player hero = Hero();
+            InteractionSceneSpine thrown = VisibleNpc(1000350, 350, new Vector2(2, 1));
+
+            sc_throw_npc msg = new sc_throw_npc();
+            msg.userid = HeroId;
+            msg.uid = 1000350;
+            msg.rotate_x = 2;
+            msg.unit_data = new unit_data_t();
+            msg.unit_data.uid = 1000350;
+            msg.unit_data.id = 350;
+            msg.unit_data.type = enum_unit_type.unit_type_npc;
+            msg.unit_data.x = 3;
+            msg.unit_data.y = 1;
+            Send(msg);
+            Assert.True(RunUntil(() => hero.CurrActionName == "seerThrowOne"));
+            Assert.Equal(1000350u, hero.GrabNpcUid);
+            Assert.Equal(BehaviorStatus.SeerThrow, hero.CurrBehaviorStatus);
+
+            // The animation's release event lets it fly; it lands where the server put it and
+            // the hero reports the end.
+            SpineEvent(hero, "throw");
+            cs_stop_throw_npc stop = Received<cs_stop_throw_npc>();
+            Assert.NotNull(stop);
+            Assert.Equal(new Vector2(3, 1), thrown.Position);
+            Assert.True(RunUntil(() => hero.CurrBehaviorStatus == BehaviorStatus.None));
+            Assert.Equal(0u, hero.GrabNpcUid);
+
+            // The server's stop for it changes nothing on this side.
+            Send(new sc_stop_throw_npc());
+            Frame();
+            Assert.Equal(new Vector2(3, 1), thrown.Position);
+        }
+
+        [Fact]
+        public void AThrownItemWaitsForItsModelThenFliesAndTheEndIsReported()
+        {
+            ItemItem stone = TableManager.GetInstance().GetItemDataByKey(100001);
+            stone.throwRadius = "4";
+            stone.handNum = 2;
+            // The hero's two-handed carry: its idle and walk.
+            InterAnimaItem carry = TestTables.Row<InterAnimaItem>();
+            carry.id = 47;
+            carry.seerAnima = "carryIdle";
+            InterAnimaItem carryWalk = TestTables.Row<InterAnimaItem>();
+            carryWalk.id = 48;
+            carryWalk.seerAnima = "carryWalk";
+            TestTables.Add("InterAnima", carry, carryWalk);
+            Player hero = Hero();
+
+            sc_throw_item msg = new sc_throw_item();
+            msg.userid = HeroId;
+            msg.item_id = 100001;
+            msg.rotate_x = -2;
+            msg.unit_data = new unit_data_t();
+            msg.unit_data.uid = 1000510;
+            msg.unit_data.id = 100001;
+            msg.unit_data.type = enum_unit_type.unit_type_item;
+            msg.unit_data.x = -1;
+            msg.unit_data.y = 1;
+            Send(msg);
+            Assert.True(RunUntil(() => hero.CurrActionName == "seerThrowTwo"));
+            Assert.Equal(1000510u, hero.GrabNpcUid);
+            Assert.NotNull(MapManager.Instance.GetGameObjectByUid(1000510));
+
+            SpineEvent(hero, "throw");
+            Assert.NotNull(Received<cs_throw_item_over>());
+            Assert.True(RunUntil(() => hero.GrabNpcUid == 0));
+        }
+
+        // ---------- cutting trees ----------
+
+        [Fact]
+        public void ACancelledCutStopsTheHeroAndTheTreeAndNothingIsFinished()
+        {
+            NpcItem tree = Npc(330);
+            tree.interAnimaId = 7;
+            TestTables.Add("Npc", tree);
+            InterAnimaItem chop = TestTables.Row<InterAnimaItem>();
+            chop.id = 7;
+            chop.seerAnima = "chop";
+            chop.interNum = "2";
+            chop.objectAnima = "shake";
+            TestTables.Add("InterAnima", chop);
+            Player hero = Hero();
+            InteractionSceneSpine spine = VisibleNpc(1000330, 330, new Vector2(2, 1));
+
+            sc_start_cut_tree start = new sc_start_cut_tree();
+            start.userid = HeroId;
+            start.uid = 1000330;
+            Send(start);
+            Assert.True(RunUntil(() => hero.CurrActionName == "chop"));
+            Assert.Equal("shake", spine.CurrActionName);
+
+            sc_cancel_cut_tree cancel = new sc_cancel_cut_tree();
+            cancel.userid = HeroId;
+            cancel.uid = 1000330;
+            Send(cancel);
+            Assert.True(RunUntil(() => hero.CurrBehaviorStatus == BehaviorStatus.None));
+            Assert.Equal(InteractionSceneSpine.ActionStatus.Await, hero.CurrActionStatus);
+            Assert.Equal("idle", spine.CurrActionName);
+            RunUntil(() => false, 2.5f);
+            Assert.Empty(Server.All<cs_finish_cut_tree>());
+            Assert.NotNull(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000330));
+        }
+
+        // ---------- synced actions ----------
+
+        [Fact]
+        public void ASerialActionPlaysItsActionsInTurnAndRemovesTheFlaggedActor()
+        {
+            // A compass and its needle, whose skeletons keep playing after their idle.
+            NpcItem compass = Npc(360);
+            NpcItem needle = Npc(361);
+            compass.isProhibit = needle.isProhibit = AppConst.TABLE_TRUE;
+            TestTables.Add("Npc", compass, needle);
+            Hero();
+            InteractionSceneSpine first = VisibleNpc(1000360, 360, new Vector2(3, 1));
+            InteractionSceneSpine second = VisibleNpc(1000361, 361, new Vector2(4, 1));
+
+            sc_sync_serial_action msg = new sc_sync_serial_action();
+            action_data_t open = new action_data_t();
+            open.uid = 1000360;
+            open.action_name = "open";
+            action_data_t spin = new action_data_t();
+            spin.uid = 1000361;
+            spin.action_name = "spin";
+            spin.remove_uid = 1;
+            msg.action_list.Add(open);
+            msg.action_list.Add(spin);
+            Send(msg);
+            Assert.True(RunUntil(() => first.CurrActionName == "open"));
+            Assert.NotEqual("spin", second.CurrActionName);
+            Assert.True(RunUntil(() => second.CurrActionName == "spin"));
+            Assert.True(RunUntil(() => PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000361) == null));
+            Assert.NotNull(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000360));
+        }
+
+        [Fact]
+        public void ASimpleActionPlaysOnThePlayerOrOnTheNpcOnceItsModelIsLoaded()
+        {
+            TestTables.Add("Npc", Npc(362));
+            Player hero = Hero();
+
+            sc_simple_broadcast_action cheer = new sc_simple_broadcast_action();
+            cheer.userid = HeroId;
+            cheer.uid = 1000362;
+            cheer.action_name = "cheer";
+            Send(cheer);
+            Assert.True(RunUntil(() => hero.CurrActionName == "cheer"));
+
+            // An NPC not yet on the map plays it when its model has loaded.
+            sc_simple_broadcast_action hop = new sc_simple_broadcast_action();
+            hop.uid = 1000362;
+            hop.action_name = "hop";
+            Send(hop);
+            RunUntil(() => false, 0.2f);
+            InteractionSceneSpine npc = VisibleNpc(1000362, 362, new Vector2(3, 1));
+            Assert.True(RunUntil(() => npc.CurrActionName == "hop"));
+        }
+
+        // ---------- follow pets and nonos ----------
+
+        [Fact]
+        public void APetFollowsTheHeroOrAnotherPlayerAndIsCalledBack()
+        {
+            PetItem petRow = TestTables.Row<PetItem>();
+            petRow.id = 9;
+            petRow.NpcID = 301;
+            petRow.Bubble = "";
+            TestTables.Add("Pet", petRow);
+            NpcItem follower = Npc(301);
+            follower.petID = 9;
+            TestTables.Add("Npc", follower);
+            PoolPrefab("npc301");
+            Player hero = Hero();
+            Player other = OtherPlayer(8, new Vector2(4, 1));
+            pet_data_t pet = new pet_data_t();
+            pet.petid = 9;
+            pet.catch_time = 55;
+            Util.PetMgr.Pets.Add(pet);
+
+            sc_set_follow_pet_status follow = new sc_set_follow_pet_status();
+            follow.pet_catch_time = 55;
+            follow.direction = set_follow_pet_status_t.PET_STATUS_START;
+            Send(follow);
+            Assert.True(RunUntil(() => hero.PetFollow != null && hero.PetFollow.Transform != null));
+            Assert.Same(pet, Util.MainCharacterModel.MainCharacterData.petData);
+            Assert.Equal(1, LuaCalls("PetInfoPanelCtrl.SetPetFollow"));
+
+            follow.direction = set_follow_pet_status_t.PET_STATUS_CALLBACK;
+            Send(follow);
+            Assert.True(RunUntil(() => hero.PetFollow == null));
+            Assert.Null(Util.MainCharacterModel.MainCharacterData.petData);
+
+            // Another player's pet comes by the broadcast, which the hero's own is not taken from.
+            sc_inform_follow_pet_change change = new sc_inform_follow_pet_change();
+            change.userid = 8;
+            change.direction = set_follow_pet_status_t.PET_STATUS_START;
+            change.petinfo = pet;
+            Send(change);
+            change.userid = HeroId;
+            Send(change);
+            Assert.True(RunUntil(() => other.PetFollow != null && other.PetFollow.Transform != null));
+            Frame();
+            Assert.Null(hero.PetFollow);
+        }
+
+        [Fact]
+        public void ANonoFollowsOrIsRecalledAndOnlyTheHerosChangeIsTold()
+        {
+            PoolPrefab("nono");
+            Player hero = Hero();
+            Player other = OtherPlayer(8, new Vector2(4, 1));
+
+            sc_inform_follow_nono_change change = new sc_inform_follow_nono_change();
+            change.userid = HeroId;
+            change.follow_nono = 1;
+            Send(change);
+            Assert.True(RunUntil(() => hero.NonoFollow != null));
+            Assert.Equal(1u, hero.NpcData.nonoFollow);
+            Assert.Equal(1, LuaCalls("GameManager.ShowTips"));
+            Assert.Equal(1, LuaCalls("MakePanelCtrl.ShowIsNonoFollow"));
+
+            change.follow_nono = 0;
+            Send(change);
+            Assert.True(RunUntil(() => hero.NonoFollow == null));
+            Assert.Equal(2, LuaCalls("GameManager.ShowTips"));
+
+            change.userid = 8;
+            change.follow_nono = 1;
+            Send(change);
+            Assert.True(RunUntil(() => other.NonoFollow != null));
+            Assert.Equal(2, LuaCalls("GameManager.ShowTips"));
+        }
+
+        // ---------- moving, showing and hiding ----------
+
+        [Fact]
+        public void AServerNpcIsMovedHiddenAndShownAgainWhereTheServerSays()
+        {
+            TestTables.Add("Npc", Npc(370));
+            Hero();
+            InteractionSceneSpine npc = VisibleNpc(1000370, 370, new Vector2(3, 1));
+
+            sc_sync_npc_pos pos = new sc_sync_npc_pos();
+            pos.uid = 1000370;
+            pos.x = 4;
+            pos.y = 2;
+            Send(pos);
+            Assert.True(RunUntil(() => npc.Position == new Vector2(4, 2)));
+            Assert.Equal(4f, MapManager.Instance.GetServerCreateNpcDataByUid(1000370).x);
+
+            sc_sync_unit_display display = new sc_sync_unit_display();
+            display.type = enum_unit_type.unit_type_npc;
+            display.id = 1000370;
+            display.display_type = object_display_type_t.scene_object_hide;
+            Send(display);
+            Assert.True(RunUntil(() => !npc.Transform.gameObject.activeSelf));
+
+            display.display_type = object_display_type_t.scene_object_show_player_all_info;
+            display.pos_x = 5;
+            display.pos_y = 1;
+            Send(display);
+            Assert.True(RunUntil(() => npc.Transform.gameObject.activeSelf));
+            Assert.Equal(new Vector3(5, 1, 0), npc.Transform.position);
+        }
+
+        [Fact]
+        public void AParabolaCarriesThePlayerToWhereItLands()
+        {
+            Player hero = Hero();
+
+            sc_sync_action_based_parabola jump = new sc_sync_action_based_parabola();
+            jump.userid = HeroId;
+            jump.origin_pos_x = 2;
+            jump.origin_pos_y = 1;
+            jump.speed_vx = 2;
+            jump.speed_vy = 4;
+            jump.aspeed = -8;
+            jump.run_time = 1000;
+            Send(jump);
+            Assert.True(RunUntil(() => hero.Transform.position.y > 1.5f));
+            Assert.True(RunUntil(() => LuaCalls("AutoWalkManager.EventCallBack") == 1));
+            Assert.True(Vector2.Distance(new Vector2(4, 1), hero.Position) < 0.01f);
+        }
+
+        [Fact]
+        public void PlayersFallingIntoTheRiverStopAndThePushedNpcSlidesInAndSinks()
+        {
+            TestTables.Add("Npc", Npc(380));
+            Player hero = Hero();
+            InteractionSceneSpine box = VisibleNpc(1000380, 380, new Vector2(2, 1), walk: true);
+            hero.CurrBehaviorStatus = BehaviorStatus.PushBox;
+
+            sc_unit_into_river river = new sc_unit_into_river();
+            river.userid.Add(HeroId);
+            river.uid = 1000380;
+            river.direction = 4;
+            river.x = 3;
+            river.y = 1;
+            Send(river);
+            Assert.True(RunUntil(() => hero.CurrBehaviorStatus == BehaviorStatus.None));
+            Assert.True(RunUntil(() => Vector3.Distance(box.Transform.position, new Vector3(3, 0.5f, 0)) < 0.01f, 3));
+        }
+
+        // ---------- the screen ----------
+
+        [Fact]
+        public void TheServerLocksAndUnlocksTheScreenAndShakesTheCamera()
+        {
+            Hero();
+            sc_update_player_screen screen = new sc_update_player_screen();
+            screen.type = player_screen_update_type.player_screen_lock;
+            Send(screen);
+            Assert.True(RunUntil(() => Util.UIMgr.IsPanelShow(UICtrlNames.LOCK_SCREEN_PANEL_CTRL)));
+            screen.type = player_screen_update_type.player_screen_unlock;
+            Send(screen);
+            Assert.True(RunUntil(() => !Util.UIMgr.IsPanelShow(UICtrlNames.LOCK_SCREEN_PANEL_CTRL)));
+
+            Transform camera = Camera.main.transform;
+            Vector3 still = camera.localPosition;
+            sc_shake_screen shake = new sc_shake_screen();
+            shake.time = 1;
+            shake.strengthY = 1;
+            shake.vibrato = 20;
+            Send(shake);
+            Assert.True(RunUntil(() => camera.localPosition.y != still.y));
+            Assert.Equal(still.x, camera.localPosition.x);
+            Assert.True(RunUntil(() => camera.localPosition == still, 3));
+        }
+
+        [Fact]
+        public void BubblesShowOverTheServersNpcAndOverAPlayer()
+        {
+            UsePanelBundles("BubblePanel");
+            // The bubbles' pool, as the first bubble of the run left it.
+            PoolPrefab("BubblePanel_Pools");
+            TestTables.Add("Npc", Npc(390));
+            Hero();
+            VisibleNpc(1000390, 390, new Vector2(3, 1));
+            Transform map = Util.UIMgr.GetLayerByType(UILayerType.Map).transform;
+
+            sc_bubble bubble = new sc_bubble();
+            bubble.uid = 1000390;
+            bubble.content = "hello";
+            Send(bubble);
+            sc_player_bubble_noti said = new sc_player_bubble_noti();
+            said.userid = HeroId;
+            said.content = "hi";
+            Send(said);
+            Assert.True(RunUntil(() => map.Find("Bubble_7") != null));
+            Assert.Equal("hello", map.Find("Bubble_1000390/#continer_bubble/#txt_bubble").GetComponent<Text>().text);
+            Assert.Equal("hi", map.Find("Bubble_7/#continer_bubble/#txt_bubble").GetComponent<Text>().text);
+        }
+
+        // ---------- scene phases, bosses and power ----------
+
+        [Fact]
+        public void AGroupNoticeSetsThePhaseOrItemItNames()
+        {
+            Hero();
+            SceneData scene = SceneManager.Instance.GetCurrentSceneData();
+            sc_group_noti noti = new sc_group_noti();
+            noti.type = 1;
+            noti.group_id = 1;
+            noti.status = (uint)SceneItemActivityState.OBSOLETE;
+            Send(noti);
+            noti.type = 2;
+            noti.group_id = 2;
+            noti.status = (uint)SceneItemActivityState.WAIT_CALLBACK;
+            Send(noti);
+            Assert.True(RunUntil(() => scene.GetSceneItemById(2).ActivityState == SceneItemActivityState.WAIT_CALLBACK));
+            Assert.Equal(SceneItemActivityState.OBSOLETE, scene.GetPhaseById(1).ActivityState);
+            Assert.NotEqual(SceneItemActivityState.WAIT_CALLBACK, scene.GetSceneItemById(1).ActivityState);
+        }
+
+        [Fact]
+        public void ASummonedBossIsAnnouncedWithACountdownTheCameraGoesToItAndItsStatusFollows()
+        {
+            UsePanelBundles("BossBornTipsPanel", "BubblePanel");
+            PoolPrefab("BubblePanel_Pools");
+            SceneBossItem config = TestTables.Row<SceneBossItem>(3);
+            config.isMoveCarema = 1;
+            config.createBubble = "roar";
+            TestTables.Add("SceneBoss", config);
+            TestTables.Add("Npc", Npc(395));
+            Hero();
+            InteractionSceneSpine boss = VisibleNpc(1000395, 395, new Vector2(5, 2));
+            boss.NpcData.bossId = 3;
+
+            sc_call_boss call = new sc_call_boss();
+            call.boss_uid = 1000395;
+            Send(call);
+            Assert.True(RunUntil(() => LuaCalls("GameManager.RefreshDiscovery") == 1));
+            Assert.Equal(MapManager.CurrBossState.Awaken, MapManager.Instance.BossState);
+            Transform top = Util.UIMgr.GetLayerByType(UILayerType.Top).transform;
+            Text tips = null;
+            Assert.True(RunUntil(() => (tips = System.Array.Find(top.GetComponentsInChildren<Text>(true), t => t.name == "#txt_tips")) != null && tips.text.Contains("npc395")));
+            Assert.Contains("5", tips.text);
+            Assert.True(RunUntil(() => tips.text.Contains("1")));
+            // The countdown over, the camera goes to the boss, which speaks, and the screen is
+            // locked meanwhile.
+            Assert.True(RunUntil(() => Vector2.Distance(PlayerManager.Instance.CameraFollow.transform.position, boss.Position) < 0.5f, 8));
+            Assert.True(Util.UIMgr.IsPanelShow(UICtrlNames.LOCK_SCREEN_PANEL_CTRL));
+            Assert.NotNull(Util.UIMgr.GetLayerByType(UILayerType.Map).transform.Find("Bubble_1000395"));
+
+            sc_sync_boss_status status = new sc_sync_boss_status();
+            status.status = 0;
+            Send(status);
+            Assert.True(RunUntil(() => MapManager.Instance.BossState == MapManager.CurrBossState.Sleep));
+            Assert.Equal(2, LuaCalls("GameManager.RefreshDiscovery"));
+        }
+
+        [Fact]
+        public void ARemovedPowerSourceIsRecordedOnceAndShownWithItsInformText()
+        {
+            InstanceInformItem inform = TestTables.Row<InstanceInformItem>(4);
+            inform.powerDes = "power!";
+            TestTables.Add("InstanceInform", inform);
+            Hero();
+            List<simple_unit_data_t> before = MapManager.Instance.PowerNpcInfoList;
+            int count = before == null ? 0 : before.Count;
+
+            sc_object_remove_times_noti noti = new sc_object_remove_times_noti();
+            noti.instance_inform_id = 4;
+            noti.data = new simple_unit_data_t();
+            noti.data.id = 9001;
+            Send(noti);
+            Send(noti);
+            Assert.True(RunUntil(() => LuaCalls("GameManager.ShowAddPower") == 2));
+            Assert.Equal("power!", Lua<string>("return LastArgs['GameManager.ShowAddPower'][2]"));
+            Assert.Equal(2, LuaCalls("GameManager.RefreshDiscovery"));
+            Assert.Equal(count + 1, MapManager.Instance.PowerNpcInfoList.Count);
+            Assert.Single(MapManager.Instance.PowerNpcInfoList, d => d.id == 9001);
+        }
+    }
+}
