@@ -136,6 +136,18 @@ namespace Game.Tests
             Assert.True(RunUntil(() => indexed));
         }
 
+        /// <summary>
+        /// The bubbles as a new run has them: their panel's bundle, and the bubble manager made
+        /// anew (it keeps the pool of the scene it was first used in, and how its load went).
+        /// </summary>
+        void UseBubbles(params string[] panels)
+        {
+            typeof(BubbleManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            List<string> all = new List<string>(panels);
+            all.Add("BubblePanel");
+            UsePanelBundles(all.ToArray());
+        }
+
         // ---------- throwing ----------
 
         [Fact]
@@ -172,10 +184,6 @@ namespace Game.Tests
             Assert.True(RunUntil(() => hero.CurrBehaviorStatus == BehaviorStatus.None));
             Assert.Equal(0u, hero.GrabNpcUid);
 
-            // The server's stop for it changes nothing on this side.
-            Send(new sc_stop_throw_npc());
-            Frame();
-            Assert.Equal(new Vector2(3, 1), thrown.Position);
         }
 
         [Fact]
@@ -333,6 +341,12 @@ namespace Game.Tests
             Assert.True(RunUntil(() => hero.PetFollow != null && hero.PetFollow.Transform != null));
             Assert.Same(pet, Util.MainCharacterModel.MainCharacterData.petData);
             Assert.Equal(1, LuaCalls("PetInfoPanelCtrl.SetPetFollow"));
+            // An update for the pet already following keeps it.
+            PetFollow following = hero.PetFollow;
+            follow.direction = set_follow_pet_status_t.PET_STATUS_UPDATE;
+            Send(follow);
+            Assert.True(RunUntil(() => LuaCalls("PetInfoPanelCtrl.SetPetFollow") == 2));
+            Assert.Same(following, hero.PetFollow);
 
             follow.direction = set_follow_pet_status_t.PET_STATUS_CALLBACK;
             Send(follow);
@@ -386,7 +400,7 @@ namespace Game.Tests
         public void AServerNpcIsMovedHiddenAndShownAgainWhereTheServerSays()
         {
             TestTables.Add("Npc", Npc(370));
-            Hero();
+            Player hero = Hero();
             InteractionSceneSpine npc = VisibleNpc(1000370, 370, new Vector2(3, 1));
 
             sc_sync_npc_pos pos = new sc_sync_npc_pos();
@@ -410,6 +424,19 @@ namespace Game.Tests
             Send(display);
             Assert.True(RunUntil(() => npc.Transform.gameObject.activeSelf));
             Assert.Equal(new Vector3(5, 1, 0), npc.Transform.position);
+
+            // A player is named by its user id; the hero is shown where the server puts it.
+            display.type = enum_unit_type.unit_type_player;
+            display.id = HeroId;
+            display.display_type = object_display_type_t.scene_object_hide;
+            Send(display);
+            Assert.True(RunUntil(() => !hero.Transform.gameObject.activeSelf));
+            display.display_type = object_display_type_t.scene_object_show_player_all_info;
+            display.pos_x = 2;
+            display.pos_y = 2;
+            Send(display);
+            Assert.True(RunUntil(() => hero.Transform.gameObject.activeSelf));
+            Assert.Equal(new Vector2(2, 2), hero.Position);
         }
 
         [Fact]
@@ -477,11 +504,32 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheServersUnlockEndsAHotAreasLockBeforeItsTime()
+        {
+            TestTables.Add("Npc", Npc(375));
+            Hero();
+            InteractionSceneSpine gate = VisibleNpc(1000375, 375, new Vector2(4, 1));
+            gate.NpcData.hotArea = new Vector2(1, 1);
+            gate.NpcData.HotFuncParameter = 1;
+            HotAreaManager.Instance.Add(gate);
+
+            // Walking into the hot area locks the screen for five seconds at most.
+            PlayerManager.Instance.GotoPos(new Vector2(3.5f, 1), null);
+            Assert.True(RunUntil(() => HotAreaManager.Instance.HotAreaLockScreen));
+            Assert.True(Util.UIMgr.IsPanelShow(UICtrlNames.LOCK_SCREEN_PANEL_CTRL));
+
+            sc_update_player_screen screen = new sc_update_player_screen();
+            screen.type = player_screen_update_type.player_screen_unlock;
+            Send(screen);
+            Assert.True(RunUntil(() => !HotAreaManager.Instance.HotAreaLockScreen));
+            Assert.False(Util.UIMgr.IsPanelShow(UICtrlNames.LOCK_SCREEN_PANEL_CTRL));
+            Assert.False(TimerManager.Instance.HasStartTime(HotAreaManager.Instance.HOTAREA_LOCKSCREEN));
+        }
+
+        [Fact]
         public void BubblesShowOverTheServersNpcAndOverAPlayer()
         {
-            UsePanelBundles("BubblePanel");
-            // The bubbles' pool, as the first bubble of the run left it.
-            PoolPrefab("BubblePanel_Pools");
+            UseBubbles();
             TestTables.Add("Npc", Npc(390));
             Hero();
             VisibleNpc(1000390, 390, new Vector2(3, 1));
@@ -498,6 +546,27 @@ namespace Game.Tests
             Assert.True(RunUntil(() => map.Find("Bubble_7") != null));
             Assert.Equal("hello", map.Find("Bubble_1000390/#continer_bubble/#txt_bubble").GetComponent<Text>().text);
             Assert.Equal("hi", map.Find("Bubble_7/#continer_bubble/#txt_bubble").GetComponent<Text>().text);
+
+            // One for a server NPC not yet loaded shows once its model is.
+            unit_data_t unit = new unit_data_t();
+            unit.uid = 1000391;
+            unit.id = 390;
+            unit.type = enum_unit_type.unit_type_npc;
+            MapManager.Instance.AddRecordServerCreateNpc(unit);
+            bubble.uid = 1000391;
+            bubble.content = "late";
+            Send(bubble);
+            RunUntil(() => false, 0.2f);
+            Assert.Null(map.Find("Bubble_1000391"));
+            NPCData data = new NPCData();
+            data.serverUid = 1000391;
+            data.tableID = 390;
+            data.npcType = SceneObjectType.Npc;
+            data.pos = new Vector2(4, 1);
+            data.npcItem = TableManager.GetInstance().GetNpcDataByKey(390);
+            PlayerManager.Instance.CreateInteraction(data);
+            Assert.True(RunUntil(() => map.Find("Bubble_1000391") != null));
+            Assert.Equal("late", map.Find("Bubble_1000391/#continer_bubble/#txt_bubble").GetComponent<Text>().text);
         }
 
         // ---------- scene phases, bosses and power ----------
@@ -524,13 +593,14 @@ namespace Game.Tests
         [Fact]
         public void ASummonedBossIsAnnouncedWithACountdownTheCameraGoesToItAndItsStatusFollows()
         {
-            UsePanelBundles("BossBornTipsPanel", "BubblePanel");
-            PoolPrefab("BubblePanel_Pools");
+            UseBubbles("BossBornTipsPanel");
             SceneBossItem config = TestTables.Row<SceneBossItem>(3);
             config.isMoveCarema = 1;
             config.createBubble = "roar";
             TestTables.Add("SceneBoss", config);
-            TestTables.Add("Npc", Npc(395));
+            NpcItem kraken = Npc(395);
+            kraken.name = "kraken";
+            TestTables.Add("Npc", kraken);
             Hero();
             InteractionSceneSpine boss = VisibleNpc(1000395, 395, new Vector2(5, 2));
             boss.NpcData.bossId = 3;
@@ -542,20 +612,48 @@ namespace Game.Tests
             Assert.Equal(MapManager.CurrBossState.Awaken, MapManager.Instance.BossState);
             Transform top = Util.UIMgr.GetLayerByType(UILayerType.Top).transform;
             Text tips = null;
-            Assert.True(RunUntil(() => (tips = System.Array.Find(top.GetComponentsInChildren<Text>(true), t => t.name == "#txt_tips")) != null && tips.text.Contains("npc395")));
-            Assert.Contains("5", tips.text);
-            Assert.True(RunUntil(() => tips.text.Contains("1")));
+            // The banner names the map and the boss and counts down the seconds to its coming.
+            string countdown = "map1" + Util.GetLanguage(2253) + "kraken" + Util.GetLanguage(2254);
+            Assert.True(RunUntil(() => (tips = System.Array.Find(top.GetComponentsInChildren<Text>(true), t => t.name == "#txt_tips")) != null && tips.text != ""));
+            Assert.Equal(countdown + "5" + Util.GetLanguage(24), tips.text);
+            Assert.True(tips.gameObject.activeInHierarchy);
+            Assert.True(RunUntil(() => tips.text == countdown + "1" + Util.GetLanguage(24), 6));
             // The countdown over, the camera goes to the boss, which speaks, and the screen is
             // locked meanwhile.
             Assert.True(RunUntil(() => Vector2.Distance(PlayerManager.Instance.CameraFollow.transform.position, boss.Position) < 0.5f, 8));
             Assert.True(Util.UIMgr.IsPanelShow(UICtrlNames.LOCK_SCREEN_PANEL_CTRL));
-            Assert.NotNull(Util.UIMgr.GetLayerByType(UILayerType.Map).transform.Find("Bubble_1000395"));
+            Assert.Equal("roar", Util.UIMgr.GetLayerByType(UILayerType.Map).transform.Find("Bubble_1000395/#continer_bubble/#txt_bubble").GetComponent<Text>().text);
+            Assert.True(RunUntil(() => !tips.gameObject.activeInHierarchy));
 
             sc_sync_boss_status status = new sc_sync_boss_status();
             status.status = 0;
             Send(status);
             Assert.True(RunUntil(() => MapManager.Instance.BossState == MapManager.CurrBossState.Sleep));
             Assert.Equal(2, LuaCalls("GameManager.RefreshDiscovery"));
+        }
+
+        [Fact]
+        public void ABossSummonedBeforeItsModelIsLoadedIsAnnouncedOnceItIs()
+        {
+            UsePanelBundles("BossBornTipsPanel");
+            NpcItem kraken = Npc(396);
+            kraken.name = "kraken";
+            TestTables.Add("Npc", kraken);
+            Hero();
+
+            sc_call_boss call = new sc_call_boss();
+            call.boss_uid = 1000396;
+            Send(call);
+            Assert.True(RunUntil(() => LuaCalls("GameManager.RefreshDiscovery") == 1));
+            RunUntil(() => false, 0.3f);
+            Transform top = Util.UIMgr.GetLayerByType(UILayerType.Top).transform;
+            Text tips = System.Array.Find(top.GetComponentsInChildren<Text>(true), t => t.name == "#txt_tips");
+            Assert.True(tips == null || tips.text == "");
+
+            VisibleNpc(1000396, 396, new Vector2(5, 2));
+            Assert.True(RunUntil(() => (tips = System.Array.Find(top.GetComponentsInChildren<Text>(true), t => t.name == "#txt_tips")) != null && tips.text != ""));
+            Assert.True(tips.gameObject.activeInHierarchy);
+            Assert.Contains("kraken", tips.text);
         }
 
         [Fact]

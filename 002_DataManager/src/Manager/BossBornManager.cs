@@ -55,6 +55,8 @@ namespace Manager
         {
             sc_call_boss info = msg as sc_call_boss;
             _uidBoss = info.boss_uid;
+            // MapManager drops its load callbacks whenever a map is entered, so they are given again.
+            Util.MapMgr.RegisterPrefabLoadCompleteCallback(SpineLoadedHandler);
 
             // The panel is built once and then reused for later bosses.
             if (_goTips == null)

@@ -49,8 +49,8 @@ namespace Scene
         private bool _isInit;//初始化了没
 
         /// <summary>
-        /// MapMgr callbacks are registered here, so they are registered only once for the single
-        /// instance.
+        /// MapMgr callbacks are registered here for the single instance; AddBubble gives the load
+        /// callback again, which entering a map drops.
         /// </summary>
         private BubbleManager()
         {
@@ -107,6 +107,8 @@ namespace Scene
         /// <param name="id"></param>
         public void AddBubble(BubbleHandleData data)
         {
+            // MapManager drops its load callbacks whenever a map is entered, so they are given again.
+            Util.MapMgr.RegisterPrefabLoadCompleteCallback(PrefabLoadComplete);
             // Until the pool exists, requests are queued. Only the first queued request starts the
             // prefab load.
             if (_isInit)
