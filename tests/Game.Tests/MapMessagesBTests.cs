@@ -148,6 +148,13 @@ namespace Game.Tests
             UsePanelBundles(all.ToArray());
         }
 
+        /// <summary>The boss banner's text on the top UI layer; null before its panel is loaded.</summary>
+        static Text BossBanner()
+        {
+            Transform top = Util.UIMgr.GetLayerByType(UILayerType.Top).transform;
+            return System.Array.Find(top.GetComponentsInChildren<Text>(true), t => t.name == "#txt_tips");
+        }
+
         // ---------- throwing ----------
 
         [Fact]
@@ -387,10 +394,14 @@ namespace Game.Tests
             Assert.True(RunUntil(() => hero.NonoFollow == null));
             Assert.Equal(2, LuaCalls("GameManager.ShowTips"));
 
+            // Another player's super nono follows it, as the super nono; nothing is told.
+            PoolPrefab(TableManager.GetInstance().GetNpcDataByKey(501).resource);
             change.userid = 8;
             change.follow_nono = 1;
+            change.super_nono = 1;
             Send(change);
             Assert.True(RunUntil(() => other.NonoFollow != null));
+            Assert.Equal(501u, other.NonoFollow.NpcData.tableID);
             Assert.Equal(2, LuaCalls("GameManager.ShowTips"));
         }
 
@@ -482,7 +493,7 @@ namespace Game.Tests
         [Fact]
         public void TheServerLocksAndUnlocksTheScreenAndShakesTheCamera()
         {
-            Hero();
+            Player hero = Hero();
             sc_update_player_screen screen = new sc_update_player_screen();
             screen.type = player_screen_update_type.player_screen_lock;
             Send(screen);
@@ -491,16 +502,26 @@ namespace Game.Tests
             Send(screen);
             Assert.True(RunUntil(() => !Util.UIMgr.IsPanelShow(UICtrlNames.LOCK_SCREEN_PANEL_CTRL)));
 
+            // A shake moves the camera up and down and plays its effects on the hero for as long.
+            EffectItem quake = TestTables.Row<EffectItem>(901);
+            quake.resource = "quake";
+            TestTables.Add("Effect", quake);
+            PoolPrefab("quake");
             Transform camera = Camera.main.transform;
             Vector3 still = camera.localPosition;
             sc_shake_screen shake = new sc_shake_screen();
             shake.time = 1;
             shake.strengthY = 1;
             shake.vibrato = 20;
+            shake.effects.Add(901);
             Send(shake);
             Assert.True(RunUntil(() => camera.localPosition.y != still.y));
             Assert.Equal(still.x, camera.localPosition.x);
+            Transform effect = null;
+            Assert.True(RunUntil(() => (effect = hero.Transform.Find("quake_using")) != null));
             Assert.True(RunUntil(() => camera.localPosition == still, 3));
+            // It goes back to its pool when the shake ends.
+            Assert.True(RunUntil(() => !effect.gameObject.activeSelf || effect.parent != hero.Transform));
         }
 
         [Fact]
@@ -610,11 +631,10 @@ namespace Game.Tests
             Send(call);
             Assert.True(RunUntil(() => LuaCalls("GameManager.RefreshDiscovery") == 1));
             Assert.Equal(MapManager.CurrBossState.Awaken, MapManager.Instance.BossState);
-            Transform top = Util.UIMgr.GetLayerByType(UILayerType.Top).transform;
             Text tips = null;
             // The banner names the map and the boss and counts down the seconds to its coming.
             string countdown = "map1" + Util.GetLanguage(2253) + "kraken" + Util.GetLanguage(2254);
-            Assert.True(RunUntil(() => (tips = System.Array.Find(top.GetComponentsInChildren<Text>(true), t => t.name == "#txt_tips")) != null && tips.text != ""));
+            Assert.True(RunUntil(() => (tips = BossBanner()) != null && tips.text != ""));
             Assert.Equal(countdown + "5" + Util.GetLanguage(24), tips.text);
             Assert.True(tips.gameObject.activeInHierarchy);
             Assert.True(RunUntil(() => tips.text == countdown + "1" + Util.GetLanguage(24), 6));
@@ -646,12 +666,11 @@ namespace Game.Tests
             Send(call);
             Assert.True(RunUntil(() => LuaCalls("GameManager.RefreshDiscovery") == 1));
             RunUntil(() => false, 0.3f);
-            Transform top = Util.UIMgr.GetLayerByType(UILayerType.Top).transform;
-            Text tips = System.Array.Find(top.GetComponentsInChildren<Text>(true), t => t.name == "#txt_tips");
+            Text tips = BossBanner();
             Assert.True(tips == null || tips.text == "");
 
             VisibleNpc(1000396, 396, new Vector2(5, 2));
-            Assert.True(RunUntil(() => (tips = System.Array.Find(top.GetComponentsInChildren<Text>(true), t => t.name == "#txt_tips")) != null && tips.text != ""));
+            Assert.True(RunUntil(() => (tips = BossBanner()) != null && tips.text != ""));
             Assert.True(tips.gameObject.activeInHierarchy);
             Assert.Contains("kraken", tips.text);
         }
