@@ -84,7 +84,7 @@ namespace Manager
             {
                 return;
             }
-            isInit = true;
+            isInit = false;
             PetfoodItem[] petFoodList = TableManager.GetInstance().GetPetfoodDataList();
             int len = petFoodList.Length;
             for (int i = 0; i < len; ++i)
@@ -334,9 +334,8 @@ namespace Manager
             uint id = 0;
             if (degree <230)
             {
-                // Compares the nature key itself, not the petNatureType looked up above. 1 picks
-                // the plain list and anything else the levelBest list.
-                if (nature == 1)
+                // Type 1 picks the plain list and anything else the levelBest list.
+                if (petNatureType == 1)
                 {
                     randomNum = rd.Next(0, levelNatureList5.Count);
                     if (randomNum >= levelNatureList5.Count)
@@ -358,7 +357,7 @@ namespace Manager
             }
             else
             {
-                if (nature == 1)
+                if (petNatureType == 1)
                 {
                     randomNum = rd.Next(0, levelNatureList6.Count);
                     if (randomNum >= levelNatureList6.Count)
@@ -401,7 +400,7 @@ namespace Manager
             }
             else
             {
-                LastTime = (uint)(LastTime + SatietyCD * p);
+                LastTime = LastTime + (uint)(SatietyCD * p);
             }
             return (int)v;
         }

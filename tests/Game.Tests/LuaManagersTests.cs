@@ -1,0 +1,213 @@
+using System.Collections.Generic;
+using System.IO;
+using ConstDefine;
+using System.Reflection;
+using Data.Scene;
+using DataManager;
+using Manager;
+using SceneUtil;
+using UnityEngine;
+using Utils;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The managers the game's Lua drives through their bindings, or MapManager on a map: pet
+    /// satiety and its faces and words, the auto-collection choice of NPCs, the ship that brings
+    /// the hero onto a map.
+    /// </summary>
+    public class LuaManagersTests : TestWorld
+    {
+        public LuaManagersTests()
+        {
+            InMap1();
+        }
+
+        static void SetMapField(string name, object value)
+        {
+            typeof(MapManager).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MapManager.Instance, value);
+        }
+
+        // ---------- pet satiety ----------
+
+        static PetfoodItem Food(uint id, string name, uint type2, uint nature)
+        {
+            PetfoodItem food = TestTables.Row<PetfoodItem>(id);
+            food.name = name;
+            food.type2 = type2;
+            food.nature = nature;
+            return food;
+        }
+
+        /// <summary>
+        /// The pet panel's Lua sets when the pet last ate and asks for its face and a word for the
+        /// food it likes; satiety falls a point an hour from that time.
+        /// </summary>
+        [Fact]
+        public void APetsFaceAndLikedFoodFollowItsSatietyAfterTheHoursSinceItAte()
+        {
+            TestTables.Set("Petfood", Food(1, "best1", 1, 2), Food(2, "plain2", 2, 1), Food(5, "best5", 5, 2), Food(6, "plain6", 6, 1));
+            PetNatureItem picky = TestTables.Row<PetNatureItem>(10);
+            picky.type = 2;
+            PetNatureItem easy = TestTables.Row<PetNatureItem>(11);
+            easy.type = 1;
+            TestTables.Set("PetNature", picky, easy);
+            // The foods are sorted once, when the game first asks for the manager.
+            typeof(SatietyManager).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            SatietyManager.SatietyCD = 3600;
+            // The clock as the server's keep-live reply sets it.
+            Util.ServerTimeModel.RefreshServerTime(1700000000, 0);
+            uint ate = Util.ServerTimeModel.CurrentGameTime() - 2 * 3600 - 10;
+
+            // Fed to 102 two hours ago, a picky pet is down to 100: hungry, it names its best food
+            // of the first kind; time counted, the manager's clock moves on two hours.
+            Assert.Equal("best1", Lua<string>("local s = Manager.SatietyManager.Instance s.LastTime = " + ate + " return s:ShowRandomTip(10, 102)"));
+            Assert.Equal(100, SatietyManager.Instance.satietyNum);
+            Assert.Equal(ate + 2 * 3600, SatietyManager.Instance.LastTime);
+            Assert.Equal(5, Lua<int>("return Manager.SatietyManager.Instance:ShowAwaitFaceId(10, 100)"));
+            Assert.Equal(1, Lua<int>("return Manager.SatietyManager.Instance:GetSatietyLevel()"));
+            // Half full, an easy pet waits with face 1 and eats with face 4; its word for a meal
+            // of 240 comes from the sixth kind's plain foods.
+            Assert.Equal(1, Lua<int>("return Manager.SatietyManager.Instance:ShowAwaitFaceId(11, 150)"));
+            Assert.Equal(2, SatietyManager.Instance.GetSatietyLevel());
+            Assert.Equal(4, Lua<int>("return Manager.SatietyManager.Instance:ShowEatFaceId(11, 150)"));
+            Assert.Equal("plain6", Lua<string>("return Manager.SatietyManager.Instance:ShowEatWord(240, 11)"));
+            Assert.Equal("best5", Lua<string>("return Manager.SatietyManager.Instance:ShowEatWord(100, 10)"));
+
+            // Asked again, the foods are not sorted in twice.
+            Lua("Manager.SatietyManager.Instance:InitTipList()");
+            Assert.Equal(new List<uint> { 1 }, SatietyManager.Instance.levelBestNatureList1);
+        }
+
+        [Fact]
+        public void SatietyUsedUpStaysAtNoneAndStartsTheClockOver()
+        {
+            SatietyManager satiety = SatietyManager.Instance;
+            SatietyManager.SatietyCD = 0;
+            Util.ServerTimeModel.RefreshServerTime(1700000000, 0);
+            satiety.LastTime = Util.ServerTimeModel.CurrentGameTime() - 3 * 3600 - 10;
+            uint kept = satiety.LastTime;
+
+            // A pet never fed has no satiety and leaves the clock alone.
+            Assert.Equal(0, Lua<int>("return Manager.SatietyManager.Instance:GetCurLevel(0)"));
+            Assert.Equal(kept, satiety.LastTime);
+            // Two points three hours ago (the cd of 0 counts as an hour) are all gone.
+            Assert.Equal(0, Lua<int>("return Manager.SatietyManager.Instance:GetCurLevel(2)"));
+            Assert.Equal(3600u, SatietyManager.SatietyCD);
+            Assert.Equal(0u, satiety.LastTime);
+        }
+
+        // ---------- auto-collection ----------
+
+        static AutoCollectionItem Collection(uint id, uint planet, uint type, string npcs)
+        {
+            AutoCollectionItem item = TestTables.Row<AutoCollectionItem>(id);
+            item.Planet = planet;
+            item.Type = type;
+            item.NPCid = npcs;
+            return item;
+        }
+
+        static NpcItem Npc(uint id, uint interAnima, uint isCollect)
+        {
+            NpcItem npc = TestTables.Row<NpcItem>();
+            npc.id = id;
+            npc.name = "npc" + id;
+            npc.resource = "npc" + id;
+            npc.isAnimation = 1;
+            npc.awaitAnimation = "idle";
+            npc.walkAnimation = "walk";
+            npc.walkableRect = "0";
+            npc.needTool = "0";
+            npc.moveSpeedRate = "";
+            npc.createLayer = "";
+            npc.interAnimaId = interAnima;
+            npc.isCollect = isCollect;
+            return npc;
+        }
+
+        /// <summary>An NPC of the server's on the map, loaded.</summary>
+        InteractionSceneSpine MapNpc(uint uid, uint tableID, Vector2 pos)
+        {
+            PoolPrefab("npc" + tableID);
+            NPCData data = new NPCData();
+            data.serverUid = uid;
+            data.tableID = tableID;
+            data.npcType = SceneObjectType.Npc;
+            data.pos = pos;
+            data.npcItem = TableManager.GetInstance().GetNpcDataByKey(tableID);
+            onlineproto.unit_data_t unit = new onlineproto.unit_data_t();
+            unit.uid = uid;
+            unit.id = tableID;
+            unit.type = onlineproto.enum_unit_type.unit_type_npc;
+            MapManager.Instance.AddRecordServerCreateNpc(unit);
+            PlayerManager.Instance.CreateInteraction(data);
+            Frame();
+            return PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(uid);
+        }
+
+        /// <summary>
+        /// The auto-collection panel's Lua lists a planet's kinds, stores the player's ticks, has
+        /// the manager gather their NPC ids and turns collecting on: the hero heads for a ticked
+        /// NPC, passing a nearer one that is not ticked.
+        /// </summary>
+        [Fact]
+        public void TickedCollectionsChooseTheNpcsTheHeroWalksToWhenCollectingIsOn()
+        {
+            SetMapField("_planetId", 1u);
+            TestTables.Add("AutoCollection", Collection(901, 1, 2, "310,311"), Collection(902, 1, 3, "312"), Collection(903, 2, 2, "399"));
+            TestTables.Add("Npc", Npc(310, 1, 1), Npc(312, 1, 1));
+            foreach (string hud in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD })
+            {
+                PoolPrefab(hud);
+            }
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            MapNpc(1000312, 312, new Vector2(2, 1));
+            MapNpc(1000310, 310, new Vector2(4, 1));
+            // The player ticked the first kind in an earlier run: the engine's prefs file holds it.
+            Directory.CreateDirectory(Root + "/prefs");
+            File.WriteAllText(Root + "/prefs/PlayerPrefs.txt", "WPlan_0_AutoCollection_901\ti\t1\n");
+            Application.persistentDataPath = Root + "/prefs";
+
+            Assert.Equal(new List<uint> { 901 }, Lua<List<uint>>("return Manager.AutoCollectionManager.Instance:GetPlanetTypeIDs(2)"));
+            Assert.Equal("310,311", Lua<string>("return Manager.AutoCollectionManager.Instance:GetAutoCollectionItem(901).NPCid"));
+            Lua("Manager.AutoCollectionManager.Instance:SetPlanetNpcs() Manager.MapManager.Instance.SceneShowing.AutomaticCollection = true");
+
+            Assert.Equal(new List<uint> { 310, 311 }, AutoCollectionManager.Instance.CollectionNpcIds);
+            Assert.Equal(1000310u, MapManager.Instance.SceneShowing.selectedInteractionUid);
+            Assert.False(MapManager.Instance.SceneShowing.IsSeekTarget);
+            Assert.NotNull(Received<onlineproto.cs_walk_by_path>());
+        }
+
+        // ---------- the ship ----------
+
+        static bool ShipInOver()
+        {
+            System.Type ships = typeof(MapManager).Assembly.GetType("Manager.ShipInOutManager");
+            return (bool)ships.GetField("isShipInOver").GetValue(ships.GetProperty("Instance").GetValue(null));
+        }
+
+        /// <summary>
+        /// Lua (or the server's move) brings the hero in by ship: the ship flies to the spot, the
+        /// hero steps out there, and once the ship has flown on the map goes on.
+        /// </summary>
+        [Fact]
+        public void TheShipBringsTheHeroToTheSpotAndFliesOn()
+        {
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Frame();
+            Lua("Manager.MapManager.Instance:AddShipIn(20, 10)");
+
+            Assert.False(ShipInOver());
+            Transform ship = MapManager.Instance.PlayerParent.Find("SpaceShip_" + HeroId);
+            Assert.Equal(new Vector3(30, 10.1f, 0), ship.position);
+            Assert.Equal(1, LuaCalls("ShipPanelCtrl.removeModule"));
+            Assert.True(RunUntil(ShipInOver));
+            Assert.True(Vector2.Distance(new Vector2(20, 11.9f), Util.PlayerMgr.Hero.Position) < 0.001f);
+            Frame();
+            Assert.True(ship == null);
+        }
+    }
+}
