@@ -181,6 +181,53 @@ namespace Game.Tests
             Assert.NotNull(Received<onlineproto.cs_walk_by_path>());
         }
 
+        // ---------- the stumble of planet 4 ----------
+
+        static GlobalSetItem Setting(uint id, string name)
+        {
+            GlobalSetItem item = TestTables.Row<GlobalSetItem>(id);
+            item.name = name;
+            return item;
+        }
+
+        static bool CecilliaStopped()
+        {
+            return (bool)typeof(CecilliaManager).GetField("_stopTime", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(CecilliaManager.Instance);
+        }
+
+        /// <summary>
+        /// On planet 4, walking the ground of the type the settings name makes the hero stumble
+        /// now and then: the walk stops, the server is told of the fall and the fall is played;
+        /// with the helmet on, nothing happens.
+        /// </summary>
+        [Fact]
+        public void WalkingTheTroublesomeGroundOfPlanetFourMakesTheHeroFallUnlessHeWearsTheHelmet()
+        {
+            SetMapField("_planetId", 4u);
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Frame();
+            uint ground = AStarUtil.AStar.Instance.PathNodeType(Util.PlayerMgr.Hero.CurrentGrid);
+            Assert.NotNull(TableManager.GetInstance().GetMapPathDataByKey(ground));
+            // The troublesome ground; a stumble after 0 s of it, every time; the helmet; the fall.
+            TestTables.Add("GlobalSet", Setting(106, ground.ToString()), Setting(107, "0,0"), Setting(108, "0,100"), Setting(109, "40999"), Setting(111, "seerRoll"));
+
+            Util.PlayerMgr.GotoPos(new Vector2(3, 1), () => { });
+            onlineproto.cs_player_add_scene_status fall = Received<onlineproto.cs_player_add_scene_status>();
+            Assert.Equal(6u, fall.status_id);
+            Assert.Equal(onlineproto.player_add_status_reason_t.add_status_reason_fall, fall.reason);
+            Assert.NotEqual(InteractionSceneSpine.ActionStatus.Walk, Util.PlayerMgr.Hero.CurrActionStatus);
+            // Once the fall has played, the ground counts again.
+            Assert.True(RunUntil(() => !CecilliaStopped()));
+
+            Util.MainCharacterData.listEquip.Add(40999);
+            bool arrived = false;
+            Util.PlayerMgr.GotoPos(new Vector2(1, 1), () => arrived = true);
+            Assert.True(RunUntil(() => arrived));
+            Assert.Null(Received<onlineproto.cs_player_add_scene_status>(0.1f));
+            Util.MainCharacterData.listEquip.Remove(40999);
+        }
+
         // ---------- the ship ----------
 
         static bool ShipInOver()
