@@ -5,6 +5,7 @@ using System.Reflection;
 using Data.Scene;
 using DataManager;
 using Manager;
+using ResourceLoad;
 using SceneUtil;
 using UnityEngine;
 using Utils;
@@ -19,11 +20,6 @@ namespace Game.Tests
     /// </summary>
     public class LuaManagersTests : TestWorld
     {
-        public LuaManagersTests()
-        {
-            InMap1();
-        }
-
         static void SetMapField(string name, object value)
         {
             typeof(MapManager).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MapManager.Instance, value);
@@ -155,6 +151,7 @@ namespace Game.Tests
         [Fact]
         public void TickedCollectionsChooseTheNpcsTheHeroWalksToWhenCollectingIsOn()
         {
+            InMap1();
             SetMapField("_planetId", 1u);
             TestTables.Add("AutoCollection", Collection(901, 1, 2, "310,311"), Collection(902, 1, 3, "312"), Collection(903, 2, 2, "399"));
             TestTables.Add("Npc", Npc(310, 1, 1), Npc(312, 1, 1));
@@ -203,6 +200,7 @@ namespace Game.Tests
         [Fact]
         public void WalkingTheTroublesomeGroundOfPlanetFourMakesTheHeroFallUnlessHeWearsTheHelmet()
         {
+            InMap1();
             SetMapField("_planetId", 4u);
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
@@ -228,6 +226,91 @@ namespace Game.Tests
             Util.MainCharacterData.listEquip.Remove(40999);
         }
 
+        // ---------- effects and day and night on the map ----------
+
+        /// <summary>
+        /// The server puts an effect on the map: it is made under the scene's effects at its
+        /// spot, moved by the server's next word for it and taken off by its removal.
+        /// </summary>
+        [Fact]
+        public void AServerEffectIsPlacedMovedAndRemovedByTheServersWord()
+        {
+            InMap1();
+            EffectItem fx = TestTables.Row<EffectItem>(8001);
+            fx.name = "fx";
+            fx.resource = "fx8001";
+            TestTables.Add("Effect", fx);
+            PoolPrefab("fx8001");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            // The map's first units are in; later ones come one by one.
+            SetMapField("_isAddWillCreate", true);
+            Connect();
+
+            onlineproto.sc_update_scene_info info = new onlineproto.sc_update_scene_info();
+            info.data_list.Add(new onlineproto.unit_data_t { uid = 1007001, id = 8001, type = onlineproto.enum_unit_type.unit_type_effect, x = 5, y = 2 });
+            Send(info);
+            Assert.True(RunUntil(() => SceneEffectManager.Instance.GetEffectGameObject(1007001) != null));
+            GameObject effect = SceneEffectManager.Instance.GetEffectGameObject(1007001);
+            Assert.Same(SceneEffectManager.Instance.Parent, effect.transform.parent);
+            Assert.Equal("1007001", effect.name);
+            Assert.Equal(new Vector3(5, 2, 0), effect.transform.position);
+
+            info.data_list[0].x = 7;
+            Send(info);
+            Assert.True(RunUntil(() => effect.transform.position.x == 7));
+
+            onlineproto.sc_remove_object_noti removal = new onlineproto.sc_remove_object_noti();
+            removal.data_list.Add(1007001);
+            Send(removal);
+            Assert.True(RunUntil(() => SceneEffectManager.Instance.GetSceneEffectByUid(1007001) == null));
+            Assert.False(effect != null && effect.activeInHierarchy && effect.transform.parent == SceneEffectManager.Instance.Parent);
+        }
+
+        /// <summary>
+        /// The server swaps the hero onto map 1 at night: once the map is placed its sprites take
+        /// the night's shade; a swap by day gives them back their own colour.
+        /// </summary>
+        [Fact]
+        public void AMapEnteredAtNightIsShadedAndByDayIsNot()
+        {
+            bool indexed = false;
+            ResourceManager.Instance.InitIndex(() => indexed = true);
+            Assert.True(FrameLoop.RunUntil(() => indexed, 10));
+            // The client is in the game on a connection to this test's server end.
+            Connect();
+            typeof(Network.NetConnection).GetField("_loginPrecess", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(Network.NetConnection.Instance, Network.NetConnection.LoginProcess.EnterServer);
+            // What loading fills before a map is entered: the map's and the players' pools.
+            foreach (string[] pool in new[] { new[] { MapManager.MAP_Geometry_POOL_NAME, "Map_Geometry" }, new[] { MapManager.MAP_Transparent_POOL_NAME, "Map_Transparent" }, new[] { MapManager.PLAYER_POOL_NAME, "Anima_Seer" } })
+            {
+                GameObject model = null;
+                Util.ResourceMgr.LoadPrefab(pool[1], pool[1], objs => model = objs[0] as GameObject);
+                Assert.True(RunUntil(() => model != null));
+                Util.LoadObjectPoolMgr.CreatePool(pool[0], true, 0, 100, model, true);
+            }
+            if (ConfigData.Config.Instance.PreloadConf.GetScenePreLoadItems("firstEnter") == null)
+            {
+                ConfigData.Config.Instance.PreloadConf.Init(Util.ResourceMgr.LoadTextFileByPath("Data/preloadRes.xml"));
+            }
+            Util.LoadObjectPoolMgr.PreLoadObjects("firstEnter");
+            AppConst.Res_Loaded = true;
+            AppConst.MAX_PLAYER_NUM = StringUtil.StringToUint(TableManager.GetInstance().GetGlobalSetDataByKey(2004).name);
+            Util.PlayerMgr.TableInitComplete();
+            Util.MainCharacterData.charid = HeroId;
+            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+
+            foreach (uint day in new uint[] { 1, 0 })
+            {
+                onlineproto.sc_swap_scene swap = new onlineproto.sc_swap_scene { raid_id = 9999, map_id = 1, scene_id = 1, day_status = day };
+                swap.unit_data_list.Add(new onlineproto.unit_data_t { uid = 1005001, id = 2, type = onlineproto.enum_unit_type.unit_type_npc, phase_id = 1, group_id = 1, object_id = 1, x = 6, y = 2 });
+                swap.player_data_list.Add(new onlineproto.map_player_data_t { userid = HeroId, nick = "hero", x = 3, y = 3, hp = 100, speed = 200 });
+                Send(swap);
+                Assert.NotNull(Received<onlineproto.cs_finish_load_resource>(20));
+                SpriteRenderer ground = MapManager.Instance.MapParent.Find("map1_ground").GetComponent<SpriteRenderer>();
+                Assert.Equal(day == 0 ? Color.white : new Color(0.45f, 0.5f, 0.7f, 1f), ground.color);
+            }
+        }
+
         // ---------- the ship ----------
 
         static bool ShipInOver()
@@ -243,6 +326,7 @@ namespace Game.Tests
         [Fact]
         public void TheShipBringsTheHeroToTheSpotAndFliesOn()
         {
+            InMap1();
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Frame();
             Lua("Manager.MapManager.Instance:AddShipIn(20, 10)");
