@@ -311,6 +311,44 @@ namespace Game.Tests
             }
         }
 
+        // ---------- the jump's charge bar ----------
+
+        /// <summary>
+        /// Holding the jump button charges the jump: the charge bar comes up over the hero on the
+        /// map layer and fills; letting go jumps, and the bar goes.
+        /// </summary>
+        [Fact]
+        public void HoldingJumpShowsAFillingChargeBarThatGoesOnTheJump()
+        {
+            InMap1();
+            // The HUD layer is the one of this scene; the bar's bundle holds a blank placeholder prefab.
+            typeof(MapManager).Assembly.GetType("Manager.PrefabHUDManager").GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            File.AppendAllText(Data + "res/res", "hud/seerjumphud.unity3d:\n");
+            File.WriteAllText(Data + "res/hud/seerjumphud.unity3d", "assets/res/hud/SeerJumpHud.prefab\n");
+            bool indexed = false;
+            ResourceManager.Instance.InitIndex(() => indexed = true);
+            Assert.True(FrameLoop.RunUntil(() => indexed, 10));
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Frame();
+            // The main panel's joystick, with its jump direction tip, and its jump button bound by its Lua.
+            GameObject joystick = new GameObject("Joystick");
+            new GameObject("JumpDirectionTip").transform.SetParent(joystick.transform);
+            joystick.AddComponent<global::UI.Joystike.MyLeftJoystick>();
+            GameObject button = new GameObject("btn_jump");
+            Util.LuaMgr.GetLuaFunction("Run").Call("local go = ... Manager.PlayerManager.Instance:JumpEventBind(go)", button);
+            LongPressOrClickEventTrigger trigger = button.GetComponent<LongPressOrClickEventTrigger>();
+            Transform map = Util.UIMgr.GetLayerByType(UILayerType.Map).transform;
+
+            trigger.OnPointerDown(null);
+            Assert.True(RunUntil(() => map.Find("hud_SeerJumpHud") != null));
+            UnityEngine.UI.Image bar = map.Find("hud_SeerJumpHud/#img_prograss").GetComponent<UnityEngine.UI.Image>();
+            Assert.True(RunUntil(() => bar.fillAmount > 0.5f));
+            trigger.OnPointerUp(null);
+            Assert.NotNull(Received<onlineproto.cs_start_jump>());
+            Assert.False(map.Find("hud_SeerJumpHud").gameObject.activeSelf);
+        }
+
         // ---------- the ship ----------
 
         static bool ShipInOver()
