@@ -311,6 +311,49 @@ namespace Game.Tests
             }
         }
 
+        // ---------- throwing a held NPC ----------
+
+        /// <summary>
+        /// Lua has the hero throw the NPC he holds: the throw is sent, the server's word on it
+        /// gives where it lands, the throw animation lets it go at its "throw" event, it flies
+        /// there, the end is sent and Lua's callback gets the NPC.
+        /// </summary>
+        [Fact]
+        public void AHeldNpcThrownFromLuaFliesWhereTheServerSaysAndTheEndIsSent()
+        {
+            InMap1();
+            NpcItem stone = Npc(320, 0, 0);
+            stone.throwRadius = "2";
+            stone.handNum = 1;
+            TestTables.Add("Npc", stone);
+            TestTables.Add("GlobalSet", Setting(53, "1,0"));
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3, 1)));
+            Connect();
+            MapNpc(1000320, 320, new Vector2(4, 1));
+
+            Lua("Manager.ThrowingObjectsManager.Instance:Start({ x = 1, y = 0 }, 1000320, function(player, uid) thrown = uid end)");
+            onlineproto.cs_throw_npc ask = Received<onlineproto.cs_throw_npc>();
+            Assert.Equal(1000320u, ask.uid);
+            Assert.Equal(new Vector2(5, 1), new Vector2(ask.x, ask.y));
+            Assert.Equal(BehaviorStatus.SeerThrow, Util.PlayerMgr.Hero.CurrBehaviorStatus);
+
+            // The server's word, which the game's Lua hands on.
+            onlineproto.sc_throw_npc echo = new onlineproto.sc_throw_npc { userid = HeroId, uid = 1000320 };
+            echo.unit_data = new onlineproto.unit_data_t { uid = 1000320, id = 320, type = onlineproto.enum_unit_type.unit_type_npc, x = 5, y = 1 };
+            Util.LuaMgr.GetLuaFunction("Run").Call("Manager.ThrowingObjectsManager.Instance:SyncOtherThrowNpc(...)", echo);
+            // The throw animation starts after half a second; its art fires "throw" as the hand opens.
+            RunUntil(() => false, 0.6f);
+            typeof(SceneUtil.ActionDeal.SpineAction).GetMethod("ActionEvent", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Util.PlayerMgr.Hero.Action, new object[] { null, new Spine.Event(0, new Spine.EventData("throw")) });
+
+            onlineproto.cs_stop_throw_npc end = Received<onlineproto.cs_stop_throw_npc>();
+            Assert.NotNull(end);
+            Assert.Equal(new Vector2(5, 1), new Vector2(end.x, end.y));
+            Assert.Equal(1000320, Lua<int>("return thrown"));
+            Assert.Equal(new Vector2(5, 1), PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000320).Position);
+            Assert.Equal(0u, Util.PlayerMgr.Hero.GrabNpcUid);
+        }
+
         // ---------- the jump's charge bar ----------
 
         /// <summary>
