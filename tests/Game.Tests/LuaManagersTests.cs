@@ -176,6 +176,16 @@ namespace Game.Tests
             Assert.Equal(1000310u, MapManager.Instance.SceneShowing.selectedInteractionUid);
             Assert.False(MapManager.Instance.SceneShowing.IsSeekTarget);
             Assert.NotNull(Received<onlineproto.cs_walk_by_path>());
+
+            // Once it needs a tool the hero has not got, it is passed over and nothing is chosen.
+            TableManager.GetInstance().GetNpcDataByKey(310).needTool = "40555";
+            Lua("local showing = Manager.MapManager.Instance.SceneShowing showing.AutomaticCollection = false showing.AutomaticCollection = true");
+            Assert.Equal(0u, MapManager.Instance.SceneShowing.selectedInteractionUid);
+
+            // On another planet, with none of its kinds ticked, no NPC is collected.
+            SetMapField("_planetId", 2u);
+            Lua("Manager.AutoCollectionManager.Instance:SetPlanetNpcs()");
+            Assert.Empty(AutoCollectionManager.Instance.CollectionNpcIds);
         }
 
         // ---------- the stumble of planet 4 ----------
@@ -185,11 +195,6 @@ namespace Game.Tests
             GlobalSetItem item = TestTables.Row<GlobalSetItem>(id);
             item.name = name;
             return item;
-        }
-
-        static bool CecilliaStopped()
-        {
-            return (bool)typeof(CecilliaManager).GetField("_stopTime", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(CecilliaManager.Instance);
         }
 
         /// <summary>
@@ -216,7 +221,8 @@ namespace Game.Tests
             Assert.Equal(onlineproto.player_add_status_reason_t.add_status_reason_fall, fall.reason);
             Assert.NotEqual(InteractionSceneSpine.ActionStatus.Walk, Util.PlayerMgr.Hero.CurrActionStatus);
             // Once the fall has played, the ground counts again.
-            Assert.True(RunUntil(() => !CecilliaStopped()));
+            FieldInfo stopped = typeof(CecilliaManager).GetField("_stopTime", BindingFlags.NonPublic | BindingFlags.Instance);
+            Assert.True(RunUntil(() => !(bool)stopped.GetValue(CecilliaManager.Instance)));
 
             Util.MainCharacterData.listEquip.Add(40999);
             bool arrived = false;
@@ -394,32 +400,38 @@ namespace Game.Tests
 
         // ---------- the ship ----------
 
-        static bool ShipInOver()
-        {
-            System.Type ships = typeof(MapManager).Assembly.GetType("Manager.ShipInOutManager");
-            return (bool)ships.GetField("isShipInOver").GetValue(ships.GetProperty("Instance").GetValue(null));
-        }
-
         /// <summary>
         /// Lua (or the server's move) brings the hero in by ship: the ship flies to the spot, the
-        /// hero steps out there, and once the ship has flown on the map goes on.
+        /// hero steps out there, and once the ship has flown on the map goes on. A ship takes him
+        /// away the same way.
         /// </summary>
         [Fact]
-        public void TheShipBringsTheHeroToTheSpotAndFliesOn()
+        public void TheShipBringsTheHeroToTheSpotAndTakesHimAway()
         {
             InMap1();
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Frame();
+            System.Type ships = typeof(MapManager).Assembly.GetType("Manager.ShipInOutManager");
+            object shipsIn = ships.GetProperty("Instance").GetValue(null);
+            FieldInfo over = ships.GetField("isShipInOver");
             Lua("Manager.MapManager.Instance:AddShipIn(20, 10)");
 
-            Assert.False(ShipInOver());
+            Assert.False((bool)over.GetValue(shipsIn));
             Transform ship = MapManager.Instance.PlayerParent.Find("SpaceShip_" + HeroId);
             Assert.Equal(new Vector3(30, 10.1f, 0), ship.position);
             Assert.Equal(1, LuaCalls("ShipPanelCtrl.removeModule"));
-            Assert.True(RunUntil(ShipInOver));
+            Assert.True(RunUntil(() => (bool)over.GetValue(shipsIn)));
             Assert.True(Vector2.Distance(new Vector2(20, 11.9f), Util.PlayerMgr.Hero.Position) < 0.001f);
             Frame();
             Assert.True(ship == null);
+            Assert.True(Util.PlayerMgr.Hero.Transform.gameObject.activeSelf);
+
+            // After the hero's death is confirmed he leaves the same way: a ship comes for him,
+            // he boards it, and once it has flown on Lua shows the ship panel with its heading.
+            Util.AddHeroShipOut();
+            Assert.True(RunUntil(() => !Util.PlayerMgr.Hero.Transform.gameObject.activeSelf));
+            Assert.True(RunUntil(() => LuaCalls("GameManager.ShowShipPanel") == 1));
+            Assert.Equal(-1, Lua<int>("return LastArg('GameManager.ShowShipPanel')"));
         }
     }
 }
