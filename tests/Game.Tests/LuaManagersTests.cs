@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
-using ConstDefine;
 using System.Reflection;
+using ConstDefine;
 using Data.Scene;
 using DataManager;
 using Manager;
@@ -14,9 +14,10 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The managers the game's Lua drives through their bindings, or MapManager on a map: pet
-    /// satiety and its faces and words, the auto-collection choice of NPCs, the ship that brings
-    /// the hero onto a map.
+    /// The managers the game's Lua drives through their bindings, or MapManager and the player on
+    /// a map: pet satiety and its faces and words, the auto-collection choice of NPCs, the stumble
+    /// of planet 4, server effects, day and night, throwing, the jump's charge bar, the ship that
+    /// brings the hero onto a map and takes him away.
     /// </summary>
     public class LuaManagersTests : TestWorld
     {
@@ -358,6 +359,50 @@ namespace Game.Tests
             Assert.Equal(1000320, Lua<int>("return thrown"));
             Assert.Equal(new Vector2(5, 1), PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000320).Position);
             Assert.Equal(0u, Util.PlayerMgr.Hero.GrabNpcUid);
+        }
+
+        /// <summary>
+        /// Lua has the hero throw an item from his bag's quick bar: the throw is sent by its bag
+        /// place, the server's word puts the item on the map, the thrown sprite flies to the spot
+        /// and the item lands there; the end is sent and Lua's callback gets 0.
+        /// </summary>
+        [Fact]
+        public void AnItemThrownFromTheBagLandsOnTheMapWhereItFlewAndTheEndIsSent()
+        {
+            InMap1();
+            PoolPrefab(MapManager.MAP_Transparent_POOL_NAME);
+            PoolPrefab(MapManager.MAP_Geometry_POOL_NAME);
+            ItemItem item = TableManager.GetInstance().GetItemDataByKey(100001);
+            item.throwRadius = "2";
+            item.handNum = 1;
+            TestTables.Add("GlobalSet", Setting(53, "1,0"));
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3, 1)));
+            Connect();
+            Frame();
+
+            onlineproto.grid_data_t grid = new onlineproto.grid_data_t { location_type = onlineproto.enum_item_location_type.enum_item_location_type_ui, index = 4, item_id = 100001, item_count = 1 };
+            Util.LuaMgr.GetLuaFunction("Run").Call("Manager.ThrowingObjectsManager.Instance:Start({ x = -1, y = 0 }, ..., function(player, uid) thrown = uid end)", grid);
+            onlineproto.cs_throw_item ask = Received<onlineproto.cs_throw_item>();
+            Assert.Equal(4u, ask.index);
+            Assert.Equal(onlineproto.enum_item_location_type.enum_item_location_type_ui, ask.location_type);
+            Assert.Equal(new Vector2(1, 1), new Vector2(ask.x, ask.y));
+
+            onlineproto.sc_throw_item echo = new onlineproto.sc_throw_item { userid = HeroId, item_id = 100001 };
+            echo.unit_data = new onlineproto.unit_data_t { uid = 1000500, id = 100001, type = onlineproto.enum_unit_type.unit_type_item, x = 1, y = 1 };
+            Util.LuaMgr.GetLuaFunction("Run").Call("Manager.ThrowingObjectsManager.Instance:SyncOtherThrowItem(...)", echo);
+            // The item is made on the map at once, at the origin, until the throw brings it down.
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000500) != null));
+            GameObject landed = MapManager.Instance.GetGameObjectByUid(1000500);
+            Assert.Equal(Vector3.zero, landed.transform.position);
+            RunUntil(() => false, 0.6f);
+            typeof(SceneUtil.ActionDeal.SpineAction).GetMethod("ActionEvent", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Util.PlayerMgr.Hero.Action, new object[] { null, new Spine.Event(0, new Spine.EventData("throw")) });
+
+            Assert.NotNull(Received<onlineproto.cs_throw_item_over>());
+            Assert.Equal(new Vector3(1, 1, 0), landed.transform.position);
+            Assert.Equal(0, Lua<int>("return thrown"));
+            Frame();
+            Assert.Null(GameObject.Find("throw_obj"));
         }
 
         // ---------- the jump's charge bar ----------
