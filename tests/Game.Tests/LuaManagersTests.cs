@@ -323,7 +323,8 @@ namespace Game.Tests
         /// <summary>
         /// Lua has the hero throw the NPC he holds: the throw is sent, the server's word on it
         /// gives where it lands, the throw animation lets it go at its "throw" event, it flies
-        /// there, the end is sent and Lua's callback gets the NPC.
+        /// there, the end is sent and Lua's callback gets the NPC. Another player's throw is only
+        /// played.
         /// </summary>
         [Fact]
         public void AHeldNpcThrownFromLuaFliesWhereTheServerSaysAndTheEndIsSent()
@@ -359,6 +360,23 @@ namespace Game.Tests
             Assert.Equal(1000320, Lua<int>("return thrown"));
             Assert.Equal(new Vector2(5, 1), PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000320).Position);
             Assert.Equal(0u, Util.PlayerMgr.Hero.GrabNpcUid);
+
+            // Another player's throw, of which the server tells, is played for him and tells the
+            // server nothing.
+            NPCData other = HeroData(new Vector2(8, 1));
+            other.isMainCharacter = false;
+            other.userId = other.serverUid = 8;
+            PlayerManager.Instance.CreatePlayer(other);
+            Frame();
+            echo.userid = 8;
+            echo.unit_data.x = 10;
+            Util.LuaMgr.GetLuaFunction("Run").Call("Manager.ThrowingObjectsManager.Instance:SyncOtherThrowNpc(...)", echo);
+            RunUntil(() => false, 0.6f);
+            typeof(SceneUtil.ActionDeal.SpineAction).GetMethod("ActionEvent", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Util.PlayerMgr.GetPlayerByUserId(8).Action, new object[] { null, new Spine.Event(0, new Spine.EventData("throw")) });
+            Assert.True(RunUntil(() => PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000320).Position.x == 10));
+            Assert.Null(Received<onlineproto.cs_throw_npc>(0.1f));
+            Assert.Null(Received<onlineproto.cs_stop_throw_npc>(0.1f));
         }
 
         /// <summary>
