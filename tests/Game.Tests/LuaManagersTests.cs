@@ -21,6 +21,13 @@ namespace Game.Tests
     /// </summary>
     public class LuaManagersTests : TestWorld
     {
+        /// <summary>The planet a test put the map on goes with its session, as a map entry sets it anew.</summary>
+        public override void Dispose()
+        {
+            SetMapField("_planetId", 0u);
+            base.Dispose();
+        }
+
         static void SetMapField(string name, object value)
         {
             typeof(MapManager).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MapManager.Instance, value);
@@ -187,6 +194,10 @@ namespace Game.Tests
             SetMapField("_planetId", 2u);
             Lua("Manager.AutoCollectionManager.Instance:SetPlanetNpcs()");
             Assert.Empty(AutoCollectionManager.Instance.CollectionNpcIds);
+
+            // Collecting off, the hero looks for targets himself again.
+            Lua("Manager.MapManager.Instance.SceneShowing.AutomaticCollection = false");
+            Assert.True(MapManager.Instance.SceneShowing.IsSeekTarget);
         }
 
         // ---------- the stumble of planet 4 ----------
