@@ -1,0 +1,475 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using DataManager;
+using Manager;
+using onlineproto;
+using ResourceLoad;
+using SceneUtil;
+using UnityEngine;
+using Utils;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The map messages of other players, the scene's objects and its weather, each pushed to the
+    /// client's socket in map 1 and followed through MapMsgHandler into its manager.
+    /// </summary>
+    public class MapMessagesATests : TestWorld
+    {
+        const uint OtherId = 8;
+
+        public MapMessagesATests()
+        {
+            InMap1();
+            // As loading sets them: how many players the screen may hold.
+            ConstDefine.AppConst.MAX_PLAYER_NUM = StringUtil.StringToUint(TableManager.GetInstance().GetGlobalSetDataByKey(2004).name);
+            MapManager.Instance._maxPlayerNum = MapManager.GetMaxPlayerNum();
+            // and the entering units handed to the creation queue.
+            typeof(MapManager).GetField("_isAddWillCreate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(MapManager.Instance, true);
+        }
+
+        /// <summary>Another player as the server brings it into view, at speed 1.</summary>
+        Player Other(Vector2 pos)
+        {
+            map_player_data_t data = new map_player_data_t();
+            data.userid = OtherId;
+            data.nick = "other";
+            data.hp = 10;
+            data.x = pos.x;
+            data.y = pos.y;
+            data.speed = 100;
+            sc_player_enter enter = new sc_player_enter();
+            enter.player_data_list.Add(data);
+            Send(enter);
+            Assert.True(RunUntil(() => PlayerManager.Instance.GetPlayerByUserId(OtherId) != null));
+            return PlayerManager.Instance.GetPlayerByUserId(OtherId);
+        }
+
+        static NpcItem Npc(uint id, string moveSpeedRate = "")
+        {
+            NpcItem npc = TestTables.Row<NpcItem>(id);
+            npc.name = "npc" + id;
+            npc.resource = "npc" + id;
+            npc.isAnimation = 1;
+            npc.awaitAnimation = "idle";
+            npc.walkAnimation = "walk";
+            npc.walkableRect = "0";
+            npc.needTool = "0";
+            npc.moveSpeedRate = moveSpeedRate;
+            npc.createLayer = "";
+            return npc;
+        }
+
+        /// <summary>A unit of the scene as the server sends it.</summary>
+        static unit_data_t Unit(uint uid, uint id, Vector2 pos)
+        {
+            unit_data_t unit = new unit_data_t();
+            unit.uid = uid;
+            unit.id = id;
+            unit.type = enum_unit_type.unit_type_npc;
+            unit.x = pos.x;
+            unit.y = pos.y;
+            unit.speed = 100;
+            return unit;
+        }
+
+        /// <summary>The scene's units the server updates, as they are shown once the map is in.</summary>
+        void Units(params unit_data_t[] units)
+        {
+            sc_update_scene_info info = new sc_update_scene_info();
+            info.data_list.AddRange(units);
+            Send(info);
+        }
+
+        /// <summary>
+        /// One bundle per prefab under res/&lt;folder&gt;, listed in the bundle index that
+        /// ResourceManager reads, as a build packs them.
+        /// </summary>
+        void Bundles(string folder, params string[] prefabs)
+        {
+            Directory.CreateDirectory(Data + "res/" + folder);
+            foreach (string prefab in prefabs)
+            {
+                File.AppendAllText(Data + "res/res", folder + "/" + prefab.ToLower() + ".unity3d:\n");
+                File.WriteAllText(Data + "res/" + folder + "/" + prefab.ToLower() + ".unity3d", "assets/res/" + folder + "/" + prefab + ".prefab");
+            }
+            bool indexed = false;
+            ResourceManager.Instance.InitIndex(() => indexed = true);
+            Assert.True(RunUntil(() => indexed));
+        }
+
+        static List<node_data_t> Nodes(params Vector2[] points)
+        {
+            return points.Select(p => new node_data_t { x = p.x, y = p.y }).ToList();
+        }
+
+        // ---------- scenes and players ----------
+
+        [Fact]
+        public void ABranchSceneNoticeIsAnsweredWithTheSameIds()
+        {
+            Connect();
+            Send(new sc_swap_branch_scene_noti { raid_id = 2, map_id = 3, scene_id = 4 });
+            cs_swap_branch_scene req = Received<cs_swap_branch_scene>();
+            Assert.NotNull(req);
+            Assert.Equal(new uint[] { 2, 3, 4 }, new[] { req.raid_id, req.map_id, req.scene_id });
+        }
+
+        [Fact]
+        public void APlayerEnteringViewIsCreatedOnceWhereTheServerSaysAndLeavingRemovesIt()
+        {
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Player other = Other(new Vector2(3, 2));
+            Assert.Equal(new Vector2(3, 2), other.Position);
+            Assert.Equal("other", other.NpcData.name);
+            Assert.False(other.IsMainCharacter);
+
+            // Announced again while in view, it is not made twice.
+            map_player_data_t again = new map_player_data_t { userid = OtherId, nick = "other", x = 5, y = 2 };
+            sc_player_enter enter = new sc_player_enter();
+            enter.player_data_list.Add(again);
+            Send(enter);
+            RunUntil(() => false, 0.3f);
+            Assert.Equal(1, PlayerManager.Instance.Players.Count(p => p.NpcData.userId == OtherId));
+
+            sc_player_exit exit = new sc_player_exit();
+            exit.userid_list.Add(OtherId);
+            exit.userid_list.Add(HeroId);
+            Send(exit);
+            Assert.True(RunUntil(() => PlayerManager.Instance.GetPlayerByUserId(OtherId) == null));
+            // The hero is never taken off this way.
+            Assert.NotNull(PlayerManager.Instance.Hero);
+        }
+
+        [Fact]
+        public void AServerMovePutsAPlayerThereAndTheHeroAcknowledgesWhenAsked()
+        {
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            TestServer server = Connect();
+            Player other = Other(new Vector2(3, 2));
+            other.WalkToPath(new List<Vector2> { other.Position, new Vector2(8, 2) }, Vector2.zero, Vector2.zero, false);
+
+            Send(new sc_player_move { userid = OtherId, x = 4, y = 4, need_rsp = true });
+            Assert.True(RunUntil(() => other.Position == new Vector2(4, 4)));
+            Assert.Equal(InteractionSceneSpine.ActionStatus.Await, other.CurrActionStatus);
+            RunUntil(() => false, 0.3f);
+            Assert.Equal(new Vector2(4, 4), other.Position);
+            // Only the hero's moves are acknowledged.
+            Assert.Empty(server.All<cs_rsp_recv_player_move>());
+
+            Send(new sc_player_move { userid = HeroId, x = 2, y = 3, need_rsp = true });
+            Assert.NotNull(Received<cs_rsp_recv_player_move>());
+            Assert.Equal(new Vector2(2, 3), hero.Position);
+        }
+
+        [Fact]
+        public void AShipMoveBringsTheHeroInByShipAtTheLandingWithTheCameraThere()
+        {
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Send(new sc_player_move { userid = HeroId, x = 6, y = 3, reason = player_move_reason_t.player_move_reason_ship_location });
+            Assert.True(RunUntil(() => !hero.Transform.gameObject.activeSelf));
+            Vector3 camera = PlayerManager.Instance.CameraFollow.transform.position;
+            Assert.Equal(new Vector2(6, 3), new Vector2(camera.x, camera.y));
+            Assert.NotNull(GameObject.Find("SpaceShip_" + HeroId));
+
+            // The ship flies in, the hero steps out above the landing, and the ship leaves.
+            Assert.True(RunUntil(() => hero.Transform.gameObject.activeSelf));
+            // (1.8 above the landing, which is 0.1 above the point.)
+            Assert.True(Vector2.Distance(new Vector2(6, 4.9f), hero.Position) < 0.001f);
+            Assert.True(RunUntil(() => GameObject.Find("SpaceShip_" + HeroId) == null));
+        }
+
+        [Fact]
+        public void AnotherPlayerWalksTheServersPathAndStopsOnItsWord()
+        {
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Player other = Other(new Vector2(2, 2));
+
+            sc_walk_by_path path = new sc_walk_by_path { userid = OtherId };
+            path.node_list.AddRange(Nodes(new Vector2(2, 2), new Vector2(3, 2), new Vector2(3, 3)));
+            Send(path);
+            Assert.True(RunUntil(() => other.CurrActionStatus == InteractionSceneSpine.ActionStatus.Walk));
+            Assert.True(RunUntil(() => other.CurrActionStatus == InteractionSceneSpine.ActionStatus.Await));
+            Assert.True(Vector2.Distance(other.Position, new Vector2(3, 3)) < 0.01f);
+
+            path = new sc_walk_by_path { userid = OtherId };
+            path.node_list.AddRange(Nodes(new Vector2(3, 3), new Vector2(8, 3)));
+            Send(path);
+            Assert.True(RunUntil(() => other.CurrActionStatus == InteractionSceneSpine.ActionStatus.Walk));
+            Send(new sc_stop_walk { userid = OtherId });
+            Assert.True(RunUntil(() => other.CurrActionStatus == InteractionSceneSpine.ActionStatus.Await));
+            Vector2 stopped = other.Position;
+            RunUntil(() => false, 0.3f);
+            Assert.Equal(stopped, other.Position);
+            Assert.True(stopped.x < 8);
+        }
+
+        [Fact]
+        public void TheHerosOwnPathFromTheServerIsNotWalked()
+        {
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            sc_walk_by_path path = new sc_walk_by_path { userid = HeroId };
+            path.node_list.AddRange(Nodes(new Vector2(1, 1), new Vector2(3, 1)));
+            Send(path);
+            RunUntil(() => false, 0.5f);
+            Assert.Equal(new Vector2(1, 1), hero.Position);
+        }
+        // ---------- the scene's units ----------
+
+        [Fact]
+        public void AnUpdatedUnitIsCreatedWhereTheServerSaysMovedByALaterUpdateAndRemoved()
+        {
+            TestTables.Add("Npc", Npc(350));
+            PoolPrefab("npc350");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Units(Unit(1000350, 350, new Vector2(4, 2)));
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000350) != null));
+            Assert.Equal(new Vector3(4, 2, 0), MapManager.Instance.GetGameObjectByUid(1000350).transform.position);
+            Assert.Equal(350u, MapManager.Instance.GetServerCreateNpcDataByUid(1000350).id);
+
+            Units(Unit(1000350, 350, new Vector2(5, 3)));
+            Assert.True(RunUntil(() => MapManager.Instance.GetServerCreateNpcDataByUid(1000350).x == 5));
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000350).transform.position == new Vector3(5, 3, 0)));
+
+            sc_remove_object_noti remove = new sc_remove_object_noti();
+            remove.data_list.Add(1000350);
+            Send(remove);
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000350) == null));
+            Assert.Null(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000350));
+        }
+
+        [Fact]
+        public void BeforeTheEnteringUnitsAreQueuedAnUpdateWaitsWithThemAndARemovalDropsIt()
+        {
+            TestTables.Add("Npc", Npc(350));
+            PoolPrefab("npc350");
+            typeof(MapManager).GetField("_isAddWillCreate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(MapManager.Instance, false);
+            Connect();
+            Units(Unit(1000350, 350, new Vector2(4, 2)), Unit(1000351, 350, new Vector2(5, 2)));
+            sc_remove_object_noti remove = new sc_remove_object_noti();
+            remove.data_list.Add(1000351);
+            Send(remove);
+            RunUntil(() => false, 0.5f);
+            Assert.Null(MapManager.Instance.GetGameObjectByUid(1000350));
+            List<unit_data_t> waiting = (List<unit_data_t>)typeof(MapManager).GetField("_enterMapWillCreateNpc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(MapManager.Instance);
+            Assert.Equal(new uint[] { 1000350 }, waiting.Select(u => u.uid));
+        }
+
+        [Fact]
+        public void AWalkingNpcWalksTheAiPathTheServerSends()
+        {
+            TestTables.Add("Npc", Npc(351, "1"));
+            PoolPrefab("npc351");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Units(Unit(1000351, 351, new Vector2(4, 2)));
+            Assert.True(RunUntil(() => PlayerManager.Instance.GetSpineByServerUid<WalkInteractionSceneSpine>(1000351) != null));
+            WalkInteractionSceneSpine npc = PlayerManager.Instance.GetSpineByServerUid<WalkInteractionSceneSpine>(1000351);
+
+            sc_sync_ai_path path = new sc_sync_ai_path { uid = 1000351 };
+            path.node_list.AddRange(Nodes(new Vector2(4, 2), new Vector2(5, 2), new Vector2(5, 3)));
+            Send(path);
+            Assert.True(RunUntil(() => npc.CurrActionStatus == InteractionSceneSpine.ActionStatus.Walk));
+            Assert.True(RunUntil(() => Vector2.Distance(npc.Position, new Vector2(5, 3)) < 0.01f));
+        }
+
+        // ---------- vehicles ----------
+
+        [Fact]
+        public void AnotherPlayerMountsTheVehicleTheServerNamesAndGetsOffAgain()
+        {
+            ItemItem item = TestTables.Row<ItemItem>(500);
+            item.carryNpcId = 60;
+            TestTables.Add("Item", item);
+            VehicleItem vehicle = TestTables.Row<VehicleItem>(60);
+            vehicle.resource = "vehicle60";
+            vehicle.walkPathType = "1";
+            vehicle.stopPathType = "1";
+            vehicle.playerMove = "0.1,0.5";
+            TestTables.Add("Vehicle", vehicle);
+            Bundles("spine", "vehicle60", "Anima_Seer");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Player other = Other(new Vector2(3, 2));
+
+            Send(new sc_start_vehicle_noti { userid = OtherId, carry_item_id = 500 });
+            Assert.True(RunUntil(() => other.IsOnVechile && other.VechilePlayer != null));
+            Assert.Equal(500u, other.NpcData.vehicleId);
+            Assert.False(other.IsSeerModel);
+            // The rider sits on the vehicle where the table puts it.
+            Assert.Same(other.Transform, other.VechilePlayer.transform.parent);
+            Assert.Equal(new Vector3(0.1f, 0.5f, 0), other.VechilePlayer.transform.localPosition);
+
+            Send(new sc_stop_vehicle_noti { userid = OtherId });
+            Assert.True(RunUntil(() => !other.IsOnVechile));
+            Assert.Equal(0u, other.NpcData.vehicleId);
+            Assert.True(RunUntil(() => other.VechilePlayer == null));
+        }
+
+        // ---------- weather, paths, tips ----------
+
+        [Fact]
+        public void TheWeatherTheServerSetsShowsTheScenesEffectForItUnderTheCamera()
+        {
+            File.WriteAllText(Data + "Data/Scene/9_1.xml",
+                "<root><scene id=\"9\" name=\"rainy\" resource=\"map9\" objectResource=\"map9_object\" weather=\"1-31:2-0\"/></root>");
+            SceneManager.Instance.Init(9, 1);
+            EffectItem rain = TestTables.Row<EffectItem>(31);
+            rain.resource = "fx_rain";
+            TestTables.Add("Effect", rain);
+            Bundles("effect", "fx_rain");
+            Transform camera = MapManager.Instance.CameraParent;
+            int children = camera.childCount;
+            Connect();
+
+            Send(new sc_update_weather_noti { weather = (uint)ConstDefine.WeatherType.Rain });
+            Assert.True(RunUntil(() => camera.childCount == children + 1));
+            Assert.Equal(ConstDefine.WeatherType.Rain, MapManager.Instance.SceneWeatherType);
+
+            // Thunder has no effect of its own here: the rain's goes and none comes.
+            Send(new sc_update_weather_noti { weather = (uint)ConstDefine.WeatherType.Thunder });
+            Assert.True(RunUntil(() => MapManager.Instance.SceneWeatherType == ConstDefine.WeatherType.Thunder));
+            Assert.True(RunUntil(() => camera.childCount == children));
+        }
+
+        [Fact]
+        public void AnOpenedPathTypeTakesTheOpenTypeAndClosedItIsItselfAgain()
+        {
+            Connect();
+            Vector2 ground = new Vector2(3, 3);
+            Assert.True(AStarUtil.AStar.Instance.IsWalkable(ground));
+
+            Send(new sc_update_path_info_noti { data = new path_data_t { type = 1, walkable = true } });
+            Assert.True(RunUntil(() => AStarUtil.AStar.Instance.IsWalkable(ground) == AStarUtil.AStar.Instance.IsWalkableTyType(0)));
+            Assert.False(AStarUtil.AStar.Instance.IsWalkable(ground));
+            Send(new sc_update_path_info_noti { data = new path_data_t { type = 1, walkable = false } });
+            Assert.True(RunUntil(() => AStarUtil.AStar.Instance.IsWalkable(ground)));
+        }
+
+        static InforTipsItem Tip(uint id, string txt, uint type)
+        {
+            InforTipsItem tip = TestTables.Row<InforTipsItem>(id);
+            tip.txt = txt;
+            tip.infromType = type;
+            return tip;
+        }
+
+        [Fact]
+        public void AnInfoTipShowsItsTextWithTheServersValuesAsATipOrInAWindow()
+        {
+            TestTables.Add("InforTips", Tip(70, "Got #1 x#2", 0), Tip(71, "Lost #1", 1));
+            Connect();
+            sc_info_tips_noti tip = new sc_info_tips_noti { info_tips_id = 70 };
+            tip.info_args.AddRange(new[] { "Gem", "3" });
+            Send(tip);
+            Assert.True(RunUntil(() => LuaCalls("GameManager.ShowTips") == 1));
+            Assert.Equal("Got Gem x3", Lua<string>("return LastArg('GameManager.ShowTips')"));
+
+            tip = new sc_info_tips_noti { info_tips_id = 71 };
+            tip.info_args.Add("all");
+            Send(tip);
+            Assert.True(RunUntil(() => LuaCalls("ConfirmPanelCtrl.Show") == 1));
+            Assert.Equal("Lost all", Lua<string>("return LastArg('ConfirmPanelCtrl.Show')"));
+        }
+
+        [Fact]
+        public void AnInfoTipWithFewerValuesFillsThoseItHasAndAnUnknownOneShowsNothing()
+        {
+            TestTables.Add("InforTips", Tip(70, "Got #1 x#2", 0));
+            Connect();
+            sc_info_tips_noti tip = new sc_info_tips_noti { info_tips_id = 70 };
+            tip.info_args.Add("Gem");
+            Send(tip);
+            Assert.True(RunUntil(() => LuaCalls("GameManager.ShowTips") == 1));
+            Assert.Equal("Got Gem x#2", Lua<string>("return LastArg('GameManager.ShowTips')"));
+
+            Send(new sc_info_tips_noti { info_tips_id = 79 });
+            RunUntil(() => false, 0.3f);
+            Assert.Equal(1, LuaCalls("GameManager.ShowTips"));
+        }
+
+        // ---------- pushing boxes ----------
+
+        [Fact]
+        public void AnotherPlayerPushesABoxAlongAndLetsGoOnTheServersWord()
+        {
+            TestTables.Add("Npc", Npc(352));
+            PoolPrefab("npc352");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Player other = Other(new Vector2(3, 2));
+            Units(Unit(1000352, 352, new Vector2(4, 2)));
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000352) != null));
+            Transform box = MapManager.Instance.GetGameObjectByUid(1000352).transform;
+
+            Send(new sc_start_push_item { userid = OtherId, uid = 1000352, direction = (uint)PushboxManager.ShouldPush.Right, x = 6, y = 2 });
+            Assert.True(RunUntil(() => other.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.PushBox));
+            Assert.True(RunUntil(() => box.position == new Vector3(6, 2, 0)));
+            Assert.True(RunUntil(() => Vector2.Distance(other.Position, new Vector2(5, 2)) < 0.01f));
+            // Only the hero's own push is kept.
+            Assert.False(PushboxManager.Instance.IsPush);
+
+            Send(new sc_stop_push_item { userid = OtherId, uid = 1000352, x = 6.5f, y = 2 });
+            Assert.True(RunUntil(() => other.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.None));
+            Assert.Equal(new Vector3(6.5f, 2, 0), box.position);
+        }
+
+        [Fact]
+        public void TheHerosPushIsKeptFromTheServersStartUntilItsStop()
+        {
+            TestTables.Add("Npc", Npc(352));
+            PoolPrefab("npc352");
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3, 2)));
+            Connect();
+            Units(Unit(1000352, 352, new Vector2(4, 2)));
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000352) != null));
+
+            Send(new sc_start_push_item { userid = HeroId, uid = 1000352, direction = (uint)PushboxManager.ShouldPush.Right, x = 5, y = 2 });
+            Assert.True(RunUntil(() => PushboxManager.Instance.IsPush));
+            Assert.Equal(1000352u, PushboxManager.Instance.PushUid);
+            Assert.Equal(PushboxManager.ShouldPush.Right, PushboxManager.Instance.PushDirection);
+
+            Send(new sc_stop_push_item { userid = HeroId, uid = 1000352, x = 5, y = 2 });
+            Assert.True(RunUntil(() => !PushboxManager.Instance.IsPush));
+            Assert.Equal(0u, PushboxManager.Instance.PushUid);
+            Assert.Equal(global::Data.Scene.BehaviorStatus.None, hero.CurrBehaviorStatus);
+        }
+
+        // ---------- fishing ----------
+
+        [Fact]
+        public void AnotherPlayerFishesTowardsItsCastAndReelsInWhenItEnds()
+        {
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Player other = Other(new Vector2(3, 2));
+
+            Send(new sc_player_start_fishing_noti { userid = OtherId, pos_x = 1, pos_y = 2 });
+            Assert.True(RunUntil(() => other.CurrActionName == "fishing"));
+            Assert.Equal(InteractionSceneSpine.ActionStatus.Other, other.CurrActionStatus);
+            // It turns to face the cast, on its left.
+            Assert.Equal(180f, other.Transform.localEulerAngles.y);
+
+            Send(new sc_player_complete_fishing_noti { userid = OtherId, result = (uint)scene_fishing_result_t.fishing_result_success });
+            Assert.True(RunUntil(() => other.CurrActionStatus == InteractionSceneSpine.ActionStatus.Await));
+            Assert.False(FishingManager.Instance.IsFishing);
+        }
+
+        [Fact]
+        public void TheHerosOwnFishingNoticeIsNotPlayedAgain()
+        {
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Send(new sc_player_start_fishing_noti { userid = HeroId, pos_x = 3, pos_y = 1 });
+            RunUntil(() => false, 0.3f);
+            Assert.NotEqual("fishing", hero.CurrActionName);
+        }
+    }
+}
