@@ -210,6 +210,25 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheServersStopEndsTheHerosWalkThroughItsJoystick()
+        {
+            // The main panel's joystick, as its prefab carries it.
+            new GameObject("Joystick").AddComponent<global::UI.Joystike.MyLeftJoystick>();
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            PlayerManager.Instance.GotoPos(new Vector2(8, 1), null);
+            Assert.True(RunUntil(() => hero.Position.x > 2));
+            Assert.Equal(InteractionSceneSpine.ActionStatus.Walk, hero.CurrActionStatus);
+
+            Send(new sc_stop_walk { userid = HeroId });
+            Assert.True(RunUntil(() => hero.CurrActionStatus == InteractionSceneSpine.ActionStatus.Await));
+            Vector2 stopped = hero.Position;
+            RunUntil(() => false, 0.3f);
+            Assert.Equal(stopped, hero.Position);
+            Assert.True(stopped.x < 8);
+        }
+
+        [Fact]
         public void TheHerosOwnPathFromTheServerIsNotWalked()
         {
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
@@ -455,7 +474,7 @@ namespace Game.Tests
             Assert.True(RunUntil(() => other.CurrActionName == "fishing"));
             Assert.Equal(InteractionSceneSpine.ActionStatus.Other, other.CurrActionStatus);
             // It turns to face the cast, on its left.
-            Assert.Equal(180f, other.Transform.localEulerAngles.y);
+            Assert.Equal(180f, other.Transform.localEulerAngles.y, 3);
 
             Send(new sc_player_complete_fishing_noti { userid = OtherId, result = (uint)scene_fishing_result_t.fishing_result_success });
             Assert.True(RunUntil(() => other.CurrActionStatus == InteractionSceneSpine.ActionStatus.Await));
@@ -470,6 +489,84 @@ namespace Game.Tests
             Send(new sc_player_start_fishing_noti { userid = HeroId, pos_x = 3, pos_y = 1 });
             RunUntil(() => false, 0.3f);
             Assert.NotEqual("fishing", hero.CurrActionName);
+        }
+        // ---------- bombs ----------
+
+        /// <summary>
+        /// A bomb of the scene as the server places it (an item whose row gives its fuse, reach
+        /// and force), with the HUD and the map's sprites it shows.
+        /// </summary>
+        GameObject Bomb(uint uid, Vector2 pos)
+        {
+            ItemItem bomb = TestTables.Row<ItemItem>(600);
+            bomb.name = "bomb";
+            bomb.resource = "item600";
+            bomb.boomTime = "1";
+            bomb.boomRadius = "2,1.5";
+            bomb.shockScreen = "0.1,0.1";
+            bomb.boomIntensity = 10;
+            TestTables.Add("Item", bomb);
+            Bundles("ui", "BombAlarmHud");
+            PoolPrefab(MapManager.MAP_Transparent_POOL_NAME);
+            PoolPrefab(MapManager.MAP_Geometry_POOL_NAME);
+            unit_data_t unit = Unit(uid, 600, pos);
+            unit.type = enum_unit_type.unit_type_item;
+            unit.hp = 5;
+            Units(unit);
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(uid) != null));
+            return MapManager.Instance.GetGameObjectByUid(uid);
+        }
+
+        [Fact]
+        public void ABombsCountdownShowsItsHudUntilTheFuseIsOut()
+        {
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            GameObject bomb = Bomb(1000600, new Vector2(4, 2));
+            string hud = "bomb_hud_" + bomb.name;
+
+            Send(new sc_scene_boom_noti { uid = 1000600, status = scene_boom_status_t.boom_status_time_start });
+            Assert.True(RunUntil(() => GameObject.Find(hud) != null));
+            GameObject countdown = GameObject.Find(hud);
+            Assert.Equal(1f, countdown.transform.Find("#slider_consume").GetComponent<UnityEngine.UI.Slider>().maxValue);
+            Assert.True(RunUntil(() => countdown.transform.Find("#txt_boomTime").GetComponent<UnityEngine.UI.Text>().text == "0s"));
+            Assert.True(RunUntil(() => GameObject.Find(hud) == null, 3));
+            Assert.NotNull(MapManager.Instance.GetGameObjectByUid(1000600));
+        }
+
+        [Fact]
+        public void ABombGoingOffIsRemovedAndTakesTheItemsItBreaks()
+        {
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Bomb(1000600, new Vector2(4, 2));
+            unit_data_t crate = Unit(1000601, 600, new Vector2(5, 2));
+            crate.type = enum_unit_type.unit_type_item;
+            crate.hp = 15;
+            unit_data_t rock = Unit(1000602, 600, new Vector2(5, 3));
+            rock.type = enum_unit_type.unit_type_item;
+            rock.hp = 5;
+            Units(crate, rock);
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000602) != null));
+
+            sc_scene_boom_noti boom = new sc_scene_boom_noti { uid = 1000600, status = scene_boom_status_t.boom_status_bomb };
+            boom.uids.AddRange(new uint[] { 1000601, 1000602 });
+            Send(boom);
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000600) == null));
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000602) == null));
+            // The sturdier one is only worn down.
+            Assert.NotNull(MapManager.Instance.GetGameObjectByUid(1000601));
+            Assert.Equal(5, MapManager.Instance.GetServerCreateNpcDataByUid(1000601).hp);
+        }
+
+        [Fact]
+        public void ABombNoticeBeforeItsBombIsMadeWaitsForIt()
+        {
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            Send(new sc_scene_boom_noti { uid = 1000600, status = scene_boom_status_t.boom_status_time_start });
+            GameObject bomb = Bomb(1000600, new Vector2(4, 2));
+            Assert.True(RunUntil(() => GameObject.Find("bomb_hud_" + bomb.name) != null));
         }
     }
 }
