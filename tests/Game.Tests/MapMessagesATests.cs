@@ -7,6 +7,7 @@ using onlineproto;
 using ResourceLoad;
 using SceneUtil;
 using UnityEngine;
+using UnityEngine.UI;
 using Utils;
 using Xunit;
 
@@ -23,10 +24,10 @@ namespace Game.Tests
         public MapMessagesATests()
         {
             InMap1();
-            // As loading sets them: how many players the screen may hold.
+            // As loading the game and the map leaves them: how many players the screen may hold,
+            // and the entering units handed to the creation queue (later ones are made as they come).
             ConstDefine.AppConst.MAX_PLAYER_NUM = StringUtil.StringToUint(TableManager.GetInstance().GetGlobalSetDataByKey(2004).name);
             MapManager.Instance._maxPlayerNum = MapManager.GetMaxPlayerNum();
-            // and the entering units handed to the creation queue.
             typeof(MapManager).GetField("_isAddWillCreate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(MapManager.Instance, true);
         }
 
@@ -160,9 +161,14 @@ namespace Game.Tests
             // Only the hero's moves are acknowledged.
             Assert.Empty(server.All<cs_rsp_recv_player_move>());
 
+            // A hero moved while gathering by itself ends the gathering.
+            MapManager.Instance.SceneShowing.AutomaticCollection = true;
+            MapManager.Instance.SceneShowing.AutomaticCollectionIsOver = false;
             Send(new sc_player_move { userid = HeroId, x = 2, y = 3, need_rsp = true });
             Assert.NotNull(Received<cs_rsp_recv_player_move>());
             Assert.Equal(new Vector2(2, 3), hero.Position);
+            Assert.True(MapManager.Instance.SceneShowing.AutomaticCollectionIsOver);
+            MapManager.Instance.SceneShowing.AutomaticCollection = false;
         }
 
         [Fact]
@@ -181,6 +187,13 @@ namespace Game.Tests
             // (1.8 above the landing, which is 0.1 above the point.)
             Assert.True(Vector2.Distance(new Vector2(6, 4.9f), hero.Position) < 0.001f);
             Assert.True(RunUntil(() => GameObject.Find("SpaceShip_" + HeroId) == null));
+
+            // Another player moved so is only put there.
+            Player other = Other(new Vector2(3, 2));
+            Send(new sc_player_move { userid = OtherId, x = 8, y = 3, reason = player_move_reason_t.player_move_reason_ship_location });
+            Assert.True(RunUntil(() => other.Position == new Vector2(8, 3)));
+            Assert.True(other.Transform.gameObject.activeSelf);
+            Assert.Null(GameObject.Find("SpaceShip_" + OtherId));
         }
 
         [Fact]
@@ -248,8 +261,12 @@ namespace Game.Tests
             PoolPrefab("npc350");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
-            Units(Unit(1000350, 350, new Vector2(4, 2)));
+            // A unit a player holds is not put on the map.
+            unit_data_t held = Unit(1000353, 350, new Vector2(2, 2));
+            held.hold_userid = HeroId;
+            Units(Unit(1000350, 350, new Vector2(4, 2)), held);
             Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000350) != null));
+            Assert.Null(MapManager.Instance.GetServerCreateNpcDataByUid(1000353));
             Assert.Equal(new Vector3(4, 2, 0), MapManager.Instance.GetGameObjectByUid(1000350).transform.position);
             Assert.Equal(350u, MapManager.Instance.GetServerCreateNpcDataByUid(1000350).id);
 
@@ -301,8 +318,11 @@ namespace Game.Tests
 
         // ---------- vehicles ----------
 
-        [Fact]
-        public void AnotherPlayerMountsTheVehicleTheServerNamesAndGetsOffAgain()
+        /// <summary>
+        /// Item 500, which carries vehicle 60: it rides on ground (path type 1), may be left there,
+        /// burns 2 a minute and costs nothing to mount; its model and the rider's come in bundles.
+        /// </summary>
+        void Vehicle()
         {
             ItemItem item = TestTables.Row<ItemItem>(500);
             item.carryNpcId = 60;
@@ -312,8 +332,16 @@ namespace Game.Tests
             vehicle.walkPathType = "1";
             vehicle.stopPathType = "1";
             vehicle.playerMove = "0.1,0.5";
+            vehicle.consume = 2;
+            vehicle.itemConsume = "0";
             TestTables.Add("Vehicle", vehicle);
             Bundles("spine", "vehicle60", "Anima_Seer");
+        }
+
+        [Fact]
+        public void AnotherPlayerMountsTheVehicleTheServerNamesAndGetsOffAgain()
+        {
+            Vehicle();
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
             Player other = Other(new Vector2(3, 2));
@@ -330,6 +358,51 @@ namespace Game.Tests
             Assert.True(RunUntil(() => !other.IsOnVechile));
             Assert.Equal(0u, other.NpcData.vehicleId);
             Assert.True(RunUntil(() => other.VechilePlayer == null));
+        }
+
+        [Fact]
+        public void TheHeroRidesTheVehicleFromItsBagOnTheServersWordWithItsFuelShownAndGetsOffOnGround()
+        {
+            Vehicle();
+            PoolPrefab(ConstDefine.HudConst.SEERHUD);
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Connect();
+            grid_data_t grid = new grid_data_t();
+            grid.location_type = enum_item_location_type.enum_item_location_type_normal;
+            grid.index = 2;
+            grid.item_id = 500;
+            grid.item_count = 1;
+            grid.begin_use_time = Util.ServerTimeModel.CurrentGameTime();
+            List<grid_data_t> bag = Util.MainCharacterData.PackageData.listPackbags;
+            bag.Add(grid);
+            try
+            {
+                // The player uses the vehicle in its bag; the server answers with the ride.
+                VechileManager.Instance.HeroStratVehicle(hero, enum_item_location_type.enum_item_location_type_normal, 2);
+                cs_start_vehicle start = Received<cs_start_vehicle>();
+                Assert.NotNull(start);
+                Assert.Equal(2u, start.index);
+                Send(new sc_start_vehicle_noti { userid = HeroId, carry_item_id = 500 });
+                Assert.True(RunUntil(() => hero.IsOnVechile && TimerManager.Instance.HasStartTime("VECHILE_TIME")));
+
+                // The fuel bar over it shows a full tank at its first tick.
+                Transform fuel = Util.UIMgr.GetLayerByType(UILayerType.Map).transform.Find("VehicleInfor_using");
+                Assert.True(fuel.gameObject.activeSelf);
+                Text left = fuel.Find("#container_consume/#slider_consume/#txt_consumenum").GetComponent<Text>();
+                Assert.True(RunUntil(() => left.text == "100%"));
+
+                // Standing on ground, it gets off at once and tells the server.
+                VechileManager.Instance.HeroStopVehicle(hero);
+                Assert.NotNull(Received<cs_stop_vehicle>());
+                Assert.False(TimerManager.Instance.HasStartTime("VECHILE_TIME"));
+                Assert.False(fuel.gameObject.activeSelf);
+                Assert.True(RunUntil(() => !hero.IsOnVechile));
+            }
+            finally
+            {
+                bag.Remove(grid);
+                VechileManager.Instance.CD = 0;
+            }
         }
 
         // ---------- weather, paths, tips ----------
@@ -363,13 +436,14 @@ namespace Game.Tests
         {
             Connect();
             Vector2 ground = new Vector2(3, 3);
-            Assert.True(AStarUtil.AStar.Instance.IsWalkable(ground));
+            Assert.Equal(1u, AStarUtil.AStar.Instance.PathNodeType(ground));
 
             Send(new sc_update_path_info_noti { data = new path_data_t { type = 1, walkable = true } });
-            Assert.True(RunUntil(() => AStarUtil.AStar.Instance.IsWalkable(ground) == AStarUtil.AStar.Instance.IsWalkableTyType(0)));
-            Assert.False(AStarUtil.AStar.Instance.IsWalkable(ground));
+            Assert.True(RunUntil(() => AStarUtil.AStar.Instance.PathNodeType(ground) == 0));
+            Assert.Equal(AStarUtil.AStar.Instance.IsWalkableTyType(0), AStarUtil.AStar.Instance.IsWalkable(ground));
             Send(new sc_update_path_info_noti { data = new path_data_t { type = 1, walkable = false } });
-            Assert.True(RunUntil(() => AStarUtil.AStar.Instance.IsWalkable(ground)));
+            Assert.True(RunUntil(() => AStarUtil.AStar.Instance.PathNodeType(ground) == 1));
+            Assert.True(AStarUtil.AStar.Instance.IsWalkable(ground));
         }
 
         static InforTipsItem Tip(uint id, string txt, uint type)
