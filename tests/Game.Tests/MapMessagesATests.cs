@@ -567,10 +567,10 @@ namespace Game.Tests
         // ---------- bombs ----------
 
         /// <summary>
-        /// A bomb of the scene as the server places it (an item whose row gives its fuse, reach
-        /// and force), with the HUD and the map's sprites it shows.
+        /// Item 600, a bomb (its row gives its fuse, reach and force), with the HUD and the map's
+        /// sprites it shows.
         /// </summary>
-        GameObject Bomb(uint uid, Vector2 pos)
+        void BombRows()
         {
             ItemItem bomb = TestTables.Row<ItemItem>(600);
             bomb.name = "bomb";
@@ -583,9 +583,14 @@ namespace Game.Tests
             Bundles("ui", "BombAlarmHud");
             PoolPrefab(MapManager.MAP_Transparent_POOL_NAME);
             PoolPrefab(MapManager.MAP_Geometry_POOL_NAME);
+        }
+
+        /// <summary>An item of the scene as the server places it, made once the client has it.</summary>
+        GameObject Item(uint uid, Vector2 pos, int hp)
+        {
             unit_data_t unit = Unit(uid, 600, pos);
             unit.type = enum_unit_type.unit_type_item;
-            unit.hp = 5;
+            unit.hp = hp;
             Units(unit);
             Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(uid) != null));
             return MapManager.Instance.GetGameObjectByUid(uid);
@@ -596,15 +601,32 @@ namespace Game.Tests
         {
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
-            GameObject bomb = Bomb(1000600, new Vector2(4, 2));
+            // The alarm ground's sprite, in the common UI sprites.
+            File.AppendAllText(Data + "res/res", "ui/commonui_asset.unity3d:\n");
+            Directory.CreateDirectory(Data + "res/ui");
+            File.WriteAllText(Data + "res/ui/commonui_asset.unity3d", "assets/res/ui/commonui/img_alarmGround.png");
+            BombRows();
+            GameObject bomb = Item(1000600, new Vector2(4, 2), 5);
             string hud = "bomb_hud_" + bomb.name;
+            // The map sprite the alarm ground will take: the next one of the transparent pool.
+            GameObject area = Util.LoadObjectPoolMgr.Pop(MapManager.MAP_Transparent_POOL_NAME);
+            Util.LoadObjectPoolMgr.Push(MapManager.MAP_Transparent_POOL_NAME, area);
 
             Send(new sc_scene_boom_noti { uid = 1000600, status = scene_boom_status_t.boom_status_time_start });
             Assert.True(RunUntil(() => GameObject.Find(hud) != null));
             GameObject countdown = GameObject.Find(hud);
-            Assert.Equal(1f, countdown.transform.Find("#slider_consume").GetComponent<UnityEngine.UI.Slider>().maxValue);
-            Assert.True(RunUntil(() => countdown.transform.Find("#txt_boomTime").GetComponent<UnityEngine.UI.Text>().text == "0s"));
+            Assert.Equal(1f, countdown.transform.Find("#slider_consume").GetComponent<Slider>().maxValue);
+            // The ground it will blast is marked, as wide as the bomb's reach.
+            Assert.True(RunUntil(() => area.activeSelf && area.GetComponent<SpriteRenderer>().sprite != null));
+            Assert.Equal(bomb.transform.position, area.transform.position);
+            Assert.Equal(new Vector3(2, 1.5f, 1), area.transform.localScale);
+            Assert.Equal("MapTopLayer", area.GetComponent<SpriteRenderer>().sortingLayerName);
+            Assert.True(RunUntil(() => countdown.transform.Find("#txt_boomTime").GetComponent<Text>().text == "0s"));
+
+            // At the end of the fuse the HUD goes and the marked ground goes back to its pool.
             Assert.True(RunUntil(() => GameObject.Find(hud) == null, 3));
+            Assert.Null(area.GetComponent<SpriteRenderer>().sprite);
+            Assert.Same(area, Util.LoadObjectPoolMgr.Pop(MapManager.MAP_Transparent_POOL_NAME));
             Assert.NotNull(MapManager.Instance.GetGameObjectByUid(1000600));
         }
 
@@ -613,15 +635,10 @@ namespace Game.Tests
         {
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
-            Bomb(1000600, new Vector2(4, 2));
-            unit_data_t crate = Unit(1000601, 600, new Vector2(5, 2));
-            crate.type = enum_unit_type.unit_type_item;
-            crate.hp = 15;
-            unit_data_t rock = Unit(1000602, 600, new Vector2(5, 3));
-            rock.type = enum_unit_type.unit_type_item;
-            rock.hp = 5;
-            Units(crate, rock);
-            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000602) != null));
+            BombRows();
+            Item(1000600, new Vector2(4, 2), 5);
+            Item(1000601, new Vector2(5, 2), 15);
+            Item(1000602, new Vector2(5, 3), 5);
 
             sc_scene_boom_noti boom = new sc_scene_boom_noti { uid = 1000600, status = scene_boom_status_t.boom_status_bomb };
             boom.uids.AddRange(new uint[] { 1000601, 1000602 });
@@ -634,13 +651,23 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ABombNoticeBeforeItsBombIsMadeWaitsForIt()
+        public void BombNoticesBeforeTheirBombIsMadeWaitForItAndAllPlayOnceItIs()
         {
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
             Send(new sc_scene_boom_noti { uid = 1000600, status = scene_boom_status_t.boom_status_time_start });
-            GameObject bomb = Bomb(1000600, new Vector2(4, 2));
-            Assert.True(RunUntil(() => GameObject.Find("bomb_hud_" + bomb.name) != null));
+            sc_scene_boom_noti boom = new sc_scene_boom_noti { uid = 1000600, status = scene_boom_status_t.boom_status_bomb };
+            boom.uids.Add(1000602);
+            Send(boom);
+            BombRows();
+            Item(1000602, new Vector2(5, 3), 5);
+            RunUntil(() => false, 0.3f);
+            Assert.NotNull(MapManager.Instance.GetGameObjectByUid(1000602));
+
+            // Once the bomb is made its countdown and then its blast play: the blast breaks the
+            // rock.
+            Item(1000600, new Vector2(4, 2), 5);
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000602) == null));
         }
     }
 }

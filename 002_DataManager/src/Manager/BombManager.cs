@@ -31,8 +31,8 @@ namespace Manager {
         }
 
         /// <summary>
-        /// Registering here means the first Instance access subscribes to prefab loads for the rest
-        /// of the session.
+        /// The first Instance access subscribes to prefab loads; a map change drops that, so
+        /// NotifyBomb subscribes again whenever it parks a notice.
         /// </summary>
         private BombManager() {
             Util.MapMgr.RegisterPrefabLoadCompleteCallback(PrefabLoadCompleteCallback);
@@ -44,7 +44,7 @@ namespace Manager {
                 // "1234_x" is matched against waiting uid 1234.
                 if (StringUtil.StringToUint(go.name.Split('_')[0]) == _waits[i].uid) {
                     NotifyBomb(_waits[i]);
-                    _waits.Remove(_waits[i]);
+                    _waits.RemoveAt(i--);
                 }
             }
         }
@@ -60,6 +60,7 @@ namespace Manager {
                 // This runs before the unit data check, so a notice for a uid that is not spawned
                 // yet is parked rather than dropped.
                 if (goBomb == null) {
+                    Util.MapMgr.RegisterPrefabLoadCompleteCallback(PrefabLoadCompleteCallback);
                     _waits.Add(data);
                     return;
                 }
@@ -246,7 +247,7 @@ namespace Manager {
                 return;
             }
             if (this.d_alarmArea[uid] != null) {
-                Util.LoadObjectPoolMgr.Push("Map_Geometry_Pools", d_alarmArea[uid]);
+                Util.LoadObjectPoolMgr.Push("Map_Transparent_Pools", d_alarmArea[uid]);
                 this.d_alarmArea.Remove(uid);
             }
         }
