@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using DataManager;
 using Manager;
 using onlineproto;
@@ -20,6 +21,7 @@ namespace Game.Tests
     public class MapMessagesATests : TestWorld
     {
         const uint OtherId = 8;
+        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         public MapMessagesATests()
         {
@@ -28,7 +30,7 @@ namespace Game.Tests
             // and the entering units handed to the creation queue (later ones are made as they come).
             ConstDefine.AppConst.MAX_PLAYER_NUM = StringUtil.StringToUint(TableManager.GetInstance().GetGlobalSetDataByKey(2004).name);
             MapManager.Instance._maxPlayerNum = MapManager.GetMaxPlayerNum();
-            typeof(MapManager).GetField("_isAddWillCreate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(MapManager.Instance, true);
+            typeof(MapManager).GetField("_isAddWillCreate", Private).SetValue(MapManager.Instance, true);
         }
 
         /// <summary>Another player as the server brings it into view, at speed 1.</summary>
@@ -252,6 +254,7 @@ namespace Game.Tests
             RunUntil(() => false, 0.5f);
             Assert.Equal(new Vector2(1, 1), hero.Position);
         }
+
         // ---------- the scene's units ----------
 
         [Fact]
@@ -286,7 +289,7 @@ namespace Game.Tests
         {
             TestTables.Add("Npc", Npc(350));
             PoolPrefab("npc350");
-            typeof(MapManager).GetField("_isAddWillCreate", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(MapManager.Instance, false);
+            typeof(MapManager).GetField("_isAddWillCreate", Private).SetValue(MapManager.Instance, false);
             Connect();
             Units(Unit(1000350, 350, new Vector2(4, 2)), Unit(1000351, 350, new Vector2(5, 2)));
             sc_remove_object_noti remove = new sc_remove_object_noti();
@@ -294,7 +297,7 @@ namespace Game.Tests
             Send(remove);
             RunUntil(() => false, 0.5f);
             Assert.Null(MapManager.Instance.GetGameObjectByUid(1000350));
-            List<unit_data_t> waiting = (List<unit_data_t>)typeof(MapManager).GetField("_enterMapWillCreateNpc", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(MapManager.Instance);
+            List<unit_data_t> waiting = (List<unit_data_t>)typeof(MapManager).GetField("_enterMapWillCreateNpc", Private).GetValue(MapManager.Instance);
             Assert.Equal(new uint[] { 1000350 }, waiting.Select(u => u.uid));
         }
 
@@ -358,6 +361,14 @@ namespace Game.Tests
             Assert.True(RunUntil(() => !other.IsOnVechile));
             Assert.Equal(0u, other.NpcData.vehicleId);
             Assert.True(RunUntil(() => other.VechilePlayer == null));
+
+            // A player coming into view while riding is shown on its vehicle.
+            sc_player_enter enter = new sc_player_enter();
+            enter.player_data_list.Add(new map_player_data_t { userid = 9, nick = "rider", x = 5, y = 2, carry_item_id = 500 });
+            Send(enter);
+            Assert.True(RunUntil(() => PlayerManager.Instance.GetPlayerByUserId(9) != null));
+            Player rider = PlayerManager.Instance.GetPlayerByUserId(9);
+            Assert.True(RunUntil(() => rider.IsOnVechile && rider.VechilePlayer != null));
         }
 
         [Fact]
