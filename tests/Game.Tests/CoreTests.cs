@@ -296,14 +296,14 @@ namespace Game.Tests
 
         static ParseMapPathData Grid(string walls)
         {
-            // A 5 x 5 map of walkable cells (type 1) with walls (type 0) at the listed cells.
+            // A 5 x 5 map of walkable cells (type 1) with walls (type 2) at the listed cells.
             System.Text.StringBuilder xml = new System.Text.StringBuilder("<map><size><Item position=\"5,5\"/></size><pos>");
             for (int x = 0; x < 5; x++)
             {
                 for (int y = 0; y < 5; y++)
                 {
                     bool wall = walls.Contains("(" + x + "," + y + ")");
-                    xml.Append("<Item position=\"" + x + "," + y + "\" type=\"" + (wall ? 0 : 1) + "\"/>");
+                    xml.Append("<Item position=\"" + x + "," + y + "\" type=\"" + (wall ? 2 : 1) + "\"/>");
                 }
             }
             return new ParseMapPathData(xml.Append("</pos></map>").ToString(), 1);

@@ -446,15 +446,16 @@ namespace Game.Tests
         public void AnOpenedPathTypeTakesTheOpenTypeAndClosedItIsItselfAgain()
         {
             Connect();
-            Vector2 ground = new Vector2(3, 3);
-            Assert.Equal(1u, AStarUtil.AStar.Instance.PathNodeType(ground));
+            Vector2 wall = new Vector2(15, 10);
+            Assert.Equal(2u, AStarUtil.AStar.Instance.PathNodeType(wall));
+            Assert.False(AStarUtil.AStar.Instance.IsWalkable(wall));
 
-            Send(new sc_update_path_info_noti { data = new path_data_t { type = 1, walkable = true } });
-            Assert.True(RunUntil(() => AStarUtil.AStar.Instance.PathNodeType(ground) == 0));
-            Assert.Equal(AStarUtil.AStar.Instance.IsWalkableTyType(0), AStarUtil.AStar.Instance.IsWalkable(ground));
-            Send(new sc_update_path_info_noti { data = new path_data_t { type = 1, walkable = false } });
-            Assert.True(RunUntil(() => AStarUtil.AStar.Instance.PathNodeType(ground) == 1));
-            Assert.True(AStarUtil.AStar.Instance.IsWalkable(ground));
+            Send(new sc_update_path_info_noti { data = new path_data_t { type = 2, walkable = true } });
+            Assert.True(RunUntil(() => AStarUtil.AStar.Instance.PathNodeType(wall) == 0));
+            Assert.True(AStarUtil.AStar.Instance.IsWalkable(wall));
+            Send(new sc_update_path_info_noti { data = new path_data_t { type = 2, walkable = false } });
+            Assert.True(RunUntil(() => AStarUtil.AStar.Instance.PathNodeType(wall) == 2));
+            Assert.False(AStarUtil.AStar.Instance.IsWalkable(wall));
         }
 
         static InforTipsItem Tip(uint id, string txt, uint type)
