@@ -51,11 +51,6 @@ namespace Game.Tests
             Assert.True(RunUntil(() => indexed));
         }
 
-        static friend_data_t Friend(uint userid)
-        {
-            return new friend_data_t { userid = userid, nick = "p" + userid };
-        }
-
         static device_state_t Device(uint index, uint start, uint total, uint finished, uint picked)
         {
             return new device_state_t { device_index = index, exchange_id = 5, start_making_time = start, total_count = total, finished_count = finished, picked_count = picked };

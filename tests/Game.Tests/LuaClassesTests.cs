@@ -431,11 +431,6 @@ end
             return hero;
         }
 
-        static friend_data_t Friend(uint userid)
-        {
-            return new friend_data_t { userid = userid, nick = "p" + userid };
-        }
-
         static egg_data_t Egg(uint slot, uint eggid, egg_location_t loc)
         {
             return new egg_data_t { slot_id = slot, eggid = eggid, loc = loc };

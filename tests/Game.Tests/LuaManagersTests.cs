@@ -115,17 +115,7 @@ namespace Game.Tests
 
         static NpcItem Npc(uint id, uint interAnima, uint isCollect)
         {
-            NpcItem npc = TestTables.Row<NpcItem>();
-            npc.id = id;
-            npc.name = "npc" + id;
-            npc.resource = "npc" + id;
-            npc.isAnimation = 1;
-            npc.awaitAnimation = "idle";
-            npc.walkAnimation = "walk";
-            npc.walkableRect = "0";
-            npc.needTool = "0";
-            npc.moveSpeedRate = "";
-            npc.createLayer = "";
+            NpcItem npc = NpcRow(id);
             npc.interAnimaId = interAnima;
             npc.isCollect = isCollect;
             return npc;
@@ -362,8 +352,7 @@ namespace Game.Tests
             Util.LuaMgr.GetLuaFunction("Run").Call("Manager.ThrowingObjectsManager.Instance:SyncOtherThrowNpc(...)", echo);
             // The throw animation starts after half a second; its art fires "throw" as the hand opens.
             RunUntil(() => false, 0.6f);
-            typeof(SceneUtil.ActionDeal.SpineAction).GetMethod("ActionEvent", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Util.PlayerMgr.Hero.Action, new object[] { null, new Spine.Event(0, new Spine.EventData("throw")) });
+            SpineEvent(Util.PlayerMgr.Hero, "throw");
 
             onlineproto.cs_stop_throw_npc end = Received<onlineproto.cs_stop_throw_npc>();
             Assert.NotNull(end);
@@ -383,8 +372,7 @@ namespace Game.Tests
             echo.unit_data.x = 10;
             Util.LuaMgr.GetLuaFunction("Run").Call("Manager.ThrowingObjectsManager.Instance:SyncOtherThrowNpc(...)", echo);
             RunUntil(() => false, 0.6f);
-            typeof(SceneUtil.ActionDeal.SpineAction).GetMethod("ActionEvent", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Util.PlayerMgr.GetPlayerByUserId(8).Action, new object[] { null, new Spine.Event(0, new Spine.EventData("throw")) });
+            SpineEvent(Util.PlayerMgr.GetPlayerByUserId(8), "throw");
             Assert.True(RunUntil(() => PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000320).Position.x == 10));
             Assert.Null(Received<onlineproto.cs_throw_npc>(0.1f));
             Assert.Null(Received<onlineproto.cs_stop_throw_npc>(0.1f));
@@ -424,8 +412,7 @@ namespace Game.Tests
             GameObject landed = MapManager.Instance.GetGameObjectByUid(1000500);
             Assert.Equal(Vector3.zero, landed.transform.position);
             RunUntil(() => false, 0.6f);
-            typeof(SceneUtil.ActionDeal.SpineAction).GetMethod("ActionEvent", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(Util.PlayerMgr.Hero.Action, new object[] { null, new Spine.Event(0, new Spine.EventData("throw")) });
+            SpineEvent(Util.PlayerMgr.Hero, "throw");
 
             Assert.NotNull(Received<onlineproto.cs_throw_item_over>());
             Assert.Equal(new Vector3(1, 1, 0), landed.transform.position);

@@ -50,21 +50,6 @@ namespace Game.Tests
             return PlayerManager.Instance.GetPlayerByUserId(OtherId);
         }
 
-        static NpcItem Npc(uint id, string moveSpeedRate = "")
-        {
-            NpcItem npc = TestTables.Row<NpcItem>(id);
-            npc.name = "npc" + id;
-            npc.resource = "npc" + id;
-            npc.isAnimation = 1;
-            npc.awaitAnimation = "idle";
-            npc.walkAnimation = "walk";
-            npc.walkableRect = "0";
-            npc.needTool = "0";
-            npc.moveSpeedRate = moveSpeedRate;
-            npc.createLayer = "";
-            return npc;
-        }
-
         /// <summary>A unit of the scene as the server sends it.</summary>
         static unit_data_t Unit(uint uid, uint id, Vector2 pos)
         {
@@ -260,7 +245,7 @@ namespace Game.Tests
         [Fact]
         public void AnUpdatedUnitIsCreatedWhereTheServerSaysMovedByALaterUpdateAndRemoved()
         {
-            TestTables.Add("Npc", Npc(350));
+            TestTables.Add("Npc", NpcRow(350));
             PoolPrefab("npc350");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
@@ -287,7 +272,7 @@ namespace Game.Tests
         [Fact]
         public void BeforeTheEnteringUnitsAreQueuedAnUpdateWaitsWithThemAndARemovalDropsIt()
         {
-            TestTables.Add("Npc", Npc(350));
+            TestTables.Add("Npc", NpcRow(350));
             PoolPrefab("npc350");
             typeof(MapManager).GetField("_isAddWillCreate", Private).SetValue(MapManager.Instance, false);
             Connect();
@@ -304,7 +289,9 @@ namespace Game.Tests
         [Fact]
         public void AWalkingNpcWalksTheAiPathTheServerSends()
         {
-            TestTables.Add("Npc", Npc(351, "1"));
+            NpcItem walker = NpcRow(351);
+            walker.moveSpeedRate = "1";
+            TestTables.Add("Npc", walker);
             PoolPrefab("npc351");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
@@ -505,7 +492,7 @@ namespace Game.Tests
         [Fact]
         public void AnotherPlayerPushesABoxAlongAndLetsGoOnTheServersWord()
         {
-            TestTables.Add("Npc", Npc(352));
+            TestTables.Add("Npc", NpcRow(352));
             PoolPrefab("npc352");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
@@ -529,7 +516,7 @@ namespace Game.Tests
         [Fact]
         public void TheHerosPushIsKeptFromTheServersStartUntilItsStop()
         {
-            TestTables.Add("Npc", Npc(352));
+            TestTables.Add("Npc", NpcRow(352));
             PoolPrefab("npc352");
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3, 2)));
             Connect();

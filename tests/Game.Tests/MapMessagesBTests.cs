@@ -35,22 +35,6 @@ namespace Game.Tests
             PoolPrefab(MapManager.MAP_Geometry_POOL_NAME);
         }
 
-        static NpcItem Npc(uint id)
-        {
-            NpcItem npc = TestTables.Row<NpcItem>();
-            npc.id = id;
-            npc.name = "npc" + id;
-            npc.resource = "npc" + id;
-            npc.isAnimation = 1;
-            npc.awaitAnimation = "idle";
-            npc.walkAnimation = "walk";
-            npc.walkableRect = "0";
-            npc.needTool = "0";
-            npc.moveSpeedRate = "";
-            npc.createLayer = "";
-            return npc;
-        }
-
         /// <summary>
         /// An NPC spine of a server unit, as MapManager's creation queue makes it, loaded and come
         /// into view.
@@ -109,18 +93,6 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// What the Spine runtime does when the animation playing reaches an event keyed in its
-        /// art (the art is not shipped, so its animations have none): it raises the state's Event.
-        /// </summary>
-        static void SpineEvent(InteractionSceneSpine spine, string name)
-        {
-            Spine.AnimationState state = spine.SkeletonAnimation.AnimationState;
-            var raise = (Spine.AnimationState.TrackEntryEventDelegate)typeof(Spine.AnimationState)
-                .GetField("Event", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(state);
-            raise(null, new Spine.Event(0, new Spine.EventData(name)));
-        }
-
-        /// <summary>
         /// One bundle per UI prefab under res/ui, listed in the bundle index that ResourceManager
         /// reads, as a build packs them.
         /// </summary>
@@ -160,7 +132,7 @@ namespace Game.Tests
         [Fact]
         public void TheHerosNpcThrowIsHeldReleasedOnItsEventLandsAndIsReported()
         {
-            NpcItem box = Npc(350);
+            NpcItem box = NpcRow(350);
             box.handNum = 1;
             box.throwRadius = "4";
             TestTables.Add("Npc", box);
@@ -234,7 +206,7 @@ namespace Game.Tests
         [Fact]
         public void ACancelledCutStopsTheHeroAndTheTreeAndNothingIsFinished()
         {
-            NpcItem tree = Npc(330);
+            NpcItem tree = NpcRow(330);
             tree.interAnimaId = 7;
             TestTables.Add("Npc", tree);
             InterAnimaItem chop = TestTables.Row<InterAnimaItem>();
@@ -271,8 +243,8 @@ namespace Game.Tests
         public void ASerialActionPlaysItsActionsInTurnAndRemovesTheFlaggedActor()
         {
             // A compass and its needle, whose skeletons keep playing after their idle.
-            NpcItem compass = Npc(360);
-            NpcItem needle = Npc(361);
+            NpcItem compass = NpcRow(360);
+            NpcItem needle = NpcRow(361);
             compass.isProhibit = needle.isProhibit = AppConst.TABLE_TRUE;
             TestTables.Add("Npc", compass, needle);
             Hero();
@@ -300,7 +272,7 @@ namespace Game.Tests
         [Fact]
         public void ASimpleActionPlaysOnThePlayerOrOnTheNpcOnceItsModelIsLoaded()
         {
-            TestTables.Add("Npc", Npc(362));
+            TestTables.Add("Npc", NpcRow(362));
             Player hero = Hero();
 
             sc_simple_broadcast_action cheer = new sc_simple_broadcast_action();
@@ -330,7 +302,7 @@ namespace Game.Tests
             petRow.NpcID = 301;
             petRow.Bubble = "";
             TestTables.Add("Pet", petRow);
-            NpcItem follower = Npc(301);
+            NpcItem follower = NpcRow(301);
             follower.petID = 9;
             TestTables.Add("Npc", follower);
             PoolPrefab("npc301");
@@ -410,7 +382,7 @@ namespace Game.Tests
         [Fact]
         public void AServerNpcIsMovedHiddenAndShownAgainWhereTheServerSays()
         {
-            TestTables.Add("Npc", Npc(370));
+            TestTables.Add("Npc", NpcRow(370));
             Player hero = Hero();
             InteractionSceneSpine npc = VisibleNpc(1000370, 370, new Vector2(3, 1));
 
@@ -472,7 +444,7 @@ namespace Game.Tests
         [Fact]
         public void PlayersFallingIntoTheRiverStopAndThePushedNpcSlidesInAndSinks()
         {
-            TestTables.Add("Npc", Npc(380));
+            TestTables.Add("Npc", NpcRow(380));
             Player hero = Hero();
             InteractionSceneSpine box = VisibleNpc(1000380, 380, new Vector2(2, 1), walk: true);
             hero.CurrBehaviorStatus = BehaviorStatus.PushBox;
@@ -527,7 +499,7 @@ namespace Game.Tests
         [Fact]
         public void TheServersUnlockEndsAHotAreasLockBeforeItsTime()
         {
-            TestTables.Add("Npc", Npc(375));
+            TestTables.Add("Npc", NpcRow(375));
             Hero();
             InteractionSceneSpine gate = VisibleNpc(1000375, 375, new Vector2(4, 1));
             gate.NpcData.hotArea = new Vector2(1, 1);
@@ -551,7 +523,7 @@ namespace Game.Tests
         public void BubblesShowOverTheServersNpcAndOverAPlayer()
         {
             UseBubbles();
-            TestTables.Add("Npc", Npc(390));
+            TestTables.Add("Npc", NpcRow(390));
             Hero();
             VisibleNpc(1000390, 390, new Vector2(3, 1));
             Transform map = Util.UIMgr.GetLayerByType(UILayerType.Map).transform;
@@ -619,7 +591,7 @@ namespace Game.Tests
             config.isMoveCarema = 1;
             config.createBubble = "roar";
             TestTables.Add("SceneBoss", config);
-            NpcItem kraken = Npc(395);
+            NpcItem kraken = NpcRow(395);
             kraken.name = "kraken";
             TestTables.Add("Npc", kraken);
             Hero();
@@ -656,7 +628,7 @@ namespace Game.Tests
         public void ABossSummonedBeforeItsModelIsLoadedIsAnnouncedOnceItIs()
         {
             UsePanelBundles("BossBornTipsPanel");
-            NpcItem kraken = Npc(396);
+            NpcItem kraken = NpcRow(396);
             kraken.name = "kraken";
             TestTables.Add("Npc", kraken);
             Hero();

@@ -51,21 +51,6 @@ namespace Game.Tests
             return row;
         }
 
-        static NpcItem Npc(uint id)
-        {
-            NpcItem npc = TestTables.Row<NpcItem>(id);
-            npc.name = "npc" + id;
-            npc.resource = "npc" + id;
-            npc.isAnimation = 1;
-            npc.awaitAnimation = "idle";
-            npc.walkAnimation = "walk";
-            npc.walkableRect = "0";
-            npc.needTool = "0";
-            npc.moveSpeedRate = "";
-            npc.createLayer = "";
-            return npc;
-        }
-
         /// <summary>Another player on the map, as a player-enter notice makes one.</summary>
         Player OtherPlayer(Vector2 pos)
         {
@@ -98,17 +83,6 @@ namespace Game.Tests
             PlayerManager.Instance.CreateInteraction(data);
             Frame();
             return PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(uid);
-        }
-
-        /// <summary>
-        /// What the Spine runtime does when a playing animation reaches an event of its timeline:
-        /// it raises the animation state's Event with it.
-        /// </summary>
-        static void SpineEvent(InteractionSceneSpine spine, string name)
-        {
-            Spine.AnimationState state = spine.SkeletonAnimation.AnimationState;
-            Delegate handlers = (Delegate)typeof(Spine.AnimationState).GetField("Event", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(state);
-            handlers.DynamicInvoke(null, new Spine.Event(0, new Spine.EventData(name)));
         }
 
         static string LastArg(string function)
@@ -201,7 +175,7 @@ namespace Game.Tests
         Player OnSeaPlanetByABubble(string times)
         {
             TestTables.Add("GlobalSet", Global(41, "350"), Global(39, times));
-            TestTables.Add("Npc", Npc(350));
+            TestTables.Add("Npc", NpcRow(350));
             // The bubbles read their settings once, when first used.
             typeof(AirBladder).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(MapManager).GetField("_planetId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MapManager.Instance, 3u);
@@ -267,7 +241,7 @@ namespace Game.Tests
             Assert.False(Util.UIMgr.IsPanelShow(UICtrlNames.LOCK_SCREEN_PANEL_CTRL));
 
             // A caught fish sinks half a unit.
-            TestTables.Add("Npc", Npc(360));
+            TestTables.Add("Npc", NpcRow(360));
             InteractionSceneSpine fish = ServerNpc(1000360, 360, new Vector2(-1.5f, 1));
             Send(new sc_fishing_net_capture_succ_noti { uids = { 1000360 } });
             Assert.True(RunUntil(() => Vector2.Distance(fish.Transform.position, new Vector2(-1.5f, 0.5f)) < 0.01f));
@@ -334,7 +308,7 @@ namespace Game.Tests
         [Fact]
         public void ATornadoTakesTheHeroSpinningAndPutsItDown()
         {
-            TestTables.Add("Npc", Npc(370));
+            TestTables.Add("Npc", NpcRow(370));
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             InteractionSceneSpine tornado = ServerNpc(1000370, 370, new Vector2(5, 2));
 
@@ -360,7 +334,7 @@ namespace Game.Tests
             AiItem ai = TestTables.Row<AiItem>(4);
             ai.initialSpeed = 1;
             TestTables.Add("Ai", ai);
-            NpcItem walker = Npc(311);
+            NpcItem walker = NpcRow(311);
             walker.moveSpeedRate = "1";
             TestTables.Add("Npc", walker);
             PoolPrefab("npc311");
@@ -416,7 +390,7 @@ namespace Game.Tests
         [Fact]
         public void AHotAreaThatLocksTheScreenIsUnlockedWhenTheServerRefusesIt()
         {
-            TestTables.Add("Npc", Npc(310));
+            TestTables.Add("Npc", NpcRow(310));
             PoolPrefab("LockScreenPanel");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3.5f, 1)));
             InteractionSceneSpine npc = ServerNpc(1000310, 310, new Vector2(4, 1));

@@ -222,10 +222,5 @@ namespace Game.Tests
         {
             return GameObject.Find("LoginPanel").GetComponent<LoginPanelView>().m_Trans.Find(path);
         }
-
-        static string LastTip()
-        {
-            return Lua<string>("return LastArg('GameManager.ShowTips')");
-        }
     }
 }

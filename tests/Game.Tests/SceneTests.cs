@@ -49,22 +49,6 @@ namespace Game.Tests
             PoolPrefab(MapManager.MAP_Geometry_POOL_NAME);
         }
 
-        static NpcItem Npc(uint id, string resource, uint isAnimation)
-        {
-            NpcItem npc = TestTables.Row<NpcItem>();
-            npc.id = id;
-            npc.name = "npc" + id;
-            npc.resource = resource;
-            npc.isAnimation = isAnimation;
-            npc.awaitAnimation = "idle";
-            npc.walkAnimation = "walk";
-            npc.walkableRect = "0";
-            npc.needTool = "0";
-            npc.moveSpeedRate = "";
-            npc.createLayer = "";
-            return npc;
-        }
-
         // ---------- the collision maths ----------
 
         [Fact]
@@ -116,9 +100,9 @@ namespace Game.Tests
             ai.id = 4;
             ai.initialSpeed = 1;
             TestTables.Add("Ai", ai);
-            NpcItem walker = Npc(311, "npc311", 1);
+            NpcItem walker = NpcRow(311);
             walker.moveSpeedRate = "1";
-            TestTables.Add("Npc", Npc(310, "npc310", 1), walker);
+            TestTables.Add("Npc", NpcRow(310), walker);
             PoolPrefab("npc310");
             PoolPrefab("npc311");
 
@@ -244,7 +228,7 @@ namespace Game.Tests
             protect.showPic = "#container_protect";
             protect.lastTime = 1;
             TestTables.Add("SceneStatus", protect);
-            TestTables.Add("Npc", Npc(310, "npc310", 1));
+            TestTables.Add("Npc", NpcRow(310));
             PoolPrefab("npc310");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             InteractionSceneSpine npc = VisibleNpc(1000310, 310, new Vector2(2, 1), "roger");
@@ -276,9 +260,9 @@ namespace Game.Tests
         [Fact]
         public void ObjectsInViewAreRankedByDistanceAndTheNearestInteractiveOneIsSelected()
         {
-            NpcItem tree = Npc(312, "npc312", 1);
+            NpcItem tree = NpcRow(312);
             tree.interAnimaId = 1;
-            TestTables.Add("Npc", Npc(310, "npc310", 1), tree);
+            TestTables.Add("Npc", NpcRow(310), tree);
             PoolPrefab("npc310");
             PoolPrefab("npc312");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
@@ -319,7 +303,7 @@ namespace Game.Tests
         [Fact]
         public void WalkingIntoAndOutOfAHotAreaTellsTheServerOnce()
         {
-            TestTables.Add("Npc", Npc(310, "npc310", 1));
+            TestTables.Add("Npc", NpcRow(310));
             PoolPrefab("npc310");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             TestServer server = Connect();
@@ -389,7 +373,7 @@ namespace Game.Tests
         [Fact]
         public void ABreakerTouchingABreakableIsReportedAndTheServersBreakPlaysAndRemovesIt()
         {
-            TestTables.Add("Npc", Npc(320, "npc320", 1), Npc(321, "npc321", 1));
+            TestTables.Add("Npc", NpcRow(320), NpcRow(321));
             TestTables.Add("Damage", Damage(2, 320, 1, 0, ""), Damage(3, 321, 0, 1, "break"));
             PoolPrefab("npc320");
             PoolPrefab("npc321");
@@ -474,7 +458,7 @@ namespace Game.Tests
         [Fact]
         public void ATappedTreeIsWalkedToCutOnTheServersWordAndItsEndReported()
         {
-            NpcItem tree = Npc(330, "npc330", 1);
+            NpcItem tree = NpcRow(330);
             tree.interAnimaId = 7;
             tree.gatherPoint = "-1,0";
             TestTables.Add("Npc", tree);
@@ -515,7 +499,7 @@ namespace Game.Tests
         [Fact]
         public void ASyncedActionPlaysOnItsNpcAndThenRemovesTheObjectItNames()
         {
-            TestTables.Add("Npc", Npc(310, "npc310", 1), Npc(311, "npc311", 1));
+            TestTables.Add("Npc", NpcRow(310), NpcRow(311));
             PoolPrefab("npc310");
             PoolPrefab("npc311");
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
@@ -537,7 +521,7 @@ namespace Game.Tests
         [Fact]
         public void AHeldNpcIsPickedUpAndPutDownOnTheServersWord()
         {
-            NpcItem box = Npc(340, "npc340", 1);
+            NpcItem box = NpcRow(340);
             box.handNum = 1;
             TestTables.Add("Npc", box);
             TestTables.Add("InterAnima", InterAnima(41, "pick", "1", ""), InterAnima(43, "putdown", "1", ""));
@@ -622,9 +606,12 @@ namespace Game.Tests
             petRow.NpcID = 301;
             petRow.Bubble = "";
             TestTables.Add("Pet", petRow);
-            NpcItem follower = Npc(301, "petscene301", 1);
+            NpcItem follower = NpcRow(301);
+            follower.resource = "petscene301";
             follower.petID = 9;
-            TestTables.Add("Npc", Npc(300, "pet300", 1), follower);
+            NpcItem petNpc = NpcRow(300);
+            petNpc.resource = "pet300";
+            TestTables.Add("Npc", petNpc, follower);
             PoolPrefab("pet300");
             PoolPrefab("petscene301");
             PoolPrefab("nono");

@@ -198,6 +198,12 @@ end
             return Util.LuaMgr.GetLuaFunction("Called").Invoke<string, int>(name);
         }
 
+        /// <summary>The text of the last tip the game's Lua was asked to show.</summary>
+        protected static string LastTip()
+        {
+            return Lua<string>("return LastArg('GameManager.ShowTips')");
+        }
+
         // ---------- data ----------
 
         public static readonly string RepoRoot = FindRepoRoot();
@@ -264,6 +270,27 @@ end
             return data;
         }
 
+        /// <summary>An NPC table row of a plain animated NPC whose model is the pool "npc" + id.</summary>
+        protected static NpcItem NpcRow(uint id)
+        {
+            NpcItem npc = TestTables.Row<NpcItem>(id);
+            npc.name = "npc" + id;
+            npc.resource = "npc" + id;
+            npc.isAnimation = 1;
+            npc.awaitAnimation = "idle";
+            npc.walkAnimation = "walk";
+            npc.walkableRect = "0";
+            npc.needTool = "0";
+            npc.moveSpeedRate = "";
+            npc.createLayer = "";
+            return npc;
+        }
+
+        protected static onlineproto.friend_data_t Friend(uint userid)
+        {
+            return new onlineproto.friend_data_t { userid = userid, nick = "p" + userid };
+        }
+
         /// <summary>
         /// MapManager as entering map 1 (scene 1 of the main city) leaves it, without its loading
         /// steps: the scene data read, the hero's ship come in, the resources loaded, the path grid
@@ -290,6 +317,18 @@ end
             global::Scene.CutTreeManager.Instance.StopUpdate();
             MapManager.Instance.SceneShowing.UnableWalkCollect.Clear();
             MapManager.Instance.SceneShowing.ReLockSelect();
+        }
+
+        /// <summary>
+        /// What the Spine runtime does when the animation playing reaches an event keyed in its
+        /// art (the art is not shipped, so its animations have none): it raises the state's Event.
+        /// </summary>
+        public static void SpineEvent(SceneUtil.InteractionSceneSpine spine, string name)
+        {
+            Spine.AnimationState state = spine.SkeletonAnimation.AnimationState;
+            var raise = (Spine.AnimationState.TrackEntryEventDelegate)typeof(Spine.AnimationState)
+                .GetField("Event", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(state);
+            raise(null, new Spine.Event(0, new Spine.EventData(name)));
         }
 
         // ---------- servers ----------

@@ -59,11 +59,6 @@ namespace Game.Tests
             return Util.PlayerMgr.GetSpineByServerUid<WalkInteractionSceneSpine>(uid);
         }
 
-        static string LastTip()
-        {
-            return Lua<string>("return LastArg('GameManager.ShowTips')");
-        }
-
         // ---------- the purse ----------
 
         [Fact]
