@@ -1,10 +1,14 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using ConstDefine;
 using Data.Scene;
+using DataManager;
+using LuaInterface;
 using Manager;
 using onlineproto;
 using SceneUtil;
+using SceneUtil.Objects;
 using UI.SeerTipsHudPanel;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -16,8 +20,9 @@ namespace Game.Tests
 {
     /// <summary>
     /// The UI widgets that a scene tap or the game's Lua panels start: the tips popup over another
-    /// player (SeerTipsHud with its view) and the pet cells Lua takes from their pool
-    /// (PetPanelCellCtrl through its wrap).
+    /// player (SeerTipsHud with its view), the pet cells Lua takes from their pool
+    /// (PetPanelCellCtrl through its wrap), and the bag lookup of a map object's tool
+    /// (MapNpcObject through TableProxy).
     /// </summary>
     public class UiWidgetsTests : TestWorld
     {
@@ -50,7 +55,7 @@ namespace Game.Tests
             }
             Send(list);
             Assert.True(RunUntil(() => hero.Transform != null && _other.Transform != null && Util.FriendMgr.friendCount == friends.Length
-                && !Util.FriendMgr.CheckIsYourBlcikByUseid(8)));
+                && System.Array.TrueForAll(friends, Util.FriendMgr.CheckIsYourFriendByUseid) && !Util.FriendMgr.CheckIsYourBlcikByUseid(8)));
         }
 
         /// <summary>
@@ -165,6 +170,60 @@ namespace Game.Tests
             Util.LuaMgr.GetLuaFunction("Cells.Give").Call();
             Assert.False(cell.activeSelf);
             Assert.Same(cell, Util.LoadObjectPoolMgr.Pop(pool));
+        }
+
+        // ---------- a map object that needs a tool (MapNpcObject, TableProxy's bag lookup) ----------
+
+        [Fact]
+        public void ArrivingAtAnObjectThatNeedsAToolNamesItUntilTheBagHoldsItAndThenTheCutStarts()
+        {
+            foreach (string pool in new[] { HudConst.NAMEHUD, HudConst.HPCHANGEHUD, HudConst.STATUSHUD, HudConst.SEERHUD, HudConst.FIREHUD, MapManager.MAP_Transparent_POOL_NAME, MapManager.MAP_Geometry_POOL_NAME })
+            {
+                PoolPrefab(pool);
+            }
+            InMap1();
+            ItemItem axe = TestTables.Row<ItemItem>(40777);
+            axe.name = "axe";
+            TestTables.Add("Item", axe);
+            NpcItem rock = NpcRow(341);
+            rock.isAnimation = 0;
+            rock.interAnimaId = 7;
+            rock.gatherPoint = "-1,0";
+            rock.needTool = "40777,40778";
+            TestTables.Add("Npc", rock);
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3, 2)));
+            Connect();
+            unit_data_t unit = new unit_data_t { uid = 1000341, id = 341, type = enum_unit_type.unit_type_npc, x = 4, y = 2 };
+            MapManager.Instance.AddRecordServerCreateNpc(unit);
+            SceneObjectCreate create = SceneObjectCreate.Instance;
+            create.SetFrameCreateNum(MapManager.CurrEnterState.ResourceComplte);
+            create.AddWillCreate(new NPCData { serverUid = 1000341, tableID = 341, npcType = SceneObjectType.Npc, pos = new Vector2(4, 2) });
+            Assert.True(RunUntil(() => hero.Transform != null && SceneObjectGet.Instance.GetGameObjectByUid(1000341, SceneObjectType.Npc) != null));
+            GameObject go = SceneObjectGet.Instance.GetGameObjectByUid(1000341, SceneObjectType.Npc);
+            // The game's scripts report the hero's arrival at the object.
+            Lua("function Arrive.At(go) SceneUtil.Objects.MapItemsManager.Instance:InteractOnCollisionEnter2D(go, true) end");
+            LuaFunction arrive = Util.LuaMgr.GetLuaFunction("Arrive.At");
+
+            // Neither of its tools in the bag: the tip names the first one listed.
+            arrive.Call(go);
+            Assert.Equal(Util.GetLanguage(2350) + "axe" + Util.GetLanguage(71), LastTip());
+            Assert.Empty(Server.All<cs_start_cut_tree>());
+
+            List<grid_data_t> bag = Util.MainCharacterData.PackageData.listPackbags;
+            // The second one is as good.
+            grid_data_t grid = new grid_data_t { location_type = enum_item_location_type.enum_item_location_type_normal, index = 3, item_id = 40778, item_count = 1 };
+            bag.Add(grid);
+            try
+            {
+                arrive.Call(go);
+                cs_start_cut_tree start = Received<cs_start_cut_tree>();
+                Assert.NotNull(start);
+                Assert.Equal(1000341u, start.uid);
+            }
+            finally
+            {
+                bag.Remove(grid);
+            }
         }
     }
 }
