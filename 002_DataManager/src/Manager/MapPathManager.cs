@@ -199,6 +199,7 @@ namespace Manager
                 tempTime = tempSlipTime / tempSpeed;
                 TweenUtil.SlipMove(Util.PlayerMgr.Hero.Transform.gameObject, tempTime, Util.PlayerMgr.Hero.Transform.position, Util.PlayerMgr.Hero.Transform.position + (tempDirV3 * tempSlipTime), Vector3.zero, (temp) =>
                 {
+                    Util.PlayerMgr.Hero.Position = Util.PlayerMgr.Hero.Transform.position;
                     Util.LockScreen(false, "MapPathManager.IntoDealTwo SlipMove", true);
                     _bStop = false;
                     Util.PlayerMgr.SyncPlayerPos(Util.PlayerMgr.Hero, onlineproto.player_move_reason_t.player_move_reason_enter_unwalk); // 服务器纠正位置
@@ -212,6 +213,7 @@ namespace Manager
                 tempTime = Vector3.Distance(tempComputeV3, Util.PlayerMgr.Hero.Transform.position) / tempSpeed;
                 TweenUtil.SlipMove(Util.PlayerMgr.Hero.Transform.gameObject, tempTime, Util.PlayerMgr.Hero.Transform.position, AStar.Instance.GetCriticalPointPosition(Util.PlayerMgr.Hero.CurrentGrid, param[0]), Vector3.zero, (temp) =>
                  {
+                     Util.PlayerMgr.Hero.Position = Util.PlayerMgr.Hero.Transform.position;
                      Util.LockScreen(false, "MapPathManager.IntoDealTwo SlipMove", true);
                      _bStop = false;
                      Util.PlayerMgr.SyncPlayerPos(Util.PlayerMgr.Hero, onlineproto.player_move_reason_t.player_move_reason_enter_unwalk); // 服务器纠正位置
@@ -256,6 +258,7 @@ namespace Manager
                 tempTime = tempSlipTime / tempSpeed;
                 TweenUtil.SlipMove(Util.PlayerMgr.Hero.Transform.gameObject, tempTime, Util.PlayerMgr.Hero.Transform.position, Util.PlayerMgr.Hero.Transform.position + (tempDirV3 * tempSlipTime), Vector3.zero, (temp) =>
                 {
+                    Util.PlayerMgr.Hero.Position = Util.PlayerMgr.Hero.Transform.position;
                     _bStop = false;
                     Util.PlayerMgr.SyncPlayerPos(Util.PlayerMgr.Hero, onlineproto.player_move_reason_t.player_move_reason_enter_unwalk); // 服务器纠正位置
                 });
@@ -266,6 +269,7 @@ namespace Manager
                 tempTime = Vector3.Distance(tempComputeV3, Util.PlayerMgr.Hero.Transform.position) / tempSpeed;
                 TweenUtil.SlipMove(Util.PlayerMgr.Hero.Transform.gameObject, tempTime, Util.PlayerMgr.Hero.Transform.position, AStar.Instance.GetCriticalPointPosition(Util.PlayerMgr.Hero.CurrentGrid, param[0]), Vector3.zero, (temp) =>
                 {
+                    Util.PlayerMgr.Hero.Position = Util.PlayerMgr.Hero.Transform.position;
                     _bStop = false;
                     Util.PlayerMgr.SyncPlayerPos(Util.PlayerMgr.Hero, onlineproto.player_move_reason_t.player_move_reason_enter_unwalk); // 服务器纠正位置
                 });

@@ -1,0 +1,356 @@
+using System.Reflection;
+using Data.Scene;
+using DataManager;
+using Manager;
+using onlineproto;
+using SceneUtil;
+using UnityEngine;
+using Utils;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// What the hero's clicks on NPCs and the ground he stands on set going: the click table rows of
+    /// a tapped task NPC, the reaction of special map terrain, and the sea planet's sinking and
+    /// rising around a gather.
+    /// </summary>
+    public class SceneClicksTests : TestWorld
+    {
+        readonly uint _planetId;
+
+        public SceneClicksTests()
+        {
+            InMap1();
+            _planetId = MapManager.Instance.PlanetId;
+            PoolPrefab("LockScreenPanel");
+            Connect();
+        }
+
+        public override void Dispose()
+        {
+            // The planet and the sea movement flags live on in MapManager; they go back as found
+            // once the session has ended.
+            base.Dispose();
+            SetPlanet(_planetId);
+            MapManager.Instance.IsSeaMoveNew = true;
+            MapManager.Instance.IsSeaMoveOldNew = true;
+        }
+
+        static void SetPlanet(uint id)
+        {
+            typeof(MapManager).GetField("_planetId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MapManager.Instance, id);
+        }
+
+        /// <summary>
+        /// An NPC as MapManager's creation queue makes it from the server's unit (its scene group
+        /// and object), loaded and come into view.
+        /// </summary>
+        InteractionSceneSpine VisibleNpc(uint uid, uint tableID, Vector2 pos, SceneObjectType type = SceneObjectType.Npc)
+        {
+            PoolPrefab("npc" + tableID);
+            NPCData data = new NPCData();
+            data.serverUid = uid;
+            data.tableID = tableID;
+            data.npcType = type;
+            data.pos = pos;
+            data.sceneItemId = 4;
+            data.sceneObjectId = 9;
+            data.npcItem = TableManager.GetInstance().GetNpcDataByKey(tableID);
+            unit_data_t unit = new unit_data_t();
+            unit.uid = uid;
+            unit.id = tableID;
+            unit.type = enum_unit_type.unit_type_npc;
+            MapManager.Instance.AddRecordServerCreateNpc(unit);
+            if (type == SceneObjectType.Pet)
+            {
+                PlayerManager.Instance.CreatePet(data);
+            }
+            else
+            {
+                PlayerManager.Instance.CreateInteraction(data);
+            }
+            InteractionSceneSpine spine = PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(uid);
+            Frame();
+            EngineMessage(spine.Transform.gameObject, "OnBecameVisible");
+            return spine;
+        }
+
+        /// <summary>The engine's report of a tap on the NPC's collider.</summary>
+        static void Tap(InteractionSceneSpine spine)
+        {
+            EngineMessage(spine.Transform.gameObject, "OnMouseDown");
+        }
+
+        /// <summary>What the engine does on such an event: it calls the message of that name on the object's behaviours.</summary>
+        static void EngineMessage(GameObject go, string message)
+        {
+            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+            {
+                MethodInfo method = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (method != null)
+                {
+                    method.Invoke(mb, null);
+                }
+            }
+        }
+
+        /// <summary>A click table row of scene group 4, object 9 on the current planet.</summary>
+        static ClickNpcItem ClickRow(uint id, string function, string condition)
+        {
+            ClickNpcItem row = TestTables.Row<ClickNpcItem>(id);
+            row.PlanetId = MapManager.Instance.PlanetId;
+            row.ItemId = 4;
+            row.ObjectId = 9;
+            row.FunctionType = function;
+            row.FunctionArgs = "shop12";
+            row.Condition = condition;
+            row.NoticeDetail = "";
+            return row;
+        }
+
+        // ---------- clicks on task NPCs ----------
+
+        [Fact]
+        public void ATappedTaskNpcRunsTheLuaFunctionOfItsClickRowOnceTheHeroArrives()
+        {
+            NpcItem npc = NpcRow(360);
+            npc.isTaskNpc = 1;
+            TestTables.Add("Npc", npc);
+            TestTables.Add("ClickNpc", ClickRow(1, "ShopPanelCtrl.Open", "0"));
+            // The quests have nothing to do with it.
+            Lua("function QuestManager.JudgeNpcHasDoTask() return 5 end");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            InteractionSceneSpine spine = VisibleNpc(1000360, 360, new Vector2(3, 1));
+
+            Tap(spine);
+            Assert.True(RunUntil(() => LuaCalls("ShopPanelCtrl.Open") == 1));
+            Assert.Equal("shop12", Lua<string>("return LastArg('ShopPanelCtrl.Open')"));
+            Assert.Equal(0, LuaCalls("QuestManager.OnVisitNpc"));
+        }
+
+        [Fact]
+        public void AClickRowGoesToTheQuestsWhileTheyHaveWorkThereAndElseShowsItsNoticeWhenItsConditionFails()
+        {
+            NpcItem npc = NpcRow(360);
+            npc.isTaskNpc = 1;
+            TestTables.Add("Npc", npc);
+            ConditionsItem level = TestTables.Row<ConditionsItem>(8);
+            level.LevelOper = 1;
+            level.MinLevel = 50;
+            level.MaxLevel = 60;
+            level.Timer = "0";
+            TestTables.Add("Conditions", level);
+            ClickNpcItem tip = ClickRow(1, "ShopPanelCtrl.Open", "8");
+            tip.NoticeType = 1;
+            tip.NoticeDetail = "come back at 50";
+            ClickNpcItem talk = ClickRow(2, "ShopPanelCtrl.Open", "8");
+            talk.NoticeType = 3;
+            talk.NoticeDetail = "77";
+            TestTables.Add("ClickNpc", tip, talk);
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            InteractionSceneSpine spine = VisibleNpc(1000360, 360, new Vector2(3, 1));
+
+            // A quest at work on the NPC takes the visit, once for each row.
+            Lua("function QuestManager.JudgeNpcHasDoTask() return 1 end");
+            Tap(spine);
+            Assert.True(RunUntil(() => LuaCalls("QuestManager.OnVisitNpc") == 2));
+            Assert.Equal(4, Lua<int>("return LastArgs['QuestManager.OnVisitNpc'][2]"));
+
+            // Below the row's level: the tip row shows its tip, the other starts its talk.
+            Lua("function QuestManager.JudgeNpcHasDoTask() return 5 end");
+            PlayerManager.Instance.Hero.Position = new Vector2(1, 1);
+            Tap(spine);
+            Assert.True(RunUntil(() => LuaCalls("TaskEventPanelCtrl.StartTalk") == 1));
+            Assert.Equal("come back at 50", LastTip());
+            Assert.Equal(77, Lua<int>("return LastArg('TaskEventPanelCtrl.StartTalk')"));
+            Assert.Equal(0, LuaCalls("ShopPanelCtrl.Open"));
+        }
+
+        [Fact]
+        public void ATappedTaskPetOpensItsFightPanelAndLuasSpritFightThenTouchesIt()
+        {
+            NpcItem pet = NpcRow(361);
+            pet.isTaskNpc = 2;
+            pet.petID = 9;
+            TestTables.Add("Npc", pet);
+            ClickNpcItem fight = ClickRow(1, "0", "0");
+            fight.Talkid = 55;
+            TestTables.Add("ClickNpc", fight);
+            Lua("function QuestManager.JudgeNpcHasDoTask() return 5 end");
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            InteractionSceneSpine spine = VisibleNpc(1000361, 361, new Vector2(3, 1), SceneObjectType.Pet);
+
+            Tap(spine);
+            Assert.True(RunUntil(() => LuaCalls("GameManager.TaskEventPanel") == 1));
+            Assert.Equal(55, Lua<int>("return LastArg('GameManager.TaskEventPanel')"));
+            Assert.Equal(0, LuaCalls("ConfirmPanelCtrl.Show"));
+
+            // The fight panel's script starts the fight: the hero has no pet in his team, so he is
+            // asked to set one.
+            Lua("Scene.SceneNpcClickManager.Instance:SpritFight()");
+            Assert.Equal(1, LuaCalls("ConfirmPanelCtrl.Show"));
+            // Started once, the chosen NPC is forgotten.
+            Lua("Scene.SceneNpcClickManager.Instance:SpritFight()");
+            Assert.Equal(1, LuaCalls("ConfirmPanelCtrl.Show"));
+        }
+
+        // ---------- special map terrain ----------
+
+        static MapPathItem Terrain(uint intoDeal, string deal2Param = "")
+        {
+            // Map 1's ground is type 1.
+            MapPathItem ground = TableManager.GetInstance().GetMapPathDataByKey(1);
+            ground.IntoDeal = intoDeal;
+            ground.deal2Param = deal2Param;
+            return ground;
+        }
+
+        /// <summary>The server throws the hero along a parabola to (4, 1), on map 1's ground.</summary>
+        void ThrowHeroTo4()
+        {
+            sc_sync_action_based_parabola jump = new sc_sync_action_based_parabola();
+            jump.userid = HeroId;
+            jump.origin_pos_x = 2;
+            jump.origin_pos_y = 1;
+            jump.speed_vx = 2;
+            jump.speed_vy = 4;
+            jump.aspeed = -8;
+            jump.run_time = 1000;
+            Send(jump);
+        }
+
+        [Fact]
+        public void LandingOnGroundThatSendsBackTellsTheServerBlinksAndPutsTheHeroBackAtItsEntry()
+        {
+            Terrain(1);
+            typeof(MapManager).GetField("_heroInitialData", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(MapManager.Instance, new map_player_data_t { x = 2, y = 3 });
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+
+            ThrowHeroTo4();
+            cs_enter_unwalkable_mappath enter = Received<cs_enter_unwalkable_mappath>(5);
+            Assert.NotNull(enter);
+            Assert.Equal(1u, enter.path_type_id);
+            Assert.Equal(4f, enter.pos_x, 2);
+            Assert.True(MapPathManager.Instance.BStop);
+
+            cs_player_move back = Received<cs_player_move>(5);
+            Assert.NotNull(back);
+            Assert.Equal(player_move_reason_t.player_move_reason_enter_unwalk, back.reason);
+            Assert.Equal(new Vector2(2, 3), hero.Position);
+            Assert.False(MapPathManager.Instance.BStop);
+        }
+
+        [Fact]
+        public void LandingOnSlipperyGroundSlidesTheHeroItsDistanceOrToTheGroundsEdge()
+        {
+            // Right, at speed 8, 2 units.
+            Terrain(2, "right,0,slip,8,2");
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            ThrowHeroTo4();
+            Assert.NotNull(Received<cs_enter_unwalkable_mappath>(5));
+            Assert.Equal("slip", hero.CurrActionName);
+            cs_player_move slid = Received<cs_player_move>(5);
+            Assert.NotNull(slid);
+            Assert.Equal(6f, slid.x, 2);
+            Assert.Equal(1f, slid.y, 2);
+            Assert.Equal(new Vector2(6, 1), hero.Position);
+
+            // -1: to the first walkable cell that way.
+            Terrain(3, "right,0,slip,8,-1");
+            hero.Position = new Vector2(1, 1);
+            ThrowHeroTo4();
+            Assert.NotNull(Received<cs_enter_unwalkable_mappath>(5));
+            cs_player_move edge = Received<cs_player_move>(5);
+            Assert.NotNull(edge);
+            // The ground is walkable all along here: the next cell is the edge.
+            Vector2 landed = new Vector2(4, 1);
+            Vector2 stopped = new Vector2(edge.x, edge.y);
+            PositionUtil.WorldPositionToGrid(ref landed);
+            PositionUtil.WorldPositionToGrid(ref stopped);
+            Assert.Equal(landed + Vector2.right, stopped);
+        }
+
+        [Fact]
+        public void OnTheCloudPlanetTheJumpButtonShowsWhileTheHeroWalksJumpableGround()
+        {
+            SetPlanet(5);
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            // The main panel's script hands over its jump button.
+            PlayerManager.Instance.JumpEventBind(new GameObject("JumpBtn"));
+            TableManager.GetInstance().GetMapPathDataByKey(1).jumpType = 1;
+            bool arrived = false;
+            PlayerManager.Instance.GotoPos(new Vector2(3, 1), () => arrived = true);
+            Assert.True(RunUntil(() => LuaCalls("MainPanelCtrl.ShowJumpBtn") > 0));
+            Assert.True(Lua<bool>("return LastArg('MainPanelCtrl.ShowJumpBtn')"));
+
+            TableManager.GetInstance().GetMapPathDataByKey(1).jumpType = 0;
+            Assert.True(RunUntil(() => !Lua<bool>("return LastArg('MainPanelCtrl.ShowJumpBtn')")));
+            Assert.True(RunUntil(() => arrived));
+        }
+
+        // ---------- the sea planet ----------
+
+        /// <summary>
+        /// A tree on the sea planet, and the server's start and finish of the hero's cut: the hero
+        /// sinks towards the ground to cut and rises towards 0.5 above it when done, then walks off.
+        /// Gives the hero's height when the cut starts and when it has ended.
+        /// </summary>
+        Vector2 CutATreeOnTheSeaPlanet()
+        {
+            SetPlanet(3);
+            NpcItem tree = NpcRow(330);
+            tree.interAnimaId = 7;
+            TestTables.Add("Npc", tree);
+            InterAnimaItem chop = TestTables.Row<InterAnimaItem>(7);
+            chop.seerAnima = "chop";
+            chop.interNum = "1";
+            chop.objectAnima = "shake";
+            TestTables.Add("InterAnima", chop);
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            hero.Transform.position = new Vector3(1, 1.5f, 0);
+            // Entering the sea planet with the hero loaded starts its bubbles.
+            global::Scene.SeaPlanet.AirBladder.Instance.Init();
+            VisibleNpc(1000330, 330, new Vector2(2, 1));
+
+            Send(new sc_start_cut_tree { userid = HeroId, uid = 1000330 });
+            Assert.True(RunUntil(() => hero.CurrActionName == "chop"));
+            float sunk = hero.Transform.position.y;
+            Assert.Equal(BehaviorStatus.CutTree, hero.CurrBehaviorStatus);
+
+            Send(new sc_finish_cut_tree { userid = HeroId, uid = 1000330 });
+            Assert.True(RunUntil(() => hero.CurrBehaviorStatus == BehaviorStatus.Sea_Up_Down));
+            Assert.True(RunUntil(() => hero.CurrBehaviorStatus == BehaviorStatus.None));
+            float risen = hero.Transform.position.y;
+            Assert.Equal(new Vector2(1, 1), hero.Position);
+
+            // Set afloat at its height if need be, the hero walks off.
+            bool arrived = false;
+            PlayerManager.Instance.GotoPos(new Vector2(3, 1), () => arrived = true);
+            Assert.True(RunUntil(() => arrived));
+            return new Vector2(sunk, risen);
+        }
+
+        [Fact]
+        public void OnTheSeaPlanetTheHeroSinksToCutATreeAndRisesAgainAfter()
+        {
+            // The hero's own mover: a timer as long as the move ends it, stopping the move there.
+            Vector2 heights = CutATreeOnTheSeaPlanet();
+            Assert.NotNull(PlayerManager.Instance.Hero.PlayerMove);
+            Assert.True(heights.x < 1.5f);
+            Assert.True(heights.y > heights.x);
+        }
+
+        [Fact]
+        public void TheOlderSeaMovementSetFromLuaSinksAndRaisesTheHeroAsWell()
+        {
+            // The game's scripts choose the shared mover, whose moves end when done, before the
+            // hero is made.
+            Lua("Manager.MapManager.Instance.IsSeaMoveNew = false Manager.MapManager.Instance.IsSeaMoveOldNew = false");
+            Vector2 heights = CutATreeOnTheSeaPlanet();
+            Assert.Null(PlayerManager.Instance.Hero.PlayerMove);
+            Assert.Equal(new Vector2(1, 1.5f), heights);
+        }
+    }
+}
