@@ -83,14 +83,14 @@ namespace Game.Tests
         }
 
         /// <summary>What the engine does on such an event: it calls the message of that name on the object's behaviours.</summary>
-        static void EngineMessage(GameObject go, string message)
+        static void EngineMessage(GameObject go, string message, params object[] args)
         {
             foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
             {
                 MethodInfo method = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
                 if (method != null)
                 {
-                    method.Invoke(mb, null);
+                    method.Invoke(mb, args);
                 }
             }
         }
@@ -168,6 +168,55 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AClickRowsActivityTimeHoldsWithinItsWindowOnItsWeekdaysOnly()
+        {
+            NpcItem npc = NpcRow(360);
+            npc.isTaskNpc = 1;
+            TestTables.Add("Npc", npc);
+            // 1700000000 is 2023-11-14 22:13:20; the weekday is taken in the machine's zone.
+            Util.ServerTimeModel.RefreshServerTime(1700000000, 0);
+            int today = (int)Util.ServerTimeModel.CurrentDateTime().DayOfWeek;
+            ActivityTimeItem evening = TestTables.Row<ActivityTimeItem>(3);
+            evening.StartDate = "2023.11.14";
+            evening.StartTime = "22:00";
+            evening.EndDate = "2023.11.14";
+            evening.EndTime = "23:00";
+            evening.week = today + ",9";
+            ActivityTimeItem morning = TestTables.Row<ActivityTimeItem>(4);
+            morning.StartDate = "2023.11.14";
+            morning.StartTime = "8:00";
+            morning.EndDate = "2023.11.14";
+            morning.EndTime = "22:13";
+            morning.week = evening.week;
+            TestTables.Add("ActivityTime", evening, morning);
+            ConditionsItem inTime = TestTables.Row<ConditionsItem>(8);
+            inTime.Timer = "0,3";
+            TestTables.Add("Conditions", inTime);
+            ClickNpcItem row = ClickRow(1, "ShopPanelCtrl.Open", "8");
+            row.NoticeType = 2;
+            row.NoticeDetail = "not now";
+            TestTables.Add("ClickNpc", row);
+            Lua("function QuestManager.JudgeNpcHasDoTask() return 5 end");
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            InteractionSceneSpine spine = VisibleNpc(1000360, 360, new Vector2(3, 1));
+
+            Tap(spine);
+            Assert.True(RunUntil(() => LuaCalls("ShopPanelCtrl.Open") == 1));
+            // The boss rules and the game's scripts ask the same of one window: the morning one is over.
+            Assert.True(Lua<bool>("return Scene.SceneNpcClickManager.Instance:IsAtActiveTime(3)"));
+            Assert.False(Lua<bool>("return Scene.SceneNpcClickManager.Instance:IsAtActiveTime(4)"));
+
+            // Another weekday: the notice, here a window, shows instead.
+            TableManager.GetInstance().GetActivityTimeDataByKey(3).week = ((today + 1) % 7).ToString();
+            PlayerManager.Instance.Hero.Position = new Vector2(1, 1);
+            Tap(spine);
+            Assert.True(RunUntil(() => LuaCalls("ConfirmPanelCtrl.Show") == 1));
+            Assert.Equal("not now", Lua<string>("return LastArg('ConfirmPanelCtrl.Show')"));
+            Assert.Equal(1, LuaCalls("ShopPanelCtrl.Open"));
+
+        }
+
+        [Fact]
         public void ATappedTaskPetOpensItsFightPanelAndLuasSpritFightThenTouchesIt()
         {
             NpcItem pet = NpcRow(361);
@@ -193,6 +242,37 @@ namespace Game.Tests
             // Started once, the chosen NPC is forgotten.
             Lua("Scene.SceneNpcClickManager.Instance:SpritFight()");
             Assert.Equal(1, LuaCalls("ConfirmPanelCtrl.Show"));
+        }
+
+        // ---------- pushing boxes ----------
+
+        [Fact]
+        public void AJoystickWalkIntoABoxTakesTheHeroToItsPushPointAndStartsThePushAndTheNextTouchStopsIt()
+        {
+            NpcItem box = NpcRow(352);
+            box.moveSpeedRate = "1";
+            // Where to stand, as the table gives them: above, below, right and left of the box.
+            box.pushPoint = "0,1;0,-1;1,0;-1,0";
+            TestTables.Add("Npc", box);
+            new GameObject("Joystick").AddComponent<global::UI.Joystike.MyLeftJoystick>();
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(5, 1.6f)));
+            InteractionSceneSpine spine = VisibleNpc(1000352, 352, new Vector2(4, 2));
+            Frame();
+            global::UI.Joystike.MyLeftJoystick.Instance.OnMoveStart();
+
+            // The placeholder art has no size, so the box is a point: the hero touches it from
+            // below on its right, a corner below, and goes to push it up from below it.
+            EngineMessage(spine.Transform.gameObject, "OnTriggerEnter2D", hero.Transform.GetComponent<Collider2D>());
+            cs_start_push_item start = Received<cs_start_push_item>(5);
+            Assert.NotNull(start);
+            Assert.Equal(1000352u, start.uid);
+            Assert.Equal((uint)PushboxManager.ShouldPush.Up, start.direction);
+            Assert.True(Vector2.Distance(new Vector2(4, 1), hero.Position) < 0.01f);
+            Assert.Equal(BehaviorStatus.PushBox, hero.CurrBehaviorStatus);
+
+            EngineMessage(spine.Transform.gameObject, "OnTriggerEnter2D", hero.Transform.GetComponent<Collider2D>());
+            Assert.Equal(1000352u, Received<cs_stop_push_item>(5).uid);
+            Assert.False(PushboxManager.Instance.IsPush);
         }
 
         // ---------- special map terrain ----------
@@ -278,7 +358,7 @@ namespace Game.Tests
             SetPlanet(5);
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             // The main panel's script hands over its jump button.
-            PlayerManager.Instance.JumpEventBind(new GameObject("JumpBtn"));
+            Util.LuaMgr.GetLuaFunction("Run").Call("local go = ... Manager.PlayerManager.Instance:JumpEventBind(go)", new GameObject("btn_jump"));
             TableManager.GetInstance().GetMapPathDataByKey(1).jumpType = 1;
             bool arrived = false;
             PlayerManager.Instance.GotoPos(new Vector2(3, 1), () => arrived = true);
