@@ -301,7 +301,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LandingOnGroundThatSendsBackTellsTheServerBlinksAndPutsTheHeroBackAtItsEntry()
+        public void LandingOnGroundThatSendsBackTellsTheServerBlinksAndPutsTheHeroAtItsEntryOrNearestRecoverPoint()
         {
             Terrain(1);
             typeof(MapManager).GetField("_heroInitialData", BindingFlags.NonPublic | BindingFlags.Instance)
@@ -320,6 +320,13 @@ namespace Game.Tests
             Assert.Equal(player_move_reason_t.player_move_reason_enter_unwalk, back.reason);
             Assert.Equal(new Vector2(2, 3), hero.Position);
             Assert.False(MapPathManager.Instance.BStop);
+
+            // Ground that sends to the nearest of the scene's recover points: map 1 has (3,3) and (6,1).
+            Terrain(4);
+            ThrowHeroTo4();
+            Assert.NotNull(Received<cs_enter_unwalkable_mappath>(5));
+            Assert.Equal(player_move_reason_t.player_move_reason_enter_unwalk, Received<cs_player_move>(5).reason);
+            Assert.Equal(new Vector2(6, 1), hero.Position);
         }
 
         [Fact]
