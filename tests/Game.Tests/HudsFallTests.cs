@@ -99,6 +99,51 @@ namespace Game.Tests
             Frame();
             Assert.Null(MapLabel(HudConst.FIREHUD));
         }
+        [Fact]
+        public void ATipChangedOrTakenAwayWhileItsPrefabLoadsShowsTheLatestOrNothing()
+        {
+            HudBundles(HudConst.DEVICETIPSHUD);
+            GameObject kept = new GameObject("kept");
+            GameObject dropped = new GameObject("dropped");
+            Util.LuaMgr.GetLuaFunction("Run").Call("local d = ... Scene.HUDManager.Instance:AddDeviceTipsHud(d, 1, 4) Scene.HUDManager.Instance:AddDeviceTipsHud(d, 2, 4)", kept.transform);
+            // The bundle loads over the next frames.
+            Assert.Null(MapLabel(HudConst.DEVICETIPSHUD));
+            Assert.True(RunUntil(() => MapLabel(HudConst.DEVICETIPSHUD) != null));
+            Assert.Equal("2/4", MapLabel(HudConst.DEVICETIPSHUD).Find("#txt_numtext").GetComponent<Text>().text);
+
+            Util.LuaMgr.GetLuaFunction("Run").Call("local d = ... Scene.HUDManager.Instance:AddDeviceTipsHud(d, 1, 2) Scene.HUDManager.Instance:RemoveDeviceTipsHud(d)", dropped.transform);
+            RunUntil(() => false, 0.3f);
+            Transform map = Util.UIMgr.GetLayerByType(UILayerType.Map).transform;
+            Assert.Single(System.Array.FindAll(map.GetComponentsInChildren<RectTransform>(true), t => t.name == HudConst.DEVICETIPSHUD + "(Clone)"));
+        }
+
+        [Fact]
+        public void AnotherPlayerLeavingTakesItsFireGaugeAndPopupAway()
+        {
+            HudBundles(HudConst.FIREHUD);
+            PoolPrefab(HudConst.SEERTIPSHUD);
+            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Data.Scene.NPCData data = HeroData(new Vector2(4, 1));
+            data.isMainCharacter = false;
+            data.userId = data.serverUid = 8;
+            Player other = PlayerManager.Instance.CreatePlayer(data);
+            Connect();
+            Frame();
+            Util.LuaMgr.GetLuaFunction("Run").Call("local p = ... Scene.HUDManager.Instance:AddFireHud(p.Transform, 1)", other);
+            Assert.True(RunUntil(() => MapLabel(HudConst.FIREHUD) != null));
+            Tap(other);
+            Transform map = Util.UIMgr.GetLayerByType(UILayerType.Map).transform;
+            Assert.NotNull(map.GetComponentInChildren<SeerTipsHudPanelView>());
+
+            sc_player_exit exit = new sc_player_exit();
+            exit.userid_list.Add(8);
+            Send(exit);
+            Assert.True(RunUntil(() => PlayerManager.Instance.GetPlayerByUserId(8) == null));
+            Frame();
+            Assert.Null(MapLabel(HudConst.FIREHUD));
+            Assert.Null(map.GetComponentInChildren<SeerTipsHudPanelView>());
+        }
+
         // ---------- another player's popup ----------
 
         /// <summary>The engine's press on a scene object's collider.</summary>
@@ -185,7 +230,7 @@ namespace Game.Tests
         [Fact]
         public void AWildCreatureTheHeroWalksToIsFoughtOnlyWithATeamAndWhatItsBossAsks()
         {
-            // Two creatures of the scene: boss 6 asks nothing, boss 7 asks for one item 40100.
+            // Two creatures of the scene: boss 6 asks nothing, boss 7 asks for one item 48731.
             Scene1("<phase id=\"2\" bornCondition=\"INSTANTLY\">" +
                 "<item id=\"3\" bornCondition=\"INSTANTLY\"><object id=\"1\" npc=\"390\" type=\"Npc\" name=\"wild\" bornPosition=\"3,1\" bossId=\"6\"/></item>" +
                 "<item id=\"4\" bornCondition=\"INSTANTLY\"><object id=\"1\" npc=\"390\" type=\"Npc\" name=\"wild\" bornPosition=\"1,2\" bossId=\"7\"/></item>" +
@@ -202,7 +247,7 @@ namespace Game.Tests
             wild.petID = 5;
             wild.interAnimaId = 1;
             TestTables.Add("Npc", wild);
-            TestTables.Add("SceneBoss", Boss(6, "0"), Boss(7, "2_40100_1"));
+            TestTables.Add("SceneBoss", Boss(6, "0"), Boss(7, "2_48731_1"));
             InforTipsItem notEnough = TestTables.Row<InforTipsItem>(77);
             notEnough.txt = "need a net";
             // The ice check's tip, and the ids of the creatures to be frozen before a battle (not 390).
@@ -223,7 +268,9 @@ namespace Game.Tests
             Pet free = PlayerManager.Instance.GetSpineByServerUid<Pet>(1000390);
             Pet guarded = PlayerManager.Instance.GetSpineByServerUid<Pet>(1000391);
 
-            // With no creature in team 0 the player is asked to make one.
+            // With no creature in team 0 (as a login with no team leaves it) the player is asked to
+            // make one.
+            Util.PetMgr.listTactic = new System.Collections.Generic.List<tactic_data_t>();
             Tap(free);
             Assert.True(RunUntil(() => LuaCalls("ConfirmPanelCtrl.Show") == 1));
             Assert.Equal(Util.GetLanguage(2348), Lua<string>("return LastArg('ConfirmPanelCtrl.Show')"));
