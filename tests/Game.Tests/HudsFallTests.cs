@@ -352,5 +352,33 @@ namespace Game.Tests
             Assert.True(HeroWalksTo(new Vector2(2, 1)));
             Assert.Single(server.All<cs_distance_ok>());
         }
+        // ---------- an NPC's death ----------
+
+        [Fact]
+        public void AnNpcsDeathThatLuaReportsActivatesTheSceneItemsItUnlocks()
+        {
+            // The scene's NPC (item 3) unlocks item 4, which waits to be activated.
+            Scene1("<phase id=\"2\" bornCondition=\"INSTANTLY\">" +
+                "<item id=\"3\" bornCondition=\"INSTANTLY\"><object id=\"1\" npc=\"394\" type=\"Npc\" name=\"guard\" bornPosition=\"3,1\" activeGroup=\"4\"/></item>" +
+                "<item id=\"4\" bornCondition=\"WAIT_ACTIVE\"/>" +
+                "</phase>");
+            SceneManager.Instance.StartCurrentScene();
+            TestTables.Add("Npc", NpcRow(394));
+            PoolPrefab("npc394");
+            Connect();
+            sc_update_scene_info info = new sc_update_scene_info();
+            info.data_list.Add(Unit(1000394, 394, 3, new Vector2(3, 1)));
+            Send(info);
+            Assert.True(RunUntil(() => PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000394) != null));
+            InteractionSceneSpine guard = PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000394);
+            global::Data.Map.MapItem.SceneItem unlocked = SceneManager.Instance.GetCurrentSceneData().GetSceneItemById(4);
+            Assert.Equal(global::Data.Map.MapItem.SceneItemActivityState.OBSOLETE, unlocked.ActivityState);
+
+            // A death with no place (the origin) does nothing.
+            Util.LuaMgr.GetLuaFunction("Run").Call("local npc = ... Manager.MapManager.Instance:DeathFall(npc.NpcData, { x = 0, y = 0, z = 0 })", guard);
+            Assert.Equal(global::Data.Map.MapItem.SceneItemActivityState.OBSOLETE, unlocked.ActivityState);
+            Util.LuaMgr.GetLuaFunction("Run").Call("local npc = ... Manager.MapManager.Instance:DeathFall(npc.NpcData, { x = 3, y = 1, z = 0 })", guard);
+            Assert.Equal(global::Data.Map.MapItem.SceneItemActivityState.ACTIVE, unlocked.ActivityState);
+        }
     }
 }
