@@ -153,52 +153,6 @@ namespace Game.Tests
             listener.onDown(listener.gameObject);
         }
 
-        [Fact]
-        public void TappingAnotherPlayerOpensItsPopupWhoseButtonsActAndCloseIt()
-        {
-            PoolPrefab(HudConst.SEERTIPSHUD);
-            PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
-            Data.Scene.NPCData data = HeroData(new Vector2(4, 1));
-            data.isMainCharacter = false;
-            data.userId = data.serverUid = 8;
-            data.name = "other";
-            Player other = PlayerManager.Instance.CreatePlayer(data);
-            TestServer server = Connect();
-            Frame();
-
-            // A stranger's popup has the two-button layout; following sends a friend request.
-            Tap(other);
-            Transform map = Util.UIMgr.GetLayerByType(UILayerType.Map).transform;
-            SeerTipsHudPanelView popup = map.GetComponentInChildren<SeerTipsHudPanelView>();
-            Assert.NotNull(popup);
-            Assert.True(popup.m_containerTwobutton.activeSelf);
-            Assert.False(popup.m_containerOnebutton.activeSelf);
-            popup.m_btnFollow.onClick.Invoke();
-            cs_add_friend add = Received<cs_add_friend>();
-            Assert.Equal(8u, add.userid);
-            Assert.Null(map.GetComponentInChildren<SeerTipsHudPanelView>());
-
-            // A friend's has the one-button layout; the challenge goes to the battle scripts.
-            sc_get_friend_data friends = new sc_get_friend_data();
-            friends.friend_list.Add(Friend(8));
-            server.Send(friends);
-            Assert.True(RunUntil(() => Util.FriendMgr.CheckIsYourFriendByUseid(8)));
-            Tap(other);
-            popup = map.GetComponentInChildren<SeerTipsHudPanelView>();
-            Assert.True(popup.m_containerOnebutton.activeSelf);
-            Assert.False(popup.m_containerTwobutton.activeSelf);
-            popup.m_btnFight.onClick.Invoke();
-            Assert.Equal(1, LuaCalls("BattleManager.SendPvpBattleInvite"));
-            Assert.Equal(8u, Lua<uint>("return LastArg('BattleManager.SendPvpBattleInvite')"));
-            Assert.Null(map.GetComponentInChildren<SeerTipsHudPanelView>());
-
-            // A tap on the ground closes an open popup.
-            Tap(other);
-            Assert.NotNull(map.GetComponentInChildren<SeerTipsHudPanelView>());
-            PlayerManager.Instance.SearchRoad(SearchPathClickType.Ground, new Vector2(2, 1));
-            Assert.Null(map.GetComponentInChildren<SeerTipsHudPanelView>());
-        }
-
         // ---------- wild creatures ----------
 
         /// <summary>

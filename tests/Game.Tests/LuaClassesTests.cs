@@ -81,7 +81,7 @@ end
             list.friend_list.Add(Friend(102));
             list.recent_list.Add(Friend(102));
             server.Send(list);
-            Assert.True(RunUntil(() => Util.FriendMgr.friendCount == 2));
+            Assert.True(RunUntil(() => Util.FriendMgr.CheckIsYourFriendByUseid(101) && Util.FriendMgr.friendCount == 2));
             Assert.Equal(1, Util.FriendMgr.lastSpeakCount);
             Assert.Equal(3u, Util.FriendMgr.fansCount);
             Assert.True(Util.FriendMgr.CheckIsYourFriendByUseid(102));

@@ -227,6 +227,8 @@ namespace Game.Tests
             fight.Talkid = 55;
             TestTables.Add("ClickNpc", fight);
             Lua("function QuestManager.JudgeNpcHasDoTask() return 5 end");
+            // No creature in the team, as a login with no team leaves it.
+            Util.PetMgr.listTactic = new System.Collections.Generic.List<onlineproto.tactic_data_t>();
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             InteractionSceneSpine spine = VisibleNpc(1000361, 361, new Vector2(3, 1), SceneObjectType.Pet);
 

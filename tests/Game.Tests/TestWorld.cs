@@ -84,8 +84,8 @@ namespace Game.Tests
             managers.AddComponent<ResourceManager>();
             managers.AddComponent<UIManager>().InitLayers();
             // The managers that hold objects of the scene they were first used in (the sound
-            // sources, the HUD layer, the pooled objects) start anew with this one.
-            foreach (Type type in new[] { typeof(Nanager.AudioManager), typeof(global::Scene.HUDManager), typeof(Pool.ObjectPoolManager), typeof(Pool.LoadObjectPoolManager) })
+            // sources, the HUD layer, the pooled objects), the friend lists and the push under way start anew with this one.
+            foreach (Type type in new[] { typeof(Nanager.AudioManager), typeof(global::Scene.HUDManager), typeof(Pool.ObjectPoolManager), typeof(Pool.LoadObjectPoolManager), typeof(FriendManager), typeof(PushboxManager) })
             {
                 type.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             }

@@ -132,6 +132,7 @@ namespace Game.Tests
             Assert.True(tips.m_containerTwobutton.activeSelf);
             Press(tips.m_btnFollow);
             Assert.Equal(1, LuaCalls("GameManager.ShowTips"));
+            Assert.Equal("对方已在你的黑名单中", LastTip());
             Assert.Empty(Server.All<cs_add_friend>());
         }
 
