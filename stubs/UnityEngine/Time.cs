@@ -29,10 +29,11 @@ namespace UnityEngine
             time += deltaTime;
         }
 
+        // A new scene keeps time and frameCount going, as one run of the engine does: the game's
+        // singletons keep the times of earlier scenes.
         internal static void Restart()
         {
-            frameCount = 0;
-            time = deltaTime = 0f;
+            deltaTime = 0f;
             s_TimeScale = 1f;
         }
     }
