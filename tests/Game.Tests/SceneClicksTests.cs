@@ -272,9 +272,11 @@ namespace Game.Tests
             Assert.True(Vector2.Distance(new Vector2(4, 1), hero.Position) < 0.01f);
             Assert.Equal(BehaviorStatus.PushBox, hero.CurrBehaviorStatus);
 
+            // (The placeholder box also grew a second CollisionComponent, whose report of the same
+            // touch walks the hero to push again a frame later; the stop is checked before that.)
             EngineMessage(spine.Transform.gameObject, "OnTriggerEnter2D", hero.Transform.GetComponent<Collider2D>());
-            Assert.Equal(1000352u, Received<cs_stop_push_item>(5).uid);
             Assert.False(PushboxManager.Instance.IsPush);
+            Assert.Equal(1000352u, Received<cs_stop_push_item>(5).uid);
         }
 
         // ---------- special map terrain ----------
