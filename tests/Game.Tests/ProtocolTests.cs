@@ -44,12 +44,13 @@ namespace Game.Tests
         public void AKeepAliveIsFramedByCommandAndItsReplySetsTheServerClock()
         {
             TestServer server = Connect();
+            uint before = Util.ServerTimeModel.CurrentGameTime();
             Util.ServerTimeModel.SendTimeToServer();
 
             TestServer.Frame sent = server.Next();
             Assert.Equal(CommandConfig.Instance.GetCommandId("onlineproto.cs_keep_live"), sent.Cmd);
             Assert.Equal(0u, sent.ErrorId);
-            Assert.Equal(Util.ServerTimeModel.CurrentGameTime(), Serializer.Deserialize<cs_keep_live>(new MemoryStream(sent.Body)).client_time);
+            Assert.InRange(Serializer.Deserialize<cs_keep_live>(new MemoryStream(sent.Body)).client_time, before, Util.ServerTimeModel.CurrentGameTime());
 
             server.SendFrame(7, sent.Cmd, 0, new sc_keep_live { server_time = 1700000000, srv_tm_ms = 250 });
             Assert.True(RunUntil(() => Util.ServerTimeModel.CurrentGameTime() >= 1700000000));
