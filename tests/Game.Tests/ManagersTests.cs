@@ -194,7 +194,8 @@ namespace Game.Tests
             Assert.DoesNotContain(path.node_list, n => n.x >= 4.8f && n.x < 5.12f && n.y >= 1.28f);
             Assert.True(RunUntil(() => Lua<bool>("return arrived")));
             Vector2 end = Util.PlayerMgr.Hero.Position;
-            Assert.True(Vector2.Distance(new Vector2(5.6f, 1.6f), end) < 0.001f);
+            // (A walk ends within the game's arrival distance, 0.01, of its last point.)
+            Assert.True(Vector2.Distance(new Vector2(5.6f, 1.6f), end) < 0.01f);
 
             // A point inside the wall has no path: the hero stays and nothing is sent.
             Util.PlayerMgr.SearchRoad(SearchPathClickType.Ground, new Vector2(4.9f, 4f));
