@@ -275,19 +275,8 @@ namespace Game.Tests
             Assert.True(RunUntil(() => PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000392) != null && PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000393) != null));
             Frame();
             // What the engine does when their models come into the camera.
-            void InView(BaseSceneSpine spine)
-            {
-                foreach (MonoBehaviour mb in spine.Transform.GetComponents<MonoBehaviour>())
-                {
-                    System.Reflection.MethodInfo visible = mb.GetType().GetMethod("OnBecameVisible", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic);
-                    if (visible != null)
-                    {
-                        visible.Invoke(mb, null);
-                    }
-                }
-            }
-            InView(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000392));
-            InView(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000393));
+            EngineMessage(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000392).Transform.gameObject, "OnBecameVisible");
+            EngineMessage(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000393).Transform.gameObject, "OnBecameVisible");
             // The scene's triggers are checked while the hero walks.
             Assert.True(HeroWalksTo(new Vector2(2, 1)));
             RunUntil(() => false, 0.3f);

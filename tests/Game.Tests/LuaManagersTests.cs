@@ -125,20 +125,7 @@ namespace Game.Tests
         InteractionSceneSpine MapNpc(uint uid, uint tableID, Vector2 pos)
         {
             PoolPrefab("npc" + tableID);
-            NPCData data = new NPCData();
-            data.serverUid = uid;
-            data.tableID = tableID;
-            data.npcType = SceneObjectType.Npc;
-            data.pos = pos;
-            data.npcItem = TableManager.GetInstance().GetNpcDataByKey(tableID);
-            onlineproto.unit_data_t unit = new onlineproto.unit_data_t();
-            unit.uid = uid;
-            unit.id = tableID;
-            unit.type = onlineproto.enum_unit_type.unit_type_npc;
-            MapManager.Instance.AddRecordServerCreateNpc(unit);
-            PlayerManager.Instance.CreateInteraction(data);
-            Frame();
-            return PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(uid);
+            return CreateServerNpc(NpcData(uid, tableID, pos));
         }
 
         /// <summary>

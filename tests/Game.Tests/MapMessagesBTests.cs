@@ -42,37 +42,8 @@ namespace Game.Tests
         InteractionSceneSpine VisibleNpc(uint uid, uint tableID, Vector2 pos, bool walk = false)
         {
             PoolPrefab("npc" + tableID);
-            NPCData data = new NPCData();
-            data.serverUid = uid;
-            data.tableID = tableID;
-            data.npcType = SceneObjectType.Npc;
-            data.pos = pos;
-            data.npcItem = TableManager.GetInstance().GetNpcDataByKey(tableID);
-            unit_data_t unit = new unit_data_t();
-            unit.uid = uid;
-            unit.id = tableID;
-            unit.type = enum_unit_type.unit_type_npc;
-            unit.x = pos.x;
-            unit.y = pos.y;
-            MapManager.Instance.AddRecordServerCreateNpc(unit);
-            if (walk)
-            {
-                PlayerManager.Instance.CreateWalkInteraction(data);
-            }
-            else
-            {
-                PlayerManager.Instance.CreateInteraction(data);
-            }
-            InteractionSceneSpine spine = PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(uid);
-            Frame();
-            foreach (MonoBehaviour mb in spine.Transform.GetComponents<MonoBehaviour>())
-            {
-                MethodInfo visible = mb.GetType().GetMethod("OnBecameVisible", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (visible != null)
-                {
-                    visible.Invoke(mb, null);
-                }
-            }
+            InteractionSceneSpine spine = CreateServerNpc(NpcData(uid, tableID, pos), walk);
+            EngineMessage(spine.Transform.gameObject, "OnBecameVisible");
             return spine;
         }
 

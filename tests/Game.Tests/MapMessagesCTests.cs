@@ -66,23 +66,9 @@ namespace Game.Tests
         InteractionSceneSpine ServerNpc(uint uid, uint tableID, Vector2 pos)
         {
             PoolPrefab("npc" + tableID);
-            unit_data_t unit = new unit_data_t();
-            unit.uid = uid;
-            unit.id = tableID;
-            unit.x = pos.x;
-            unit.y = pos.y;
-            unit.type = enum_unit_type.unit_type_npc;
-            MapManager.Instance.AddRecordServerCreateNpc(unit);
-            NPCData data = new NPCData();
-            data.serverUid = uid;
-            data.tableID = tableID;
-            data.npcType = SceneObjectType.Npc;
-            data.pos = pos;
+            NPCData data = NpcData(uid, tableID, pos);
             data.isShoingInCamera = true;
-            data.npcItem = TableManager.GetInstance().GetNpcDataByKey(tableID);
-            PlayerManager.Instance.CreateInteraction(data);
-            Frame();
-            return PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(uid);
+            return CreateServerNpc(data);
         }
 
         static string LastArg(string function)

@@ -49,29 +49,11 @@ namespace Game.Tests
         InteractionSceneSpine VisibleNpc(uint uid, uint tableID, Vector2 pos, SceneObjectType type = SceneObjectType.Npc)
         {
             PoolPrefab("npc" + tableID);
-            NPCData data = new NPCData();
-            data.serverUid = uid;
-            data.tableID = tableID;
+            NPCData data = NpcData(uid, tableID, pos);
             data.npcType = type;
-            data.pos = pos;
             data.sceneItemId = 4;
             data.sceneObjectId = 9;
-            data.npcItem = TableManager.GetInstance().GetNpcDataByKey(tableID);
-            unit_data_t unit = new unit_data_t();
-            unit.uid = uid;
-            unit.id = tableID;
-            unit.type = enum_unit_type.unit_type_npc;
-            MapManager.Instance.AddRecordServerCreateNpc(unit);
-            if (type == SceneObjectType.Pet)
-            {
-                PlayerManager.Instance.CreatePet(data);
-            }
-            else
-            {
-                PlayerManager.Instance.CreateInteraction(data);
-            }
-            InteractionSceneSpine spine = PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(uid);
-            Frame();
+            InteractionSceneSpine spine = CreateServerNpc(data);
             EngineMessage(spine.Transform.gameObject, "OnBecameVisible");
             return spine;
         }
@@ -82,18 +64,6 @@ namespace Game.Tests
             EngineMessage(spine.Transform.gameObject, "OnMouseDown");
         }
 
-        /// <summary>What the engine does on such an event: it calls the message of that name on the object's behaviours.</summary>
-        static void EngineMessage(GameObject go, string message, params object[] args)
-        {
-            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
-            {
-                MethodInfo method = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (method != null)
-                {
-                    method.Invoke(mb, args);
-                }
-            }
-        }
 
         /// <summary>A click table row of scene group 4, object 9 on the current planet.</summary>
         static ClickNpcItem ClickRow(uint id, string function, string condition)

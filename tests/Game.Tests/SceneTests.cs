@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using ConstDefine;
 using Data.Map;
@@ -82,16 +81,6 @@ namespace Game.Tests
         }
 
         // ---------- creating scene objects over frames and finding them ----------
-
-        static NPCData NpcData(uint uid, uint tableID, Vector2 pos)
-        {
-            NPCData data = new NPCData();
-            data.serverUid = uid;
-            data.tableID = tableID;
-            data.npcType = SceneObjectType.Npc;
-            data.pos = pos;
-            return data;
-        }
 
         [Fact]
         public void SceneObjectsAreCreatedAFewAFrameAndFoundAgainByUid()
@@ -181,22 +170,6 @@ namespace Game.Tests
             Assert.False(TimerManager.Instance.HasStartTime("CameraEffectTime2"));
         }
 
-        /// <summary>
-        /// What the engine does when an object's renderer comes into or leaves the camera's view,
-        /// or its collider starts or stops touching another: it calls the message of that name on
-        /// the object's behaviours.
-        /// </summary>
-        static void EngineMessage(GameObject go, string message, params object[] args)
-        {
-            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
-            {
-                MethodInfo method = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-                if (method != null)
-                {
-                    method.Invoke(mb, args);
-                }
-            }
-        }
 
         /// <summary>
         /// An NPC spine as MapManager's creation queue makes it, loaded and come into view.
@@ -205,15 +178,7 @@ namespace Game.Tests
         {
             NPCData data = NpcData(uid, tableID, pos);
             data.name = name;
-            data.npcItem = TableManager.GetInstance().GetNpcDataByKey(tableID);
-            onlineproto.unit_data_t unit = new onlineproto.unit_data_t();
-            unit.uid = uid;
-            unit.id = tableID;
-            unit.type = onlineproto.enum_unit_type.unit_type_npc;
-            MapManager.Instance.AddRecordServerCreateNpc(unit);
-            PlayerManager.Instance.CreateInteraction(data);
-            InteractionSceneSpine spine = PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(uid);
-            Frame();
+            InteractionSceneSpine spine = CreateServerNpc(data);
             EngineMessage(spine.Transform.gameObject, "OnBecameVisible");
             return spine;
         }

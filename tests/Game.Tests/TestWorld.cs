@@ -320,6 +320,63 @@ end
         }
 
         /// <summary>
+        /// What the engine does when an object's renderer comes into or leaves the camera's view,
+        /// its collider is pressed, or it starts or stops touching another: it calls the message of
+        /// that name on the object's behaviours.
+        /// </summary>
+        protected static void EngineMessage(GameObject go, string message, params object[] args)
+        {
+            foreach (MonoBehaviour mb in go.GetComponents<MonoBehaviour>())
+            {
+                MethodInfo method = mb.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                if (method != null)
+                {
+                    method.Invoke(mb, args);
+                }
+            }
+        }
+
+        protected static Data.Scene.NPCData NpcData(uint uid, uint tableID, Vector2 pos)
+        {
+            Data.Scene.NPCData data = new Data.Scene.NPCData();
+            data.serverUid = uid;
+            data.tableID = tableID;
+            data.npcType = global::Data.Scene.SceneObjectType.Npc;
+            data.pos = pos;
+            return data;
+        }
+
+        /// <summary>
+        /// An NPC (or pet) of the server's, as MapManager's creation queue makes it: its unit
+        /// recorded, its spine made with its table row and loaded a frame.
+        /// </summary>
+        protected static SceneUtil.InteractionSceneSpine CreateServerNpc(Data.Scene.NPCData data, bool walk = false)
+        {
+            data.npcItem = TableManager.GetInstance().GetNpcDataByKey(data.tableID);
+            onlineproto.unit_data_t unit = new onlineproto.unit_data_t();
+            unit.uid = data.serverUid;
+            unit.id = data.tableID;
+            unit.type = onlineproto.enum_unit_type.unit_type_npc;
+            unit.x = data.pos.x;
+            unit.y = data.pos.y;
+            MapManager.Instance.AddRecordServerCreateNpc(unit);
+            if (data.npcType == global::Data.Scene.SceneObjectType.Pet)
+            {
+                PlayerManager.Instance.CreatePet(data);
+            }
+            else if (walk)
+            {
+                PlayerManager.Instance.CreateWalkInteraction(data);
+            }
+            else
+            {
+                PlayerManager.Instance.CreateInteraction(data);
+            }
+            Frame();
+            return PlayerManager.Instance.GetSpineByServerUid<SceneUtil.InteractionSceneSpine>(data.serverUid);
+        }
+
+        /// <summary>
         /// What the Spine runtime does when the animation playing reaches an event keyed in its
         /// art (the art is not shipped, so its animations have none): it raises the state's Event.
         /// </summary>

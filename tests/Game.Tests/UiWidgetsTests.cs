@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using ConstDefine;
 using Data.Scene;
 using DataManager;
@@ -64,14 +63,7 @@ namespace Game.Tests
         /// </summary>
         SeerTipsHudPanelView TapOther()
         {
-            foreach (MonoBehaviour mb in _other.Transform.gameObject.GetComponents<MonoBehaviour>())
-            {
-                MethodInfo down = mb.GetType().GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
-                if (down != null)
-                {
-                    down.Invoke(mb, null);
-                }
-            }
+            EngineMessage(_other.Transform.gameObject, "OnMouseDown");
             foreach (SeerTipsHudPanelView view in Util.UIMgr.GetLayerByType(UILayerType.Map).GetComponentsInChildren<SeerTipsHudPanelView>())
             {
                 return view;
