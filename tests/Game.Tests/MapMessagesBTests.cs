@@ -398,15 +398,7 @@ namespace Game.Tests
         {
             Player hero = Hero();
 
-            sc_sync_action_based_parabola jump = new sc_sync_action_based_parabola();
-            jump.userid = HeroId;
-            jump.origin_pos_x = 2;
-            jump.origin_pos_y = 1;
-            jump.speed_vx = 2;
-            jump.speed_vy = 4;
-            jump.aspeed = -8;
-            jump.run_time = 1000;
-            Send(jump);
+            ThrowHeroTo4();
             Assert.True(RunUntil(() => hero.Transform.position.y > 1.5f));
             Assert.True(RunUntil(() => LuaCalls("AutoWalkManager.EventCallBack") == 1));
             Assert.True(Vector2.Distance(new Vector2(4, 1), hero.Position) < 0.01f);

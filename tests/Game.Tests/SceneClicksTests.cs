@@ -260,20 +260,6 @@ namespace Game.Tests
             return ground;
         }
 
-        /// <summary>The server throws the hero along a parabola to (4, 1), on map 1's ground.</summary>
-        void ThrowHeroTo4()
-        {
-            sc_sync_action_based_parabola jump = new sc_sync_action_based_parabola();
-            jump.userid = HeroId;
-            jump.origin_pos_x = 2;
-            jump.origin_pos_y = 1;
-            jump.speed_vx = 2;
-            jump.speed_vy = 4;
-            jump.aspeed = -8;
-            jump.run_time = 1000;
-            Send(jump);
-        }
-
         [Fact]
         public void LandingOnGroundThatSendsBackTellsTheServerBlinksAndPutsTheHeroAtItsEntryOrNearestRecoverPoint()
         {

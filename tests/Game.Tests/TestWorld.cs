@@ -419,6 +419,20 @@ end
             return "http://127.0.0.1:" + Servers.Http.Port + path;
         }
 
+        /// <summary>The server throws the hero along a parabola to (4, 1), on map 1's ground.</summary>
+        protected void ThrowHeroTo4()
+        {
+            onlineproto.sc_sync_action_based_parabola jump = new onlineproto.sc_sync_action_based_parabola();
+            jump.userid = HeroId;
+            jump.origin_pos_x = 2;
+            jump.origin_pos_y = 1;
+            jump.speed_vx = 2;
+            jump.speed_vy = 4;
+            jump.aspeed = -8;
+            jump.run_time = 1000;
+            Send(jump);
+        }
+
         /// <summary>The client's socket connected, through NetworkManager, to a test's server end.</summary>
         protected TestServer Connect()
         {
