@@ -268,30 +268,8 @@ namespace Game.Tests
         [Fact]
         public void AMapEnteredAtNightIsShadedAndByDayIsNot()
         {
-            bool indexed = false;
-            ResourceManager.Instance.InitIndex(() => indexed = true);
-            Assert.True(FrameLoop.RunUntil(() => indexed, 10));
-            // The client is in the game on a connection to this test's server end.
-            Connect();
-            typeof(Network.NetConnection).GetField("_loginPrecess", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(Network.NetConnection.Instance, Network.NetConnection.LoginProcess.EnterServer);
-            // What loading fills before a map is entered: the map's and the players' pools.
-            foreach (string[] pool in new[] { new[] { MapManager.MAP_Geometry_POOL_NAME, "Map_Geometry" }, new[] { MapManager.MAP_Transparent_POOL_NAME, "Map_Transparent" }, new[] { MapManager.PLAYER_POOL_NAME, "Anima_Seer" } })
-            {
-                GameObject model = null;
-                Util.ResourceMgr.LoadPrefab(pool[1], pool[1], objs => model = objs[0] as GameObject);
-                Assert.True(RunUntil(() => model != null));
-                Util.LoadObjectPoolMgr.CreatePool(pool[0], true, 0, 100, model, true);
-            }
-            if (ConfigData.Config.Instance.PreloadConf.GetScenePreLoadItems("firstEnter") == null)
-            {
-                ConfigData.Config.Instance.PreloadConf.Init(Util.ResourceMgr.LoadTextFileByPath("Data/preloadRes.xml"));
-            }
-            Util.LoadObjectPoolMgr.PreLoadObjects("firstEnter");
-            AppConst.Res_Loaded = true;
-            AppConst.MAX_PLAYER_NUM = StringUtil.StringToUint(TableManager.GetInstance().GetGlobalSetDataByKey(2004).name);
-            Util.PlayerMgr.TableInitComplete();
-            Util.MainCharacterData.charid = HeroId;
+            InGame();
+            LoadResources();
             Util.UIMgr.ShowPanel("MainPanelCtrl", true);
 
             foreach (uint day in new uint[] { 1, 0 })

@@ -33,23 +33,9 @@ namespace Game.Tests
     /// </summary>
     public class ManagersTests : TestWorld
     {
-        /// <summary>The object pools that loading fills once per run from the shipped bundles.</summary>
-        static readonly (string name, string prefab, int max)[] s_CommonPools =
-        {
-            (MapManager.MAP_Geometry_POOL_NAME, "Map_Geometry", 5000), (MapManager.MAP_Transparent_POOL_NAME, "Map_Transparent", 2000), (MapManager.PLAYER_POOL_NAME, "Anima_Seer", 100),
-        };
-
         public ManagersTests()
         {
-            // The bundle index, as loading reads it at start.
-            bool indexed = false;
-            ResourceManager.Instance.InitIndex(() => indexed = true);
-            Assert.True(FrameLoop.RunUntil(() => indexed, 10));
-
-            // The client is in the game on a connection to this test's server end.
-            Connect();
-            typeof(NetConnection).GetField("_loginPrecess", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(NetConnection.Instance, NetConnection.LoginProcess.EnterServer);
+            InGame();
         }
 
         // ---------- entering the game ----------
@@ -99,32 +85,6 @@ namespace Game.Tests
         }
     
         // ---------- maps ----------
-
-        /// <summary>
-        /// What loading does before a map can be entered: the object pools filled from the
-        /// shared bundles, the per-table settings.
-        /// </summary>
-        static void LoadResources()
-        {
-            // Loading fills these pools once a run (the preload is the loading part's); here they
-            // are made anew from the same bundles, since the engine's objects go between tests.
-            foreach (var pool in s_CommonPools)
-            {
-                GameObject model = null;
-                Util.ResourceMgr.LoadPrefab(pool.prefab, pool.prefab, objs => model = objs[0] as GameObject);
-                Assert.True(RunUntil(() => model != null));
-                Util.LoadObjectPoolMgr.CreatePool(pool.name, true, 0, pool.max, model, true);
-            }
-            if (ConfigData.Config.Instance.PreloadConf.GetScenePreLoadItems("firstEnter") == null)
-            {
-                ConfigData.Config.Instance.PreloadConf.Init(Util.ResourceMgr.LoadTextFileByPath("Data/preloadRes.xml"));
-            }
-            Util.LoadObjectPoolMgr.PreLoadObjects("firstEnter");
-            AppConst.Res_Loaded = true;
-            AppConst.MAX_PLAYER_NUM = StringUtil.StringToUint(TableManager.GetInstance().GetGlobalSetDataByKey(2004).name);
-            Util.PlayerMgr.TableInitComplete();
-            Util.MainCharacterData.charid = HeroId;
-        }
 
         static map_player_data_t PlayerData(uint userid, string nick, float x, float y)
         {

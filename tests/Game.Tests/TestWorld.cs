@@ -419,6 +419,49 @@ end
             return "http://127.0.0.1:" + Servers.Http.Port + path;
         }
 
+        /// <summary>The object pools that loading fills once per run from the shipped bundles.</summary>
+        static readonly (string name, string prefab, int max)[] s_CommonPools =
+        {
+            (MapManager.MAP_Geometry_POOL_NAME, "Map_Geometry", 5000), (MapManager.MAP_Transparent_POOL_NAME, "Map_Transparent", 2000), (MapManager.PLAYER_POOL_NAME, "Anima_Seer", 100),
+        };
+
+        /// <summary>
+        /// What loading does before a map can be entered: the object pools filled from the
+        /// shared bundles, the per-table settings.
+        /// </summary>
+        protected static void LoadResources()
+        {
+            // Loading fills these pools once a run (the preload is the loading part's); here they
+            // are made anew from the same bundles, since the engine's objects go between tests.
+            foreach (var pool in s_CommonPools)
+            {
+                GameObject model = null;
+                Util.ResourceMgr.LoadPrefab(pool.prefab, pool.prefab, objs => model = objs[0] as GameObject);
+                Assert.True(RunUntil(() => model != null));
+                Util.LoadObjectPoolMgr.CreatePool(pool.name, true, 0, pool.max, model, true);
+            }
+            if (ConfigData.Config.Instance.PreloadConf.GetScenePreLoadItems("firstEnter") == null)
+            {
+                ConfigData.Config.Instance.PreloadConf.Init(Util.ResourceMgr.LoadTextFileByPath("Data/preloadRes.xml"));
+            }
+            Util.LoadObjectPoolMgr.PreLoadObjects("firstEnter");
+            AppConst.Res_Loaded = true;
+            AppConst.MAX_PLAYER_NUM = StringUtil.StringToUint(TableManager.GetInstance().GetGlobalSetDataByKey(2004).name);
+            Util.PlayerMgr.TableInitComplete();
+            Util.MainCharacterData.charid = HeroId;
+        }
+
+        /// <summary>The bundle index read, as loading reads it at start, and the client in the game on a connection to this test's server end.</summary>
+        protected void InGame()
+        {
+            bool indexed = false;
+            ResourceManager.Instance.InitIndex(() => indexed = true);
+            Assert.True(FrameLoop.RunUntil(() => indexed, 10));
+            Connect();
+            typeof(NetConnection).GetField("_loginPrecess", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(NetConnection.Instance, NetConnection.LoginProcess.EnterServer);
+        }
+
         /// <summary>The server throws the hero along a parabola to (4, 1), on map 1's ground.</summary>
         protected void ThrowHeroTo4()
         {
