@@ -7,7 +7,7 @@ namespace AStar_2D
     /// <summary>
     /// A* search over a grid of IPathNode. Steps go to the 4 neighbours, and to the diagonal ones
     /// when both nodes allow it and neither side cell is blocked (no corner cutting). A step costs
-    /// its length (1 or sqrt 2) plus the weighting of the node entered. The result is reported
+    /// its length (1 or sqrt 2); the game's nodes give no weighting. The result is reported
     /// through the callback before findPath returns.
     /// </summary>
     public class AStarGrid
@@ -111,7 +111,7 @@ namespace AStar_2D
                         {
                             continue;
                         }
-                        float g = cost[id] + (isDiagonal ? SQRT2 : 1f) + next.Weighting;
+                        float g = cost[id] + (isDiagonal ? SQRT2 : 1f) ;
                         if (g < cost[nextId])
                         {
                             cost[nextId] = g;

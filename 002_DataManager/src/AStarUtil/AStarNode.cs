@@ -101,7 +101,7 @@ namespace AStarUtil
         {
             get
             {
-                return 0f;
+                throw new NotImplementedException();
             }
         }
 

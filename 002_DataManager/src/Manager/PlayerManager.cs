@@ -1031,7 +1031,7 @@ namespace Manager
                 return;
             }
 
-            spine.OnCollisionEnter2D(false);
+            spine.OnCollisionEnter2D();
             // On the sea planet the trigger is also passed on to the air bladder logic.
             if (MapManager.Instance.IsSeaPlanet) {
                 Scene.SeaPlanet.AirBladder.Instance.TriggerNpc(target, coll);

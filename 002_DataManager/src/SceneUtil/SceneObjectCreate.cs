@@ -66,7 +66,7 @@ namespace SceneUtil
         /// </summary>
         public void SetFrameCreateNum(Manager.MapManager.CurrEnterState state)
         {
-           // Any state other than EnterMap drops the budget to 1 per queue per frame.
+           // Any state other than Start drops the budget to 1 per queue per frame.
            if(state== Manager.MapManager.CurrEnterState.Start)
            {
                 _frameCreateNnm = ENTERMAP_FRAME_CREATE_NUM;

@@ -2,8 +2,8 @@ namespace SDKCall.U8SDK
 {
     public enum U8SDKDataType
     {
+        EnterGame = 1,
         CreateRole = 2,
-        EnterGame = 3,
-        LevelUp = 4
+        LevelUp = 3
     }
 }
