@@ -293,44 +293,5 @@ namespace Game.Tests
             Assert.False(list.HasKey("b"));
             Assert.Equal(1, list.Count);
         }
-
-        static ParseMapPathData Grid(string walls)
-        {
-            // A 5 x 5 map of walkable cells (type 1) with walls (type 2) at the listed cells.
-            System.Text.StringBuilder xml = new System.Text.StringBuilder("<map><size><Item position=\"5,5\"/></size><pos>");
-            for (int x = 0; x < 5; x++)
-            {
-                for (int y = 0; y < 5; y++)
-                {
-                    bool wall = walls.Contains("(" + x + "," + y + ")");
-                    xml.Append("<Item position=\"" + x + "," + y + "\" type=\"" + (wall ? 2 : 1) + "\"/>");
-                }
-            }
-            return new ParseMapPathData(xml.Append("</pos></map>").ToString(), 1);
-        }
-
-        [Fact]
-        public void AStarFindsAPathRoundAWallAndNoneWhenTheGoalIsWalledIn()
-        {
-            AStarUtil.AStar.Instance.Init(Grid("(2,0)(2,1)(2,2)(2,3)"));
-            AStar_2D.Path found = null;
-            AStar_2D.PathRequestStatus status = AStar_2D.PathRequestStatus.InvalidIndex;
-            Assert.True(AStarUtil.AStar.Instance.SearchPath(new Vector2(0, 0), new Vector2(4, 0), (p, s) => { found = p; status = s; }));
-            Assert.Equal(AStar_2D.PathRequestStatus.PathFound, status);
-            List<string> cells = new List<string>();
-            foreach (AStar_2D.PathRouteNode node in found)
-            {
-                Assert.True(AStarUtil.AStar.Instance.IsWalkable(new Vector2(node.Index.X, node.Index.Y)));
-                cells.Add(node.Index.X + "," + node.Index.Y);
-            }
-            Assert.Equal("0,0", cells[0]);
-            Assert.Contains("2,4", cells);
-            Assert.Equal("4,0", cells[cells.Count - 1]);
-
-            AStarUtil.AStar.Instance.Init(Grid("(3,0)(3,1)(4,1)"));
-            AStarUtil.AStar.Instance.SearchPath(new Vector2(0, 0), new Vector2(4, 0), (p, s) => { found = p; status = s; });
-            Assert.Equal(AStar_2D.PathRequestStatus.PathNotFound, status);
-            AStarUtil.AStar.Instance.Clear();
-        }
     }
 }

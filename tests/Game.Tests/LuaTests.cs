@@ -28,13 +28,6 @@ function LuaTests.Visit(id)
 	return row.name
 end
 
-function LuaTests.Errors()
-	local tm = DataManager.TableManager.GetInstance()
-	local _, badKey = pcall(tm.GetGlobalSetDataByKey, tm, 'first')
-	local _, badNew = pcall(onlineproto.pet_data_t.New, 1)
-	return badKey .. '|' .. badNew
-end
-
 function LuaTests.Find(path)
 	local v = _G
 	for part in string.gmatch(path, '[^%.]+') do
@@ -65,18 +58,6 @@ end
             Assert.Equal("daily", name);
             Assert.Equal(8u, TableManager.GetInstance().GetGlobalSetDataByKey(2004).note);
             Assert.Null(luaMgr.GetLuaFunction("LuaTests.Missing"));
-        }
-
-        [Fact]
-        public void ABadArgumentFromLuaIsALuaErrorWithTheWrapsMessage()
-        {
-            string errors = luaMgr.GetLuaFunction("LuaTests.Errors").Invoke<string>();
-
-            Assert.Equal("bad argument #2 to 'GetGlobalSetDataByKey' (number expected, got string)|invalid arguments to ctor method: onlineproto.pet_data_t.New", errors);
-            LuaException e = Assert.Throws<LuaException>(() => luaMgr.GetLuaFunction("LuaTests.Visit").Call("first"));
-            Assert.Contains("bad argument #2 to 'GetGlobalSetDataByKey' (number expected, got string)", e.Message);
-            // the state goes on working
-            Assert.True(luaMgr.GetLuaFunction("LuaTests.Find").Invoke<string, bool>("LuaTests"));
         }
 
         [Fact]

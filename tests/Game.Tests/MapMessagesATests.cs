@@ -525,12 +525,10 @@ namespace Game.Tests
 
             Send(new sc_start_push_item { userid = HeroId, uid = 1000352, direction = (uint)PushboxManager.ShouldPush.Right, x = 5, y = 2 });
             Assert.True(RunUntil(() => PushboxManager.Instance.IsPush));
-            Assert.Equal(1000352u, PushboxManager.Instance.PushUid);
-            Assert.Equal(PushboxManager.ShouldPush.Right, PushboxManager.Instance.PushDirection);
+            Assert.Equal(global::Data.Scene.BehaviorStatus.PushBox, hero.CurrBehaviorStatus);
 
             Send(new sc_stop_push_item { userid = HeroId, uid = 1000352, x = 5, y = 2 });
             Assert.True(RunUntil(() => !PushboxManager.Instance.IsPush));
-            Assert.Equal(0u, PushboxManager.Instance.PushUid);
             Assert.Equal(global::Data.Scene.BehaviorStatus.None, hero.CurrBehaviorStatus);
         }
 

@@ -61,16 +61,6 @@ namespace Manager
             get { return _isPush; }
         }
 
-        public uint PushUid
-        {
-            get { return _pushUid; }
-        }
-
-        public ShouldPush PushDirection
-        {
-            get { return _pushDirection; }
-        }
-
         public void StartPush(uint uid)
         {
             if (tempShouldPush == ShouldPush.None)
