@@ -163,6 +163,20 @@ namespace Game.Tests
             Assert.Equal("127.0.0.1:" + Servers.Login.Port, ip);
         }
 
+        [Fact]
+        public void ADownloadOfAnotherSizeThanListedReportsASizeErrorAndLeavesNoFile()
+        {
+            Directory.CreateDirectory(Www + "/android");
+            File.WriteAllBytes(Www + "/android/patch_2.zip", new byte[3000]);
+            string target = Root + "/down/patch_2.zip";
+
+            int failed = 0;
+            HttpManager.Instance.DownloadFileTo(HttpUrl("/patch/android/patch_2.zip"), target, false, null, status => failed = status, size: 2000);
+            Assert.True(RunUntil(() => failed != 0));
+            Assert.Equal((int)RequestStatus.DownLoadFileSizeError, failed);
+            Assert.False(File.Exists(target) || File.Exists(target + ".dltmp"));
+        }
+
         // ---------- helpers ----------
 
         string _nick;

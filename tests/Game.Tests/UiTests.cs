@@ -104,18 +104,20 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AFailedConfigFetchIsRetriedAfterAPause()
+        public void TwoFailedConfigFetchesAreEachRetriedAfterAPause()
         {
             int port = FreePort();
-            string text = null;
+            string text = null, channel = null;
+            // The two loaders at once, as GameStartLoad runs them.
             new HttpLoadTextNormal().GetText("http://127.0.0.1:" + port + "/update/server_android.xml", txt => text = txt);
-            // Nothing listens yet: the first try fails, and the retry 2.1 s later finds the server.
-            Assert.False(RunUntil(() => text != null, 1));
+            new HttpLoadTextNormal().GetText("http://127.0.0.1:" + port + "/update/channelInfo_normal.xml", txt => channel = txt);
+            // Nothing listens yet: the first tries fail, and the retries 2.1 s later find the server.
+            Assert.False(RunUntil(() => text != null || channel != null, 1));
             StandInServer.HttpServer http = new StandInServer.HttpServer(Settings(port, Www));
             http.Start();
             try
             {
-                Assert.True(RunUntil(() => text != null, 10));
+                Assert.True(RunUntil(() => text != null && channel != null, 10));
                 Assert.Contains("<update url=", text);
             }
             finally

@@ -10,7 +10,7 @@ namespace Loading
     /// </summary>
     public class HttpLoadTextNormal
     {
-        private const string RE_GET_HTTP_TEXT = "re_get_http_text";
+        private readonly string RE_GET_HTTP_TEXT = "re_get_http_text_" + Guid.NewGuid();
         private string _url;
         private Action<string> _sucessCallback;
         private Action _errorCallback;
@@ -69,7 +69,7 @@ namespace Loading
 
         private void OnConfigloadError()
         {
-            // Removing the named timer first keeps at most one retry pending.
+            // Each loader has its own timer; removing it first keeps at most one retry pending.
             Util.TimerMgr.RemoveTimer(RE_GET_HTTP_TEXT);
             Util.TimerMgr.SetTimeout(RE_GET_HTTP_TEXT, 2100, delegate (object data)
             {

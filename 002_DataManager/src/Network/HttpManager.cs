@@ -554,14 +554,16 @@ namespace Network
                             if (requestData.OrgSize > 0)
                             {
                                 // The size check uses the expected total, not the bytes actually
-                                // read. On a mismatch the temp file is deleted, but the code still
-                                // goes on to the rename and to Succeed, which overwrites this
-                                // status.
+                                // read. On a mismatch the temp file is deleted and the request
+                                // ends with this status.
                                 if (requestData.fileTotalLength != requestData.OrgSize)
                                 {
                                     requestData.status = (int)RequestStatus.DownLoadFileSizeError;
                                     File.Delete(requestData.saveToPathTmp);
                                     Debuger.LogError("请求远程文件大小出错");
+                                    requestData.webResponse.Close();
+                                    moveToCompleteList(requestData);
+                                    continue;
                                 }
                             }
                             // The file is renamed only when the full length arrived. A short read
