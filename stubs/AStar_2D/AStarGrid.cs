@@ -111,7 +111,7 @@ namespace AStar_2D
                         {
                             continue;
                         }
-                        float g = cost[id] + (isDiagonal ? SQRT2 : 1f) ;
+                        float g = cost[id] + (isDiagonal ? SQRT2 : 1f);
                         if (g < cost[nextId])
                         {
                             cost[nextId] = g;
