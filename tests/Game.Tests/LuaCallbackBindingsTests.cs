@@ -1,0 +1,127 @@
+using System.Collections.Generic;
+using System.IO;
+using ConstDefine;
+using Manager;
+using onlineproto;
+using UnityEngine;
+using Utils;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The classes the C# hands to Lua or that take Lua call-backs, reached from Lua through their
+    /// wraps: the home load that the shipped HomeManager.LoadHomeNeedAss starts, a message Lua
+    /// encodes and sends, and the call-backs Lua gives the attribute listener, the timer, the tweens
+    /// and the panel events.
+    /// </summary>
+    public class LuaCallbackBindingsTests : TestWorld
+    {
+        public LuaCallbackBindingsTests()
+        {
+            InGame();
+        }
+
+        /// <summary>
+        /// Puts a function of a shipped script (StreamingAssets/Lua) at its name in the game's Lua,
+        /// run from the shipped file itself.
+        /// </summary>
+        static void Shipped(string script, string module, string function)
+        {
+            string path = Path.Combine(RepoRoot, "StreamingAssets/Lua", script + ".lua").Replace('\\', '/');
+            Lua("local env = setmetatable({}, { __index = _G }) assert(loadfile('" + path + "', 't', env))() "
+                + module + "." + function + " = env." + module + "." + function);
+        }
+
+        [Fact]
+        public void TheHomeLoadsTheAtlasesAndPrefabsThatLuaNames()
+        {
+            Shipped("Logic/HomeManager", "HomeManager", "LoadHomeNeedAss");
+
+            // Loading's pools and the hero, then the server's swap to the hero's home.
+            foreach ((string pool, string prefab) in new[] { (MapManager.MAP_Geometry_POOL_NAME, "Map_Geometry"), (MapManager.MAP_Transparent_POOL_NAME, "Map_Transparent"), (MapManager.PLAYER_POOL_NAME, "Anima_Seer") })
+            {
+                GameObject model = null;
+                Util.ResourceMgr.LoadPrefab(prefab, prefab, objs => model = objs[0] as GameObject);
+                Assert.True(RunUntil(() => model != null));
+                Util.LoadObjectPoolMgr.CreatePool(pool, true, 0, 100, model, true);
+            }
+            AppConst.Res_Loaded = true;
+            Util.MainCharacterData.charid = HeroId;
+            Util.PlayerMgr.CreatePlayer(HeroData(new Vector2(0, 0)));
+            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+            Util.HomeMgr.Clear();
+            Util.HomeMgr.SendSwitchHomeMsg();
+            Assert.Equal(HeroId, Received<cs_switch_home>().hostid);
+            Send(new sc_swap_scene { raid_id = 10000 });
+            Assert.True(RunUntil(() => MapManager.Instance.CurrMapType == MapManager.MapType.Home));
+            Send(new sc_switch_home { hostid = HeroId, room_open_state = 1, x = 0, y = -2 });
+
+            // Lua names the home atlas and the window views' atlas; with the item atlas and the
+            // room and lift prefabs the count comes down to the end of the load.
+            Assert.True(RunUntil(() => Util.HomeMgr.IsLoadingComplete));
+            Assert.NotNull(Util.HomeMgr.HomeResManager.GetDeviceSprite("chair1"));
+            Assert.NotNull(Util.HomeMgr.HomeResManager.GetFengjingSprite("fengjing1"));
+            Assert.NotNull(Util.HomeMgr.HomeResManager.roomObj);
+            Assert.NotNull(Util.HomeMgr.HomeResManager.roomLiftObj);
+        }
+
+        [Fact]
+        public void AMessageThatLuaEncodesReachesTheServer()
+        {
+            // cs_set_red_dot { red_dot_id = 300 }: field 1, varint 300.
+            Lua("local body = string.char(8, 172, 2) Network.NetworkManager.Instance:SendLuaProtoMsg('onlineproto.cs_set_red_dot', body, #body, 0)");
+            Assert.Equal(300u, Received<cs_set_red_dot>().red_dot_id);
+        }
+
+        [Fact]
+        public void LuasCallBacksRunOnAnAttributeSyncATimerATweensEndAndAPanelOpening()
+        {
+            // An attribute listener: called on the sync of its attribute, not after its removal.
+            Lua("heard = 0 onAttr = function() heard = heard + 1 end DefinedEvent.AttrAndDataListenerHandler.Instance:AddAttrUpdateCallback(50, onAttr)");
+            try
+            {
+                sc_sync_attr sync = new sc_sync_attr();
+                sync.attr_list.Add(new attr_data_t { attr_id = 50, attr_value = 3 });
+                Send(sync);
+                Assert.True(RunUntil(() => Lua<int>("return heard") == 1));
+                Lua("DefinedEvent.AttrAndDataListenerHandler.Instance:RemoveAttrUpdateCallback(50, onAttr)");
+                Send(sync);
+                Assert.True(RunUntil(() => Util.MainCharacterData.listAttributes.Exists(a => a.attr_id == 50)));
+                Frame();
+                Assert.Equal(1, Lua<int>("return heard"));
+            }
+            finally
+            {
+                DefinedEvent.AttrAndDataListenerHandler.Instance.Clear();
+            }
+
+            // A timer of 300 ms.
+            float started = Time.time;
+            Lua("Utils.LuaHelper.StartLuaTimer(300, function() timerAt = true end)");
+            Frame();
+            Assert.False(Lua<bool>("return timerAt == true"));
+            Assert.True(RunUntil(() => Lua<bool>("return timerAt == true")));
+            Assert.True(Time.time - started >= 0.3f);
+
+            // A tween's end hands Lua the object moved.
+            GameObject box = new GameObject("box");
+            Util.LuaMgr.GetLuaFunction("Run").Call("local go = ... LuaUtility.LuaTween.DoMove(go, { x = 2, y = 1, z = 0 }, 0.2, function(obj) moved = obj end)", box);
+            Assert.True(RunUntil(() => Lua<object>("return moved") != null));
+            Assert.Same(box, Lua<object>("return moved"));
+            Assert.Equal(new Vector3(2, 1, 0), box.transform.position);
+
+            // A panel's opening.
+            Lua("opened = 0 DefinedEvent.LogicEventListenerHandler.Instance:RegisterEvent(0, 'MainPanel', function() opened = opened + 1 end)");
+            try
+            {
+                Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+                Assert.True(RunUntil(() => Lua<int>("return opened") == 1));
+            }
+            finally
+            {
+                DefinedEvent.LogicEventListenerHandler.Instance.Clear();
+            }
+        }
+    }
+}
