@@ -75,7 +75,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void LuasCallBacksRunOnAnAttributeSyncATimerATweensEndAndAPanelOpening()
+        public void LuasCallBacksRunOnAnAttributeSyncATimerATweensEndAndAPanelOpeningAndItReachesTheSdkManager()
         {
             // An attribute listener: called on the sync of its attribute, not after its removal.
             Lua("heard = 0 onAttr = function() heard = heard + 1 end DefinedEvent.AttrAndDataListenerHandler.Instance:AddAttrUpdateCallback(50, onAttr)");
@@ -110,6 +110,9 @@ namespace Game.Tests
             Assert.True(RunUntil(() => Lua<object>("return moved") != null));
             Assert.Same(box, Lua<object>("return moved"));
             Assert.Equal(new Vector3(2, 1, 0), box.transform.position);
+
+            // The SDK manager Lua reaches through its singleton base is the game's one.
+            Assert.Same(AbroadSDKManager.Instance, Lua<object>("return AbroadSDKManager.Instance"));
 
             // A panel's opening.
             Lua("opened = 0 DefinedEvent.LogicEventListenerHandler.Instance:RegisterEvent(0, 'MainPanel', function() opened = opened + 1 end)");
