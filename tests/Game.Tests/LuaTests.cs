@@ -93,13 +93,14 @@ end
                 }
                 Type bound = BoundType(game, wrap.Name.Substring(0, wrap.Name.Length - 4));
                 Assert.True(bound != null, wrap.Name);
-                Assert.True(find.Invoke<string, bool>(bound.FullName.Replace('+', '.')), wrap.Name);
+                Assert.True(find.Invoke<string, bool>(bound.IsGenericType ? GenericName(bound) : bound.FullName.Replace('+', '.')), wrap.Name);
                 wraps++;
             }
             Assert.True(wraps > 0);
         }
 
-        /// <summary>The type a wrap binds: its name is the type's full name with '_' for '.'.</summary>
+        /// <summary>The type a wrap binds: its name is the type's full name with '_' for '.', or, for a
+        /// closed generic base class (Singleton&lt;AbroadSDKManager&gt;), its GenericName.</summary>
         static Type BoundType(Assembly game, string name)
         {
             foreach (Type t in game.GetTypes())
@@ -108,8 +109,23 @@ end
                 {
                     return t;
                 }
+                if (t.BaseType != null && t.BaseType.IsConstructedGenericType && GenericName(t.BaseType) == name)
+                {
+                    return t.BaseType;
+                }
             }
             return null;
+        }
+
+        /// <summary>Singleton&lt;AbroadSDKManager&gt; is Singleton_AbroadSDKManager, in its wrap's name and in Lua.</summary>
+        static string GenericName(Type t)
+        {
+            string name = t.Name.Substring(0, t.Name.IndexOf('`'));
+            foreach (Type arg in t.GetGenericArguments())
+            {
+                name += "_" + arg.Name;
+            }
+            return name;
         }
 
         static GlobalSetItem Row(uint id, string name, uint note)
