@@ -8,3 +8,7 @@ end
 function MinMapCtrl.ClearMinMapNpc()
 	MinMapCtrl.npcs = {}
 end
+
+function MinMapCtrl.RemoveMinMapNpc(uid)
+	MinMapCtrl.npcs[uid] = nil
+end

@@ -656,6 +656,12 @@ namespace Network.Handle
 					_charModel.MainCharacterData.silverCoin = item.attr_value;
 				}
 
+				// The welfare coin is mirrored too, for the red point that Lua sets below.
+				if (item.attr_id == Manager.WelfareManager.Instance.WelfareCoinAttr)
+				{
+					Manager.WelfareManager.Instance.WelfareCoin = item.attr_value;
+				}
+
 				// Attribute 92 changing reports a LevelUp to the SDK.
 				if (item.attr_id == 92)
 				{                    

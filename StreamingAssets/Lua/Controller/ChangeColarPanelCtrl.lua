@@ -1,0 +1,5 @@
+-- ChangeColarPanelCtrl: the colour panel; it draws from the bag.
+ChangeColarPanelCtrl = {}
+
+function ChangeColarPanelCtrl.refresh()
+end

@@ -1,0 +1,6 @@
+-- MilitaryPromotePanelCtrl: the military promotion panel.
+MilitaryPromotePanelCtrl = {}
+
+function MilitaryPromotePanelCtrl.Awake()
+	MilitaryPromotePanelCtrl.shown = true
+end

@@ -1,0 +1,5 @@
+-- PetStorePanelCtrl: the creature store; it draws from Manager.PetManager.
+PetStorePanelCtrl = {}
+
+function PetStorePanelCtrl.onRefresh()
+end
