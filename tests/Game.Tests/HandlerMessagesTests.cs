@@ -392,8 +392,6 @@ namespace Game.Tests
             sc_switch_home home = new sc_switch_home { hostid = HeroId, room_open_state = 1, x = 0, y = -2 };
             home.fitment_list.Add(new fitment_info_t { device_id = 1, item_id = 40100, index = 11, x = -2, y = -1.15f, room_no = 0 });
             Send(home);
-            Assert.True(RunUntil(() => LuaCalls("HomeManager.LoadHomeNeedAss") == 1));
-            Util.HomeMgr.HomeResManager.StartLoadAss(4, new[] { "home1" }, new string[0]);
             Assert.True(RunUntil(() => Util.HomeMgr.IsLoadingComplete));
 
             // The processing panel binds pet 601 to the chair (the package's grid says so); the

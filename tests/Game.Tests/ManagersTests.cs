@@ -28,8 +28,8 @@ namespace Game.Tests
     /// socket and dispatched by the network layer to its handler, a Lua call through the class's
     /// wrap, or the frame loop with GameStart's per-frame update. Every test works on a temp copy
     /// of the shipped StreamingAssets (tables, XML, the map files, the bundles), with the scene
-    /// objects the game finds by name and a Lua stand-in for the game's scripts that records the
-    /// functions the C# side calls.
+    /// objects the game finds by name and the game's shipped Lua scripts, whose functions record
+    /// their calls.
     /// </summary>
     public class ManagersTests : TestWorld
     {
@@ -220,10 +220,7 @@ namespace Game.Tests
             sc_switch_home home = new sc_switch_home { hostid = HeroId, room_open_state = 1, x = 0, y = -2 };
             home.fitment_list.AddRange(fitments);
             Send(home);
-            Assert.True(RunUntil(() => LuaCalls("HomeManager.LoadHomeNeedAss") == 1));
-            // The home panel's Lua names the atlases to load: the item atlas, one home atlas, no
-            // scenery, and the room and lift prefabs.
-            Util.HomeMgr.HomeResManager.StartLoadAss(4, new[] { "home1" }, new string[0]);
+            // Lua's HomeManager.LoadHomeNeedAss names the atlases to load and calls StartLoadAss back.
             Assert.True(RunUntil(() => Util.HomeMgr.IsLoadingComplete));
         }
 
@@ -572,7 +569,7 @@ namespace Game.Tests
             bag.AddComponent<UnityEngine.UI.Button>().onClick.AddListener(() => bagClicks++);
 
             // The task guide's quest is not done: it ends at once, and its callback runs.
-            Lua("function QuestManager.GetQuestCurrState() return 0 end ended = 0 Manager.GuideManager.Instance:ExecuteGuide(2, function() ended = ended + 1 end)");
+            Lua("ended = 0 Manager.GuideManager.Instance:ExecuteGuide(2, function() ended = ended + 1 end)");
             Assert.Equal(1, Lua<int>("return ended"));
             Assert.False(Util.UIMgr.IsPanelShow("GuideMaskPanelCtrl"));
 
@@ -610,10 +607,11 @@ namespace Game.Tests
             confirm.transform.SetParent(panel.transform);
             global::UI.Base.LuaPanelBase panelBase = panel.AddComponent<global::UI.Base.LuaPanelBase>();
             panelBase.Init("ChangePetPanelCtrl");
+            Lua("confirms = 0 ChangePetPanelCtrl = {} function ChangePetPanelCtrl.OnConfirm() confirms = confirms + 1 end");
             panelBase.AddClick(confirm.GetComponent<UnityEngine.UI.Button>(), Util.LuaMgr.GetLuaFunction("ChangePetPanelCtrl.OnConfirm"));
             confirm.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
             Assert.True(RunUntil(() => audio.effectNick == "Sound_map1"));
-            Assert.Equal(1, LuaCalls("ChangePetPanelCtrl.OnConfirm"));
+            Assert.Equal(1, Lua<int>("return confirms"));
             // The (blank, so zero-length) clip over, the manager's update lets the source go.
             Assert.True(RunUntil(() => !audio.isEffectAudioPlay && audio._effectAudio.clip == null));
 

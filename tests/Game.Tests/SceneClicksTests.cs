@@ -65,6 +65,12 @@ namespace Game.Tests
         }
 
 
+        /// <summary>
+        /// The function that the click rows below name: a shop panel's, which the shipped scripts
+        /// do not have (their tables name none); it keeps what each call was handed.
+        /// </summary>
+        const string ShopPanel = "ShopPanelCtrl = { opened = {} } function ShopPanelCtrl.Open(args) table.insert(ShopPanelCtrl.opened, args) end";
+
         /// <summary>A click table row of scene group 4, object 9 on the current planet.</summary>
         static ClickNpcItem ClickRow(uint id, string function, string condition)
         {
@@ -88,14 +94,13 @@ namespace Game.Tests
             npc.isTaskNpc = 1;
             TestTables.Add("Npc", npc);
             TestTables.Add("ClickNpc", ClickRow(1, "ShopPanelCtrl.Open", "0"));
-            // The quests have nothing to do with it.
-            Lua("function QuestManager.JudgeNpcHasDoTask() return 5 end");
+            Lua(ShopPanel);
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             InteractionSceneSpine spine = VisibleNpc(1000360, 360, new Vector2(3, 1));
 
             Tap(spine);
-            Assert.True(RunUntil(() => LuaCalls("ShopPanelCtrl.Open") == 1));
-            Assert.Equal("shop12", Lua<string>("return LastArg('ShopPanelCtrl.Open')"));
+            Assert.True(RunUntil(() => Lua<int>("return #ShopPanelCtrl.opened") == 1));
+            Assert.Equal("shop12", Lua<string>("return ShopPanelCtrl.opened[1]"));
             Assert.Equal(0, LuaCalls("QuestManager.OnVisitNpc"));
         }
 
@@ -118,6 +123,7 @@ namespace Game.Tests
             talk.NoticeType = 3;
             talk.NoticeDetail = "77";
             TestTables.Add("ClickNpc", tip, talk);
+            Lua(ShopPanel);
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             InteractionSceneSpine spine = VisibleNpc(1000360, 360, new Vector2(3, 1));
 
@@ -134,7 +140,7 @@ namespace Game.Tests
             Assert.True(RunUntil(() => LuaCalls("TaskEventPanelCtrl.StartTalk") == 1));
             Assert.Equal("come back at 50", LastTip());
             Assert.Equal(77, Lua<int>("return LastArg('TaskEventPanelCtrl.StartTalk')"));
-            Assert.Equal(0, LuaCalls("ShopPanelCtrl.Open"));
+            Assert.Equal(0, Lua<int>("return #ShopPanelCtrl.opened"));
         }
 
         [Fact]
@@ -166,12 +172,12 @@ namespace Game.Tests
             row.NoticeType = 2;
             row.NoticeDetail = "not now";
             TestTables.Add("ClickNpc", row);
-            Lua("function QuestManager.JudgeNpcHasDoTask() return 5 end");
+            Lua(ShopPanel);
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             InteractionSceneSpine spine = VisibleNpc(1000360, 360, new Vector2(3, 1));
 
             Tap(spine);
-            Assert.True(RunUntil(() => LuaCalls("ShopPanelCtrl.Open") == 1));
+            Assert.True(RunUntil(() => Lua<int>("return #ShopPanelCtrl.opened") == 1));
             // The boss rules and the game's scripts ask the same of one window: the morning one is over.
             Assert.True(Lua<bool>("return Scene.SceneNpcClickManager.Instance:IsAtActiveTime(3)"));
             Assert.False(Lua<bool>("return Scene.SceneNpcClickManager.Instance:IsAtActiveTime(4)"));
@@ -182,7 +188,7 @@ namespace Game.Tests
             Tap(spine);
             Assert.True(RunUntil(() => LuaCalls("ConfirmPanelCtrl.Show") == 1));
             Assert.Equal("not now", Lua<string>("return LastArg('ConfirmPanelCtrl.Show')"));
-            Assert.Equal(1, LuaCalls("ShopPanelCtrl.Open"));
+            Assert.Equal(1, Lua<int>("return #ShopPanelCtrl.opened"));
 
         }
 
@@ -196,7 +202,6 @@ namespace Game.Tests
             ClickNpcItem fight = ClickRow(1, "0", "0");
             fight.Talkid = 55;
             TestTables.Add("ClickNpc", fight);
-            Lua("function QuestManager.JudgeNpcHasDoTask() return 5 end");
             // No creature in the team, as a login with no team leaves it.
             Util.PetMgr.listTactic = new System.Collections.Generic.List<onlineproto.tactic_data_t>();
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));

@@ -24,8 +24,8 @@ namespace Game.Tests
     /// The world a test class runs the game in, made anew for each test as a new run of the player
     /// would find it: an empty engine scene with the objects the start program builds, a data
     /// folder of its own (a copy of the shipped StreamingAssets, or an empty one), the shipped
-    /// tables, command.xml and errno.xml, the managers started, and a Lua stand-in for the game's
-    /// scripts. GameStart sits on an inactive object, so that its Start (the whole game) does not
+    /// tables, command.xml and errno.xml, the managers started, and the game's shipped Lua scripts
+    /// with their calls recorded. GameStart sits on an inactive object, so that its Start (the whole game) does not
     /// run; Frame runs its per-frame update as the engine would. Dispose ends the session with the
     /// game's own logout and empties the scene.
     /// </summary>
@@ -91,13 +91,14 @@ namespace Game.Tests
             }
             Nanager.AudioManager.AudioTableHasLoad = false;
 
-            // The game's Lua scripts are stood in for, under the name loading runs: every module
-            // function records its call and answers nothing; a test defines the few whose answers
-            // it needs.
-            File.WriteAllText(Data + "Lua/Logic/GameManager.lua", LuaStandIn);
+            // The game's shipped Lua scripts, as loading runs them; then the tests' recorder wraps
+            // their functions, so that each call is counted. A test defines a function only where
+            // it needs an answer that the shipped script does not give.
+            CopyShippedLua();
             LuaManager lua = start.AddComponent<LuaManager>();
             lua.InitStart();
             lua.DoFile("Logic/GameManager");
+            lua.DoFile("Tests/Recorder");
             if (!s_Started)
             {
                 new Network.Handle.MsgHandlerReg().Init();
@@ -109,10 +110,9 @@ namespace Game.Tests
         {
             // The game's own reset between two sessions, as after loading; then the engine's
             // objects go.
-            // (It opens the game's scripts again: the stand-in, whatever a test unpacked.)
+            // (It opens the game's scripts again: the shipped ones, whatever a test unpacked.)
             AppConst.Res_Loaded = true;
-            Directory.CreateDirectory(Data + "Lua/Logic");
-            File.WriteAllText(Data + "Lua/Logic/GameManager.lua", LuaStandIn);
+            CopyShippedLua();
             GameStart.Instance.Logout();
             Util.LuaMgr.Reset();
             if (Server != null)
@@ -129,23 +129,35 @@ namespace Game.Tests
             }
         }
 
-        const string LuaStandIn = @"
+        void CopyShippedLua()
+        {
+            foreach (string file in Directory.GetFiles(Shipped + "Lua", "*.lua", SearchOption.AllDirectories))
+            {
+                string to = Path.Combine(Data + "Lua", Path.GetRelativePath(Shipped + "Lua", file));
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(file, to, true);
+            }
+            Directory.CreateDirectory(Data + "Lua/Tests");
+            File.WriteAllText(Data + "Lua/Tests/Recorder.lua", Recorder);
+        }
+
+        /// <summary>Wraps every function of the shipped modules (GameManager and what it requires).</summary>
+        const string Recorder = @"
 Calls = {}
 LastArgs = {}
-local function module(name)
-    return setmetatable({}, { __index = function(m, f)
-        local fn = function(...) Calls[#Calls + 1] = name .. '.' .. f LastArgs[name .. '.' .. f] = { ... } end
-        rawset(m, f, fn)
-        return fn
-    end })
+local function record(m, name)
+    for f, fn in pairs(m) do
+        if type(f) == 'string' and type(fn) == 'function' then
+            local full = name .. '.' .. f
+            m[f] = function(...) Calls[#Calls + 1] = full LastArgs[full] = { ... } return fn(...) end
+        end
+    end
 end
-setmetatable(_G, { __index = function(g, name)
-    if type(name) ~= 'string' or not name:match('^%u') then return nil end
-    local m = module(name)
-    rawset(g, name, m)
-    return m
-end })
-function CtrlManager.GetPanelName(ctrl) return (string.gsub(ctrl, 'Ctrl$', '')) end
+record(GameManager, 'GameManager')
+for path in pairs(package.loaded) do
+    local name = type(path) == 'string' and path:match('^%u%a*/(%u%w*)$')
+    if name and type(_G[name]) == 'table' then record(_G[name], name) end
+end
 function Run(chunk, ...) return assert(load(chunk))(...) end
 function LastArg(name) return LastArgs[name] and LastArgs[name][1] end
 function Called(name)
@@ -192,7 +204,7 @@ end
             Util.LuaMgr.GetLuaFunction("Run").Call(chunk);
         }
 
-        /// <summary>How many times the stand-in's function of that name was called.</summary>
+        /// <summary>How many times the shipped function of that name was called.</summary>
         public static int LuaCalls(string name)
         {
             return Util.LuaMgr.GetLuaFunction("Called").Invoke<string, int>(name);

@@ -138,7 +138,7 @@ namespace Game.Tests
             string prefabName = Lua<string>("return UI.PetPanelCell.PetPanelCellCtrl.PREFAB_NAME");
             File.WriteAllText(Path.Combine(Root, "Resources", prefabName + ".prefab"), "");
             Util.LoadObjectPoolMgr.CreatePool(pool, true, 1, 10, Resources.Load<GameObject>(prefabName), true);
-            Lua(@"function Cells.Take(parent) cell = UI.PetPanelCell.PetPanelCellCtrl.CreatePetPanelCell('pet_1', parent) return cell end
+            Lua(@"Cells = {} function Cells.Take(parent) cell = UI.PetPanelCell.PetPanelCellCtrl.CreatePetPanelCell('pet_1', parent) return cell end
                   function Cells.Clean() UI.PetPanelCell.PetPanelCellCtrl.CleanPackbagCell(cell) end
                   function Cells.Give() UI.PetPanelCell.PetPanelCellCtrl.DestoryPetPanelCell(cell) end");
             GameObject grid = new GameObject("petgrid", typeof(RectTransform));
@@ -194,7 +194,7 @@ namespace Game.Tests
             Assert.True(RunUntil(() => hero.Transform != null && SceneObjectGet.Instance.GetGameObjectByUid(1000341, SceneObjectType.Npc) != null));
             GameObject go = SceneObjectGet.Instance.GetGameObjectByUid(1000341, SceneObjectType.Npc);
             // The game's scripts report the hero's arrival at the object.
-            Lua("function Arrive.At(go) SceneUtil.Objects.MapItemsManager.Instance:InteractOnCollisionEnter2D(go, true) end");
+            Lua("Arrive = {} function Arrive.At(go) SceneUtil.Objects.MapItemsManager.Instance:InteractOnCollisionEnter2D(go, true) end");
             LuaFunction arrive = Util.LuaMgr.GetLuaFunction("Arrive.At");
 
             // Neither of its tools in the bag: the tip names the first one listed.

@@ -1124,7 +1124,7 @@ namespace Manager
 						luaFunc.Call ();
 					}
 				} catch (Exception e) {
-					Debuger.LogError ("UI SHOW:OnRemoved :{0}=>{1}" + ctrlName + e.ToString ());
+					Debuger.LogError ("UI SHOW:OnRemoved :{0}=>{1}", ctrlName, e.ToString ());
 				}
 			} else {
 				BaseCtrl ctrl = Util.UICtrlMgr.GetCtrlByName (ctrlName);
