@@ -2,7 +2,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text.RegularExpressions;
 using Manager;
+using Network.Command;
 using onlineproto;
+using StandInServer;
 using Utils;
 using Xunit;
 
@@ -31,6 +33,18 @@ namespace Game.Tests
                 }
             }
             Assert.Empty(missing);
+        }
+
+        [Fact]
+        public void AnErrorWhoseErrnoEntryIsAWindowShowsTheConfirmPanelOnceAndLaterFramesArrive()
+        {
+            TestServer server = Connect();
+            server.SendFrame(1, CommandConfig.Instance.GetCommandId("onlineproto.sc_enter_srv"), ErrorIds.SessionInvalid, null);
+            server.SendFrame(2, CommandConfig.Instance.GetCommandId("onlineproto.sc_keep_live"), 0, new sc_keep_live { server_time = 1600000000 });
+
+            Assert.True(RunUntil(() => Util.ServerTimeModel.CurrentGameTime() >= 1600000000));
+            Assert.Equal("登录已失效，请重新登录", Lua<string>("return ConfirmPanelCtrl.text"));
+            Assert.Equal(1, LuaCalls("ConfirmPanelCtrl.Show"));
         }
 
         [Fact]

@@ -1,6 +1,6 @@
--- ActivityNoticePanelCtrl: the activity notice, shown from the login panel.
+-- ActivityNoticePanelCtrl: the activity notice that the login panel opens on a new version.
 ActivityNoticePanelCtrl = {}
 
 function ActivityNoticePanelCtrl.Awake()
-	GameManager.ShowPanel("ActivityNoticePanelCtrl")
+	ActivityNoticePanelCtrl.shown = true
 end
