@@ -1,6 +1,6 @@
--- TaskEventPanelCtrl: the talk under way (its talk id) and what is called when it ends.
+-- TaskEventPanelCtrl: the talk under way: its talk id, what is called when it ends, and whether it is a creature's.
 TaskEventPanelCtrl = {}
 
-function TaskEventPanelCtrl.StartTalk(talkId, canSkip, showName, callBack, isPet)
-	TaskEventPanelCtrl.talk = { talkId = talkId, canSkip = canSkip, showName = showName, callBack = callBack, isPet = isPet }
+function TaskEventPanelCtrl.StartTalk(talkId, _, _, callBack, isPet)
+	TaskEventPanelCtrl.talk = { talkId = talkId, callBack = callBack, isPet = isPet }
 end
