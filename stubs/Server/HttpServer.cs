@@ -10,6 +10,7 @@ using System.IO;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using System.Text.RegularExpressions;
 
 namespace StandInServer
 {
@@ -109,7 +110,8 @@ namespace StandInServer
             //经代理来的请求行是完整URL，只看路径
             string pathAndQuery = target.StartsWith("http://") ? new Uri(target).PathAndQuery : target;
             int q = pathAndQuery.IndexOf('?');
-            string path = Uri.UnescapeDataString(q >= 0 ? pathAndQuery.Substring(0, q) : pathAndQuery).TrimEnd('/');
+            //连续的斜杠当一个（更新地址以 / 结尾，客户端再接 "/android/" 时会出现 //）
+            string path = Regex.Replace(Uri.UnescapeDataString(q >= 0 ? pathAndQuery.Substring(0, q) : pathAndQuery), "/{2,}", "/").TrimEnd('/');
             string name = path.Substring(path.LastIndexOf('/') + 1);
             Log.Info("http", method + " " + target);
 
@@ -152,10 +154,12 @@ namespace StandInServer
 
         /// <summary>
         /// The update, game and http server addresses, the same for the normal and the test setting.
+        /// The update url ends in "/": the client joins it as "{0}/{1}/" for the channel's folder and
+        /// appends a split pack's name straight to it.
         /// </summary>
         private string ServerXml()
         {
-            string urls = "    <update url=\"" + BaseUrl + "/patch\" />\n"
+            string urls = "    <update url=\"" + BaseUrl + "/patch/\" />\n"
                 + "    <server url=\"" + BaseUrl + "/server\" />\n"
                 + "    <httpserver url=\"" + BaseUrl + "/http\" />\n";
             return "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<config>\n  <normal>\n" + urls + "  </normal>\n  <test>\n"

@@ -98,7 +98,7 @@ namespace Game.Tests
             ServerConfig config = new ServerConfig();
             config.Init(serverXml);
             config.Init(channelXml);
-            Assert.Equal(HttpUrl("/patch"), config.GetUpdateUrl(0));
+            Assert.Equal(HttpUrl("/patch/"), config.GetUpdateUrl(0));
             Assert.Equal(HttpUrl("/http"), config.GetHttpServerUrl(0));
             Assert.Equal("android", config.ServerChannelInfo[0].patchVersionUrl);
         }
