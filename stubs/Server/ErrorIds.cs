@@ -9,5 +9,7 @@ namespace StandInServer
         public const uint RoleExists = 1004;
         public const uint NoSuchServer = 1005;
         public const uint NickEmpty = 1006;
+        public const uint NotFound = 1007;
+        public const uint AlreadyTaken = 1008;
     }
 }

@@ -158,6 +158,24 @@ namespace StandInServer
         }
 
         /// <summary>
+        /// The player in the game with this nick; null when there is none.
+        /// </summary>
+        public Player FindPlayerByNick(string nick)
+        {
+            lock (_lock)
+            {
+                foreach (Player player in _players.Values)
+                {
+                    if (player.Account.Nick == nick)
+                    {
+                        return player;
+                    }
+                }
+                return null;
+            }
+        }
+
+        /// <summary>
         /// The connection went away: the player stays for a reconnect.
         /// </summary>
         public void Dropped(Connection connection)

@@ -1,7 +1,7 @@
 // Stand-in for the game's servers: the gate/online server. It enters a logged-in role with a player
 // built from what the client sent, answers keep-alive from its own clock, takes the client back on
-// cs_player_reconnect (cmd 110) with its token, follows back/foreground swaps, swaps scenes, and lets
-// the player exit.
+// cs_player_reconnect (cmd 110) with its token, follows back/foreground swaps, swaps scenes, lets
+// the player exit, and hands the player's own requests to PlayerRequests.
 using System;
 using System.Globalization;
 using System.IO;
@@ -15,12 +15,14 @@ namespace StandInServer
         private readonly Settings _settings;
         private readonly GameState _state;
         private readonly CommandTable _commands;
+        private readonly PlayerRequests _requests;
 
         public OnlineService(Settings settings, GameState state, CommandTable commands)
         {
             _settings = settings;
             _state = state;
             _commands = commands;
+            _requests = new PlayerRequests(settings, state, commands);
         }
 
         public void Handle(Connection connection, uint cmd, object request)
@@ -72,11 +74,7 @@ namespace StandInServer
             {
                 SwapScene(connection, (cs_swap_scene)request);
             }
-            else if (request is cs_sync_bit)
-            {
-                Reply(connection, new sc_sync_bit());
-            }
-            else
+            else if (!_requests.Handle(connection, cmd, request))
             {
                 Log.Info("online", "unhandled " + request.GetType().Name);
             }
@@ -129,6 +127,13 @@ namespace StandInServer
             reply.base_info.y = player.Y;
             reply.base_info.head = new head_data_t();
             reply.base_info.head.head = _settings.HeadId;
+            reply.base_info.equip_list.AddRange(player.Equips);
+            reply.base_info.follow_nono = player.FollowNono;
+            reply.attr_list.AddRange(PlayerRequests.Attrs(player));
+            reply.item_info.AddRange(player.Bag);
+            reply.pet_data_list.AddRange(player.Pets);
+            reply.chip_list.AddRange(player.Chips);
+            reply.bit_list.AddRange(PlayerRequests.Bits(player));
             reply.server_time = (uint)now.ToUnixTimeSeconds();
             reply.srv_tm_ms = (uint)now.Millisecond;
             reply.raid_id = player.RaidId;
@@ -151,12 +156,7 @@ namespace StandInServer
             reply.raid_id = player.RaidId;
             reply.map_id = player.MapId;
             reply.scene_id = player.SceneId;
-            map_player_data_t self = new map_player_data_t();
-            self.userid = player.Account.UserId;
-            self.nick = player.Account.Nick;
-            self.x = player.X;
-            self.y = player.Y;
-            reply.player_data_list.Add(self);
+            reply.player_data_list.Add(PlayerRequests.MapPlayer(player));
             AddSceneUnits(reply);
             Reply(connection, reply);
         }
