@@ -99,9 +99,9 @@ namespace Game.Tests
             Assert.Equal(2f, Util.PlayerMgr.Hero.Move.Speed);
 
             // Home from the map, as the home button ends in (PlayerManager.HeroToHome, once the
-            // loading panel shows): the home scene, then the own home with its first room open;
-            // the hero keeps its speed there.
-            Lua("Manager.HomeManager.Instance:SendSwitchHomeMsg()");
+            // loading panel shows; no host chosen, as leaving a home leaves it): the home scene,
+            // then the own home with its first room open; the hero keeps its speed there.
+            Lua("local h = Manager.HomeManager.Instance h.HostId = 0 h:Clear() h:SendSwitchHomeMsg()");
             Assert.True(RunUntil(() => MapManager.Instance.CurrMapType == MapManager.MapType.Home && Util.HomeMgr.CurrHomeStatus == HomeManager.HomeStatus.Loading));
             Assert.Equal(_player.Account.UserId, Util.HomeMgr.HostId);
             Assert.Equal(new[] { 0 }, Util.HomeMgr.AlreadyOpenRoomIndex);
