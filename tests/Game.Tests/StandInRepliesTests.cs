@@ -54,9 +54,19 @@ namespace Game.Tests
             typeof(NetConnection).GetField("_loginPrecess", BindingFlags.NonPublic | BindingFlags.Instance)
                 .SetValue(NetConnection.Instance, NetConnection.LoginProcess.EnterServer);
             Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+            // A new client process has asked for no raid yet (MapManager keeps its last ask, and
+            // drops an ask for the same raid, through a logout).
+            typeof(MapManager).GetField("csSwapScene", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MapManager.Instance, new cs_swap_scene());
             Util.NetworkMgr.SendCSharpProtoProtocal(EnterRequest(account));
             Assert.True(RunUntil(() => MapManager.Instance.EnterState == MapManager.CurrEnterState.ResourceComplte && Util.PlayerMgr.Hero != null, 20));
             _player = Servers.State.FindPlayer(account.UserId);
+        }
+
+        public override void Dispose()
+        {
+            // The hero leaves the home it visited, as leaving a home does (no host chosen).
+            Util.HomeMgr.HostId = 0;
+            base.Dispose();
         }
 
         static Account NewRole()
