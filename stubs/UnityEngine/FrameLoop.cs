@@ -20,8 +20,9 @@
 // One frame: Time advances; work finished off the main thread (web requests, bundle loads) is handed over
 // (isDone set, callbacks run); Start for behaviours that have not started (an IEnumerator Start runs as a
 // coroutine); Update; coroutines waiting on null, WaitForSeconds, WWW and the like; LateUpdate; objects
-// passed to Destroy are destroyed (OnDisable, OnDestroy); coroutines waiting on WaitForEndOfFrame. After the
-// frame in which Application.Quit is called, OnApplicationQuit is sent and every object destroyed.
+// passed to Destroy are destroyed (OnDisable, OnDestroy); the messages the engine decides from the scene
+// (OnBecameVisible/Invisible, OnTriggerEnter2D/Exit2D, OnMouseDown/Up: see SceneMessages.cs); coroutines
+// waiting on WaitForEndOfFrame. After the frame in which Application.Quit is called, OnApplicationQuit is sent and every object destroyed.
 // Awake and OnEnable are sent when a MonoBehaviour is added to an active object (AddComponent, Instantiate)
 // or when its object becomes active; OnDisable when it is disabled or its object inactive. Messages are
 // found by name on the project's class (private ones too) and called by reflection; an exception in one is
@@ -91,6 +92,7 @@ namespace UnityEngine
             while (s_MainThread.TryDequeue(out ignored)) { }
             AssetBundle.UnloadAll();
             Resources.Clear();
+            SceneMessages.Reset();
             Time.Restart();
             s_LastFrameAt = -1;
             s_QuitDone = false;
@@ -138,6 +140,8 @@ namespace UnityEngine
             KeyValuePair<Object, float>[] due = s_PendingDestroy.FindAll(p => p.Value <= now).ToArray();
             s_PendingDestroy.RemoveAll(p => p.Value <= now);
             foreach (KeyValuePair<Object, float> p in due) DestroyNow(p.Key);
+
+            SceneMessages.Send();
 
             foreach (Coroutine co in s_Coroutines.ToArray())
             {

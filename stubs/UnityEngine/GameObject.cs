@@ -10,6 +10,7 @@
 //  - GetComponent<T>() / GetComponent(Type) / GetComponentInChildren<T>() add a T to the object when none
 //    is found and T is a concrete Component type; for an abstract engine type with a single kind in the
 //    stand-in (LayoutGroup: GridLayoutGroup) that kind; null for an interface or another abstract type.
+//    A Collider2D grown so is a trigger, as every collider the scene's code adds (ComponentUtil) is.
 // Objects made by code (new GameObject, AddComponent) behave exactly as in the engine: Find returns null
 // and GetComponent returns null when the part is missing.
 //
@@ -180,7 +181,10 @@ namespace UnityEngine
                 if (kinds.Length != 1) return null;
                 type = kinds[0];
             }
-            return AddComponent(type);
+            Component grown = AddComponent(type);
+            Collider2D collider = grown as Collider2D;
+            if (collider != null) collider.isTrigger = true;
+            return grown;
         }
 
         public T[] GetComponents<T>() { return Collect<T>(false, false); }

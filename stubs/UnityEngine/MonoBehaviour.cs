@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.MonoBehaviour. The stand-in's frame loop
 // (FrameLoop.cs) sends it the engine's messages (Awake, OnEnable, Start, Update, LateUpdate, OnDisable,
-// OnDestroy, OnApplicationPause, OnApplicationFocus, OnApplicationQuit) and runs its coroutines.
+// OnDestroy, OnApplicationPause, OnApplicationFocus, OnApplicationQuit, and those decided from the scene:
+// see SceneMessages.cs) and runs its coroutines.
 using System;
 using System.Collections;
 

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.Renderer. Nothing is drawn; it keeps its
-// material and sorting. bounds is the world box of what it would draw (see LocalBounds in subclasses; a
+// material and sorting, and its object gets OnBecameVisible/OnBecameInvisible (see SceneMessages.cs). bounds is the world box of what it would draw (see LocalBounds in subclasses; a
 // point at the object's position when it has no size).
 namespace UnityEngine
 {
@@ -10,6 +10,10 @@ namespace UnityEngine
         Material m_SharedMaterial = new Material((Shader)null);
         [System.NonSerialized] Material m_Instance;
         bool m_Enabled = true;
+        /// <summary>In the main camera's view at the last frame (see SceneMessages.cs).</summary>
+        [System.NonSerialized] internal bool m_Visible;
+
+        public Renderer() { SceneMessages.s_Renderers.Add(this); }
 
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
         public int sortingOrder { get; set; }

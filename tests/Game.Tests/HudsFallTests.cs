@@ -274,9 +274,6 @@ namespace Game.Tests
             Send(info);
             Assert.True(RunUntil(() => PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000392) != null && PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000393) != null));
             Frame();
-            // What the engine does when their models come into the camera.
-            EngineMessage(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000392).Transform.gameObject, "OnBecameVisible");
-            EngineMessage(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000393).Transform.gameObject, "OnBecameVisible");
             // The scene's triggers are checked while the hero walks.
             Assert.True(HeroWalksTo(new Vector2(2, 1)));
             RunUntil(() => false, 0.3f);

@@ -42,9 +42,7 @@ namespace Game.Tests
         InteractionSceneSpine VisibleNpc(uint uid, uint tableID, Vector2 pos, bool walk = false)
         {
             PoolPrefab("npc" + tableID);
-            InteractionSceneSpine spine = CreateServerNpc(NpcData(uid, tableID, pos), walk);
-            EngineMessage(spine.Transform.gameObject, "OnBecameVisible");
-            return spine;
+            return CreateServerNpc(NpcData(uid, tableID, pos), walk);
         }
 
         Player Hero()

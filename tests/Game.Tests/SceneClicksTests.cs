@@ -53,15 +53,12 @@ namespace Game.Tests
             data.npcType = type;
             data.sceneItemId = 4;
             data.sceneObjectId = 9;
-            InteractionSceneSpine spine = CreateServerNpc(data);
-            EngineMessage(spine.Transform.gameObject, "OnBecameVisible");
-            return spine;
+            return CreateServerNpc(data);
         }
 
-        /// <summary>The engine's report of a tap on the NPC's collider.</summary>
         static void Tap(InteractionSceneSpine spine)
         {
-            EngineMessage(spine.Transform.gameObject, "OnMouseDown");
+            Tap(spine.Position);
         }
 
 
@@ -227,14 +224,14 @@ namespace Game.Tests
             box.pushPoint = "0,1;0,-1;1,0;-1,0";
             TestTables.Add("Npc", box);
             new GameObject("Joystick").AddComponent<global::UI.Joystike.MyLeftJoystick>();
-            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(5, 1.6f)));
-            InteractionSceneSpine spine = VisibleNpc(1000352, 352, new Vector2(4, 2));
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(4.3f, 0.4f)));
+            VisibleNpc(1000352, 352, new Vector2(4, 2));
             Frame();
             global::UI.Joystike.MyLeftJoystick.Instance.OnMoveStart();
 
-            // The placeholder art has no size, so the box is a point: the hero touches it from
-            // below on its right, a corner below, and goes to push it up from below it.
-            EngineMessage(spine.Transform.gameObject, "OnTriggerEnter2D", hero.Transform.GetComponent<Collider2D>());
+            // Walked up by the joystick, the hero touches the box from below and goes to push it
+            // up from below it.
+            global::UI.Joystike.MyLeftJoystick.Instance.OnMove(Vector2.up);
             cs_start_push_item start = Received<cs_start_push_item>(5);
             Assert.NotNull(start);
             Assert.Equal(1000352u, start.uid);
@@ -242,10 +239,12 @@ namespace Game.Tests
             Assert.True(Vector2.Distance(new Vector2(4, 1), hero.Position) < 0.01f);
             Assert.Equal(BehaviorStatus.PushBox, hero.CurrBehaviorStatus);
 
-            // (The placeholder box also grew a second CollisionComponent, whose report of the same
-            // touch walks the hero to push again a frame later; the stop is checked before that.)
-            EngineMessage(spine.Transform.gameObject, "OnTriggerEnter2D", hero.Transform.GetComponent<Collider2D>());
-            Assert.False(PushboxManager.Instance.IsPush);
+            // The stick let go and pushed up again walks the hero into the box: that touch stops
+            // the push.
+            global::UI.Joystike.MyLeftJoystick.Instance.OnMoveEnd();
+            global::UI.Joystike.MyLeftJoystick.Instance.OnMoveStart();
+            global::UI.Joystike.MyLeftJoystick.Instance.OnMove(Vector2.up);
+            Assert.True(RunUntil(() => !PushboxManager.Instance.IsPush));
             Assert.Equal(1000352u, Received<cs_stop_push_item>(5).uid);
         }
 

@@ -178,9 +178,7 @@ namespace Game.Tests
         {
             NPCData data = NpcData(uid, tableID, pos);
             data.name = name;
-            InteractionSceneSpine spine = CreateServerNpc(data);
-            EngineMessage(spine.Transform.gameObject, "OnBecameVisible");
-            return spine;
+            return CreateServerNpc(data);
         }
 
         // ---------- HUDs ----------
@@ -245,7 +243,8 @@ namespace Game.Tests
             Assert.True(LuaCalls("QuickBarCtrl.SelectedNpcChangedHandler") > notices);
 
             // Out of view, it is dropped and nothing is left to select.
-            EngineMessage(interactive.Transform.gameObject, "OnBecameInvisible");
+            interactive.Position = new Vector2(4, 12);
+            Frame();
             showing.Update();
             Assert.DoesNotContain(interactive.CommonData, showing.ShowingDistance);
             Assert.Equal(0u, showing.selectedInteractionUid);
@@ -435,7 +434,7 @@ namespace Game.Tests
 
             // A tap on the tree (the engine reports the press on its collider) walks the hero to
             // its gather point and asks to start.
-            EngineMessage(spine.Transform.gameObject, "OnMouseDown");
+            Tap(spine.Position);
             Assert.Equal(1, LuaCalls("GameManager.ClickNpcHandle"));
             Assert.True(RunUntil(() => server.All<onlineproto.cs_start_cut_tree>().Count == 1));
             Assert.Equal(1000330u, server.All<onlineproto.cs_start_cut_tree>()[0].uid);

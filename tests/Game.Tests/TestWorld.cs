@@ -336,6 +336,20 @@ end
             }
         }
 
+        /// <summary>
+        /// A tap of the player's finger on a point of the map: the button goes down over it for a
+        /// frame and is let go the next.
+        /// </summary>
+        protected static void Tap(Vector2 world)
+        {
+            Input.mousePosition = Camera.main.WorldToScreenPoint(world);
+            Input.SetMouseButton(0, true, true, false);
+            Frame();
+            Input.SetMouseButton(0, false, false, true);
+            Frame();
+            Input.SetMouseButton(0, false, false, false);
+        }
+
         protected static Data.Scene.NPCData NpcData(uint uid, uint tableID, Vector2 pos)
         {
             Data.Scene.NPCData data = new Data.Scene.NPCData();

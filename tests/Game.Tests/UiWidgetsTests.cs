@@ -63,7 +63,7 @@ namespace Game.Tests
         /// </summary>
         SeerTipsHudPanelView TapOther()
         {
-            EngineMessage(_other.Transform.gameObject, "OnMouseDown");
+            Tap(_other.Position);
             foreach (SeerTipsHudPanelView view in Util.UIMgr.GetLayerByType(UILayerType.Map).GetComponentsInChildren<SeerTipsHudPanelView>())
             {
                 return view;
