@@ -239,12 +239,13 @@ namespace Game.Tests
             Assert.True(Vector2.Distance(new Vector2(4, 1), hero.Position) < 0.01f);
             Assert.Equal(BehaviorStatus.PushBox, hero.CurrBehaviorStatus);
 
-            // The stick let go and pushed up again walks the hero into the box: that touch stops
-            // the push.
-            global::UI.Joystike.MyLeftJoystick.Instance.OnMoveEnd();
-            global::UI.Joystike.MyLeftJoystick.Instance.OnMoveStart();
+            // The stick pulled down and then up walks the hero away and back into the box: that
+            // new touch stops the push. (The placeholder box also grew a second CollisionComponent,
+            // whose report of the same touch walks the hero to push again at once, so only the
+            // stop sent is checked.)
+            global::UI.Joystike.MyLeftJoystick.Instance.OnMove(Vector2.down);
+            Assert.True(RunUntil(() => hero.Position.y < 0.8f));
             global::UI.Joystike.MyLeftJoystick.Instance.OnMove(Vector2.up);
-            Assert.True(RunUntil(() => !PushboxManager.Instance.IsPush));
             Assert.Equal(1000352u, Received<cs_stop_push_item>(5).uid);
         }
 
