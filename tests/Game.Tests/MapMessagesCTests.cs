@@ -158,14 +158,14 @@ namespace Game.Tests
         /// The hero on a sea planet, with bubble 1000350 in view at (3, 2); times is global
         /// setting 39 (the bubble's seconds: unused, before entry, after entry).
         /// </summary>
-        Player OnSeaPlanetByABubble(string times)
+        Player OnSeaPlanetByABubble(string times, float heroX = 1, float heroY = 1)
         {
             TestTables.Add("GlobalSet", Global(41, "350"), Global(39, times));
             TestTables.Add("Npc", NpcRow(350));
             // The bubbles read their settings once, when first used.
             typeof(AirBladder).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(MapManager).GetField("_planetId", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MapManager.Instance, 3u);
-            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(heroX, heroY)));
             // Entering a sea planet with the hero loaded starts the bubbles.
             AirBladder.Instance.Init();
             ServerNpc(1000350, 350, new Vector2(3, 2));
@@ -189,8 +189,9 @@ namespace Game.Tests
         [Fact]
         public void TheHerosBubbleBurstsByItselfWhenItsTimeRunsOutAndTellsTheServer()
         {
-            // One second in the bubble once entered.
-            OnSeaPlanetByABubble("5,30,1");
+            // One second in the bubble once entered. The hero stands on the bubble, so he touches
+            // it before he floats in it (a touch while floating bursts the bubble he is in).
+            OnSeaPlanetByABubble("5,30,1", 3, 2);
 
             Send(new sc_scene_bubble_floating_noti { userid = HeroId, uid = 1000350 });
             cs_scene_bubble_burst burst = Received<cs_scene_bubble_burst>(3);
