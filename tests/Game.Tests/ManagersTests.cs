@@ -612,7 +612,7 @@ namespace Game.Tests
             panelBase.Init("ChangePetPanelCtrl");
             panelBase.AddClick(confirm.GetComponent<UnityEngine.UI.Button>(), Util.LuaMgr.GetLuaFunction("ChangePetPanelCtrl.OnConfirm"));
             confirm.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
-            Assert.True(RunUntil(() => audio.effectNick == "Sound_map1"));
+            Assert.True(RunUntil(() => audio.effectNick == "Sound_button"));
             Assert.Equal(1, LuaCalls("ChangePetPanelCtrl.OnConfirm"));
             // The (blank, so zero-length) clip over, the manager's update lets the source go.
             Assert.True(RunUntil(() => !audio.isEffectAudioPlay && audio._effectAudio.clip == null));

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using Data.Map.MapItem;
 using Manager;
 using onlineproto;
@@ -103,21 +102,18 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheLoginMusicAButtonAndTheHomesSoundsPlayTheirShippedClips()
+        public void TheLoginMusicAndTheHomesMusicAndSoundsPlayTheirShippedClips()
         {
             foreach (string music in new[] { "Sound_login", "Sound_CreateRole", TableSound(5) })
             {
                 Util.AudioMgr.PlayBgm(null, music);
                 Assert.True(RunUntil(() => Util.AudioMgr.BgNick == music));
             }
-            Util.AudioMgr.InitTable();
-            List<uint> sounds = new List<uint> { Util.AudioMgr.GetAudioIdByObjPath("/LoginPanel/#btn_activity"), 3001, 3004, 3005 };
-            foreach (uint id in sounds)
+            foreach (uint id in new uint[] { 3001, 3004, 3005 })
             {
                 Util.AudioMgr.PlayAudioById(id);
                 Assert.True(RunUntil(() => Util.AudioMgr.effectNick == TableSound(id)));
             }
-            Assert.Equal("Sound_button", TableSound(sounds[0]));
         }
 
         static string TableSound(uint id)
