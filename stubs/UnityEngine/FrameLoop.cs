@@ -22,7 +22,8 @@
 // coroutine); Update; coroutines waiting on null, WaitForSeconds, WWW and the like; LateUpdate; objects
 // passed to Destroy are destroyed (OnDisable, OnDestroy); the messages the engine decides from the scene
 // (OnBecameVisible/Invisible, OnTriggerEnter2D/Exit2D, OnMouseDown/Up: see SceneMessages.cs); coroutines
-// waiting on WaitForEndOfFrame. After the frame in which Application.Quit is called, OnApplicationQuit is sent and every object destroyed.
+// waiting on WaitForEndOfFrame. After the frame in which Application.Quit is called, OnApplicationQuit is
+// sent and every object destroyed.
 // Awake and OnEnable are sent when a MonoBehaviour is added to an active object (AddComponent, Instantiate)
 // or when its object becomes active; OnDisable when it is disabled or its object inactive. Messages are
 // found by name on the project's class (private ones too) and called by reflection; an exception in one is
