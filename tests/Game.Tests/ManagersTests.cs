@@ -610,7 +610,7 @@ namespace Game.Tests
             Lua("confirms = 0 ChangePetPanelCtrl = {} function ChangePetPanelCtrl.OnConfirm() confirms = confirms + 1 end");
             panelBase.AddClick(confirm.GetComponent<UnityEngine.UI.Button>(), Util.LuaMgr.GetLuaFunction("ChangePetPanelCtrl.OnConfirm"));
             confirm.GetComponent<UnityEngine.UI.Button>().onClick.Invoke();
-            Assert.True(RunUntil(() => audio.effectNick == "Sound_map1"));
+            Assert.True(RunUntil(() => audio.effectNick == "Sound_button"));
             Assert.Equal(1, Lua<int>("return confirms"));
             // The (blank, so zero-length) clip over, the manager's update lets the source go.
             Assert.True(RunUntil(() => !audio.isEffectAudioPlay && audio._effectAudio.clip == null));
