@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using Data.Map.MapItem;
 using Manager;
 using onlineproto;
@@ -17,10 +18,24 @@ namespace Game.Tests
     /// </summary>
     public class ShippedDataTests : TestWorld
     {
+        readonly List<grid_data_t> _package;
+        readonly List<uint> _equip;
+
         public ShippedDataTests()
         {
             InGame();
             InMap1();
+            _package = Util.MainCharacterData.PackageData.listPackbags;
+            _equip = Util.MainCharacterData.listEquip;
+            Util.MainCharacterData.PackageData.listPackbags = new List<grid_data_t>();
+        }
+
+        /// <summary>The hero's package and looks as the test found them, for the tests after.</summary>
+        public override void Dispose()
+        {
+            Util.MainCharacterData.PackageData.listPackbags = _package;
+            Util.MainCharacterData.listEquip = _equip;
+            base.Dispose();
         }
 
         /// <summary>Whether a slot of the skeleton shows the attachment (the blank skeleton hands back the shown one itself).</summary>
@@ -90,7 +105,7 @@ namespace Game.Tests
                 parts.data_list.Add(new grid_data_t { index = 20 + i, item_id = 41000 + i, item_count = 1, obtain_time = 1 });
             }
             Send(parts);
-            Assert.True(RunUntil(() => Util.MainCharacterData.PackageData.listPackbags.Count == 5));
+            Assert.True(RunUntil(() => Util.MainCharacterData.PackageData.GetIndexByItemId(41004) == 24));
             Lua("Manager.SuitManager.Instance:EquipSuit(41001, 41002, 41003, 41004)");
             Assert.Equal(new uint[] { 23, 24, 22, 21 }, Received<cs_equip_item>().item_index_list);
             sc_equip_item worn = new sc_equip_item { userid = HeroId };
