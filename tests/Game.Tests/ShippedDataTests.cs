@@ -111,9 +111,10 @@ namespace Game.Tests
             sc_equip_item worn = new sc_equip_item { userid = HeroId };
             worn.item_id_list.AddRange(new uint[] { 41001, 41002, 41003, 41004 });
             Send(worn);
-            Spine.Skeleton skeleton = hero.SkeletonAnimation.Skeleton;
-            Assert.True(RunUntil(() => Util.SuitMgr.IsOnSuit(1)));
-            Assert.True(Shows(skeleton, "body", "suit1") && Shows(skeleton, "RPalm", "suit1") && Shows(skeleton, "Rfoot", "suit1") && Shows(skeleton, "Bdecoration", "suit1"));
+            Assert.True(RunUntil(() => Shows(Util.PlayerMgr.Hero.SkeletonAnimation.Skeleton, "body", "suit1")));
+            Spine.Skeleton skeleton = Util.PlayerMgr.Hero.SkeletonAnimation.Skeleton;
+            Assert.True(Shows(skeleton, "RPalm", "suit1") && Shows(skeleton, "Rfoot", "suit1") && Shows(skeleton, "Bdecoration", "suit1"));
+            Assert.True(Util.SuitMgr.IsOnSuit(1));
         }
 
         [Fact]
