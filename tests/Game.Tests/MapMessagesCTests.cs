@@ -132,6 +132,10 @@ namespace Game.Tests
             InstanceItem home = TestTables.Row<InstanceItem>(30);
             home.type = 3;
             TestTables.Add("Instance", city, home);
+            GlobalSetItem homeQuest = TestTables.Row<GlobalSetItem>(184);
+            homeQuest.name = "1";
+            homeQuest.desc = "完成新手任务后才能回家园";
+            TestTables.Add("GlobalSet", homeQuest);
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
 
             Send(new sc_switch_scene_noti { raid_id = 20 });
@@ -143,7 +147,7 @@ namespace Game.Tests
             // the quest of global setting 184 is open, it shows that setting's tip instead.
             Send(new sc_switch_scene_noti { raid_id = 30 });
             Assert.True(RunUntil(() => LuaCalls("GameManager.ShowTips") == 1));
-            Assert.Equal(TableManager.GetInstance().GetGlobalSetDataByKey(184).desc, LastArg("GameManager.ShowTips"));
+            Assert.Equal(homeQuest.desc, LastArg("GameManager.ShowTips"));
             Lua("function QuestManager.GetQuestIsComplete(id) return true end");
             Send(new sc_switch_scene_noti { raid_id = 30 });
             cs_switch_home toHome = Received<cs_switch_home>();
