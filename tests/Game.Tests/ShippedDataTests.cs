@@ -125,6 +125,8 @@ namespace Game.Tests
                 Util.AudioMgr.PlayBgm(null, music);
                 Assert.True(RunUntil(() => Util.AudioMgr.BgNick == music));
             }
+            // The sounds still play after a logout, as on the start's second login.
+            WPlan.GameStart.Instance.Logout();
             foreach (uint id in new uint[] { 3001, 3004, 3005 })
             {
                 Util.AudioMgr.PlayAudioById(id);

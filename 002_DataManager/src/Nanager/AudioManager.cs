@@ -728,15 +728,15 @@ namespace Nanager
         public void Clear()
         {
             ClearAudioSource();
+            // The 2D sources on "AudioSources" are only stopped: this manager keeps them for the
+            // next login (destroyed, they left every effect sound silent after a relogin).
             if (_effectAudio != null)
             {
                 _effectAudio.Stop();
-                GameObject.Destroy(_effectAudio);
             }
             if (_battleEffectAudio != null)
             {
                 _battleEffectAudio.Stop();
-                GameObject.Destroy(_battleEffectAudio);
             }
         }
 
