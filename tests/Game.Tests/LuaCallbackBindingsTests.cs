@@ -1,7 +1,3 @@
-using System.Collections.Generic;
-using System.IO;
-using ConstDefine;
-using Manager;
 using onlineproto;
 using UnityEngine;
 using Utils;
@@ -11,59 +7,15 @@ namespace Game.Tests
 {
     /// <summary>
     /// The classes the C# hands to Lua or that take Lua call-backs, reached from Lua through their
-    /// wraps: the home load that the shipped HomeManager.LoadHomeNeedAss starts, a message Lua
-    /// encodes and sends, and the call-backs Lua gives the attribute listener, the timer, the tweens
-    /// and the panel events.
+    /// wraps: a message Lua encodes and sends, and the call-backs Lua gives the attribute listener,
+    /// the timer, the tweens and the panel events. (The home load through HomeResourceManager's
+    /// wrap is ManagersTests' home test.)
     /// </summary>
     public class LuaCallbackBindingsTests : TestWorld
     {
         public LuaCallbackBindingsTests()
         {
             InGame();
-        }
-
-        /// <summary>
-        /// Puts a function of a shipped script (StreamingAssets/Lua) at its name in the game's Lua,
-        /// run from the shipped file itself.
-        /// </summary>
-        static void Shipped(string script, string module, string function)
-        {
-            string path = Path.Combine(RepoRoot, "StreamingAssets/Lua", script + ".lua").Replace('\\', '/');
-            Lua("local env = setmetatable({}, { __index = _G }) assert(loadfile('" + path + "', 't', env))() "
-                + module + "." + function + " = env." + module + "." + function);
-        }
-
-        [Fact]
-        public void TheHomeLoadsTheAtlasesAndPrefabsThatLuaNames()
-        {
-            Shipped("Logic/HomeManager", "HomeManager", "LoadHomeNeedAss");
-
-            // Loading's pools and the hero, then the server's swap to the hero's home.
-            foreach ((string pool, string prefab) in new[] { (MapManager.MAP_Geometry_POOL_NAME, "Map_Geometry"), (MapManager.MAP_Transparent_POOL_NAME, "Map_Transparent"), (MapManager.PLAYER_POOL_NAME, "Anima_Seer") })
-            {
-                GameObject model = null;
-                Util.ResourceMgr.LoadPrefab(prefab, prefab, objs => model = objs[0] as GameObject);
-                Assert.True(RunUntil(() => model != null));
-                Util.LoadObjectPoolMgr.CreatePool(pool, true, 0, 100, model, true);
-            }
-            AppConst.Res_Loaded = true;
-            Util.MainCharacterData.charid = HeroId;
-            Util.PlayerMgr.CreatePlayer(HeroData(new Vector2(0, 0)));
-            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
-            Util.HomeMgr.Clear();
-            Util.HomeMgr.SendSwitchHomeMsg();
-            Assert.Equal(HeroId, Received<cs_switch_home>().hostid);
-            Send(new sc_swap_scene { raid_id = 10000 });
-            Assert.True(RunUntil(() => MapManager.Instance.CurrMapType == MapManager.MapType.Home));
-            Send(new sc_switch_home { hostid = HeroId, room_open_state = 1, x = 0, y = -2 });
-
-            // Lua names the home atlas and the window views' atlas; with the item atlas and the
-            // room and lift prefabs the count comes down to the end of the load.
-            Assert.True(RunUntil(() => Util.HomeMgr.IsLoadingComplete));
-            Assert.NotNull(Util.HomeMgr.HomeResManager.GetDeviceSprite("chair1"));
-            Assert.NotNull(Util.HomeMgr.HomeResManager.GetFengjingSprite("fengjing1"));
-            Assert.NotNull(Util.HomeMgr.HomeResManager.roomObj);
-            Assert.NotNull(Util.HomeMgr.HomeResManager.roomLiftObj);
         }
 
         [Fact]

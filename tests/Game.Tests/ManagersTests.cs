@@ -212,7 +212,7 @@ namespace Game.Tests
             EnterMap1();
             FrameLoop.Run(2);
 
-            Lua("function QuestManager.GetQuestIsComplete() return true end Manager.PlayerManager.Instance:HeroToHome()");
+            Lua("Manager.PlayerManager.Instance:HeroToHome()");
             Assert.Equal(HeroId, Received<cs_switch_home>().hostid);
             Send(new sc_swap_scene { raid_id = 10000 });
             Assert.True(RunUntil(() => MapManager.Instance.CurrMapType == MapManager.MapType.Home));
