@@ -178,11 +178,14 @@ namespace Game.Tests
             bool done = false;
             StringWriter log = new StringWriter();
             TextWriter console = Console.Out;
-            Console.SetOut(TextWriter.Synchronized(log));
+            // The unzip thread writes the log while the test reads it: both go through the
+            // synchronized writer's lock.
+            TextWriter sync = TextWriter.Synchronized(log);
+            Console.SetOut(sync);
             try
             {
                 GamePatch.Instance.Start(() => done = true, Config.Instance.GetValidPackageVersionInfo(), HttpUrl("/patch/android/"));
-                RunUntil(() => log.ToString().Split("解压补丁出错了：").Length > 2, 20);
+                RunUntil(() => { lock (sync) { return log.ToString().Split("解压补丁出错了：").Length > 2; } }, 20);
             }
             finally
             {
