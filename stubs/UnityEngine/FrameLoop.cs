@@ -19,7 +19,8 @@
 //
 // One frame: Time advances; work finished off the main thread (web requests, bundle loads) is handed over
 // (isDone set, callbacks run); Start for behaviours that have not started (an IEnumerator Start runs as a
-// coroutine); Update; coroutines waiting on null, WaitForSeconds, WWW and the like; LateUpdate; objects
+// coroutine); Update; coroutines waiting on null, WaitForSeconds, WWW and the like; Start for those made
+// since (as in the engine, a behaviour starts before the frame's LateUpdate and scene messages); LateUpdate; objects
 // passed to Destroy are destroyed (OnDisable, OnDestroy); the messages the engine decides from the scene
 // (OnBecameVisible/Invisible, OnTriggerEnter2D/Exit2D, OnMouseDown/Up: see SceneMessages.cs); coroutines
 // waiting on WaitForEndOfFrame. After the frame in which Application.Quit is called, OnApplicationQuit is
@@ -105,6 +106,18 @@ namespace UnityEngine
             get { return 1f / (Application.targetFrameRate > 0 ? Application.targetFrameRate : 60); }
         }
 
+        /// <summary>Start for the behaviours that have not started (an IEnumerator Start runs as a coroutine).</summary>
+        static void StartNew()
+        {
+            foreach (MonoBehaviour mb in s_Behaviours.ToArray())
+            {
+                if (mb.m_Started || !mb.m_Awoken || mb.m_Destroyed || !mb.enabled || !mb.m_GameObject.IsLive) continue;
+                mb.m_Started = true;
+                IEnumerator routine = Send(mb, "Start") as IEnumerator;
+                if (routine != null) mb.StartCoroutine(routine);
+            }
+        }
+
         static void Step()
         {
             double frameStart = s_Clock.Elapsed.TotalSeconds;
@@ -119,13 +132,7 @@ namespace UnityEngine
                 catch (Exception e) { LogException(e, null, "callback"); }
             }
 
-            foreach (MonoBehaviour mb in s_Behaviours.ToArray())
-            {
-                if (mb.m_Started || !mb.m_Awoken || mb.m_Destroyed || !mb.enabled || !mb.m_GameObject.IsLive) continue;
-                mb.m_Started = true;
-                IEnumerator routine = Send(mb, "Start") as IEnumerator;
-                if (routine != null) mb.StartCoroutine(routine);
-            }
+            StartNew();
             SendToStarted("Update");
 
             foreach (Coroutine co in s_Coroutines.ToArray())
@@ -135,6 +142,7 @@ namespace UnityEngine
             }
             s_Coroutines.RemoveAll(co => co.m_Done);
 
+            StartNew();
             SendToStarted("LateUpdate");
 
             float now = Time.time;

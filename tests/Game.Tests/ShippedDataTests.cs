@@ -67,6 +67,7 @@ namespace Game.Tests
             cs_scene_object_wreck broken = Received<cs_scene_object_wreck>();
             Assert.Equal(new[] { 2u, 1005002u }, new[] { broken.flag, broken.uid_b });
             Assert.Equal("break", PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1005002).CurrActionName);
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1005002) == null), "the box leaves the map once its break has played");
         }
 
         [Fact]
