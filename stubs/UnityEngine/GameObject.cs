@@ -10,7 +10,8 @@
 //  - GetComponent<T>() / GetComponent(Type) / GetComponentInChildren<T>() add a T to the object when none
 //    is found and T is a concrete Component type; for an abstract engine type with a single kind in the
 //    stand-in (LayoutGroup: GridLayoutGroup) that kind; null for an interface or another abstract type.
-//    A Collider2D grown so is a trigger, as every collider the scene's code adds (ComponentUtil) is.
+//    A Collider2D grown so is a trigger, as every collider the scene's code adds (ComponentUtil) is; sprite
+//    art (an object with a SpriteRenderer) grows none, as the code adds its colliders itself (MapObjectBase).
 // Objects made by code (new GameObject, AddComponent) behave exactly as in the engine: Find returns null
 // and GetComponent returns null when the part is missing.
 //
@@ -181,6 +182,8 @@ namespace UnityEngine
                 if (kinds.Length != 1) return null;
                 type = kinds[0];
             }
+            // Sprite art (the map's pieces and objects) has no collider of its own: the code adds one where it wants it.
+            if (typeof(Collider2D).IsAssignableFrom(type) && Peek<SpriteRenderer>() != null) return null;
             Component grown = AddComponent(type);
             Collider2D collider = grown as Collider2D;
             if (collider != null) collider.isTrigger = true;
