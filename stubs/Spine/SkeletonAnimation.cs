@@ -1,20 +1,33 @@
 // Stand-in for the Spine runtime (spine-unity): Spine.Unity.SkeletonAnimation.
+using System;
 using UnityEngine;
 
 namespace Spine.Unity
 {
     /// <summary>
-    /// The component that plays a skeleton's animations on its game object. The skeleton is
-    /// blank (the art is not shipped): it has whatever animations are played, and draws nothing.
-    /// SetAnimation, IsPlayAwit and IsNeedCheckPlayAwait are the game's own additions.
+    /// The component that plays a skeleton's animations on its game object. The art is not shipped:
+    /// the skeleton has the animations that its placeholder in the bundle names (see AssetBundle.cs),
+    /// and any other that is played; it draws nothing. The skeleton's data is the art's, shared by the
+    /// prefab's copies; each copy poses and plays its own. SetAnimation, IsPlayAwit and IsNeedCheckPlayAwait are the game's own additions.
     /// </summary>
     public class SkeletonAnimation : MonoBehaviour
     {
         public bool valid = true;
         public bool loop;
         public float timeScale = 1;
-        public Skeleton skeleton;
-        public AnimationState state;
+        internal SkeletonData m_Data = new SkeletonData();
+        [NonSerialized] private Skeleton _skeleton;
+        [NonSerialized] private AnimationState _state;
+
+        public Skeleton skeleton
+        {
+            get { return _skeleton ?? (_skeleton = new Skeleton(m_Data)); }
+        }
+
+        public AnimationState state
+        {
+            get { return _state ?? (_state = new AnimationState(m_Data)); }
+        }
 
         /// <summary>
         /// 是否播放待机动作：为false时待机动作播完后停止动画更新
@@ -25,13 +38,6 @@ namespace Spine.Unity
         /// 待机后已停止，重新显示时需要按IsPlayAwit判断是否继续播放
         /// </summary>
         public bool IsNeedCheckPlayAwait;
-
-        public SkeletonAnimation()
-        {
-            SkeletonData data = new SkeletonData();
-            skeleton = new Skeleton(data);
-            state = new AnimationState(data);
-        }
 
         /// <summary>
         /// Advances the animations by the frame time while the component is enabled.

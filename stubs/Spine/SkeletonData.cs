@@ -2,8 +2,9 @@
 namespace Spine
 {
     /// <summary>
-    /// The animations of a skeleton. The art is not shipped, so a skeleton starts blank: an
-    /// animation that is played by name is added then, lasting DefaultDuration seconds.
+    /// The animations of a skeleton. The art is not shipped, so a skeleton starts with the animations
+    /// its placeholder names, or blank: an animation that is played by name is added then. Each lasts
+    /// DefaultDuration seconds.
     /// </summary>
     public class SkeletonData
     {

@@ -5,6 +5,9 @@
 //     <asset path>                   one asset the bundle holds, e.g. assets/res/ui/loginpanel.prefab
 //     <asset path><TAB><data file>   a text asset whose bytes are those of <data file> (a path relative to
 //                                    the bundle file's folder); without a data file it is empty
+//     <asset path><TAB><names>       a .prefab whose art is a Spine skeleton with these animations, in order,
+//                                    comma-separated, e.g. assets/res/home/xxx.prefab<TAB>idle,work: the
+//                                    placeholder has a SkeletonAnimation whose skeleton has them
 //   A file whose first line is exactly "AssetBundleManifest" is a manifest bundle instead: its asset
 //   "AssetBundleManifest" is the manifest, read from the lines that follow (see AssetBundleManifest.cs).
 //
@@ -207,6 +210,11 @@ namespace UnityEngine
             if (kind == typeof(TextAsset) && m_DataFiles.TryGetValue(asset, out data))
                 bytes = File.ReadAllBytes(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(m_Path)), data));
             o = Placeholders.Make(kind, Path.GetFileNameWithoutExtension(asset), bytes);
+            if (kind == typeof(GameObject) && m_DataFiles.TryGetValue(asset, out data))
+            {
+                Spine.SkeletonData art = ((GameObject)o).AddComponent<Spine.Unity.SkeletonAnimation>().m_Data;
+                foreach (string animation in data.Split(',')) art.FindOrAddAnimation(animation.Trim());
+            }
             m_Loaded[key] = o;
             return o;
         }
