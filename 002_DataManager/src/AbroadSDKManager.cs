@@ -50,7 +50,7 @@ public class AbroadSDKManager : Singleton<AbroadSDKManager>
     public string GooglePayJson { get; set; }
     public string GooglePaySignature { get; set; }
     /// <summary>
-    /// 游客账号的米米号，绑定 Google/Facebook 时带上
+    /// 游客账号的用户id，绑定 Google/Facebook 时带上
     /// </summary>
     public string TouristUserID { get; set; }
     /// <summary>

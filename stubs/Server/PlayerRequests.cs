@@ -58,7 +58,7 @@ namespace StandInServer
             else if (request is cs_add_friend)
             {
                 cs_add_friend add = (cs_add_friend)request;
-                //type 1 按昵称，否则按米米号
+                //type 1 按昵称，否则按用户id
                 Player friend = add.type == 1 ? _state.FindPlayerByNick(add.nick) : _state.FindPlayer(add.userid);
                 if (friend == null || friend == player)
                 {

@@ -11,7 +11,7 @@ namespace Manager
     public class FriendManager
     {
         /// <summary>
-        /// cs_add_friend / cs_search_player 的 type：按米米号或按昵称
+        /// cs_add_friend / cs_search_player 的 type：按用户id或按昵称
         /// </summary>
         private const uint SEARCH_BY_USERID = 0;
         private const uint SEARCH_BY_NICK = 1;
@@ -36,7 +36,7 @@ namespace Manager
         public List<friend_data_t> fansList = new List<friend_data_t>();
         public List<player_info_t> nearPlayerList = new List<player_info_t>();
         /// <summary>
-        /// 新加我为好友、还没处理的人（米米号与昵称一一对应）
+        /// 新加我为好友、还没处理的人（用户id与昵称一一对应）
         /// </summary>
         public List<uint> beFansList = new List<uint>();
         public List<string> beFansNickList = new List<string>();
@@ -262,7 +262,7 @@ namespace Manager
         }
 
         /// <summary>
-        /// 纯数字按米米号搜，否则按昵称搜
+        /// 纯数字按用户id搜，否则按昵称搜
         /// </summary>
         public void SearchFriend(string str)
         {
