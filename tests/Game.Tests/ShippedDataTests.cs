@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using Data.Map.MapItem;
 using Manager;
 using onlineproto;
@@ -68,6 +69,135 @@ namespace Game.Tests
             Assert.Equal(new[] { 2u, 1005002u }, new[] { broken.flag, broken.uid_b });
             Assert.Equal("break", PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1005002).CurrActionName);
             Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1005002) == null), "the box leaves the map once its break has played");
+        }
+
+        /// <summary>
+        /// The server's swap to planet 1's map 1, as at the start, with Roger (npc 2, scene 1's item 1
+        /// object 1) where the scene puts him, until the map has loaded.
+        /// </summary>
+        void EnterMap1()
+        {
+            LoadResources();
+            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+            sc_swap_scene swap = new sc_swap_scene { raid_id = 1, map_id = 1, scene_id = 1 };
+            swap.unit_data_list.Add(new unit_data_t { uid = 1001001, id = 2, type = enum_unit_type.unit_type_npc, phase_id = 1, group_id = 1, object_id = 1, x = 6, y = 2 });
+            swap.player_data_list.Add(new map_player_data_t { userid = HeroId, nick = "hero", x = 3, y = 3, hp = 100, speed = 200 });
+            Send(swap);
+            Assert.NotNull(Received<cs_finish_load_resource>(20));
+        }
+
+        [Fact]
+        public void ATapOnRogerWalksTheHeroToHimAndRunsHisClickRow()
+        {
+            EnterMap1();
+            Assert.True(RunUntil(() => SceneUtil.Objects.MapItemsManager.Instance.GetSceneItemByUid(1001001) != null));
+
+            Tap(new Vector2(6, 2));
+            Assert.True(RunUntil(() => LastTip() == "欢迎来到克洛斯星！"));
+            Assert.True(Vector2.Distance(new Vector2(6, 2), Util.PlayerMgr.Hero.Position) < 0.01f);
+        }
+
+        [Fact]
+        public void TheBoxNeedsNoToolToBeTappedAndIsPushedRightFromItsLeft()
+        {
+            SceneObject box = SceneManager.Instance.GetCurrentSceneData().GetSceneObject(1, 5, 2);
+            Vector2 at = new Vector2(box.positionX, box.positionY);
+            new GameObject("Joystick").AddComponent<global::UI.Joystike.MyLeftJoystick>();
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(at - new Vector2(1.3f, 0)));
+            CreateServerNpc(NpcData(1005002, box.npcTableId, at), true);
+            Frame();
+
+            // Walked right into it with the joystick, the hero goes to its left side and pushes it right.
+            global::UI.Joystike.MyLeftJoystick.Instance.OnMoveStart();
+            global::UI.Joystike.MyLeftJoystick.Instance.OnMove(Vector2.right);
+            cs_start_push_item push = Received<cs_start_push_item>();
+            Assert.Equal((uint)PushboxManager.ShouldPush.Right, push.direction);
+            Assert.True(Vector2.Distance(at - new Vector2(1, 0), hero.Position) < 0.01f);
+            global::UI.Joystike.MyLeftJoystick.Instance.OnMoveEnd();
+            Send(new sc_stop_push_item { uid = 1005002, userid = HeroId, x = at.x, y = at.y });
+            Assert.True(RunUntil(() => !PushboxManager.Instance.IsPush));
+
+            // Tapped, it needs no tool: the hero walks to it and starts on it.
+            Tap(at);
+            Assert.Equal(1005002u, Received<cs_start_cut_tree>().uid);
+        }
+
+        /// <summary>
+        /// The hero goes home from map 1 as the home button does, with those items in his bag; the
+        /// server answers with the home scene and the home (its open rooms and the furniture
+        /// placed, each the item of its device), and the home loads. An item is in the bag's grid of
+        /// its id's last two digits.
+        /// </summary>
+        void GoHome(uint openRooms, uint[] bag, params fitment_info_t[] placed)
+        {
+            foreach (uint item in bag)
+            {
+                Util.MainCharacterData.PackageData.listPackbags.Add(new grid_data_t { index = item % 100, item_id = item, item_count = 1 });
+            }
+            EnterMap1();
+            FrameLoop.Run(2);
+            Lua("Manager.PlayerManager.Instance:HeroToHome()");
+            Assert.Equal(HeroId, Received<cs_switch_home>().hostid);
+            Send(new sc_swap_scene { raid_id = 10000 });
+            Assert.True(RunUntil(() => MapManager.Instance.CurrMapType == MapManager.MapType.Home));
+            sc_switch_home home = new sc_switch_home { hostid = HeroId, room_open_state = openRooms, x = 0, y = -2 };
+            foreach (fitment_info_t fitment in placed)
+            {
+                fitment.item_id = DataManager.TableManager.GetInstance().GetDeviceDataByKey(fitment.device_id).itemid;
+                home.fitment_list.Add(fitment);
+            }
+            Send(home);
+            Assert.True(RunUntil(() => Util.HomeMgr.IsLoadingComplete));
+        }
+
+        [Fact]
+        public void TheHomesPiecesTakeTheirPlacesAndTheTreadmillRunsWithItsPet()
+        {
+            // In the bag: a pot plant, the wall, the floor, the treadmill, the window and its view.
+            GoHome(1, new uint[] { 40101, 40102, 40103, 40106, 40104, 40105 },
+                new fitment_info_t { index = 6, device_id = 99, x = -2, y = -1.15f },
+                new fitment_info_t { index = 4, device_id = 9, x = 3, y = 0.5f },
+                new fitment_info_t { index = 5, device_id = 10 });
+            HomeManager home = Util.HomeMgr;
+            Home.FurnitureData treadmill = home.FurnitureItems[0], window = home.FurnitureItems[1], view = home.FurnitureItems[2];
+            Assert.Equal(new object[] { PlaceType.WallOn, HomeDeviceType.Window }, new object[] { window.DevicePlaceType, window.DeviceType });
+            Assert.Null(view.ItemTransform);
+
+            // Each of the nine rooms, with no wall or floor, gets the wall (device 3, the bag's grid
+            // 2) and then the floor (device 8, grid 3) in the bag.
+            List<fitment_chg_t> given = new List<fitment_chg_t>();
+            for (int i = 0; i < 18; i++)
+            {
+                given.Add(Received<cs_home_fitment_change>().fitment_chg[0]);
+            }
+            Assert.Equal(Enumerable.Repeat("3 2", 9).Concat(Enumerable.Repeat("8 3", 9)), given.Select(c => c.device_id + " " + c.index));
+
+            // The treadmill's skeleton idles, asks for its pets and runs when one is on it.
+            Assert.Equal(6u, Received<cs_init_run_machine>().device_uid);
+            Assert.Equal(new[] { "idle", "work" }, treadmill.AnimationsName);
+            Assert.Equal("idle", treadmill.SkeletonAnim.AnimationName);
+            sc_init_run_machine machine = new sc_init_run_machine { base_data = new run_machine_base_data_t { userid = HeroId, device_uid = 6 } };
+            machine.pet_data_list.Add(new run_machine_data_t { userid = HeroId, device_uid = 6, pet_id = 1, catch_time = 501 });
+            Send(machine);
+            Assert.True(RunUntil(() => treadmill.SkeletonAnim.AnimationName == "work"));
+
+            // A pot plant, made in the preview where the camera looks, is placed.
+            Lua("local h = Manager.HomeManager.Instance h:EnterOrExitPreview(true) h:PreCreatFur(DataManager.TableManager.GetInstance():GetDeviceDataByKey(2))");
+            Assert.True(home.PreviewPanelConfirmClick());
+            Assert.Equal(new[] { 2u, 1u }, new[] { Received<cs_home_fitment_change>().fitment_chg[0].device_id, home.FurnitureItems[3].OnlyId });
+        }
+
+        [Fact]
+        public void Room2IsRepairedForAPieceOfWood()
+        {
+            // Rooms 0 and 1 are open; the bag holds a piece of wood. A tap on room 2's lock asks its repair.
+            GoHome(3, new uint[] { 40201 });
+            Util.HomeMgr.PreCreatRoom(2);
+            Assert.Equal(1, LuaCalls("ConfirmRepairPanelCtrl.Show"));
+            Util.ConfirmPanelYesCallBack();
+            Assert.Equal(10002u, Received<cs_exchange>().exchange_id);
+            Send(new sc_exchange { exchange_id = 10002 });
+            Assert.True(RunUntil(() => Util.HomeMgr.Rooms[2].IsUnlock));
         }
 
         [Fact]
