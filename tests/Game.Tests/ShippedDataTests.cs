@@ -188,10 +188,10 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Room2IsRepairedForAPieceOfWood()
+        public void Room2IsRepairedForACapsule()
         {
-            // Rooms 0 and 1 are open; the bag holds a piece of wood. A tap on room 2's lock asks its repair.
-            GoHome(3, new uint[] { 40201 });
+            // Rooms 0 and 1 are open; the bag holds a capsule. A tap on room 2's lock asks its repair.
+            GoHome(3, new uint[] { 100001 });
             Util.HomeMgr.PreCreatRoom(2);
             Assert.Equal(1, LuaCalls("ConfirmRepairPanelCtrl.Show"));
             Util.ConfirmPanelYesCallBack();
