@@ -88,10 +88,30 @@ namespace Start
             Child(facade, "UICamera", typeof(Camera));
             GameObject ui = Child(facade, "UI");
             Child(ui, "EventSystem", typeof(EventSystem));
-            GameObject canvas = Child(ui, "Canvas", typeof(Canvas), typeof(CanvasScaler));
+            GameObject canvas = Child(ui, "Canvas", typeof(Canvas), typeof(CanvasScaler), typeof(GraphicRaycaster));
             canvas.GetComponent<CanvasScaler>().referenceResolution = new Vector2(ConstDefine.AppConst.DESIGN_SCREEN_WIDTH, ConstDefine.AppConst.DESIGN_SCREEN_HEIGHT);
-            GameObject left = Child(canvas, "LeftJoystick", typeof(ETCJoystick), typeof(UI.Joystike.MyLeftJoystick));
+            // The screen's canvas spans the screen, its centre on the screen's centre.
+            canvas.transform.localPosition = new Vector3(Screen.width / 2f, Screen.height / 2f, 0f);
+            // The ground under the UI: a full-screen image that takes the taps no UI part takes
+            // (UIManager.InitLayers binds the walk to it).
+            RectTransform ground = (RectTransform)Child(canvas, "GroundEventReceive", typeof(Image)).transform;
+            ground.anchorMin = Vector2.zero;
+            ground.anchorMax = Vector2.one;
+            ground.sizeDelta = Vector2.zero;
+            // The walk joystick: its touch area at the screen's bottom left; its moves go to
+            // MyLeftJoystick, which finds its jump direction tip as it wakes.
+            GameObject left = Child(canvas, "LeftJoystick", typeof(Image), typeof(ETCJoystick));
+            RectTransform area = (RectTransform)left.transform;
+            area.anchorMin = Vector2.zero;
+            area.anchorMax = Vector2.zero;
+            area.pivot = Vector2.zero;
+            area.sizeDelta = new Vector2(JoystickArea, JoystickArea);
             Child(left, "JumpDirectionTip");
+            UI.Joystike.MyLeftJoystick walk = left.AddComponent<UI.Joystike.MyLeftJoystick>();
+            ETCJoystick joystick = left.GetComponent<ETCJoystick>();
+            joystick.onMoveStart = walk.OnMoveStart;
+            joystick.onMove = walk.OnMove;
+            joystick.onMoveEnd = walk.OnMoveEnd;
             GameObject right = Child(canvas, "RightJoystick");
             Child(right, "Arrow");
             Child(right, "BtnCancel");
@@ -109,7 +129,7 @@ namespace Start
                 Child(home, name);
             }
             GameObject mapCamera = new GameObject("MapCamera", typeof(Utility.CameraFollow), typeof(cn.sharesdk.unity3d.ShareSDK), typeof(SDKCall.SDKCallback));
-            Child(Child(mapCamera, "CameraParent"), "Camera", typeof(Camera)).tag = "MainCamera";
+            Child(Child(mapCamera, "CameraParent"), "Camera", typeof(Camera), typeof(Physics2DRaycaster)).tag = "MainCamera";
             // The sound manager's three sources: background music, effects, battle effects.
             GameObject audioSources = new GameObject("AudioSources");
             for (int i = 0; i < 3; i++)
@@ -118,6 +138,11 @@ namespace Start
             }
             new GameObject("TrackingEventsManager", typeof(TrackingEventsManager));
         }
+
+        /// <summary>
+        /// The side of the walk joystick's touch area, in screen pixels.
+        /// </summary>
+        public const float JoystickArea = 240f;
 
         static GameObject Child(GameObject parent, string name, params Type[] components)
         {

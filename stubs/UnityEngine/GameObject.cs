@@ -15,8 +15,8 @@
 // Objects made by code (new GameObject, AddComponent) behave exactly as in the engine: Find returns null
 // and GetComponent returns null when the part is missing.
 //
-// Components that are UI parts (UIBehaviour and its subclasses, Canvas, CanvasGroup, CanvasRenderer)
-// switch the object's Transform to a RectTransform when added, as the engine's RequireComponent does.
+// Components that are UI parts (UIBehaviour and its subclasses but the scene's Physics2DRaycaster, Canvas,
+// CanvasGroup, CanvasRenderer) switch the object's Transform to a RectTransform when added, as the engine's RequireComponent does.
 using System;
 using System.Collections.Generic;
 
@@ -122,7 +122,7 @@ namespace UnityEngine
 
         static bool NeedsRectTransform(Type t)
         {
-            return typeof(EventSystems.UIBehaviour).IsAssignableFrom(t) || t == typeof(Canvas) || t == typeof(CanvasGroup) || t == typeof(CanvasRenderer);
+            return typeof(EventSystems.UIBehaviour).IsAssignableFrom(t) && t != typeof(EventSystems.Physics2DRaycaster) || t == typeof(Canvas) || t == typeof(CanvasGroup) || t == typeof(CanvasRenderer);
         }
 
         /// <summary>Replaces the Transform by a RectTransform in the same place of the hierarchy.</summary>

@@ -129,21 +129,24 @@ namespace UnityEngine
 
         static Collider2D TopColliderAt(Vector3 point)
         {
-            Collider2D top = null;
-            float topZ = 0f;
+            List<Collider2D> under = CollidersAt(point);
+            return under.Count > 0 ? under[0] : null;
+        }
+
+        /// <summary>The live colliders whose world box holds the point, the one nearest the camera first.</summary>
+        internal static List<Collider2D> CollidersAt(Vector3 point)
+        {
+            List<Collider2D> under = new List<Collider2D>();
             foreach (Collider2D c in s_Colliders)
             {
                 if (c.m_Destroyed || !c.enabled || c.m_GameObject == null || !c.m_GameObject.IsLive) continue;
                 Bounds b = c.bounds;
                 if (point.x < b.min.x || point.x > b.max.x || point.y < b.min.y || point.y > b.max.y) continue;
-                float z = c.transform.position.z;
-                if (top == null || z < topZ)
-                {
-                    top = c;
-                    topZ = z;
-                }
+                under.Add(c);
             }
-            return top;
+            // A stable sort: of two at the same depth the first found stays first.
+            Collider2D[] sorted = System.Linq.Enumerable.ToArray(System.Linq.Enumerable.OrderBy(under, c => c.transform.position.z));
+            return new List<Collider2D>(sorted);
         }
 
         /// <summary>Sends the message to the behaviours of a live object (the disabled ones too if asked).</summary>

@@ -7,6 +7,7 @@ namespace UnityEngine.EventSystems
     public struct RaycastResult
     {
         public GameObject gameObject { get; set; }
+        public BaseRaycaster module;
         public float distance;
         public int depth;
         public int sortingOrder;

@@ -1,7 +1,7 @@
 // Stand-in for the Unity engine (the host program): UnityEngine.UI.GraphicRaycaster: what the pointer hits
 // on its canvas: the live Graphics with raycastTarget on whose rect holds the screen point (the canvas
 // maps screen pixels to its world units one to one), topmost first. CanvasGroups that don't block
-// raycasts hide their parts.
+// raycasts hide their parts, and a nested canvas with a raycaster of its own answers for its parts.
 using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -10,25 +10,36 @@ namespace UnityEngine.UI
 {
     public class GraphicRaycaster : BaseRaycaster
     {
+        public override int sortOrderPriority
+        {
+            get
+            {
+                Canvas canvas = gameObject.Peek<Canvas>();
+                return canvas != null ? canvas.sortingOrder : 0;
+            }
+        }
+
         public override void Raycast(PointerEventData eventData, List<RaycastResult> resultAppendList)
         {
             List<Graphic> hits = new List<Graphic>();
-            Collect(transform, eventData.position, hits);
-            Canvas canvas = gameObject.Peek<Canvas>();
-            int order = canvas != null ? canvas.sortingOrder : 0;
+            Collect(transform, eventData.position, hits, this);
+            int order = sortOrderPriority;
             for (int i = hits.Count - 1; i >= 0; i--)
             {
                 RaycastResult r = new RaycastResult();
                 r.gameObject = hits[i].gameObject;
+                r.module = this;
                 r.sortingOrder = order;
                 r.depth = i;
                 resultAppendList.Add(r);
             }
         }
 
-        static void Collect(Transform t, Vector2 point, List<Graphic> hits)
+        static void Collect(Transform t, Vector2 point, List<Graphic> hits, GraphicRaycaster raycaster)
         {
             if (!t.gameObject.activeInHierarchy) return;
+            GraphicRaycaster own = t.gameObject.Peek<GraphicRaycaster>();
+            if (own != null && own != raycaster && own.enabled) return;
             CanvasGroup group = t.gameObject.Peek<CanvasGroup>();
             if (group != null && group.enabled && !group.blocksRaycasts) return;
             Graphic g = t.gameObject.Peek<Graphic>();
@@ -38,7 +49,7 @@ namespace UnityEngine.UI
                 Vector3 local = rt.InverseTransformPoint(new Vector3(point.x, point.y, 0f));
                 if (rt.rect.Contains(new Vector2(local.x, local.y))) hits.Add(g);
             }
-            foreach (Transform child in t) Collect(child, point, hits);
+            foreach (Transform child in t) Collect(child, point, hits, raycaster);
         }
     }
 }
