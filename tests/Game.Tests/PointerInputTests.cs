@@ -1,0 +1,71 @@
+using Manager;
+using onlineproto;
+using SceneUtil;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The player's finger through Input, as the start's scene takes it: a tap on the ground under
+    /// the UI walks the hero there, and a drag on the walk joystick walks him its way until it is
+    /// let go.
+    /// </summary>
+    public class PointerInputTests : TestWorld
+    {
+        public PointerInputTests()
+        {
+            InMap1();
+            Connect();
+        }
+
+        static void Pointer(Vector2 screen, bool held, bool down, bool up)
+        {
+            Input.mousePosition = screen;
+            Input.SetMouseButton(0, held, down, up);
+            Frame();
+            Input.SetMouseButton(0, held, false, false);
+        }
+
+        [Fact]
+        public void ATapOnTheGroundWalksTheHeroToThePointTapped()
+        {
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3, 3)));
+            Frame();
+            Tap(new Vector2(4, 2));
+            cs_walk_by_path walk = Received<cs_walk_by_path>();
+            Assert.NotNull(walk);
+            node_data_t end = walk.node_list[walk.node_list.Count - 1];
+            Assert.True(Vector2.Distance(new Vector2(4, 2), new Vector2(end.x, end.y)) < 0.01f);
+            Assert.True(RunUntil(() => Vector2.Distance(new Vector2(4, 2), hero.Position) < 0.01f));
+        }
+
+        [Fact]
+        public void AJoystickDragWalksTheHeroItsWayAndTheReleaseStopsHim()
+        {
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3, 3)));
+            Frame();
+            // Down inside the joystick's area (the screen's bottom left), then dragged right.
+            Pointer(new Vector2(100, 100), true, true, false);
+            Pointer(new Vector2(180, 100), true, false, false);
+            cs_walk_by_path walk = Received<cs_walk_by_path>();
+            Assert.NotNull(walk);
+            Assert.Equal(1f, walk.real_vx, 3);
+            Assert.Equal(0f, walk.real_vy, 3);
+            Assert.True(RunUntil(() => hero.Position.x > 3.5f));
+            Assert.Equal(3f, hero.Position.y, 3);
+
+            // Let go: he stops where he is, and tells the server so.
+            Pointer(new Vector2(180, 100), false, false, true);
+            cs_walk_by_path stop = Received<cs_walk_by_path>();
+            Assert.NotNull(stop);
+            Vector2 stopped = hero.Position;
+            for (int i = 0; i < 30; i++)
+            {
+                Frame();
+            }
+            Assert.True(Vector2.Distance(stopped, hero.Position) < 0.05f);
+            Assert.False(global::UI.Joystike.MyLeftJoystick.Instance.IsStart);
+        }
+    }
+}
