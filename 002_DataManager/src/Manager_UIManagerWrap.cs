@@ -2,7 +2,7 @@ using System;
 using LuaInterface;
 
 /// <summary>
-/// Exposes Manager.UIManager to Lua: the game's Lua shows its panels through it (the
+/// Exposes Manager.UIManager to Lua: the game's Lua shows and closes its panels through it (the
 /// Manager.UILayerType it passes is bound beside it).
 /// </summary>
 public class Manager_UIManagerWrap
@@ -11,6 +11,7 @@ public class Manager_UIManagerWrap
 	{
 		L.BeginClass(typeof(Manager.UIManager), typeof(UnityEngine.MonoBehaviour), null);
 		L.RegFunction("ShowPanel", ShowPanel);
+		L.RegFunction("DestroyPanel", DestroyPanel);
 		L.RegFunction("__tostring", ToLua.op_ToString);
 		// Read-only from Lua, since no setter is registered.
 		L.RegVar("Instance", get_Instance, null);
@@ -45,6 +46,24 @@ public class Manager_UIManagerWrap
 			}
 
 			return LuaDLL.luaL_throw(L, "invalid arguments to method: Manager.UIManager.ShowPanel");
+		}
+		catch (Exception e)
+		{
+			return LuaDLL.toluaL_exception(L, e);
+		}
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int DestroyPanel(IntPtr L)
+	{
+		try
+		{
+			ToLua.CheckArgsCount(L, 3);
+			Manager.UIManager obj = (Manager.UIManager)ToLua.CheckObject<Manager.UIManager>(L, 1);
+			string arg0 = ToLua.CheckString(L, 2);
+			bool arg1 = LuaDLL.luaL_checkboolean(L, 3);
+			obj.DestroyPanel(arg0, arg1);
+			return 0;
 		}
 		catch (Exception e)
 		{

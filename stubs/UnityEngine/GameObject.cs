@@ -159,6 +159,17 @@ namespace UnityEngine
             return AddForPlaceholder(type);
         }
 
+        /// <summary>The component whose class has that name, if any (placeholders grow nothing, as the name
+        /// names no type).</summary>
+        public Component GetComponent(string type)
+        {
+            foreach (Component c in m_Components)
+            {
+                if (c.GetType().Name == type && !c.m_Destroyed) return c;
+            }
+            return null;
+        }
+
         /// <summary>The component of that type the object has, if any (placeholders grow nothing).</summary>
         internal T Peek<T>() where T : class
         {

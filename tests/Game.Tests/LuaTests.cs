@@ -72,7 +72,8 @@ end
                 {
                     continue;
                 }
-                Type bound = BoundType(game, wrap.Name.Substring(0, wrap.Name.Length - 4));
+                string name = wrap.Name.Substring(0, wrap.Name.Length - 4);
+                Type bound = BoundType(game, name) ?? BoundType(typeof(UnityEngine.GameObject).Assembly, name);
                 Assert.True(bound != null, wrap.Name);
                 Assert.True(find.Invoke<string, bool>(bound.IsGenericType ? GenericName(bound) : bound.FullName.Replace('+', '.')), wrap.Name);
                 wraps++;
@@ -80,8 +81,9 @@ end
             Assert.True(wraps > 0);
         }
 
-        /// <summary>The type a wrap binds: its name is the type's full name with '_' for '.', or, for a
-        /// closed generic base class (Singleton&lt;AbroadSDKManager&gt;), its GenericName.</summary>
+        /// <summary>The type a wrap binds (the game's or the engine's): its name is the type's full name
+        /// with '_' for '.', or, for a closed generic base class (Singleton&lt;AbroadSDKManager&gt;), its
+        /// GenericName.</summary>
         static Type BoundType(Assembly game, string name)
         {
             foreach (Type t in game.GetTypes())
