@@ -309,7 +309,7 @@ namespace Game.Tests
             Input.SetMouseButton(0, false, false, false);
             home.Rooms[1].RoomLock.GetComponent<EventListener>().OnPointerUp(null);
             Assert.Equal(1, LuaCalls("ConfirmRepairPanelCtrl.Show"));
-            Util.ConfirmPanelYesCallBack();
+            Press("ConfirmRepairPanel", "@btn_yes");
             Assert.Equal(10001u, Received<cs_exchange>().exchange_id);
             Send(new sc_exchange { exchange_id = 10001 });
             Assert.True(RunUntil(() => home.Rooms[1].IsUnlock));

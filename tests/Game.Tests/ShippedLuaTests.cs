@@ -1,10 +1,15 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using Manager;
+using Network;
 using Network.Command;
 using onlineproto;
 using StandInServer;
+using UnityEngine;
 using Utils;
 using Xunit;
 
@@ -45,6 +50,69 @@ namespace Game.Tests
             Assert.True(RunUntil(() => Util.ServerTimeModel.CurrentGameTime() >= 1600000000));
             Assert.Equal("登录已失效，请重新登录", Lua<string>("return ConfirmPanelCtrl.text"));
             Assert.Equal(1, LuaCalls("ConfirmPanelCtrl.Show"));
+        }
+
+        [Fact]
+        public void AFailedConnectAsksToTryAgainAndTheConfirmsYesConnects()
+        {
+            InGame();
+            // The gate's address, where nothing listens yet; the fifth and last attempt fails.
+            TcpListener gate = new TcpListener(IPAddress.Loopback, 0);
+            gate.Start();
+            int port = ((IPEndPoint)gate.LocalEndpoint).Port;
+            gate.Stop();
+            Util.MainCharacterData.gateInfo = new loginproto.gate_server_info_t { ip = "127.0.0.1", port = (uint)port };
+            typeof(NetConnection).GetField("_reconnectCount", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(NetConnection.Instance, 4);
+            NetConnection.Instance.OnChoiseServer(1, "server 1");
+            Assert.True(RunUntil(() => Lua<string>("return ConfirmPanelCtrl.text") == Util.GetLanguage(2321)));
+
+            gate = new TcpListener(IPAddress.Loopback, port);
+            gate.Start();
+            Press("ConfirmPanel", "@btn_yes");
+            Assert.True(RunUntil(() => gate.Pending()));
+            gate.AcceptTcpClient().Close();
+            gate.Stop();
+            Assert.Null(Lua<string>("return ConfirmPanelCtrl.text"));
+        }
+
+        [Fact]
+        public void TheDeathConfirmsYesTakesTheHeroAwayByShip()
+        {
+            InGame();
+            InMap1();
+            SceneUtil.Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
+            Util.MainCharacterData.hp = 10;
+            Frame();
+            Send(new sc_hp_change_noti { object_data = new object_data_t { type = object_type_t.PLAYER_TYPE, id = HeroId }, hp_chg = -10 });
+            Assert.True(RunUntil(() => hero.IsDeath));
+
+            // The prompt comes 5 s after the death; its yes takes him off before its 30 s are up.
+            Press("ConfirmPanel", "@btn_yes");
+            Assert.False(hero.IsDeath);
+            Assert.False(TimerManager.Instance.HasStartTime("backCityTimerName"));
+            Assert.True(RunUntil(() => LuaCalls("GameManager.ShowShipPanel") == 1));
+            Assert.False(hero.Transform.gameObject.activeSelf);
+        }
+
+        [Fact]
+        public void AJumpWhileWalkingFromTheMainPanelsButtonLands()
+        {
+            InGame();
+            InMap1();
+            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+            SceneUtil.Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3, 3)));
+            Transform panel = Util.UIMgr.GetLayerByType(UILayerType.Common).transform;
+            Assert.True(RunUntil(() => panel.Find("MainPanel") != null));
+            GameObject jump = panel.Find("MainPanel/@btn_jump").gameObject;
+
+            Util.PlayerMgr.SearchRoad(SearchPathClickType.Ground, new Vector2(6, 3));
+            Assert.True(RunUntil(() => hero.CurrActionStatus == SceneUtil.InteractionSceneSpine.ActionStatus.Walk));
+            EngineMessage(jump, "OnPointerDown", new UnityEngine.EventSystems.PointerEventData(null));
+            EngineMessage(jump, "OnPointerUp", new UnityEngine.EventSystems.PointerEventData(null));
+            Assert.True(PlayerManager.Instance.JumpBorn);
+            Assert.Equal(1u, Received<cs_start_jump>().type);
+            Assert.True(RunUntil(() => !PlayerManager.Instance.JumpBorn));
+            Assert.Equal(player_move_reason_t.player_move_reason_jump, Received<cs_player_move>().reason);
         }
 
         [Fact]

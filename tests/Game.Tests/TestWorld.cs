@@ -349,6 +349,17 @@ end
         }
 
         /// <summary>
+        /// The engine's press of a button of a Lua panel shown on the top layer (its placeholder's
+        /// child of that name): the click the event system sends to the object under the finger.
+        /// </summary>
+        protected static void Press(string panel, string button)
+        {
+            Transform layer = Util.UIMgr.GetLayerByType(UILayerType.Top).transform;
+            Assert.True(RunUntil(() => layer.Find(panel) != null));
+            EngineMessage(layer.Find(panel + "/" + button).gameObject, "OnPointerClick", new UnityEngine.EventSystems.PointerEventData(null));
+        }
+
+        /// <summary>
         /// A tap of the player's finger on a point of the map: the button goes down over it for a
         /// frame and is let go the next.
         /// </summary>

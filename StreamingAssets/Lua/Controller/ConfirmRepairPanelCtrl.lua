@@ -1,7 +1,31 @@
--- ConfirmRepairPanelCtrl: the asked repair of a home device (Util.ConfirmPanelYesCallBack is its yes).
+-- ConfirmRepairPanelCtrl: the asked repair of a home room (ConfirmRepairPanel, on the top layer).
+-- Its yes button runs Util.ConfirmPanelYesCallBack, which sends the repair.
 ConfirmRepairPanelCtrl = {}
 
 -- The text, the kind of repair, the items it needs and the gold it costs.
 function ConfirmRepairPanelCtrl.Show(text, kind, needItems, needGold)
 	ConfirmRepairPanelCtrl.repair = { text = text, kind = kind, needItems = needItems, needGold = needGold }
+	Manager.UIManager.Instance:ShowPanel("ConfirmRepairPanelCtrl", Manager.UILayerType.Top, true)
+end
+
+function ConfirmRepairPanelCtrl.OnViewCreated(obj)
+	obj:GetComponent("LuaPanelBase"):AddClick("@btn_yes", ConfirmRepairPanelCtrl.OnClickYes)
+end
+
+-- Yes: the panel closes and the repair's call-back runs (once).
+function ConfirmRepairPanelCtrl.OnClickYes()
+	local yes = Utils.Util.ConfirmPanelYesCallBack
+	Utils.Util.ConfirmPanelYesCallBack = nil
+	ConfirmRepairPanelCtrl.Close()
+	if yes ~= nil then
+		yes()
+	end
+end
+
+function ConfirmRepairPanelCtrl.Close()
+	Manager.UIManager.Instance:DestroyPanel("ConfirmRepairPanelCtrl", true)
+end
+
+function ConfirmRepairPanelCtrl.OnRemoved()
+	ConfirmRepairPanelCtrl.repair = nil
 end

@@ -1,8 +1,11 @@
 -- MainPanelCtrl: the main panel's state (hp, jump button, nono, red points, auto collection).
 MainPanelCtrl = { redPoints = {} }
 
+-- The panel's jump button is handed to the C#, which takes its presses (a click jumps, a long
+-- press charges a jump).
 function MainPanelCtrl.OnViewCreated(obj)
 	MainPanelCtrl.gameObject = obj
+	Manager.PlayerManager.Instance:JumpEventBind(obj.transform:Find("@btn_jump").gameObject)
 end
 
 function MainPanelCtrl.SetHp(hp)
