@@ -12,6 +12,8 @@
 //    stand-in (LayoutGroup: GridLayoutGroup) that kind; null for an interface or another abstract type.
 //    A Collider2D grown so is a trigger, as every collider the scene's code adds (ComponentUtil) is; sprite
 //    art (an object with a SpriteRenderer) grows none, as the code adds its colliders itself (MapObjectBase).
+//  - a part that takes pointer events (a handler on it) takes the pointer over its rect, as its art's
+//    graphic would (UI/GraphicRaycaster.cs).
 // Objects made by code (new GameObject, AddComponent) behave exactly as in the engine: Find returns null
 // and GetComponent returns null when the part is missing.
 //

@@ -2,21 +2,22 @@ using Manager;
 using onlineproto;
 using SceneUtil;
 using UnityEngine;
+using Utils;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
     /// The player's finger through Input, as the start's scene takes it: a tap on the ground under
-    /// the UI walks the hero there, and a drag on the walk joystick walks him its way until it is
-    /// let go.
+    /// the UI walks the hero there, a drag on the walk joystick walks him its way until it is let
+    /// go, and a long press on the main panel's jump button charges a jump that its release makes.
     /// </summary>
     public class PointerInputTests : TestWorld
     {
         public PointerInputTests()
         {
+            InGame();
             InMap1();
-            Connect();
         }
 
         static void Pointer(Vector2 screen, bool held, bool down, bool up)
@@ -66,6 +67,25 @@ namespace Game.Tests
             }
             Assert.True(Vector2.Distance(stopped, hero.Position) < 0.05f);
             Assert.False(global::UI.Joystike.MyLeftJoystick.Instance.IsStart);
+        }
+
+        [Fact]
+        public void ALongPressOnTheJumpButtonChargesAJumpThatItsReleaseMakes()
+        {
+            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+            Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3, 3)));
+            Transform panel = Util.UIMgr.GetLayerByType(UILayerType.Common).transform;
+            Assert.True(RunUntil(() => panel.Find("MainPanel") != null));
+            Vector2 button = panel.Find("MainPanel/@btn_jump").position;
+
+            Pointer(button, true, true, false);
+            Assert.True(RunUntil(() => PlayerManager.Instance.JumpBorn));
+            Assert.True(global::UI.Joystike.MyLeftJoystick.Instance.GoJumpDirectionTip.activeSelf);
+            Pointer(button, false, false, true);
+            // No direction was given: he jumps where he stands, and lands.
+            Assert.Equal(2u, Received<cs_start_jump>().type);
+            Assert.True(RunUntil(() => !PlayerManager.Instance.JumpBorn));
+            Assert.Equal(new Vector2(3, 3), hero.Position);
         }
     }
 }
