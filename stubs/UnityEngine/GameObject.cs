@@ -12,11 +12,13 @@
 //    stand-in (LayoutGroup: GridLayoutGroup) that kind; null for an interface or another abstract type.
 //    A Collider2D grown so is a trigger, as every collider the scene's code adds (ComponentUtil) is; sprite
 //    art (an object with a SpriteRenderer) grows none, as the code adds its colliders itself (MapObjectBase).
+//  - a part that takes pointer events (a handler on it) takes the pointer over its rect, as its art's
+//    graphic would (UI/GraphicRaycaster.cs).
 // Objects made by code (new GameObject, AddComponent) behave exactly as in the engine: Find returns null
 // and GetComponent returns null when the part is missing.
 //
-// Components that are UI parts (UIBehaviour and its subclasses, Canvas, CanvasGroup, CanvasRenderer)
-// switch the object's Transform to a RectTransform when added, as the engine's RequireComponent does.
+// Components that are UI parts (UIBehaviour and its subclasses but the scene's Physics2DRaycaster, Canvas,
+// CanvasGroup, CanvasRenderer) switch the object's Transform to a RectTransform when added, as the engine's RequireComponent does.
 using System;
 using System.Collections.Generic;
 
@@ -122,7 +124,7 @@ namespace UnityEngine
 
         static bool NeedsRectTransform(Type t)
         {
-            return typeof(EventSystems.UIBehaviour).IsAssignableFrom(t) || t == typeof(Canvas) || t == typeof(CanvasGroup) || t == typeof(CanvasRenderer);
+            return typeof(EventSystems.UIBehaviour).IsAssignableFrom(t) && t != typeof(EventSystems.Physics2DRaycaster) || t == typeof(Canvas) || t == typeof(CanvasGroup) || t == typeof(CanvasRenderer);
         }
 
         /// <summary>Replaces the Transform by a RectTransform in the same place of the hierarchy.</summary>
@@ -157,6 +159,17 @@ namespace UnityEngine
                 if (type.IsInstanceOfType(c) && !c.m_Destroyed) return c;
             }
             return AddForPlaceholder(type);
+        }
+
+        /// <summary>The component whose class has that name, if any (placeholders grow nothing, as the name
+        /// names no type).</summary>
+        public Component GetComponent(string type)
+        {
+            foreach (Component c in m_Components)
+            {
+                if (c.GetType().Name == type && !c.m_Destroyed) return c;
+            }
+            return null;
         }
 
         /// <summary>The component of that type the object has, if any (placeholders grow nothing).</summary>
