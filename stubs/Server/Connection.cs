@@ -1,6 +1,7 @@
 // Stand-in for the game's servers: one client socket speaking the client's frame,
 // u32 totalLen | u32 seq | u32 cmd | u32 errorId | u32 checksum | protobuf body, little-endian,
-// totalLen counting itself. Every frame the server sends gets the next seq of this connection.
+// totalLen counting itself. Every frame the server sends gets the next seq of this connection; an
+// item it drops on the player's map is kept on the player's map.
 using System;
 using System.IO;
 using System.Net.Sockets;
@@ -77,6 +78,12 @@ namespace StandInServer
 
         public void Send(uint cmd, object message, uint errorId = 0)
         {
+            // An item the server drops on the player's map lies there until it is picked up.
+            onlineproto.sc_drop_unit_noti drop = message as onlineproto.sc_drop_unit_noti;
+            if (drop != null && Player != null && drop.type == (uint)onlineproto.enum_unit_type.unit_type_item)
+            {
+                Player.MapUnits[drop.uid] = new onlineproto.unit_data_t { uid = drop.uid, id = drop.id, type = onlineproto.enum_unit_type.unit_type_item, x = drop.drop_x, y = drop.drop_y };
+            }
             MemoryStream body = new MemoryStream();
             if (message != null)
             {

@@ -144,29 +144,35 @@ namespace StandInServer
         }
 
         /// <summary>
-        /// The player is in the scene it asked for, with the units the scene opens with.
+        /// The player is in the scene it asked for, with the units the scene opens with. A swap
+        /// that names no map (leaving the home for the main city) puts it back in the map and
+        /// scene where it stood, which going home keeps.
         /// </summary>
         private void SwapScene(Connection connection, cs_swap_scene request)
         {
             Player player = connection.Player;
-            player.RaidId = request.raid_id;
-            player.MapId = request.map_id;
-            player.SceneId = request.scene_id;
+            if (request.map_id != 0)
+            {
+                player.RaidId = request.raid_id;
+                player.MapId = request.map_id;
+                player.SceneId = request.scene_id;
+            }
             sc_swap_scene reply = new sc_swap_scene();
             reply.raid_id = player.RaidId;
             reply.map_id = player.MapId;
             reply.scene_id = player.SceneId;
             reply.player_data_list.Add(PlayerRequests.MapPlayer(player));
-            AddSceneUnits(reply);
+            AddSceneUnits(player, reply);
             Reply(connection, reply);
         }
 
         /// <summary>
         /// The units of the scene file: every object of an item born at once in a phase born at
-        /// once, where the file places it.
+        /// once, where the file places it. They are the units on the player's map now.
         /// </summary>
-        private void AddSceneUnits(sc_swap_scene reply)
+        private void AddSceneUnits(Player player, sc_swap_scene reply)
         {
+            player.MapUnits.Clear();
             XElement scene = SceneFile(reply.map_id, reply.scene_id);
             if (scene == null)
             {
@@ -193,6 +199,7 @@ namespace StandInServer
                         unit.x = float.Parse(at[0], CultureInfo.InvariantCulture);
                         unit.y = float.Parse(at[1], CultureInfo.InvariantCulture);
                         reply.unit_data_list.Add(unit);
+                        player.MapUnits[unit.uid] = unit;
                     }
                 }
             }

@@ -1,6 +1,6 @@
 // Stand-in for the game's servers: a role that entered the online server, and what the server keeps
-// of it (its bag, attributes, equipment, pets, chips, bits, friends and home). It outlives a dropped
-// connection, so the client can come back with cs_player_reconnect and its token.
+// of it (its bag, attributes, equipment, pets, chips, bits, friends, home and the units on its map).
+// It outlives a dropped connection, so the client can come back with cs_player_reconnect and its token.
 using System.Collections.Generic;
 using onlineproto;
 
@@ -52,5 +52,10 @@ namespace StandInServer
         /// One bit per open room; a new home has its first room open.
         /// </summary>
         public uint RoomOpenState = 1;
+        /// <summary>
+        /// The units on the player's map, by uid: those its scene opened with and the items dropped
+        /// since, where they are now.
+        /// </summary>
+        public SortedDictionary<uint, unit_data_t> MapUnits = new SortedDictionary<uint, unit_data_t>();
     }
 }

@@ -1,6 +1,7 @@
 // Stand-in for the game's servers: the online server's answers to the player's own requests that a
-// job waits for (going home and changing its furniture, a welfare award, friends, equipping, a pet's
-// skin, the nono's follow, a chip, bits), each the reply that command.xml pairs with the request,
+// job waits for (going home and changing its furniture, the home's device and greenhouse poll, an
+// exchange, the treadmill, a welfare award, friends, equipping, a pet's skin, the nono's follow, a
+// chip, bits, picking up an item, pushing a box), each the reply that command.xml pairs with the request,
 // built from the request and from what the server keeps of the player (Player). A request it cannot
 // meet gets the errno.xml code saying why. Orders and purchases (cs_get_order_id, cs_iap_validate)
 // are not answered: the billing stand-in never pays.
@@ -39,8 +40,51 @@ namespace StandInServer
             }
             else if (request is cs_home_fitment_change)
             {
-                ChangeFitments(player, (cs_home_fitment_change)request);
+                ChangeFitments(connection, (cs_home_fitment_change)request);
                 Reply(connection, new sc_home_fitment_change());
+            }
+            else if (request is cs_get_home_device_state)
+            {
+                // No device of the home is making anything.
+                Reply(connection, new sc_get_home_device_state());
+            }
+            else if (request is cs_get_green_house_info)
+            {
+                // No seed is planted in the greenhouse.
+                sc_get_green_house_info reply = new sc_get_green_house_info();
+                reply.uid = ((cs_get_green_house_info)request).uid;
+                Reply(connection, reply);
+            }
+            else if (request is cs_exchange)
+            {
+                error = Exchange(connection, (cs_exchange)request);
+            }
+            else if (request is cs_init_run_machine)
+            {
+                cs_init_run_machine init = (cs_init_run_machine)request;
+                Player host = init.userid == 0 ? player : _state.FindPlayer(init.userid);
+                if (host == null || !host.Fitments.ContainsKey(init.device_uid))
+                {
+                    error = ErrorIds.NotFound;
+                }
+                else
+                {
+                    // The treadmill placed at that index, with no pet running on it.
+                    sc_init_run_machine reply = new sc_init_run_machine();
+                    reply.userid = host.Account.UserId;
+                    reply.base_data = new run_machine_base_data_t();
+                    reply.base_data.userid = host.Account.UserId;
+                    reply.base_data.device_uid = init.device_uid;
+                    Reply(connection, reply);
+                }
+            }
+            else if (request is cs_collect_item)
+            {
+                error = CollectItem(connection, (cs_collect_item)request);
+            }
+            else if (request is cs_start_push_item)
+            {
+                error = StartPush(connection, (cs_start_push_item)request);
             }
             else if (request is cs_get_welfare_award)
             {
@@ -178,8 +222,8 @@ namespace StandInServer
         /// <summary>
         /// The home scene (the Instance table's home, type 3), then the home of the host asked for
         /// (0 is the player's own) with its open rooms and the furniture placed so far. The player
-        /// enters at the home's origin, where the client fixes the home's camera; where it stood
-        /// in its map stays kept for its way back.
+        /// enters at the home's origin, where the client fixes the home's camera; the map, scene
+        /// and place where it stood stay kept for its way back.
         /// </summary>
         private uint SwitchHome(Connection connection, cs_switch_home request)
         {
@@ -195,6 +239,7 @@ namespace StandInServer
             sc_swap_scene scene = new sc_swap_scene();
             scene.raid_id = Rows<DataManager.InstanceItem>("Instance").First(i => i.type == 3).id;
             scene.player_data_list.Add(self);
+            player.MapUnits.Clear();
             Reply(connection, scene);
 
             sc_switch_home reply = new sc_switch_home();
@@ -209,12 +254,22 @@ namespace StandInServer
 
         /// <summary>
         /// Each change places or moves the furniture of its index, or takes it off (is_off); a
-        /// device placed anew is the item the Device table gives it.
+        /// device placed anew is the item the Device table gives it. The index is the bag grid of
+        /// the piece: placing it puts the grid in use (begin_use_time) and taking it off frees the
+        /// grid, told with the item update, so the client picks a free grid for the next piece.
         /// </summary>
-        private void ChangeFitments(Player player, cs_home_fitment_change request)
+        private void ChangeFitments(Connection connection, cs_home_fitment_change request)
         {
+            Player player = connection.Player;
+            sc_update_item_noti items = new sc_update_item_noti();
             foreach (fitment_chg_t change in request.fitment_chg)
             {
+                grid_data_t grid = player.Bag.Find(g => g.location_type == enum_item_location_type.enum_item_location_type_normal && g.index == change.index);
+                if (grid != null && (grid.begin_use_time == 0) != change.is_off)
+                {
+                    grid.begin_use_time = change.is_off ? 0 : (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                    items.data_list.Add(grid);
+                }
                 if (change.is_off)
                 {
                     player.Fitments.Remove(change.index);
@@ -237,6 +292,177 @@ namespace StandInServer
                 fitment.y = change.y;
                 fitment.room_no = change.room_no;
             }
+            if (items.data_list.Count > 0)
+            {
+                Reply(connection, items);
+            }
+        }
+
+        /// <summary>
+        /// The Exchange table's exchange, count times: its inputs (getIn) leave the bag's grids
+        /// not in use and its gold (needGold, attribute 1) is paid, its outputs (putOut) come into
+        /// the bag, and an exchange of a home room (10000 plus the room's index, as the client's
+        /// HomeManager asks it) opens that room. Refused when the bag or the gold falls short.
+        /// </summary>
+        private uint Exchange(Connection connection, cs_exchange request)
+        {
+            Player player = connection.Player;
+            DataManager.ExchangeItem row = Rows<DataManager.ExchangeItem>("Exchange").FirstOrDefault(e => e.id == request.exchange_id);
+            if (row == null)
+            {
+                return ErrorIds.NotFound;
+            }
+            List<uint[]> inputs = ItemCounts(row.getIn, request.count);
+            uint gold = row.needGold * request.count;
+            uint beans;
+            player.Attrs.TryGetValue(1, out beans);
+            if (beans < gold || inputs.Any(input => FreeGrids(player, input[0]).Sum(g => (long)g.item_count) < input[1]))
+            {
+                return ErrorIds.NotFound;
+            }
+            sc_update_item_noti items = new sc_update_item_noti();
+            items.reason = sync_item_reason_t.SYNC_REASON_ADD_TIPS;
+            foreach (uint[] input in inputs)
+            {
+                uint left = input[1];
+                foreach (grid_data_t grid in FreeGrids(player, input[0]).TakeWhile(g => left > 0))
+                {
+                    uint taken = Math.Min(left, grid.item_count);
+                    grid.item_count -= taken;
+                    left -= taken;
+                    if (grid.item_count == 0)
+                    {
+                        //空出的格子告诉客户端时没有道具
+                        player.Bag.Remove(grid);
+                        grid.item_id = 0;
+                    }
+                    items.data_list.Add(grid);
+                }
+            }
+            foreach (uint[] output in ItemCounts(row.putOut, request.count))
+            {
+                AddToBag(player, output[0], output[1], items);
+            }
+            if (row.id > HomeRoomExchange && row.id < HomeRoomExchange + 9)
+            {
+                player.RoomOpenState |= 1u << (int)(row.id - HomeRoomExchange);
+            }
+            if (items.data_list.Count > 0)
+            {
+                Reply(connection, items);
+            }
+            if (gold > 0)
+            {
+                player.Attrs[1] = beans - gold;
+                sc_sync_attr attrs = new sc_sync_attr();
+                attrs.attr_list.Add(new attr_data_t { attr_id = 1, attr_value = beans - gold });
+                Reply(connection, attrs);
+            }
+            sc_exchange reply = new sc_exchange();
+            reply.exchange_id = row.id;
+            Reply(connection, reply);
+            return 0;
+        }
+
+        /// <summary>
+        /// The exchange of home room N is 10000 + N (rooms 0 to 8).
+        /// </summary>
+        private const uint HomeRoomExchange = 10000;
+
+        /// <summary>
+        /// The "item,count[,rate];..." of an Exchange row ("0" for none) as item and count times
+        /// times.
+        /// </summary>
+        private static List<uint[]> ItemCounts(string list, uint times)
+        {
+            List<uint[]> result = new List<uint[]>();
+            if (list == "0")
+            {
+                return result;
+            }
+            foreach (string entry in list.Split(';'))
+            {
+                string[] fields = entry.Split(',');
+                result.Add(new[] { uint.Parse(fields[0]), uint.Parse(fields[1]) * times });
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The bag's grids of the item that are not in use (no piece of them placed).
+        /// </summary>
+        private static List<grid_data_t> FreeGrids(Player player, uint itemId)
+        {
+            return player.Bag.FindAll(g => g.item_id == itemId && g.begin_use_time == 0);
+        }
+
+        /// <summary>
+        /// An item on the player's map goes into the bag and leaves the map.
+        /// </summary>
+        private uint CollectItem(Connection connection, cs_collect_item request)
+        {
+            Player player = connection.Player;
+            unit_data_t unit;
+            if (!player.MapUnits.TryGetValue(request.uid, out unit) || unit.type != enum_unit_type.unit_type_item)
+            {
+                return ErrorIds.NotFound;
+            }
+            player.MapUnits.Remove(unit.uid);
+            sc_update_item_noti items = new sc_update_item_noti();
+            items.reason = sync_item_reason_t.SYNC_REASON_ADD_TIPS;
+            AddToBag(player, unit.id, 1, items);
+            Reply(connection, items);
+            sc_collect_item reply = new sc_collect_item();
+            reply.uid = unit.uid;
+            reply.userid = player.Account.UserId;
+            Reply(connection, reply);
+            return 0;
+        }
+
+        /// <summary>
+        /// The unit pushed moves to the next map path point in the push direction (1 up, 2 down,
+        /// 3 left, 4 right, as the client's PushboxManager numbers them) when that point is
+        /// walkable, and else stays where it is.
+        /// </summary>
+        private uint StartPush(Connection connection, cs_start_push_item request)
+        {
+            Player player = connection.Player;
+            unit_data_t unit;
+            if (!player.MapUnits.TryGetValue(request.uid, out unit) || request.direction < 1 || request.direction > 4)
+            {
+                return ErrorIds.NotFound;
+            }
+            float step = ConstDefine.AppConst.GRID_SIZE_UNITY;
+            float x = unit.x + (request.direction == 3 ? -step : request.direction == 4 ? step : 0);
+            float y = unit.y + (request.direction == 1 ? step : request.direction == 2 ? -step : 0);
+            if (Walkable(player.MapId, x, y))
+            {
+                unit.x = x;
+                unit.y = y;
+            }
+            sc_start_push_item reply = new sc_start_push_item();
+            reply.userid = player.Account.UserId;
+            reply.uid = unit.uid;
+            reply.direction = request.direction;
+            reply.x = unit.x;
+            reply.y = unit.y;
+            Reply(connection, reply);
+            return 0;
+        }
+
+        /// <summary>
+        /// Whether the map path point under this place (Data/MapPath/MapN.xml, one point every
+        /// GRID_SIZE_UNITY, reckoned as the client's PositionUtil does) is of a walkable MapPath
+        /// type; a point the file lacks is off the map (99999).
+        /// </summary>
+        private bool Walkable(uint mapId, float x, float y)
+        {
+            string at = Math.Floor(x / ConstDefine.AppConst.GRID_SIZE_UNITY) + "," + Math.Floor(y / ConstDefine.AppConst.GRID_SIZE_UNITY);
+            XElement point = XDocument.Load(DataFile("MapPath/Map" + mapId + ".xml")).Root.Element("pos").Elements("Item")
+                .FirstOrDefault(i => (string)i.Attribute("position") == at);
+            uint type = point == null ? 99999 : (uint)point.Attribute("type");
+            DataManager.MapPathItem path = Rows<DataManager.MapPathItem>("MapPath").FirstOrDefault(p => p.pathTypeId == type);
+            return path != null && path.walkAble == 1;
         }
 
         /// <summary>
@@ -272,7 +498,7 @@ namespace StandInServer
                 uint count = (uint)gain.Attribute("Count");
                 if (gain.Name == "Item")
                 {
-                    items.data_list.Add(AddToBag(player, id, count));
+                    AddToBag(player, id, count, items);
                 }
                 else if (gain.Name == "Attr")
                 {
@@ -296,27 +522,33 @@ namespace StandInServer
 
         /// <summary>
         /// Onto the bag's grid of the same item, else into the first free grid from the bag's first
-        /// index (GlobalSet 37).
+        /// index (GlobalSet 37); an item that is a device (the Device table's item) takes a grid of
+        /// its own for each piece, as a placed piece is known by its grid. The grids filled go
+        /// into the item update.
         /// </summary>
-        private grid_data_t AddToBag(Player player, uint itemId, uint count)
+        private void AddToBag(Player player, uint itemId, uint count, sc_update_item_noti items)
         {
-            grid_data_t grid = player.Bag.Find(g => g.item_id == itemId);
-            if (grid == null)
+            bool device = Rows<DataManager.DeviceItem>("Device").Any(d => d.itemid == itemId);
+            for (uint piece = 0; piece < (device ? count : 1); piece++)
             {
-                uint index = uint.Parse(Rows<DataManager.GlobalSetItem>("GlobalSet").First(g => g.id == 37).name);
-                while (player.Bag.Exists(g => g.index == index))
+                grid_data_t grid = device ? null : player.Bag.Find(g => g.item_id == itemId);
+                if (grid == null)
                 {
-                    index++;
+                    uint index = uint.Parse(Rows<DataManager.GlobalSetItem>("GlobalSet").First(g => g.id == 37).name);
+                    while (player.Bag.Exists(g => g.index == index))
+                    {
+                        index++;
+                    }
+                    grid = new grid_data_t();
+                    grid.location_type = enum_item_location_type.enum_item_location_type_normal;
+                    grid.index = index;
+                    grid.item_id = itemId;
+                    player.Bag.Add(grid);
                 }
-                grid = new grid_data_t();
-                grid.location_type = enum_item_location_type.enum_item_location_type_normal;
-                grid.index = index;
-                grid.item_id = itemId;
-                player.Bag.Add(grid);
+                grid.item_count += device ? 1 : count;
+                grid.obtain_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+                items.data_list.Add(grid);
             }
-            grid.item_count += count;
-            grid.obtain_time = (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
-            return grid;
         }
 
         /// <summary>
