@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using ConfigData;
+using SceneUtil.Objects;
 using Loading;
 using Manager;
 using Network;
@@ -21,9 +22,11 @@ namespace Game.Tests
 {
     /// <summary>
     /// The stand-in servers' answers that the player's jobs wait for, taken by the client's own
-    /// handlers: the hero's hp and speed in a swapped scene, going home and its furniture, a
-    /// welfare award, friends, equipping, a pet's skin, the nono's follow, a chip, a bit; and the
-    /// update url the web server serves, with which a split pack is found.
+    /// handlers: the hero's hp and speed in a swapped scene, going home and its furniture, leaving
+    /// it, the bag grids of placed pieces, the home's poll, a room's repair, the treadmill, a
+    /// welfare award, friends, equipping, a pet's skin, the nono's follow, a chip, a bit, picking
+    /// up a fallen item, pushing the box; and the update url the web server serves, with which a
+    /// split pack is found.
     /// </summary>
     public class StandInRepliesTests : TestWorld
     {
@@ -67,6 +70,35 @@ namespace Game.Tests
             // The hero leaves the home it visited, as leaving a home does (no host chosen).
             Util.HomeMgr.HostId = 0;
             base.Dispose();
+        }
+
+        /// <summary>
+        /// Home from the map as the home button ends in (no host chosen), until the home is built
+        /// and its loading panel gone.
+        /// </summary>
+        static void GoHome()
+        {
+            Lua("local h = Manager.HomeManager.Instance h.HostId = 0 h:Clear() h:SendSwitchHomeMsg()");
+            Assert.True(RunUntil(() => MapManager.Instance.CurrMapType == MapManager.MapType.Home && Util.HomeMgr.CurrHomeStatus == HomeManager.HomeStatus.Home
+                && !Util.UIMgr.IsPanelShow("LoadingPanelCtrl")));
+        }
+
+        /// <summary>
+        /// The five capsules of welfare 2's first item in the bag.
+        /// </summary>
+        static void TakeCapsules()
+        {
+            Lua("Manager.WelfareManager.Instance:GetWelfareAward(2, 1)");
+            Assert.True(RunUntil(() => Util.MainCharacterData.PackageData.GetItemCount(100001) == 5));
+        }
+
+        /// <summary>
+        /// The online server drops an item beside the hero, who stands at (3, 3).
+        /// </summary>
+        void Drop(uint uid, uint itemId)
+        {
+            sc_drop_unit_noti drop = new sc_drop_unit_noti { type = 1, uid = uid, id = itemId, drop_x = 3.5f, drop_y = 3, old_x = 3.5f, old_y = 3.5f };
+            _player.Connection.Send(CommandConfig.Instance.GetCommandId("onlineproto.sc_drop_unit_noti"), drop);
         }
 
         static Account NewRole()
@@ -134,6 +166,140 @@ namespace Game.Tests
             remove.fitment_chg.Add(new fitment_chg_t { index = 11, is_off = true });
             Util.NetworkMgr.SendCSharpProtoProtocal(remove);
             Assert.True(RunUntil(() => _player.Fitments.Count == 0));
+        }
+
+        [Fact]
+        public void LeavingTheHomeTakesTheHeroBackToTheMapWhereHeStood()
+        {
+            EnterMap1();
+            GoHome();
+            // The home's way out asks for the main city with no map (Util.EnterMainCity).
+            Util.PlayerMgr.HeroLeaveHome();
+            Assert.True(RunUntil(() => MapManager.Instance.MapId == 1 && MapManager.Instance.EnterState == MapManager.CurrEnterState.ResourceComplte, 20));
+            Assert.Equal(new[] { 1u, 1u }, new[] { MapManager.Instance.PlanetId, MapManager.Instance.SceneId });
+            Assert.Equal(new Vector2(3, 3), Util.PlayerMgr.Hero.Position);
+        }
+
+        [Fact]
+        public void APlacedPiecesBagGridIsInUseUntilItIsStowedSoTwoChairsTakeTwoGrids()
+        {
+            EnterMap1();
+            TakeCapsules();
+            // Two chairs made as the make panel asks (Exchange 1: a capsule for a chair), each in
+            // a grid of its own.
+            Util.NetworkMgr.SendCSharpProtoProtocal(new cs_exchange { exchange_id = 1, count = 1 });
+            Util.NetworkMgr.SendCSharpProtoProtocal(new cs_exchange { exchange_id = 1, count = 1 });
+            Assert.True(RunUntil(() => Util.MainCharacterData.PackageData.GetItemCount(40100) == 2));
+            grid_data_t[] chairs = Util.MainCharacterData.PackageData.listPackbags.Where(g => g.item_id == 40100).ToArray();
+            Assert.Equal(2, chairs.Length);
+            GoHome();
+
+            // Each chair previewed where the view is and confirmed takes a free grid of the item.
+            Lua("Manager.HomeManager.Instance:EnterOrExitPreview(true)");
+            foreach (float x in new[] { 0f, 3f })
+            {
+                GameObject.Find("MapCamera").transform.position = new Vector3(x, 0, -10);
+                Lua("local h = Manager.HomeManager.Instance h:PreCreatFur(DataManager.TableManager.GetInstance():GetDeviceDataByKey(1)) assert(h:PreviewPanelConfirmClick())");
+                Assert.True(RunUntil(() => _player.Fitments.Count == Util.HomeMgr.FurnitureItems.Count
+                    && Util.MainCharacterData.PackageData.GetAvailableIndexByItemId(40100) != Util.HomeMgr.FurnitureItems.Last().OnlyId));
+            }
+            Assert.Equal(chairs.Select(g => g.index), Util.HomeMgr.FurnitureItems.Select(f => f.OnlyId));
+            Assert.Equal(-1, Util.MainCharacterData.PackageData.GetAvailableIndexByItemId(40100));
+
+            // The second, picked and stowed with the preview's back button, frees its grid.
+            Util.HomeMgr.WillDragFur = Util.HomeMgr.FurnitureItems[1];
+            Util.HomeMgr.PreviewPanelBackClick();
+            Assert.True(RunUntil(() => Util.MainCharacterData.PackageData.GetAvailableIndexByItemId(40100) == (int)chairs[1].index));
+            Assert.Equal(new[] { chairs[0].index }, _player.Fitments.Keys);
+        }
+
+        [Fact]
+        public void TheHomesPollOfItsDevicesIsAnswered()
+        {
+            EnterMap1();
+            GoHome();
+            // Entering asked once; the 5 s poll asks again.
+            Assert.True(RunUntil(() => LuaCalls("CarrierPanelCtrl.notiryGetList") == 1));
+            Util.HomeMgr.SendGetDeviceStateMsg();
+            Assert.True(RunUntil(() => LuaCalls("CarrierPanelCtrl.notiryGetList") == 2));
+            Assert.Empty(ProcessingBinManager.Instance.ProcessingItem);
+        }
+
+        [Fact]
+        public void ARoomsRepairWithItsItemsInTheBagOpensTheRoomAndWithoutThemIsRefused()
+        {
+            EnterMap1();
+            TakeCapsules();
+            GoHome();
+            // Room 1 (Exchange 10001) takes a capsule; the confirm panel's yes sends the repair.
+            Util.HomeMgr.PreCreatRoom(1);
+            Assert.Equal(1, LuaCalls("ConfirmRepairPanelCtrl.Show"));
+            Util.ConfirmPanelYesCallBack();
+            Assert.True(RunUntil(() => Util.HomeMgr.AlreadyOpenRoomIndex.Contains(1)));
+            Assert.Equal(4u, Util.MainCharacterData.PackageData.GetItemCount(100001));
+            Assert.Equal(3u, _player.RoomOpenState);
+
+            // Room 2 (Exchange 10002) takes a piece of wood, which the bag lacks.
+            Util.NetworkMgr.SendCSharpProtoProtocal(new cs_exchange { exchange_id = 10002, count = 1 });
+            Assert.True(RunUntil(() => LastTip() == "目标不存在"));
+            Assert.Equal(3u, _player.RoomOpenState);
+        }
+
+        [Fact]
+        public void TheTreadmillPlacedAtHomeAsksForItsRunsAndIsAnswered()
+        {
+            EnterMap1();
+            // A treadmill (item 40106) fallen beside the hero goes into the bag; placed from its
+            // grid (device 99) as the home's preview confirms a piece, at home its skeleton asks
+            // for the pets running on it.
+            Drop(900002, 40106);
+            Assert.True(RunUntil(() => Util.MainCharacterData.PackageData.GetItemCount(40106) == 1));
+            uint index = (uint)Util.MainCharacterData.PackageData.GetAvailableIndexByItemId(40106);
+            cs_home_fitment_change place = new cs_home_fitment_change();
+            place.fitment_chg.Add(new fitment_chg_t { index = index, device_id = 99, x = 2, y = -1.15f });
+            Util.NetworkMgr.SendCSharpProtoProtocal(place);
+            GoHome();
+            Assert.True(RunUntil(() => LuaCalls("TreadmillPanelCtrl.Refresh") == 1));
+            Assert.Empty(Util.PetMgr.GetPetRunData(_player.Account.UserId, index));
+
+            // A treadmill that is not there is refused.
+            Util.PetMgr.GetPetRunList(_player.Account.UserId, index + 1);
+            Assert.True(RunUntil(() => LastTip() == "目标不存在"));
+        }
+
+        [Fact]
+        public void AnItemFallenNearTheHeroIsPickedUpIntoTheBagAndHeCanJumpAgain()
+        {
+            EnterMap1();
+            // A capsule falls beside the hero; his auto pick-up asks for it.
+            Drop(900001, 100001);
+            Assert.True(RunUntil(() => MapItemsManager.Instance.IsOnPickUp));
+            Assert.True(RunUntil(() => !MapItemsManager.Instance.IsOnPickUp));
+            Assert.Equal(1u, Util.MainCharacterData.PackageData.GetItemCount(100001));
+            Assert.Null(MapItemsManager.Instance.GetSceneItemByUid(900001));
+            Util.PlayerMgr.ClickJump(null);
+            Assert.True(Util.PlayerMgr.JumpBorn);
+
+            // One the map does not hold is refused, and the hero is free again.
+            MapItemsManager.Instance.PickUp(900001);
+            Assert.True(RunUntil(() => !MapItemsManager.Instance.IsOnPickUp));
+            Assert.Equal("目标不存在", LastTip());
+        }
+
+        [Fact]
+        public void TheBoxPushedFromItsLeftMovesOnePointRight()
+        {
+            EnterMap1();
+            new GameObject("Joystick").AddComponent<global::UI.Joystike.MyLeftJoystick>();
+            // The box of scene 1 stands at (8, 4.5); the hero, left of it, walks right into it.
+            GameObject box = null;
+            Assert.True(RunUntil(() => (box = MapManager.Instance.GetGameObjectByUid(1005002)) != null));
+            Util.PlayerMgr.Hero.Position = new Vector2(6.5f, 4.6f);
+            global::UI.Joystike.MyLeftJoystick.Instance.OnMoveStart();
+            global::UI.Joystike.MyLeftJoystick.Instance.OnMove(Vector2.right);
+            Assert.True(RunUntil(() => box.transform.position.x > 8.3f));
+            Assert.Equal(8.32f, box.transform.position.x, 3);
+            Assert.Equal(4.5f, box.transform.position.y, 3);
         }
 
         [Fact]
