@@ -82,7 +82,10 @@ namespace StandInServer
             onlineproto.sc_drop_unit_noti drop = message as onlineproto.sc_drop_unit_noti;
             if (drop != null && Player != null && drop.type == (uint)onlineproto.enum_unit_type.unit_type_item)
             {
-                Player.MapUnits[drop.uid] = new onlineproto.unit_data_t { uid = drop.uid, id = drop.id, type = onlineproto.enum_unit_type.unit_type_item, x = drop.drop_x, y = drop.drop_y };
+                Player.MapUnits[drop.uid] = new onlineproto.unit_data_t
+                {
+                    uid = drop.uid, id = drop.id, type = onlineproto.enum_unit_type.unit_type_item, x = drop.drop_x, y = drop.drop_y
+                };
             }
             MemoryStream body = new MemoryStream();
             if (message != null)

@@ -1,10 +1,10 @@
 // Stand-in for the game's servers: the online server's answers to the player's own requests that a
 // job waits for (going home and changing its furniture, the home's device and greenhouse poll, an
 // exchange, the treadmill, a welfare award, friends, equipping, a pet's skin, the nono's follow, a
-// chip, bits, picking up an item, pushing a box), each the reply that command.xml pairs with the request,
-// built from the request and from what the server keeps of the player (Player). A request it cannot
-// meet gets the errno.xml code saying why. Orders and purchases (cs_get_order_id, cs_iap_validate)
-// are not answered: the billing stand-in never pays.
+// chip, bits, picking up an item, pushing a box), each the reply that command.xml pairs with the
+// request, built from the request and from what the server keeps of the player (Player). A request
+// it cannot meet gets the errno.xml code saying why. Orders and purchases (cs_get_order_id,
+// cs_iap_validate) are not answered: the billing stand-in never pays.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -264,7 +264,8 @@ namespace StandInServer
             sc_update_item_noti items = new sc_update_item_noti();
             foreach (fitment_chg_t change in request.fitment_chg)
             {
-                grid_data_t grid = player.Bag.Find(g => g.location_type == enum_item_location_type.enum_item_location_type_normal && g.index == change.index);
+                grid_data_t grid = player.Bag.Find(g => g.location_type == enum_item_location_type.enum_item_location_type_normal
+                    && g.index == change.index);
                 if (grid != null && (grid.begin_use_time == 0) != change.is_off)
                 {
                     grid.begin_use_time = change.is_off ? 0 : (uint)DateTimeOffset.UtcNow.ToUnixTimeSeconds();
