@@ -76,6 +76,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AConfirmClosedWithoutAYesTakesItsCallBackAlong()
+        {
+            InGame();
+            int answers = 0;
+            Util.ConfirmPanelYesCallBack = () => answers++;
+            Lua("ConfirmPanelCtrl.SpacialShow('back to the city?', true, false)");
+            Transform top = Util.UIMgr.GetLayerByType(UILayerType.Top).transform;
+            Assert.True(RunUntil(() => top.Find("ConfirmPanel") != null));
+            // The prompt's own timeout closes it (HeroDeath.AutoBackCity); a later notice's yes answers nothing.
+            Lua("ConfirmPanelCtrl.Close()");
+            Frame();
+            Lua("ConfirmPanelCtrl.Show('a notice')");
+            Press("ConfirmPanel", "@btn_yes");
+            Assert.Equal(0, answers);
+            Assert.False(Util.UIMgr.IsPanelShow("ConfirmPanelCtrl"));
+        }
+
+        [Fact]
         public void TheDeathConfirmsYesTakesTheHeroAwayByShip()
         {
             InGame();

@@ -22,10 +22,9 @@ function ConfirmPanelCtrl.OnViewCreated(obj)
 	obj:GetComponent("LuaPanelBase"):AddClick("@btn_yes", ConfirmPanelCtrl.OnClickYes)
 end
 
--- Yes: the panel closes and the call-back runs; it answers this question only, so it is taken.
+-- Yes: the panel closes and the call-back runs.
 function ConfirmPanelCtrl.OnClickYes()
 	local yes = Utils.Util.ConfirmPanelYesCallBack
-	Utils.Util.ConfirmPanelYesCallBack = nil
 	ConfirmPanelCtrl.Close()
 	if yes ~= nil then
 		yes()
@@ -36,9 +35,11 @@ function ConfirmPanelCtrl.Close()
 	Manager.UIManager.Instance:DestroyPanel("ConfirmPanelCtrl", true)
 end
 
--- The panel was destroyed (closed, or a map's load took it off): its text goes with it.
+-- The panel was destroyed (closed, or a map's load took it off): its text goes with it, and so
+-- does the call-back, which answers its question only.
 function ConfirmPanelCtrl.OnRemoved()
 	ConfirmPanelCtrl.text = nil
 	ConfirmPanelCtrl.showYes = nil
 	ConfirmPanelCtrl.showNo = nil
+	Utils.Util.ConfirmPanelYesCallBack = nil
 end

@@ -12,10 +12,9 @@ function ConfirmRepairPanelCtrl.OnViewCreated(obj)
 	obj:GetComponent("LuaPanelBase"):AddClick("@btn_yes", ConfirmRepairPanelCtrl.OnClickYes)
 end
 
--- Yes: the panel closes and the repair's call-back runs (once).
+-- Yes: the panel closes and the repair's call-back runs.
 function ConfirmRepairPanelCtrl.OnClickYes()
 	local yes = Utils.Util.ConfirmPanelYesCallBack
-	Utils.Util.ConfirmPanelYesCallBack = nil
 	ConfirmRepairPanelCtrl.Close()
 	if yes ~= nil then
 		yes()
@@ -26,6 +25,8 @@ function ConfirmRepairPanelCtrl.Close()
 	Manager.UIManager.Instance:DestroyPanel("ConfirmRepairPanelCtrl", true)
 end
 
+-- The panel was destroyed: the repair asked and its call-back go with it.
 function ConfirmRepairPanelCtrl.OnRemoved()
 	ConfirmRepairPanelCtrl.repair = nil
+	Utils.Util.ConfirmPanelYesCallBack = nil
 end
