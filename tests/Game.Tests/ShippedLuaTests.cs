@@ -121,12 +121,10 @@ namespace Game.Tests
             SceneUtil.Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3, 3)));
             Transform panel = Util.UIMgr.GetLayerByType(UILayerType.Common).transform;
             Assert.True(RunUntil(() => panel.Find("MainPanel") != null));
-            GameObject jump = panel.Find("MainPanel/@btn_jump").gameObject;
 
             Util.PlayerMgr.SearchRoad(SearchPathClickType.Ground, new Vector2(6, 3));
             Assert.True(RunUntil(() => hero.CurrActionStatus == SceneUtil.InteractionSceneSpine.ActionStatus.Walk));
-            EngineMessage(jump, "OnPointerDown", new UnityEngine.EventSystems.PointerEventData(null));
-            EngineMessage(jump, "OnPointerUp", new UnityEngine.EventSystems.PointerEventData(null));
+            Press(panel.Find("MainPanel/@btn_jump"));
             Assert.True(PlayerManager.Instance.JumpBorn);
             Assert.Equal(1u, Received<cs_start_jump>().type);
             Assert.True(RunUntil(() => !PlayerManager.Instance.JumpBorn));

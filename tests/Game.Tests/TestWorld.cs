@@ -349,14 +349,25 @@ end
         }
 
         /// <summary>
-        /// The engine's press of a button of a Lua panel shown on the top layer (its placeholder's
-        /// child of that name): the click the event system sends to the object under the finger.
+        /// The player's finger pressed on a button of a Lua panel once it is shown on the top layer
+        /// (its placeholder's child of that name) and let go a frame later.
         /// </summary>
         protected static void Press(string panel, string button)
         {
             Transform layer = Util.UIMgr.GetLayerByType(UILayerType.Top).transform;
             Assert.True(RunUntil(() => layer.Find(panel) != null));
-            EngineMessage(layer.Find(panel + "/" + button).gameObject, "OnPointerClick", new UnityEngine.EventSystems.PointerEventData(null));
+            Press(layer.Find(panel + "/" + button));
+        }
+
+        /// <summary>A UI object pressed and let go a frame later (the canvas maps screen pixels one to one).</summary>
+        protected static void Press(Transform button)
+        {
+            Input.mousePosition = button.position;
+            Input.SetMouseButton(0, true, true, false);
+            Frame();
+            Input.SetMouseButton(0, false, false, true);
+            Frame();
+            Input.SetMouseButton(0, false, false, false);
         }
 
         /// <summary>
