@@ -76,6 +76,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void AConfirmClosedWithoutAYesTakesItsCallBackAlong()
+        {
+            InGame();
+            int answers = 0;
+            Util.ConfirmPanelYesCallBack = () => answers++;
+            Lua("ConfirmPanelCtrl.SpacialShow('back to the city?', true, false)");
+            Transform top = Util.UIMgr.GetLayerByType(UILayerType.Top).transform;
+            Assert.True(RunUntil(() => top.Find("ConfirmPanel") != null));
+            // The prompt's own timeout closes it (HeroDeath.AutoBackCity); a later notice's yes answers nothing.
+            Lua("ConfirmPanelCtrl.Close()");
+            Frame();
+            Lua("ConfirmPanelCtrl.Show('a notice')");
+            Press("ConfirmPanel", "@btn_yes");
+            Assert.Equal(0, answers);
+            Assert.False(Util.UIMgr.IsPanelShow("ConfirmPanelCtrl"));
+        }
+
+        [Fact]
         public void TheDeathConfirmsYesTakesTheHeroAwayByShip()
         {
             InGame();
@@ -103,12 +121,10 @@ namespace Game.Tests
             SceneUtil.Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3, 3)));
             Transform panel = Util.UIMgr.GetLayerByType(UILayerType.Common).transform;
             Assert.True(RunUntil(() => panel.Find("MainPanel") != null));
-            GameObject jump = panel.Find("MainPanel/@btn_jump").gameObject;
 
             Util.PlayerMgr.SearchRoad(SearchPathClickType.Ground, new Vector2(6, 3));
             Assert.True(RunUntil(() => hero.CurrActionStatus == SceneUtil.InteractionSceneSpine.ActionStatus.Walk));
-            EngineMessage(jump, "OnPointerDown", new UnityEngine.EventSystems.PointerEventData(null));
-            EngineMessage(jump, "OnPointerUp", new UnityEngine.EventSystems.PointerEventData(null));
+            Press(panel.Find("MainPanel/@btn_jump"));
             Assert.True(PlayerManager.Instance.JumpBorn);
             Assert.Equal(1u, Received<cs_start_jump>().type);
             Assert.True(RunUntil(() => !PlayerManager.Instance.JumpBorn));
