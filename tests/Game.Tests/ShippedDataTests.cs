@@ -188,19 +188,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void Room2IsRepairedForACapsule()
-        {
-            // Rooms 0 and 1 are open; the bag holds a capsule. A tap on room 2's lock asks its repair.
-            GoHome(3, new uint[] { 100001 });
-            Util.HomeMgr.PreCreatRoom(2);
-            Assert.Equal(1, LuaCalls("ConfirmRepairPanelCtrl.Show"));
-            Util.ConfirmPanelYesCallBack();
-            Assert.Equal(10002u, Received<cs_exchange>().exchange_id);
-            Send(new sc_exchange { exchange_id = 10002 });
-            Assert.True(RunUntil(() => Util.HomeMgr.Rooms[2].IsUnlock));
-        }
-
-        [Fact]
         public void AnHpChangeAndASceneStatusShowTheirHudsFromThePreloadedPools()
         {
             LoadResources();

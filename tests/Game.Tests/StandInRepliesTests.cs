@@ -229,35 +229,40 @@ namespace Game.Tests
         public void ARoomsRepairWithItsItemsInTheBagOpensTheRoomAndWithoutThemIsRefused()
         {
             EnterMap1();
-            TakeCapsules();
             GoHome();
-            // Room 1 (Exchange 10001) takes a capsule; the confirm panel's yes sends the repair.
-            Util.HomeMgr.PreCreatRoom(1);
-            Assert.Equal(1, LuaCalls("ConfirmRepairPanelCtrl.Show"));
-            Util.ConfirmPanelYesCallBack();
-            Assert.True(RunUntil(() => Util.HomeMgr.AlreadyOpenRoomIndex.Contains(1)));
-            Assert.Equal(4u, Util.MainCharacterData.PackageData.GetItemCount(100001));
-            Assert.Equal(3u, _player.RoomOpenState);
-
-            // Room 2 (Exchange 10002) takes a piece of wood, which the bag lacks.
-            Util.NetworkMgr.SendCSharpProtoProtocal(new cs_exchange { exchange_id = 10002, count = 1 });
+            // Room 1 (Exchange 10001) takes a capsule, which the bag lacks.
+            Util.NetworkMgr.SendCSharpProtoProtocal(new cs_exchange { exchange_id = 10001, count = 1 });
             Assert.True(RunUntil(() => LastTip() == "目标不存在"));
-            Assert.Equal(3u, _player.RoomOpenState);
+            Assert.Equal(1u, _player.RoomOpenState);
+
+            // With welfare's capsules, the repair panels' yes opens room 1 and then room 2 (Exchange 10002).
+            TakeCapsules();
+            foreach (int room in new[] { 1, 2 })
+            {
+                Util.HomeMgr.PreCreatRoom(room);
+                Press("ConfirmRepairPanel", "@btn_yes");
+                Assert.True(RunUntil(() => Util.HomeMgr.AlreadyOpenRoomIndex.Contains(room)));
+            }
+            Assert.Equal(3u, Util.MainCharacterData.PackageData.GetItemCount(100001));
+            Assert.Equal(7u, _player.RoomOpenState);
         }
 
         [Fact]
         public void TheTreadmillPlacedAtHomeAsksForItsRunsAndIsAnswered()
         {
             EnterMap1();
-            // A treadmill (item 40106) fallen beside the hero goes into the bag; placed from its
-            // grid (device 99) as the home's preview confirms a piece, at home its skeleton asks
-            // for the pets running on it.
+            // A treadmill (item 40106) fallen beside the hero goes into the bag and is placed at
+            // home through the preview (device 99); on the next visit its skeleton asks for the
+            // pets running on it.
             Drop(900002, 40106);
             Assert.True(RunUntil(() => Util.MainCharacterData.PackageData.GetItemCount(40106) == 1));
             uint index = (uint)Util.MainCharacterData.PackageData.GetAvailableIndexByItemId(40106);
-            cs_home_fitment_change place = new cs_home_fitment_change();
-            place.fitment_chg.Add(new fitment_chg_t { index = index, device_id = 99, x = 2, y = -1.15f });
-            Util.NetworkMgr.SendCSharpProtoProtocal(place);
+            GoHome();
+            GameObject.Find("MapCamera").transform.position = new Vector3(0, 0, -10);
+            Lua("local h = Manager.HomeManager.Instance h:EnterOrExitPreview(true) h:PreCreatFur(DataManager.TableManager.GetInstance():GetDeviceDataByKey(99))");
+            Assert.True(RunUntil(() => Util.HomeMgr.PrecreationFur.ItemTransform != null));
+            Lua("assert(Manager.HomeManager.Instance:PreviewPanelConfirmClick())");
+            Assert.True(RunUntil(() => _player.Fitments.ContainsKey(index)));
             GoHome();
             Assert.True(RunUntil(() => LuaCalls("TreadmillPanelCtrl.Refresh") == 1));
             Assert.Empty(Util.PetMgr.GetPetRunData(_player.Account.UserId, index));

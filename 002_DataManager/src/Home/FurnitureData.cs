@@ -466,7 +466,9 @@ namespace Home
             }
             // A bind_pet value of 0 means no pet is bound to this device, so any shown pet is
             // cleared.
-            uint catchtime = Util.MainCharacterModel.MainCharacterData.PackageData.GetProcessItem(OnlyId).bind_pet;
+            // A piece still in the preview has no grid yet (OnlyId 0), so no pet is bound to it.
+            onlineproto.grid_data_t grid = Util.MainCharacterModel.MainCharacterData.PackageData.GetProcessItem(OnlyId);
+            uint catchtime = grid == null ? 0 : grid.bind_pet;
             if (catchtime != 0)
             {               
                 onlineproto.pet_data_t petDate = Util.PetMgr.GetPetByCatchTime(catchtime);               
