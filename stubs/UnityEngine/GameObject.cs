@@ -13,7 +13,8 @@
 //    A Collider2D grown so is a trigger, as every collider the scene's code adds (ComponentUtil) is; sprite
 //    art (an object with a SpriteRenderer) grows none, as the code adds its colliders itself (MapObjectBase).
 //  - a part that takes pointer events (a handler on it) takes the pointer over its rect, as its art's
-//    graphic would (UI/GraphicRaycaster.cs).
+//    graphic would (UI/GraphicRaycaster.cs); in the scene, without a collider, over its art's box, as its
+//    art's collider would (EventSystems/Physics2DRaycaster.cs).
 // Objects made by code (new GameObject, AddComponent) behave exactly as in the engine: Find returns null
 // and GetComponent returns null when the part is missing.
 //
