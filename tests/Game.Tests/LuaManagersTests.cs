@@ -406,20 +406,18 @@ namespace Game.Tests
             PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
             Frame();
-            // The main panel's joystick, with its jump direction tip, and its jump button bound by its Lua.
-            GameObject joystick = new GameObject("Joystick");
-            new GameObject("JumpDirectionTip").transform.SetParent(joystick.transform);
-            joystick.AddComponent<global::UI.Joystike.MyLeftJoystick>();
-            GameObject button = new GameObject("btn_jump");
-            Util.LuaMgr.GetLuaFunction("Run").Call("local go = ... Manager.PlayerManager.Instance:JumpEventBind(go)", button);
-            LongPressOrClickEventTrigger trigger = button.GetComponent<LongPressOrClickEventTrigger>();
+            // The main panel's jump button, bound by its Lua, held down.
+            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
+            Transform panel = Util.UIMgr.GetLayerByType(UILayerType.Common).transform;
+            Assert.True(RunUntil(() => panel.Find("MainPanel") != null));
+            Vector2 button = panel.Find("MainPanel/@btn_jump").position;
             Transform map = Util.UIMgr.GetLayerByType(UILayerType.Map).transform;
 
-            trigger.OnPointerDown(null);
+            Pointer(button, true, true, false);
             Assert.True(RunUntil(() => map.Find("hud_SeerJumpHud") != null));
             UnityEngine.UI.Image bar = map.Find("hud_SeerJumpHud/#img_prograss").GetComponent<UnityEngine.UI.Image>();
             Assert.True(RunUntil(() => bar.fillAmount > 0.5f));
-            trigger.OnPointerUp(null);
+            Pointer(button, false, false, true);
             Assert.NotNull(Received<onlineproto.cs_start_jump>());
             Assert.False(map.Find("hud_SeerJumpHud").gameObject.activeSelf);
         }

@@ -167,14 +167,11 @@ namespace Game.Tests
         public void TheJumpButtonJumpsInPlaceOrAlongTheWalkAndTheLandingIsSent()
         {
             EnterMap1();
-            // The main panel's Lua binds its jump button.
-            GameObject button = new GameObject("btn_jump");
-            Util.LuaMgr.GetLuaFunction("Run").Call("local go = ... Manager.PlayerManager.Instance:JumpEventBind(go)", button);
-            LongPressOrClickEventTrigger trigger = button.GetComponent<LongPressOrClickEventTrigger>();
+            // The main panel's jump button, bound by its Lua.
+            Transform button = Util.UIMgr.GetLayerByType(UILayerType.Common).transform.Find("MainPanel/@btn_jump");
 
             // Standing, the hero jumps in place; no walk is sent until the jump is over.
-            trigger.OnPointerDown(null);
-            trigger.OnPointerUp(null);
+            Press(button);
             cs_start_jump jump = Received<cs_start_jump>();
             Assert.Equal(2u, jump.type);
             Assert.Equal(3f, jump.pos_x);
@@ -182,12 +179,10 @@ namespace Game.Tests
             Assert.Null(Received<cs_walk_by_path>(0.3f));
             Assert.True(RunUntil(() => !Util.PlayerMgr.JumpBorn));
 
-            // Walking, the hero jumps 1 unit on towards the jump point and the landing is sent.
-            Util.PlayerMgr.JumpPosition = new Vector3(3, 0, 0);
-            Util.PlayerMgr.SearchRoad(SearchPathClickType.Ground, new Vector2(3, 1));
+            // Walking to a point tapped, the hero jumps 1 unit on towards it and the landing is sent.
+            Tap(new Vector2(3, 1));
             Assert.NotNull(Received<cs_walk_by_path>());
-            trigger.OnPointerDown(null);
-            trigger.OnPointerUp(null);
+            Press(button);
             jump = Received<cs_start_jump>();
             Assert.Equal(1u, jump.type);
             Assert.Equal(-1f, jump.rotate_y, 2);
@@ -230,22 +225,18 @@ namespace Game.Tests
         }
 
         /// <summary>
-        /// A finger pressed on a furniture object, moved to a world point and lifted, as the
-        /// engine reports it: the press reaches the object's listener, the home operation reads
-        /// the pointer each frame.
+        /// A finger pressed on a furniture object, held a frame, moved to a world point and
+        /// lifted: the ground under the UI hands the press on to the object's listener a frame
+        /// later, the home operation reads the pointer each frame.
         /// </summary>
         static void Drag(Transform furniture, Vector2 to)
         {
-            Input.mousePosition = Camera.main.WorldToScreenPoint(furniture.position);
-            Input.SetMouseButton(0, true, true, false);
-            Frame();
-            furniture.GetComponent<EventListener>().OnPointerDown(null);
-            Input.mousePosition = Camera.main.WorldToScreenPoint(to);
-            Input.SetMouseButton(0, true, false, false);
-            Frame();
-            Input.SetMouseButton(0, false, false, true);
-            Frame();
-            Input.SetMouseButton(0, false, false, false);
+            Vector2 at = Camera.main.WorldToScreenPoint(furniture.position);
+            Pointer(at, true, true, false);
+            Pointer(at, true, false, false);
+            at = Camera.main.WorldToScreenPoint(to);
+            Pointer(at, true, false, false);
+            Pointer(at, false, false, true);
         }
 
         [Fact]
@@ -300,14 +291,16 @@ namespace Game.Tests
             HomeManager home = Util.HomeMgr;
             Assert.False(home.Rooms[1].IsUnlock);
 
-            // A tap on the room's lock asks the repair panel, whose confirm buys the room.
-            Input.SetMouseButton(0, true, true, false);
-            Frame();
-            home.Rooms[1].RoomLock.GetComponent<EventListener>().OnPointerDown(null);
-            Input.SetMouseButton(0, false, false, true);
-            Frame();
-            Input.SetMouseButton(0, false, false, false);
-            home.Rooms[1].RoomLock.GetComponent<EventListener>().OnPointerUp(null);
+            // The player drags the view from room 0 towards room 1 and taps its lock, held a
+            // frame (the ground hands a press on a frame later): the repair panel is asked,
+            // whose confirm buys the room.
+            Pointer(new Vector2(1100, 320), true, true, false);
+            Pointer(new Vector2(300, 320), true, false, false);
+            Pointer(new Vector2(300, 320), false, false, true);
+            Vector2 roomLock = Camera.main.WorldToScreenPoint(home.Rooms[1].RoomLock.transform.position);
+            Pointer(roomLock, true, true, false);
+            Pointer(roomLock, true, false, false);
+            Pointer(roomLock, false, false, true);
             Assert.Equal(1, LuaCalls("ConfirmRepairPanelCtrl.Show"));
             Press("ConfirmRepairPanel", "@btn_yes");
             Assert.Equal(10001u, Received<cs_exchange>().exchange_id);

@@ -20,14 +20,6 @@ namespace Game.Tests
             InMap1();
         }
 
-        static void Pointer(Vector2 screen, bool held, bool down, bool up)
-        {
-            Input.mousePosition = screen;
-            Input.SetMouseButton(0, held, down, up);
-            Frame();
-            Input.SetMouseButton(0, held, false, false);
-        }
-
         [Fact]
         public void ATapOnTheGroundWalksTheHeroToThePointTapped()
         {

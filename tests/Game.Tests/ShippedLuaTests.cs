@@ -113,25 +113,6 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void AJumpWhileWalkingFromTheMainPanelsButtonLands()
-        {
-            InGame();
-            InMap1();
-            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
-            SceneUtil.Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(3, 3)));
-            Transform panel = Util.UIMgr.GetLayerByType(UILayerType.Common).transform;
-            Assert.True(RunUntil(() => panel.Find("MainPanel") != null));
-
-            Util.PlayerMgr.SearchRoad(SearchPathClickType.Ground, new Vector2(6, 3));
-            Assert.True(RunUntil(() => hero.CurrActionStatus == SceneUtil.InteractionSceneSpine.ActionStatus.Walk));
-            Press(panel.Find("MainPanel/@btn_jump"));
-            Assert.True(PlayerManager.Instance.JumpBorn);
-            Assert.Equal(1u, Received<cs_start_jump>().type);
-            Assert.True(RunUntil(() => !PlayerManager.Instance.JumpBorn));
-            Assert.Equal(player_move_reason_t.player_move_reason_jump, Received<cs_player_move>().reason);
-        }
-
-        [Fact]
         public void AnAttributeSyncOfWelfareCoinsSetsTheWelfareRedPoint()
         {
             Connect();

@@ -84,8 +84,8 @@ namespace Game.Tests
             managers.AddComponent<ResourceManager>();
             managers.AddComponent<UIManager>().InitLayers();
             // The managers that hold objects of the scene they were first used in (the sound
-            // sources, the HUD layer, the pooled objects), the friend lists and the push under way start anew with this one.
-            foreach (Type type in new[] { typeof(Nanager.AudioManager), typeof(global::Scene.HUDManager), typeof(Pool.ObjectPoolManager), typeof(Pool.LoadObjectPoolManager), typeof(FriendManager), typeof(PushboxManager) })
+            // sources, the HUD layer, the pooled objects, the home's camera), the friend lists and the push under way start anew with this one.
+            foreach (Type type in new[] { typeof(Nanager.AudioManager), typeof(global::Scene.HUDManager), typeof(Pool.ObjectPoolManager), typeof(Pool.LoadObjectPoolManager), typeof(FriendManager), typeof(PushboxManager), typeof(HomeManager) })
             {
                 type.GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             }
@@ -368,6 +368,15 @@ end
             Input.SetMouseButton(0, false, false, true);
             Frame();
             Input.SetMouseButton(0, false, false, false);
+        }
+
+        /// <summary>The player's finger at a screen point for a frame: held, or going down or up.</summary>
+        protected static void Pointer(Vector2 screen, bool held, bool down, bool up)
+        {
+            Input.mousePosition = screen;
+            Input.SetMouseButton(0, held, down, up);
+            Frame();
+            Input.SetMouseButton(0, held, false, false);
         }
 
         /// <summary>
