@@ -396,10 +396,8 @@ namespace Game.Tests
         public void HoldingJumpShowsAFillingChargeBarThatGoesOnTheJump()
         {
             InMap1();
-            // The HUD layer is the one of this scene; the bar's bundle holds a blank placeholder prefab.
+            // The HUD layer is the one of this scene.
             typeof(MapManager).Assembly.GetType("Manager.PrefabHUDManager").GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
-            File.AppendAllText(Data + "res/res", "hud/seerjumphud.unity3d:\n");
-            File.WriteAllText(Data + "res/hud/seerjumphud.unity3d", "assets/res/hud/SeerJumpHud.prefab\n");
             bool indexed = false;
             ResourceManager.Instance.InitIndex(() => indexed = true);
             Assert.True(FrameLoop.RunUntil(() => indexed, 10));
