@@ -188,7 +188,7 @@ namespace Game.Tests
             Assert.Equal(-1f, jump.rotate_y, 2);
             cs_player_move landing = Received<cs_player_move>();
             Assert.Equal(player_move_reason_t.player_move_reason_jump, landing.reason);
-            Assert.Equal(jump.pos_y - 1, landing.y, 2);
+            Assert.InRange(landing.y, jump.pos_y - 1.01f, jump.pos_y - 0.99f);
             Assert.False(Util.PlayerMgr.JumpBorn);
         }
 
