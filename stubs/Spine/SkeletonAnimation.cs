@@ -8,7 +8,8 @@ namespace Spine.Unity
     /// The component that plays a skeleton's animations on its game object. The art is not shipped:
     /// the skeleton has the animations that its placeholder in the bundle names (see AssetBundle.cs),
     /// and any other that is played; it draws nothing. The skeleton's data is the art's, shared by the
-    /// prefab's copies; each copy poses and plays its own. SetAnimation, IsPlayAwit and IsNeedCheckPlayAwait are the game's own additions.
+    /// prefab's copies; each copy poses and plays its own. SetAnimation, IsPlayAwit and
+    /// IsNeedCheckPlayAwait are the game's own additions.
     /// </summary>
     public class SkeletonAnimation : MonoBehaviour
     {

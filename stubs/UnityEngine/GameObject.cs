@@ -19,7 +19,8 @@
 // and GetComponent returns null when the part is missing.
 //
 // Components that are UI parts (UIBehaviour and its subclasses but the scene's Physics2DRaycaster, Canvas,
-// CanvasGroup, CanvasRenderer) switch the object's Transform to a RectTransform when added, as the engine's RequireComponent does.
+// CanvasGroup, CanvasRenderer) switch the object's Transform to a RectTransform when added, as the
+// engine's RequireComponent does.
 using System;
 using System.Collections.Generic;
 
