@@ -316,6 +316,11 @@ namespace Scene
             // The player is put in the gather state even when no object data or table row is
             // found.
             player.CurrBehaviorStatus = BehaviorStatus.CutTree;
+            // The hero walking off in mid-gather cancels it (StartMove, removed again by the finish).
+            if (player.IsMainCharacter)
+            {
+                player.Move.RegisterStartMoveCallback(StartMove);
+            }
         }
 
         //当角色方向与树对应方向不对称时，角色需要转身，砍树才正确
