@@ -168,7 +168,8 @@ namespace StandInServer
 
         /// <summary>
         /// The units of the scene file: every object of an item born at once in a phase born at
-        /// once, where the file places it. They are the units on the player's map now.
+        /// once, where the file places it, but those the player has gathered. They are the units on
+        /// the player's map now.
         /// </summary>
         private void AddSceneUnits(Player player, sc_swap_scene reply)
         {
@@ -191,6 +192,10 @@ namespace StandInServer
                         string[] at = ((string)obj.Attribute("bornPosition")).Split(',');
                         unit_data_t unit = new unit_data_t();
                         unit.uid = reply.map_id * 1000000 + (uint)item.Attribute("id") * 1000 + (uint)obj.Attribute("id");
+                        if (player.Gathered.Contains(unit.uid))
+                        {
+                            continue;
+                        }
                         unit.id = (uint)obj.Attribute("npc");
                         unit.type = (enum_unit_type)Enum.Parse<Data.Scene.SceneObjectType>((string)obj.Attribute("type"));
                         unit.phase_id = (uint)phase.Attribute("id");

@@ -1,5 +1,6 @@
 // Stand-in for the game's servers: a role that entered the online server, and what the server keeps
-// of it (its bag, attributes, equipment, pets, chips, bits, friends, home and the units on its map).
+// of it (its bag, attributes, equipment, pets, chips, bits, friends, home, the units on its map and its
+// gather).
 // It outlives a dropped connection, so the client can come back with cs_player_reconnect and its token.
 using System.Collections.Generic;
 using onlineproto;
@@ -57,5 +58,13 @@ namespace StandInServer
         /// since, where they are now.
         /// </summary>
         public SortedDictionary<uint, unit_data_t> MapUnits = new SortedDictionary<uint, unit_data_t>();
+        /// <summary>
+        /// The uid of the unit its gather under way is on (cs_start_cut_tree), 0 when none is.
+        /// </summary>
+        public uint GatherUid;
+        /// <summary>
+        /// The scene units it has gathered, which its scenes no longer open with.
+        /// </summary>
+        public HashSet<uint> Gathered = new HashSet<uint>();
     }
 }

@@ -1,7 +1,7 @@
 // Stand-in for the game's servers: the online server's answers to the player's own requests that a
 // job waits for (going home and changing its furniture, the home's device and greenhouse poll, an
 // exchange, the treadmill, a welfare award, friends, equipping, a pet's skin, the nono's follow, a
-// chip, bits, picking up an item, pushing a box), each the reply that command.xml pairs with the
+// chip, bits, picking up an item, pushing a box, gathering), each the reply that command.xml pairs with the
 // request, built from the request and from what the server keeps of the player (Player). A request
 // it cannot meet gets the errno.xml code saying why. Orders and purchases (cs_get_order_id,
 // cs_iap_validate) are not answered: the billing stand-in never pays.
@@ -85,6 +85,10 @@ namespace StandInServer
             else if (request is cs_start_push_item)
             {
                 error = StartPush(connection, (cs_start_push_item)request);
+            }
+            else if (request is cs_start_cut_tree || request is cs_finish_cut_tree || request is cs_cancel_cut_tree)
+            {
+                error = Gather(connection, request);
             }
             else if (request is cs_get_welfare_award)
             {
@@ -448,6 +452,39 @@ namespace StandInServer
             reply.x = unit.x;
             reply.y = unit.y;
             Reply(connection, reply);
+            return 0;
+        }
+
+        /// <summary>
+        /// A gather starts on a unit on the player's map and is kept under way until it finishes,
+        /// when the unit leaves the map for good (star_id 0: no star energy), or is cancelled, when
+        /// the hero walks off. A start on a unit not there, and a finish or cancel with no gather
+        /// under way, are refused.
+        /// </summary>
+        private uint Gather(Connection connection, object request)
+        {
+            Player player = connection.Player;
+            cs_start_cut_tree start = request as cs_start_cut_tree;
+            uint uid = start != null ? start.uid : player.GatherUid;
+            if (uid == 0 || !player.MapUnits.ContainsKey(uid))
+            {
+                return ErrorIds.NotFound;
+            }
+            player.GatherUid = start != null ? uid : 0;
+            if (start != null)
+            {
+                Reply(connection, new sc_start_cut_tree { userid = player.Account.UserId, uid = uid });
+            }
+            else if (request is cs_finish_cut_tree)
+            {
+                player.MapUnits.Remove(uid);
+                player.Gathered.Add(uid);
+                Reply(connection, new sc_finish_cut_tree { userid = player.Account.UserId, uid = uid, star_id = 0 });
+            }
+            else
+            {
+                Reply(connection, new sc_cancel_cut_tree { userid = player.Account.UserId, uid = uid });
+            }
             return 0;
         }
 

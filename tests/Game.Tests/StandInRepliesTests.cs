@@ -25,8 +25,8 @@ namespace Game.Tests
     /// handlers: the hero's hp and speed in a swapped scene, going home and its furniture, leaving
     /// it, the bag grids of placed pieces, the home's poll, a room's repair, the treadmill, a
     /// welfare award, friends, equipping, a pet's skin, the nono's follow, a chip, a bit, picking
-    /// up a fallen item, pushing the box; and the update url the web server serves, with which a
-    /// split pack is found.
+    /// up a fallen item, pushing the box, gathering it; and the update url the web server serves,
+    /// with which a split pack is found.
     /// </summary>
     public class StandInRepliesTests : TestWorld
     {
@@ -305,6 +305,35 @@ namespace Game.Tests
             Assert.True(RunUntil(() => box.transform.position.x > 8.3f));
             Assert.Equal(8.32f, box.transform.position.x, 3);
             Assert.Equal(4.5f, box.transform.position.y, 3);
+        }
+
+        [Fact]
+        public void TheBoxsGatherIsCancelledByAWalkOffAndOnceFinishedTheBoxIsOffTheMapForGood()
+        {
+            EnterMap1();
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1005002) != null));
+            // A tap on the box walks the hero to it and its gather starts; walking off cancels it.
+            Tap(new Vector2(8, 4.5f));
+            Assert.True(RunUntil(() => Util.PlayerMgr.Hero.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.CutTree, 20));
+            Tap(new Vector2(6, 3));
+            Assert.True(RunUntil(() => Util.PlayerMgr.Hero.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.None));
+            Assert.True(RunUntil(() => Util.PlayerMgr.Hero.CurrActionStatus == SceneUtil.InteractionSceneSpine.ActionStatus.Await));
+
+            // Gathered again to its end (the call-back of the hero's gather action), the box goes.
+            Tap(new Vector2(8, 4.5f));
+            Assert.True(RunUntil(() => Util.PlayerMgr.Hero.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.CutTree, 20));
+            global::Scene.SceneProtocolAgent.Instance.CSCutTreeEnd();
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1005002) == null));
+            Assert.Equal(global::Data.Scene.BehaviorStatus.None, Util.PlayerMgr.Hero.CurrBehaviorStatus);
+
+            // A start on it now is refused, and the map entered again opens without it.
+            global::Scene.SceneProtocolAgent.Instance.StartCutTree(NpcData(1005002, 5, new Vector2(8, 4.5f)));
+            Assert.True(RunUntil(() => !global::Scene.CutTreeManager.Instance.B_StartCutTree, 2));
+            Assert.Equal("目标不存在", LastTip());
+            GoHome();
+            Util.PlayerMgr.HeroLeaveHome();
+            Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1005001) != null, 20));
+            Assert.Null(MapManager.Instance.GetGameObjectByUid(1005002));
         }
 
         [Fact]
