@@ -192,6 +192,35 @@ namespace Game.Tests
             Assert.False(Util.PlayerMgr.JumpBorn);
         }
 
+        /// <summary>
+        /// A player walks and idles with the actions that the shipped MapPath row names: in map 1
+        /// the row of the grid under him, at home the home's own row (20001), which a player
+        /// entering the home takes.
+        /// </summary>
+        [Fact]
+        public void PlayersWalkAndIdleWithTheActionsOfTheirMapPathRowInMap1AndAtHome()
+        {
+            EnterMap1();
+            SceneUtil.Player hero = Util.PlayerMgr.Hero;
+            Tap(new Vector2(4, 2));
+            Assert.True(RunUntil(() => hero.CurrActionName == "walk"));
+            Assert.True(RunUntil(() => hero.CurrActionName == "await"));
+            Assert.True(Vector2.Distance(new Vector2(4, 2), hero.Position) < 0.01f);
+
+            // At home the hero keeps what he took; one entering the home (a visitor) has only the
+            // home's row to take it from.
+            FrameLoop.Run(2);
+            HomeFromMap1();
+            Tap(new Vector2(2, -2));
+            Assert.True(RunUntil(() => hero.CurrActionName == "walk"));
+            Assert.True(RunUntil(() => hero.CurrActionName == "await"));
+            Assert.True(Vector2.Distance(new Vector2(2, -2), hero.Position) < 0.01f);
+            sc_player_enter visitor = new sc_player_enter();
+            visitor.player_data_list.Add(PlayerData(8, "visitor", 1, -2));
+            Send(visitor);
+            Assert.True(RunUntil(() => Util.PlayerMgr.GetPlayerByUserId(8)?.CurrActionName == "await"));
+        }
+
         // ---------- home ----------
 
         // The shipped wooden chair: device 1, item 40100.
@@ -206,7 +235,11 @@ namespace Game.Tests
         {
             EnterMap1();
             FrameLoop.Run(2);
+            HomeFromMap1(fitments);
+        }
 
+        void HomeFromMap1(params fitment_info_t[] fitments)
+        {
             Lua("Manager.PlayerManager.Instance:HeroToHome()");
             Assert.Equal(HeroId, Received<cs_switch_home>().hostid);
             Send(new sc_swap_scene { raid_id = 10000 });
