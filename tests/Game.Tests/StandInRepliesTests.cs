@@ -319,10 +319,9 @@ namespace Game.Tests
             Assert.True(RunUntil(() => Util.PlayerMgr.Hero.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.None));
             Assert.True(RunUntil(() => Util.PlayerMgr.Hero.CurrActionStatus == SceneUtil.InteractionSceneSpine.ActionStatus.Await));
 
-            // Gathered again to its end (the call-back of the hero's gather action), the box goes.
+            // Gathered again to its end, the box goes.
             Tap(new Vector2(8, 4.5f));
             Assert.True(RunUntil(() => Util.PlayerMgr.Hero.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.CutTree, 20));
-            global::Scene.SceneProtocolAgent.Instance.CSCutTreeEnd();
             Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1005002) == null));
             Assert.Equal(global::Data.Scene.BehaviorStatus.None, Util.PlayerMgr.Hero.CurrBehaviorStatus);
 
