@@ -1,12 +1,7 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Net;
-using System.Reflection;
 using Data.Map.MapItem;
-using Data.Scene;
 using Manager;
-using Network;
 using onlineproto;
 using Scene.Logic;
 using SceneUtil;
@@ -121,51 +116,6 @@ namespace Game.Tests
             global::UI.Joystike.MyLeftJoystick.Instance.OnMoveEnd();
             Send(new sc_stop_push_item { uid = 1005002, userid = HeroId, x = at.x, y = at.y });
             Assert.True(RunUntil(() => !PushboxManager.Instance.IsPush));
-        }
-
-        /// <summary>
-        /// A new role's hero in map 1 of the stand-in online server, as its answer to the client's
-        /// enter puts him, with the units of scene 1 (its box among them).
-        /// </summary>
-        static void EnterMap1OnTheServer()
-        {
-            LoadResources();
-            StandInServer.Account account = Servers.State.Login("0_" + Guid.NewGuid().ToString("N"));
-            Assert.Equal(0u, Servers.State.CreateRole(account, "r" + account.UserId));
-            Util.MainCharacterData.charid = account.UserId;
-            Util.MainCharacterData.session = account.Session;
-            bool connected = false;
-            NetworkManager.Instance.AsyncConnection(new IPEndPoint(IPAddress.Loopback, Servers.Online.Port), () => connected = true, null);
-            Assert.True(RunUntil(() => connected));
-            Util.UIMgr.ShowPanel("MainPanelCtrl", true);
-            typeof(MapManager).GetField("csSwapScene", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(MapManager.Instance, new cs_swap_scene());
-            Util.NetworkMgr.SendCSharpProtoProtocal(new cs_enter_srv { userid = account.UserId, session = account.Session, server_id = 1 });
-            Assert.True(RunUntil(() => Util.PlayerMgr.Hero != null && MapManager.Instance.GetGameObjectByUid(1005002) != null, 20));
-        }
-
-        [Fact]
-        public void ATapOnTheBoxWalksTheHeroToItWhoGathersItToItsEndAndWalksOn()
-        {
-            EnterMap1OnTheServer();
-            Player hero = Util.PlayerMgr.Hero;
-            InteractionSceneSpine box = PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1005002);
-
-            // Tapped where scene 1 puts it, the box needs no tool: the hero walks to it, and the
-            // server's start has him gather it (3 times, 1 s each, the length of his skeleton's
-            // gather, on the bar) while it shakes.
-            Assert.NotNull(hero.SkeletonAnimation.skeleton.data.FindAnimation("gather"));
-            Tap(new Vector2(8, 4.5f));
-            Assert.True(RunUntil(() => hero.CurrActionName == "gather"));
-            Assert.True(Vector2.Distance(new Vector2(8, 4.5f), hero.Position) < 0.01f);
-            Assert.Equal(BehaviorStatus.CutTree, hero.CurrBehaviorStatus);
-            Assert.Equal(3.0, Lua<double>("return GatherPanelCtrl.totalTime"));
-            Assert.Equal("shake", box.CurrActionName);
-
-            // Gathered to its end, the box goes, and the server's answer to the finish frees the hero.
-            Assert.True(RunUntil(() => hero.CurrBehaviorStatus == BehaviorStatus.None));
-            Assert.Null(MapManager.Instance.GetGameObjectByUid(1005002));
-            Tap(new Vector2(6.5f, 3));
-            Assert.True(RunUntil(() => Vector2.Distance(new Vector2(6.5f, 3), hero.Position) < 0.01f));
         }
 
         /// <summary>

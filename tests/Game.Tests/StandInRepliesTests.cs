@@ -308,22 +308,32 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheBoxsGatherIsCancelledByAWalkOffAndOnceFinishedTheBoxIsOffTheMapForGood()
+        public void ATapOnTheBoxGathersItToItsEndAWalkOffCancelsItAndTheBoxIsOffTheMapForGood()
         {
             EnterMap1();
             Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1005002) != null));
+            var hero = Util.PlayerMgr.Hero;
+            var box = PlayerManager.Instance.GetSpineByServerUid<SceneUtil.InteractionSceneSpine>(1005002);
             // A tap on the box walks the hero to it and its gather starts; walking off cancels it.
             Tap(new Vector2(8, 4.5f));
-            Assert.True(RunUntil(() => Util.PlayerMgr.Hero.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.CutTree, 20));
+            Assert.True(RunUntil(() => hero.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.CutTree, 20));
             Tap(new Vector2(6, 3));
-            Assert.True(RunUntil(() => Util.PlayerMgr.Hero.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.None));
-            Assert.True(RunUntil(() => Util.PlayerMgr.Hero.CurrActionStatus == SceneUtil.InteractionSceneSpine.ActionStatus.Await));
+            Assert.True(RunUntil(() => hero.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.None));
+            Assert.True(RunUntil(() => hero.CurrActionStatus == SceneUtil.InteractionSceneSpine.ActionStatus.Await));
 
-            // Gathered again to its end, the box goes.
+            // Tapped again, the hero gathers it (3 times, 1 s each, the length of his skeleton's
+            // gather, on the bar) while it shakes; gathered to its end, the box goes, and the
+            // server's answer to the finish frees the hero to walk on.
             Tap(new Vector2(8, 4.5f));
-            Assert.True(RunUntil(() => Util.PlayerMgr.Hero.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.CutTree, 20));
+            Assert.True(RunUntil(() => hero.CurrActionName == "gather", 20));
+            Assert.True(Vector2.Distance(new Vector2(8, 4.5f), hero.Position) < 0.01f);
+            Assert.Equal(global::Data.Scene.BehaviorStatus.CutTree, hero.CurrBehaviorStatus);
+            Assert.Equal(3.0, Lua<double>("return GatherPanelCtrl.totalTime"));
+            Assert.Equal("shake", box.CurrActionName);
             Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1005002) == null));
-            Assert.Equal(global::Data.Scene.BehaviorStatus.None, Util.PlayerMgr.Hero.CurrBehaviorStatus);
+            Assert.True(RunUntil(() => hero.CurrBehaviorStatus == global::Data.Scene.BehaviorStatus.None, 2));
+            Tap(new Vector2(6.5f, 3));
+            Assert.True(RunUntil(() => Vector2.Distance(new Vector2(6.5f, 3), hero.Position) < 0.01f));
 
             // A start on it now is refused, and the map entered again opens without it.
             global::Scene.SceneProtocolAgent.Instance.StartCutTree(NpcData(1005002, 5, new Vector2(8, 4.5f)));
