@@ -57,7 +57,7 @@ public class Debuger
         // across threads. Without it, two callers could each start a new file.
         lock (m_lock)
         {
-            if (!Directory.Exists(logPath))
+            if (logPath.Length > 0 && !Directory.Exists(logPath))
             {
                 Directory.CreateDirectory(logPath);
             }
@@ -110,8 +110,8 @@ public class Debuger
     }
 
     /// <summary>
-    /// A null argument is dropped rather than kept in its slot, so later values move down an index.
-    /// For example, (null, 5) yields [5], and "{1}" then finds no value.
+    /// A null argument keeps its slot and formats as empty, so later values keep their index.
+    /// For example, (null, 5) yields [null, 5, ...], and "{1}" then finds 5.
     /// </summary>
     private static object[] GetArray(object arg1 = null, object arg2 = null, object arg3 = null, object arg4 = null, object arg5 = null, object arg6 = null, object arg7 = null, object arg8 = null, object arg9 = null, object arg10 = null)
     {
@@ -119,10 +119,7 @@ public class Debuger
 
         foreach (object obj in new object[] { arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10 })
         {
-            if (obj != null)
-            {
-                rs.Add(obj);
-            }
+            rs.Add(obj);
         }
 
         return rs.ToArray();
@@ -142,7 +139,7 @@ public class Debuger
         //获取代过参数的数组
         object[] array = GetArray(arg1, arg2, arg3, arg4, arg5, arg6, arg7, arg8, arg9, arg10);
         // Literal braces in the message must be written as "{{" and "}}", and every placeholder
-        // index must be below the count of non-null arguments.
+        // index must be below the count of argument slots.
         str = string.Format(str.ToString(), array);
         str += CurrentTime;
 
