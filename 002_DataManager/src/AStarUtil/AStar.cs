@@ -486,7 +486,7 @@ namespace AStarUtil
                     }
                 }
 
-                return new Vector3(_nodes[(int)grid.x, (int)grid.y].WorldPosition.x, pRD.y, _nodes[(int)grid.x, (int)grid.y].WorldPosition.z);
+                return new Vector3(_nodes[(int)grid.x, (int)grid.y].WorldPosition.x / ConstDefine.AppConst.UNITY_TO_PIXELS, pRD.y, _nodes[(int)grid.x, (int)grid.y].WorldPosition.z / ConstDefine.AppConst.UNITY_TO_PIXELS);
             }
             if (direction == "down")
             {
@@ -499,7 +499,7 @@ namespace AStarUtil
                     }
                 }
 
-                return new Vector3(_nodes[(int)grid.x, (int)grid.y].WorldPosition.x, pLT.y, _nodes[(int)grid.x, (int)grid.y].WorldPosition.z);
+                return new Vector3(_nodes[(int)grid.x, (int)grid.y].WorldPosition.x / ConstDefine.AppConst.UNITY_TO_PIXELS, pLT.y, _nodes[(int)grid.x, (int)grid.y].WorldPosition.z / ConstDefine.AppConst.UNITY_TO_PIXELS);
             }
             if (direction == "left")
             {
@@ -512,7 +512,7 @@ namespace AStarUtil
                     }
                 }
 
-                return new Vector3(pLT.x, _nodes[(int)grid.x, (int)grid.y].WorldPosition.y, _nodes[(int)grid.x, (int)grid.y].WorldPosition.z);
+                return new Vector3(pLT.x, _nodes[(int)grid.x, (int)grid.y].WorldPosition.y / ConstDefine.AppConst.UNITY_TO_PIXELS, _nodes[(int)grid.x, (int)grid.y].WorldPosition.z / ConstDefine.AppConst.UNITY_TO_PIXELS);
             }
             if (direction == "right")
             {
@@ -525,7 +525,7 @@ namespace AStarUtil
                     }
                 }
 
-                return new Vector3(pRD.x, _nodes[(int)grid.x, (int)grid.y].WorldPosition.y, _nodes[(int)grid.x, (int)grid.y].WorldPosition.z);
+                return new Vector3(pRD.x, _nodes[(int)grid.x, (int)grid.y].WorldPosition.y / ConstDefine.AppConst.UNITY_TO_PIXELS, _nodes[(int)grid.x, (int)grid.y].WorldPosition.z / ConstDefine.AppConst.UNITY_TO_PIXELS);
             }
 
             return Vector3.zero;
