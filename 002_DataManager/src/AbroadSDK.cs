@@ -133,6 +133,7 @@ public class AbroadSDK : SingletonComponent<AbroadSDK> {
             {
                 // Print post identifier of the shared content
                 Debug.Log(result.PostId);
+                backFunc();
             }
             else
             {
