@@ -51,7 +51,7 @@ namespace Data.AutoWalk
                         awItem.scene = uint.Parse(section.Attribute("scene"));
                         awItem.des = CheckXmlHasAttr(section, "des");
                         ArrayList list = section.Children;
-                        int len = list.Count;
+                        int len = list != null ? list.Count : 0;
                         List<AutoWalkStepItem> awsIList = new List<AutoWalkStepItem>();
                         for (int j = 0; j < len; ++j)
                         {
