@@ -54,7 +54,7 @@ namespace Data.Description
                         item.des = CheckXmlHasAttr(section, "title");
 
                         ArrayList subChildren = section.Children;
-                        for (int j = 0, jmax = subChildren.Count; j < jmax; j++)
+                        for (int j = 0, jmax = (subChildren != null ? subChildren.Count : 0); j < jmax; j++)
                         {
                             SecurityElement notice = (SecurityElement)subChildren[j];
                             
