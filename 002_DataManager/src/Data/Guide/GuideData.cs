@@ -44,7 +44,7 @@ namespace Data.Guide
 
                         ArrayList children = section.Children;
 
-                        for (int j = 0, jmax = children.Count; j < jmax; j++)
+                        for (int j = 0, jmax = (children != null ? children.Count : 0); j < jmax; j++)
                         {
                             SecurityElement subSection = (SecurityElement)children[j];
 
