@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Security;
 using Newtonsoft.Json;
 using UnityEngine;
@@ -34,7 +35,7 @@ namespace Data.Map
                 SecurityElement section = (SecurityElement) xml.Children[i];
                 // Every top-level child gets an entry, even if it holds no "Item" elements.
                 var mapItemList = new List<MapDataItem>();
-                for (int j = 0, jmax = (section.Children.Count); j < jmax; j++)
+                for (int j = 0, jmax = (section.Children == null ? 0 : section.Children.Count); j < jmax; j++)
                 {
                     SecurityElement subSection = (SecurityElement) section.Children[j];
                     if (subSection.Tag == "Item")
@@ -47,16 +48,16 @@ namespace Data.Map
                         string[] scaleArray = scale.Split(',');
                         // scale is "x,y"; z is fixed at 1, but only x and y are kept when the
                         // value is stored in a Vector2.
-                        item.scale = new Vector3(float.Parse(scaleArray[0]), float.Parse(scaleArray[1]), 1);
+                        item.scale = new Vector3(float.Parse(scaleArray[0], CultureInfo.InvariantCulture), float.Parse(scaleArray[1], CultureInfo.InvariantCulture), 1);
                         string pos = subSection.Attribute("position").ToString();
                         string[] posArray = pos.Split(',');
-                        item.position = new Vector2(float.Parse(posArray[0]), float.Parse(posArray[1]));
+                        item.position = new Vector2(float.Parse(posArray[0], CultureInfo.InvariantCulture), float.Parse(posArray[1], CultureInfo.InvariantCulture));
                         
                         string rotation = subSection.Attribute("rotation").ToString();
                         string[] rotationArray = rotation.Split(',');
                         // rotation needs three comma-separated parts, for example "0,0,90".
-                        item.rotation =new Vector3(float.Parse(rotationArray[0]),float.Parse(rotationArray[1]),float.Parse(rotationArray[2]));
-                        item.offsetY = float.Parse( subSection.Attribute("offsetY").ToString());
+                        item.rotation =new Vector3(float.Parse(rotationArray[0], CultureInfo.InvariantCulture),float.Parse(rotationArray[1], CultureInfo.InvariantCulture),float.Parse(rotationArray[2], CultureInfo.InvariantCulture));
+                        item.offsetY = float.Parse( subSection.Attribute("offsetY").ToString(), CultureInfo.InvariantCulture);
                         item.OrderLayer = int.Parse(subSection.Attribute("OrderLayer").ToString());
                         item.color = subSection.Attribute("color");
                         mapItemList.Add(item);
