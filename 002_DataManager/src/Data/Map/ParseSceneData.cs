@@ -455,8 +455,8 @@ namespace Data.Map
 					float y = 0f;
 					ParseSceneData.ParseStringToVector2(element.Attribute("hotArea"), out x, out y);
 					sceneObject.hotArea = new Vector2(x, y);
-					// Format is "x,y[,startLimit,tips]"; with exactly three parts, reading index 3
-					// throws IndexOutOfRangeException.
+					// Format is "x,y[,startLimit[,tips]]"; tips is read only when a fourth part
+					// is present.
 					string[] array2 = element.Attribute("hotArea").Split(new char[]
 					{
 						','
@@ -464,7 +464,10 @@ namespace Data.Map
 					if (array2.Length > 2)
 					{
 						sceneObject.hotAreaStartLimit = Utils.StringUtil.StringToUint(array2[2], string.Empty);
-						sceneObject.hotAreaTips = Utils.StringUtil.StringToUint(array2[3], string.Empty);
+						if (array2.Length > 3)
+						{
+							sceneObject.hotAreaTips = Utils.StringUtil.StringToUint(array2[3], string.Empty);
+						}
 					}
 				}
 				flag = Utils.AttributeUtil.AttributeVerification(element, "hotFunc");
