@@ -50,7 +50,7 @@ namespace Data.Prize
                         activeConditionItem.Des = section.Attribute("Des");
                         List<ConditionItem> conditionItems = new List<ConditionItem>();
                         ArrayList innodeList = section.Children;
-                        int inNodeCount = innodeList.Count;
+                        int inNodeCount = innodeList != null ? innodeList.Count : 0;
                         for (int j = 0; j < inNodeCount; j++)
                         {
                             SecurityElement condition = (SecurityElement)innodeList[j];
