@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Security;
 using Utils;
 
@@ -64,9 +65,9 @@ namespace Data.Prize{
 						List<PrizeXmlPrizeItem> prizeOut = new List<PrizeXmlPrizeItem>();
 						List<PrizeXmlPrizeItem> prizeDataOut = new List<PrizeXmlPrizeItem>();
 
-						// A Prize with no child elements makes childlist null and throws here.
+						// A Prize with no child elements makes childlist null and yields empty lists.
 						ArrayList childlist = child.Children;
-						int listCount = childlist.Count;
+						int listCount = childlist != null ? childlist.Count : 0;
 						for(var j =0; j < listCount;j++)
 						{
 							//获取in和out的child
@@ -178,9 +179,9 @@ namespace Data.Prize{
 					{
 						prizeOut.level = 0;
 					}
-					// float.Parse uses the current culture, so a comma decimal locale can misread
-					// values like "0.5".
-					prizeOut.awardRate = float.Parse(CheckXmlHasAttr(child,"AwardRate"));
+					// Parsed with the invariant culture so values like "0.5" read the same in
+					// every locale.
+					prizeOut.awardRate = float.Parse(CheckXmlHasAttr(child,"AwardRate"), CultureInfo.InvariantCulture);
 					prizeOut.star = uint.Parse(CheckXmlHasAttr(child,"Star"));
 					
 					list.Add(prizeOut);
