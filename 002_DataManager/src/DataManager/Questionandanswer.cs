@@ -101,9 +101,9 @@ namespace DataManager
         {
             QuestionandanswerItem info = null;
             long index = -1L;
-            if (this.TableIndex.TryGetValue(rightanswerID, out uint index2))
+            if (this.TableIndex.TryGetValue(id, out uint index2))
             {
-                index = this.TableIndex[rightanswerID];
+                index = this.TableIndex[id];
             }
             if (index != -1L)
             {
