@@ -139,11 +139,12 @@ namespace DefinedEvent
                             funList = this._attrListiner.GetValue(attrId);
                             if (funList != null)
                             {
-                                // The count is taken before the loop, so a callback that removes
-                                // from this list during the call can push the index past the end.
-                                for (int i = 0, len = funList.Count; i < len; ++i)
+                                // Callbacks run from a copy, so one that removes from this list
+                                // during the call does not disturb the loop.
+                                LuaFunction[] callList = funList.ToArray();
+                                for (int i = 0, len = callList.Length; i < len; ++i)
                                 {
-                                    funList[i].Call();
+                                    callList[i].Call();
                                 }
                             }
                         }
