@@ -9,10 +9,10 @@ using System;
 public class HandMoveManger : MonoBehaviour
 {
     /// <summary>
-    /// Swipe threshold is 5% of screen width, e.g. 54 px on a 1080-wide screen. It is set again in
+    /// Swipe threshold is 5% of screen width, e.g. 54 px on a 1080-wide screen. It is set in
     /// Start.
     /// </summary>
-    private float fingerActionSensitivity = Screen.width * 0.05f;  //手指移动敏感度  
+    private float fingerActionSensitivity;  //手指移动敏感度  
     private float fingerBeginX;  //手指开始位置  
     private float fingerBeginY;
     private float fingerCurrentX;  //手指滑动的长度和  
