@@ -425,7 +425,8 @@ namespace Home
         }
 
         /// <summary>
-        /// Picks a new index different from selePosIndex and then runs the pending callback once.
+        /// Picks a new index different from selePosIndex (or the only index when there is just one)
+        /// and then runs the pending callback once.
         /// </summary>
         private void GetRandomPosIndex()
         {
@@ -433,10 +434,10 @@ namespace Home
             {
                 return;
             }
-            // The int overload of Random.Range excludes its upper bound, so the last position is
-            // never chosen; with a length of 1 or 2 only index 0 comes back.
-            int ranIndex = UnityEngine.Random.Range(0, coordinateVect.Length - 1);
-            if (ranIndex != selePosIndex)
+            // The int overload of Random.Range excludes its upper bound, so the full length is
+            // passed; a single position is accepted even when it repeats.
+            int ranIndex = UnityEngine.Random.Range(0, coordinateVect.Length);
+            if (ranIndex != selePosIndex || coordinateVect.Length == 1)
             {
                 selePosIndex = ranIndex;
                 if (getPosIndexAct != null)
@@ -446,8 +447,7 @@ namespace Home
                 }
             }
             else {
-                // Retries when the same index comes up; once selePosIndex is 0 and only index 0
-                // can be drawn, this recursion never ends.
+                // Retries when the same index comes up.
                 GetRandomPosIndex();
             }
         }
