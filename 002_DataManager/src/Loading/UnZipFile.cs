@@ -60,6 +60,7 @@ namespace Loading
             this._desDir = desDir;
             this._unZipFilePrefix = unZipFilePrefix;
             this._fileName = Path.GetFileName(this._zipFile);
+            this._tryTimes = 0;
             this.Unzip();
         }
 
