@@ -122,14 +122,14 @@ namespace Logic
                 MoveRoadData dataTopLeft = new MoveRoadData(new Vector2Int32
                 {
                     x = patrolRect.x,
-                    z = patrolRect.z + patrolRect.height,
+                    z = patrolRect.z - patrolRect.height,
                 });
                 this._targetPositions.Push(dataTopLeft);
 
                 MoveRoadData dataTopRight = new MoveRoadData(new Vector2Int32
                 {
                     x = patrolRect.x + patrolRect.width,
-                    z = patrolRect.z + patrolRect.height,
+                    z = patrolRect.z - patrolRect.height,
                 });
                 this._targetPositions.Push(dataTopRight);
 
@@ -153,28 +153,28 @@ namespace Logic
                 MoveRoadData dataTopLeft = new MoveRoadData(new Vector2Int32
                 {
                     x = patrolRect.x + patrolRect.width,
-                    z = patrolRect.z + patrolRect.height,
+                    z = patrolRect.z - patrolRect.height,
                 });
                 this._targetPositions.Push(dataTopLeft);
 
                 MoveRoadData dataTopRight = new MoveRoadData(new Vector2Int32
                 {
                     x = patrolRect.x,
-                    z = patrolRect.z + patrolRect.height,
+                    z = patrolRect.z - patrolRect.height,
                 });
                 this._targetPositions.Push(dataTopRight);
 
                 MoveRoadData dataMiddleLeft = new MoveRoadData(new Vector2Int32
                 {
                     x = patrolRect.x,
-                    z = patrolRect.z + patrolRect.height / 2,
+                    z = patrolRect.z - patrolRect.height / 2,
                 });
                 this._targetPositions.Push(dataMiddleLeft);
 
                 MoveRoadData dataMiddleRight = new MoveRoadData(new Vector2Int32
                 {
                     x = patrolRect.x + patrolRect.width,
-                    z = patrolRect.z + patrolRect.height / 2,
+                    z = patrolRect.z - patrolRect.height / 2,
                 });
                 this._targetPositions.Push(dataMiddleRight);
 
@@ -206,7 +206,7 @@ namespace Logic
             // Next excludes its upper bound, so x runs from patrolRect.x to patrolRect.x + width -
             // 1; a width of 0 returns patrolRect.x, and a negative one makes Next throw.
             position.x = m_random.Next(patrolRect.x, patrolRect.x + patrolRect.width);
-            position.z = m_random.Next(patrolRect.z, patrolRect.z + patrolRect.height);
+            position.z = m_random.Next(patrolRect.z - patrolRect.height, patrolRect.z);
             return position;
         }
 
