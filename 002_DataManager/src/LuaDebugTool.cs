@@ -37,19 +37,24 @@ public class LuaDebugTool
             int index = 0;
             foreach (var item in arr)
             {
-                string temp = item.ToString();
+                string temp = item == null ? "Null" : item.ToString();
                 infoList.Add(new LuaValueInfo { name = "[" + index + "]", valueStr = temp.ToString(), valueType = temp.GetType().ToString(), isValue = checkIsValue(temp.GetType()) });
                 index++;
             }
             return infoList;
         }
-        else if (type.IsGenericType)
+        else if (type.IsGenericType && obj is System.Collections.IList)
         {
             //List<>类型
             int count = (int)type.GetProperty("Count").GetValue(obj, null);
             for (int i = 0; i < count; i++)
             {
                 object value = type.GetProperty("Item").GetValue(obj, new object[] { i });
+                if (value == null)
+                {
+                    infoList.Add(new LuaValueInfo { name = "[" + i + "]", valueStr = "Null", valueType = " ", isValue = false });
+                    continue;
+                }
                 infoList.Add(new LuaValueInfo { name = "[" + i + "]", valueStr = value.ToString(), valueType = value.GetType().ToString(), isValue = checkIsValue(value.GetType()) });
             }
             return infoList;
