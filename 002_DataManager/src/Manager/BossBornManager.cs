@@ -178,6 +178,7 @@ namespace Manager
             InteractionSceneSpine bossSpine = PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(_uidBoss);
             if (bossSpine == null)
             {
+                Util.LockScreen(false, "BossBornManager", true);
                 return;
             }
 
