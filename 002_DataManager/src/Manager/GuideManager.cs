@@ -374,6 +374,10 @@ namespace Manager
                     PressNextGuide(); //如果找不到则继续找下一步
                 }
             }
+            else if (!isFindUI)
+            {
+                PressNextGuide(); //如果找不到则继续找下一步
+            }
         }
 
         /// <summary>
@@ -985,6 +989,7 @@ namespace Manager
                                 // missing, the guide shows right away.
                                 break;
                             }
+                            yield return null;
                         }
                     }
                 }
