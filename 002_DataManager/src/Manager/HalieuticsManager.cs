@@ -22,6 +22,7 @@ namespace Manager
 
         private List<HalieuticsStuff> _halieuticsStuff = new List<HalieuticsStuff>();
         private System.Action<Player> _throwCompleteHandler;
+        private Player _netSeer;
         /// <summary>
         /// Flight time in seconds for a throw at the full throwRadius. Shorter throws scale
         /// linearly, so half the radius takes 0.3 s.
@@ -162,7 +163,7 @@ namespace Manager
             // Global setting 46 is a comma-separated list: prefab path, flight animation, landing
             // animation.
             string[] prefabPath = globalSetDataItem.name.Split(',');
-            Util.ResourceMgr.LoadPrefab(prefabPath[0], prefabPath[0], NetLoadedHandler);
+            Util.ResourceMgr.LoadPrefab(prefabPath[0], prefabPath[0], res => { _netSeer = seer; NetLoadedHandler(res); });
         }
 
         private void NetLoadedHandler(UnityEngine.Object[] res)
@@ -175,7 +176,7 @@ namespace Manager
 
             GameObject goNet = Object.Instantiate(res[0]) as GameObject;
             goNet.transform.SetParent(MapManager.Instance.PlayerParent);
-            goNet.transform.position = PlayerManager.Instance.Hero.Position;
+            goNet.transform.position = _netSeer.Position;
             goNet.GetComponent<MeshRenderer>().sortingLayerName = "TopLayer";
             SkeletonAnimation animation = goNet.GetComponent<SkeletonAnimation>();
             var globalSetDataItem = TableManager.GetInstance().GetGlobalSetDataByKey(46);
