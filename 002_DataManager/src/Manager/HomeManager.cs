@@ -684,7 +684,10 @@ namespace Manager
 					}
 					string sureStr = Util.GetLanguage(2370u);
 					List<NeedRepairItem> needRepairItem = new List<NeedRepairItem> ();
-					for (int i = 0; i < needItems.Length; i++) {
+					for (int i = 0; needItems != null && i < needItems.Length; i++) {
+						if (needItems [i] == null) {
+							continue;
+						}
 						NeedRepairItem nr = new NeedRepairItem ();
 						nr.id = needItems [i].id;
 						nr.count = needCount [i];
@@ -703,6 +706,9 @@ namespace Manager
 						} else {
 							string sayStr = Util.GetLanguage(2371u);
 							for (int i = 0; i < needItems.Length; i++) {
+								if (needItems [i] == null) {
+									continue;
+								}
 								string str= Util.Concat( needCount [i].ToString (),Util.GetLanguage(2292u), needItems [i].name);
 								sayStr += str;
 							}
@@ -2391,7 +2397,7 @@ namespace Manager
 						wall.DeviceId = GetDeviceIdByItemId (wall.ItemId);
 					}
 					ChangeNewWindow ((uint)availableOnlyId);
-				} else {
+				} else if (willChangeFur != null) {
 					ChangeNewFitment (willChangeFur.OnlyId, (uint)availableOnlyId);
 				}
 			}
@@ -2672,6 +2678,7 @@ namespace Manager
 								preData.DeviceId = deviceItems [j].id;
 								preData.OnlyId = (uint)availableIndex;
 								preData.RoomIndex = all [i];
+								preData.ItemId = currItem.id;
 								// Defaults sit at the room's column center, with walls 1.1 and
 								// floors -2 above each floor base. Room 7 gets a wall at (10.8,
 								// 14.3).
@@ -2703,6 +2710,7 @@ namespace Manager
 								preData.DeviceId = deviceItems [j].id;
 								preData.OnlyId = (uint)availableIndex;
 								preData.RoomIndex = all [i];
+								preData.ItemId = currItem.id;
 								float groundX = 10.8f * (all[i] % 3);
 								preData.ItemX = groundX ;
 								float groundY = -2f + 6.6f * (all[i] / 3) ;
@@ -2736,6 +2744,7 @@ namespace Manager
 				protooldid.room_no = (uint)newFur.RoomIndex;
 				proto.fitment_chg.Add (protooldid);
 				Network.NetworkManager.Instance.SendCSharpProtoProtocal<cs_home_fitment_change> (proto);
+				FurnitureItems.Add (newFur);
 				CreatFurItem (newFur);
 			}
 		}
