@@ -606,6 +606,11 @@ namespace Manager
                     {
                         this.UpdateSceneObjectItems(this._enterMapWillCreateNpc, true, false);
                     }
+                    else
+                    {
+                        this._sceneObjLoaded = true;
+                        this.LoadSceneNpcComplete();
+                    }
                     this._isAddWillCreate = true;
                 }
             }
