@@ -71,7 +71,7 @@ namespace Manager
                         // calls JumpRecover on every frame the hero stands there.
                         uint key = AStar.Instance.PathNodeType(Util.PlayerMgr.Hero.CurrentGrid);
                         MapPathItem mapPathItem = TableManager.GetInstance().GetMapPathDataByKey(key);
-                        bool show = mapPathItem.jumpType != 0 ? true : false;
+                        bool show = mapPathItem != null && mapPathItem.jumpType != 0 ? true : false;
                         if (!show)
                         {
                             Utils.Util.PlayerMgr.JumpRecover();
