@@ -859,7 +859,7 @@ namespace Manager
             if (listTactic.Count > 0)
             {
                 
-                for (int i = 1; i < this.listTactic.Count; i++)
+                for (int i = 0; i < this.listTactic.Count; i++)
                 {
                     if (this.listTactic[i].tactic_id == team)
                     {
