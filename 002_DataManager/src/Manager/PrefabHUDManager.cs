@@ -83,7 +83,8 @@ namespace Manager
                     }
                 }
 
-                // Dictionary.Add throws if the name is already registered.
+                // An earlier HUD registered under the same name is destroyed and replaced.
+                RemoveHud(name);
                 _dictHUD.Add(name, go);
                 if (initHandler != null)
                 {
