@@ -145,7 +145,10 @@ namespace Manager {
             }
             // 如果用的是自带的名字
             if (obj.name == PointredName || obj.name == PointnewName) {
-                _dic.Remove(obj);
+                Transform host = obj.transform.parent;
+                if (host != null && _dic.GetValue(host.gameObject) == obj) {
+                    _dic.Remove(host.gameObject);
+                }
                 Util.SafeDestroy(obj);
             }
             // 如果传入的是带有红点的物体
