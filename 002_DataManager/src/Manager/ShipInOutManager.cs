@@ -122,15 +122,15 @@ namespace Manager
                     simpleOff = Util.MapMgr.IsSeaPlanet ? 1.1f : 1.8f;
                     Vector3 finalPos = new Vector3(tpos.x, tpos.y + simpleOff, 0);
                     player.Position = finalPos;
-                    // HeroInComplete is attached for any player, not only the hero. NONE attaches
+                    // HeroInComplete runs only for the hero's ship. NONE attaches
                     // no callbacks at all.
-                    ship.SetCallBackFunction(player.Show, HeroInComplete);
+                    ship.SetCallBackFunction(player.Show, () => { if (player == Util.PlayerMgr.Hero) HeroInComplete(); });
 
                    
                     break;
                 case shipState.LEAVESTATE:
                     player.Show();
-                    ship.SetCallBackFunction(player.Hide, HeroOutComplete);
+                    ship.SetCallBackFunction(player.Hide, () => { if (player == Util.PlayerMgr.Hero) HeroOutComplete(); });
                     break;
             }
 
