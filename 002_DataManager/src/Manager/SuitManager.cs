@@ -248,14 +248,25 @@ namespace Manager
             // Expressions are cached per skeleton so that repeating the same id skips the reset.
             // The first call for a skeleton stores the id and always applies it.
             bool lsNeedReset = true;
-            // When the id changes, the stored value is not updated, so later calls compare against
-            // the first id recorded for that skeleton.
+            // When the id changes, the stored value is replaced, so later calls compare against
+            // the last id applied to that skeleton.
             if (_changeFaceDic.HasKey(ske))
             {
                 currState = _changeFaceDic.GetValue(ske);
                 if (currState == id)
                 {
                     lsNeedReset = false;
+                }
+                else
+                {
+                    for (int i = _changeFaceDic.Count - 1; i >= 0; --i)
+                    {
+                        if (_changeFaceDic.GetKeyAt(i) == ske)
+                        {
+                            _changeFaceDic.RemoveAt(i);
+                        }
+                    }
+                    _changeFaceDic.Add(ske, id);
                 }
             }
             else
