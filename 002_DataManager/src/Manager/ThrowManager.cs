@@ -59,6 +59,8 @@ namespace Manager
 			if(player.CurrActionStatus == InteractionSceneSpine.ActionStatus.Other)
 				return;
 			uint id = player.NpcData.userId;
+			if(_dictThrow.ContainsKey(id) && _dictThrow[id].enitity == null)
+				RemoveGoForPack(player);
 			ItemItem itemItem = TableManager.GetInstance().GetItemDataByKey(itemID);
 			
 			// The name encodes user and item. RemoveGoForPack passes it to RemoveBoneGameObject to
@@ -292,6 +294,8 @@ namespace Manager
 			stuff.enitity = entity;
 			stuff.radius = radius;
 			stuff.type = type;
+			if(_dictThrow.ContainsKey(userID) && _dictThrow[userID].enitity == null)
+				RemoveGoForPack(player);
 			if(_dictThrow.ContainsKey(userID))
 			{
 				_dictThrow[userID] = stuff;
