@@ -30,6 +30,7 @@ namespace Manager
         public DamageItem damageItem;//npc道具
         public unit_data_t dataList;
         public uint dropEffectId;
+        public bool throwPending;
     }
     public class ThrowingObjectsManager
     {
@@ -189,6 +190,8 @@ namespace Manager
                 if(throwAttr.item == null)
                 {
                     Debuger.LogError("缺少配置：item=" + id); 
+                    _throwObjDic.Remove(player);
+                    return;
                 }
                 else
                 {
@@ -397,6 +400,7 @@ namespace Manager
             if (throwAttr.dataList == null)
             {
                 Debuger.LogError("投掷物品UID未获得到！");
+                throwAttr.throwPending = true;
                 return;
             }
             var prePos = throwAttr.throwObj.transform.position;
@@ -548,6 +552,11 @@ namespace Manager
             if (throwAttr != null)
             {
                 throwAttr.dataList = dataList;
+                if (throwAttr.throwPending && dataList != null)
+                {
+                    throwAttr.throwPending = false;
+                    Throw(throwAttr);
+                }
             }
         }
 
