@@ -235,7 +235,10 @@ namespace Manager
                     // the same name from onComplete returns null.
                     timerInfo.onComplete(timerInfo.param);
                 }
-                RemoveTimer(timerInfo.timerName);
+                if (_timersByTicker.GetValue(ticker) == timerInfo)
+                {
+                    RemoveTimer(timerInfo.timerName);
+                }
 
             }
         }
