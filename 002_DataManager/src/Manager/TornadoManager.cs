@@ -97,14 +97,14 @@ namespace Manager {
                 Util.ResourceMgr.LoadPrefab("Anima_Seer", "Anima_Seer", (UnityEngine.Object[] objs) =>
                 {
                     UnityEngine.Object obj = objs[0];
+                    uint tUid = uidList[0];
+                    uidList.RemoveAt(0);
 
-                    // If that player was removed before loading finished, the entry stays at the
-                    // head of uidList, so later callbacks for other players also fail this check.
-                    if(obj != null && _assets.ContainsKey(uidList[0]))
+                    // If that player was removed before loading finished, the entry is still
+                    // consumed here, so later callbacks for other players are not affected.
+                    if(obj != null && _assets.ContainsKey(tUid))
                     {
                         GameObject instance = UnityEngine.Object.Instantiate(obj) as GameObject;
-                        uint tUid = uidList[0];
-                        uidList.RemoveAt(0);
 
                         Spine.Unity.SkeletonAnimation skeletonAnimation = instance.GetComponent<Spine.Unity.SkeletonAnimation>();
                         skeletonAnimation.GetComponent<MeshRenderer>().sortingLayerName = "TopLayer";
