@@ -683,10 +683,13 @@ namespace Manager
 				return;
 			}
 	
-			CheckCloseJoystike (panelName, false);
+			bool isPendingClose = uiState.state == UIStates.WillRemove || uiState.state == UIStates.WillHide;
+			if (!isPendingClose) {
+				CheckCloseJoystike (panelName, false);
+			}
 			// Before the novice stage ends the map layer and ground receiver are shown rather than
 			// hidden for full-screen panels.
-			bool isFullScreenPanel = CheckFullScreenPanel (panelName, ConstDefine.AppConst.FINISH_NOVICE ? false : true);
+			bool isFullScreenPanel = !isPendingClose && CheckFullScreenPanel (panelName, ConstDefine.AppConst.FINISH_NOVICE ? false : true);
 			if (isFullScreenPanel) {
 				MapManager.Instance.ChangeSceneShowState (true);
 			}
@@ -710,7 +713,9 @@ namespace Manager
 			Canvas canvas = gameObj.GetComponent<Canvas> ();
 			// The mask is placed after registration in _panelConst, so SetUIMask can find the
 			// panel and order itself just below it.
-			AddMask (toUILayer, panelName, canvas);
+			if (!isPendingClose) {
+				AddMask (toUILayer, panelName, canvas);
+			}
 			string strName = string.Empty;
 			if (isLua) {
 				strName = GetLuaCtrlName (ctrlName);
@@ -985,6 +990,10 @@ namespace Manager
 
 			goMask.name = "MaskFree";
 			goMask.SetActive (false);
+			Button maskButton = goMask.GetComponent<Button> ();
+			if (maskButton != null) {
+				maskButton.onClick.RemoveAllListeners ();
+			}
 
 			Canvas canMask = goMask.GetComponent<Canvas> ();
 			if (canMask != null) {
@@ -1163,7 +1172,7 @@ namespace Manager
 			UIStateInfo info = GetUIStateInfoByCtrlName (ctrlName);
 			string panelName = GetPanelNameByCtrl (ctrlName, isLua);
 
-			if (info.state == UIStates.WillShow) {
+			if (info != null && info.state == UIStates.WillShow) {
 				string assetbundleName = panelName.ToLower () + ".unity3d";
 				Util.ResourceMgr.RemoveLoadRequest (assetbundleName, null);
 			}
