@@ -7,6 +7,7 @@ using Scene;
 using UI.Proxy;
 using Utils;
 using System;
+using System.Globalization;
 using Assets.Scripts.Data.Vechile;
 using Spine.Unity;
 
@@ -533,8 +534,8 @@ namespace Manager
                     if (player.VechileData != null && player.VechileData.VehicleItem != null)
                     {
                         string[] values = player.VechileData.VehicleItem.playerMove.Split(',');
-                        tempX = float.Parse(values[0]);
-                        tempY = float.Parse(values[1]);
+                        tempX = float.Parse(values[0], CultureInfo.InvariantCulture);
+                        tempY = float.Parse(values[1], CultureInfo.InvariantCulture);
                     }
 
                     obj.transform.localPosition = new Vector3(tempX, tempY, 0);
@@ -751,7 +752,8 @@ namespace Manager
             uint temp = 1000;
             if (_onceConsume != 0)
             {
-                temp = (_maxConsume - _heroVechileConsume) * (60 / _onceConsume) - past;
+                uint budget = (_maxConsume - _heroVechileConsume) * (60 / _onceConsume);
+                temp = past >= budget ? 0 : budget - past;
             }
             return temp;
         }
