@@ -47,7 +47,11 @@ namespace Manager
         {
             for (int i = 0; i < m_unzipProcessList.Count; i++)
             {
-                UnzipItemData itemData = m_unzipProcessList[i];
+                UnzipItemData itemData;
+                lock (m_unzipProcessList)
+                {
+                    itemData = m_unzipProcessList[i];
+                }
                 if (itemData != null)
                 {
                     lock (UnzipFileLocker)
@@ -86,7 +90,10 @@ namespace Manager
                                 itemData.onError(itemData.errorCode);
                             }
                         }
-                        m_unzipProcessList.Remove(itemData);
+                        lock (m_unzipProcessList)
+                        {
+                            m_unzipProcessList.Remove(itemData);
+                        }
                         // Steps back so the item that moved into this slot is not skipped.
                         i--;
                     }
@@ -139,9 +146,12 @@ namespace Manager
                     m_currentUnzipItem.totalSize = (int)unzipStream.Length;
                     var zipStream = new ZipInputStream(unzipStream);
 
-                    if (m_unzipProcessList.IndexOf(m_currentUnzipItem) < 0)
+                    lock (m_unzipProcessList)
                     {
-                        m_unzipProcessList.Add(m_currentUnzipItem);
+                        if (m_unzipProcessList.IndexOf(m_currentUnzipItem) < 0)
+                        {
+                            m_unzipProcessList.Add(m_currentUnzipItem);
+                        }
                     }
                     // Appending "_" and taking the directory name gives ToDir's folder:
                     // "/data/res/" yields "/data/res/". Entry names are appended to ToDir with no
@@ -178,12 +188,17 @@ namespace Manager
                         {
                             var unzipFileStream = File.Create(path);
                             var size = 0;
-                            // Copies until entry.Size bytes are read. A stop request leaves the
+                            // Copies until entry.Size bytes are read, or to the end of the
+                            // entry when its size is unknown. A stop request leaves the
                             // current file partly written.
-                            while (size < entry.Size)
+                            while (entry.Size < 0 || size < entry.Size)
                             {
                                 Array.Clear(UnzipBuffer, 0, UnzipBuffer.Length);
                                 var tmpSize = zipStream.Read(UnzipBuffer, 0, UnzipBuffer.Length);
+                                if (tmpSize <= 0)
+                                {
+                                    break;
+                                }
                                 size += tmpSize;
                                 unzipFileStream.Write(UnzipBuffer, 0, tmpSize);
                                 unzipFileStream.Flush();
@@ -223,6 +238,16 @@ namespace Manager
 
                     // Set last, so Update sees the final sizes and error code together with the
                     // flag.
+                    m_currentUnzipItem.proccessOver = true;
+                    m_currentUnzipItem = null;
+                }
+                else if (m_currentUnzipItem != null)
+                {
+                    Debug.LogError("解压缩文件不存在：" + m_currentUnzipItem.SrcZipFile);
+                    lock (m_unzipProcessList)
+                    {
+                        m_unzipProcessList.Add(m_currentUnzipItem);
+                    }
                     m_currentUnzipItem.proccessOver = true;
                     m_currentUnzipItem = null;
                 }
