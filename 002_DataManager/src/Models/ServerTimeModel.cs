@@ -100,8 +100,8 @@ namespace Models
 
         public DateTime CurrentDateTime()
         {
-            // The epoch is shifted to the local zone, so the result is local time rather than UTC.
-            return TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1)).AddSeconds(CurrentGameTime());
+            // The UTC instant is converted to the local zone, so the result is local time rather than UTC.
+            return new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc).AddSeconds(CurrentGameTime()).ToLocalTime();
         }
 
         public double GetCurrentToTime(int hour, int miu)
@@ -238,9 +238,9 @@ namespace Models
         public string TimeSpanToDateTime(ulong span)
         {
             // Output is in local time, unlike GetCurrentToTime.
-            DateTime timeStampStartTime = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
+            DateTime timeStampStartTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-            DateTime timeStampDt = timeStampStartTime.AddSeconds(span);
+            DateTime timeStampDt = timeStampStartTime.AddSeconds(span).ToLocalTime();
 
             string timeString = timeStampDt.ToString("yyyy-MM-dd HH:mm:ss");
 
@@ -249,9 +249,9 @@ namespace Models
 
         public string TimeSpanToDateTimeByDate(ulong span)
         {
-            DateTime timeStampStartTime = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
+            DateTime timeStampStartTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
-            DateTime timeStampDt = timeStampStartTime.AddSeconds(span);
+            DateTime timeStampDt = timeStampStartTime.AddSeconds(span).ToLocalTime();
 
             string timeString = timeStampDt.ToString("yyyy-MM-dd|HH:mm:ss");
 
