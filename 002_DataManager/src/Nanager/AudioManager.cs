@@ -450,6 +450,7 @@ namespace Nanager
 
                     _effectAudio.clip = objs[0] as AudioClip;
                     _effectAudio.volume = TotalVolumeGameBg;
+                    _effectAudio.loop = isLoop;
                     _effectAudio.spatialBlend = 0;
                     _effectAudio.Play();
                     isEffectAudioPlay = true;
@@ -479,6 +480,7 @@ namespace Nanager
 
                     _effectAudio.clip = objs[0] as AudioClip;
                     _effectAudio.volume = vol;
+                    _effectAudio.loop = isLoop;
                     _effectAudio.spatialBlend = 0;
                     _effectAudio.Play();
                     isEffectAudioPlay = true;
