@@ -73,12 +73,13 @@ namespace Network
             Type type = structType;
             int size = Marshal.SizeOf(type);
             byte[] dataBuf = bytes;
-            // Short input is zero-padded up to the struct size. Padding ignores the offset, so a
-            // non-zero offset with short input reads from the padded copy.
-            if (size > bytes.Length)
+            // Short input is zero-padded up to the struct size. The bytes from the offset onward
+            // are copied to the start of the padded buffer, which is then read from index 0.
+            if (size > bytes.Length - offset)
             {
-                Array.Copy(bytes, 0, ByteBuffer, 0, bytes.Length);
+                Array.Copy(bytes, offset, ByteBuffer, 0, bytes.Length - offset);
                 dataBuf = ByteBuffer;
+                offset = 0;
             }
 
             //分配结构体大小的内存空间
