@@ -872,7 +872,7 @@ namespace Network
             CloseSimpleLoading(false);
             ShowSimpleLoading(true);
             loginproto.cs_get_recommend_svr_list proto = new loginproto.cs_get_recommend_svr_list();
-            proto.session = "demo_session_a";
+            proto.session = _charModel.MainCharacterData.session;
             _networkMgr.SendCSharpProtoProtocal(proto);
             HttpManager.Instance.SendTranslationMisc(1, shareproto.new_tran_const_t.kNewTranCliReqSrvList);
         }
@@ -941,7 +941,7 @@ namespace Network
             ShowSimpleLoading(true);
 
             loginproto.cs_get_recommend_gate_list proto = new loginproto.cs_get_recommend_gate_list();
-            proto.session = "demo_session_b";
+            proto.session = _charModel.MainCharacterData.session;
             _networkMgr.SendCSharpProtoProtocal(proto);
             HttpManager.Instance.SendTranslationMisc(1, shareproto.new_tran_const_t.kNewTranCliReqGateList);
         }
