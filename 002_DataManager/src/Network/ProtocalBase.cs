@@ -74,6 +74,7 @@ namespace Network
 
             base.Serialization();
             ProtoBuf.Serializer.Serialize(_ms, msg);
+            _protoMs = _ms;
         }
 
         /// <summary>
@@ -87,6 +88,7 @@ namespace Network
             }
             base.Serialization();
             _ms.Write(data, index, length);
+            _protoMs = _ms;
             // Leaves the stream at offset 0, so the next read or write begins at the header.
             _bw.Seek(0, SeekOrigin.Begin);
         }
@@ -97,7 +99,7 @@ namespace Network
         /// </summary>
         public override byte[] ToByteArray()
         {
-            // skip packet header, _seq _id _checksum _errorId
+            // skip packet header, _seq _id _errorId _checksum
             var length = (int)_protoMs.Length - 16;
             _byteBuffer = new byte[length];
             _protoMs.Seek(16, SeekOrigin.Begin);
@@ -173,7 +175,11 @@ namespace Network
             set { _seq = value; }
         }
 
-        public uint CheckSum { get; set; }
+        public uint CheckSum
+        {
+            get { return _checkSum; }
+            set { _checkSum = value; }
+        }
 
         /// <summary>
         /// 基类中没有参数0，因为子类各不相同
@@ -192,6 +198,7 @@ namespace Network
                 ms.Seek(0, SeekOrigin.Begin);
                 _ms.Position = 0;
                 ms.Position = 0;
+                _ms.SetLength(0);
                 ms.WriteTo(_ms);
             }
 
@@ -207,15 +214,15 @@ namespace Network
         }
 
         /// <summary>
-        /// Header read order is seq, id, checksum, errorId, each a little-endian uint32. Overrides
+        /// Header read order is seq, id, errorId, checksum, each a little-endian uint32. Overrides
         /// call this first, then read their own fields.
         /// </summary>
         protected virtual void DoDeSerialization()
         {
             _seq = _br.ReadUInt32();
             _id = _br.ReadUInt32();
-            _checkSum = _br.ReadUInt32();
             _errorId = _br.ReadUInt32();
+            _checkSum = _br.ReadUInt32();
         }
 
         /// <summary>
@@ -226,6 +233,7 @@ namespace Network
             // Rewinds so each serialization writes the header from offset 0.
             _ms.Seek(0, SeekOrigin.Begin);
             _ms.Position = 0;
+            _ms.SetLength(0);
             if (null == _bw)
             {
                 _bw = new BinaryWriter(_ms);
@@ -248,15 +256,11 @@ namespace Network
         }
 
         /// <summary>
-        /// The array is cached. It is rebuilt only when it is missing, empty, or its length differs
-        /// from the stream.
+        /// The array is rebuilt from the stream on every call.
         /// </summary>
         public virtual byte[] ToByteArray()
         {
-            if (null == _byteBuffer || _byteBuffer.Length <= 0 || _byteBuffer.Length != _ms.Length)
-            {
-                _byteBuffer = _ms.ToArray();
-            }
+            _byteBuffer = _ms.ToArray();
             return _byteBuffer;
         }
 
@@ -265,6 +269,7 @@ namespace Network
             _seq = 0;
             _id = 0;
             _checkSum = 0;
+            _errorId = 0;
             if (null != _byteBuffer)
             {
                 Array.Clear(_byteBuffer, 0, _byteBuffer.Length);
