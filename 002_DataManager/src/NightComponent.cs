@@ -28,7 +28,7 @@ public class NightComponent : MonoBehaviour
         }
         else
         {
-            currSilderValue -= silderOffset;
+            currSilderValue = silderValue;
         }
         material.SetFloat("_Silder", currSilderValue);
     }
