@@ -209,11 +209,11 @@ namespace Pool
                         _loadingAssets.Remove(assetName);
                         return;
                     }
-                    // _prefabs and the pool are keyed by the loaded object's name; waiting
-                    // requests check pools by the requested asset name.
-                    _prefabs.Add(obj.name, obj);
+                    // _prefabs and the pool are keyed by the requested asset name, which is
+                    // what waiting requests check pools by.
+                    _prefabs.Add(assetName, obj);
                     // Starts with count objects, auto-creates more, and caps at 150.
-                    ObjectPool<GameObject> pool = CreatePool(obj.name, true, count, 150, obj);
+                    ObjectPool<GameObject> pool = CreatePool(assetName, true, count, 150, obj);
                     _loadingAssets.Remove(assetName);
                     HandleCacheRequests();
                 });
