@@ -126,7 +126,7 @@ namespace Pool
                 SpriteRenderer sr = gameObj.GetComponent<SpriteRenderer>();
                 if (sr != null)
                 {
-                    if (sr.color.r != 1)
+                    if (sr.color != _defaltColor)
                     {
                         sr.color = _defaltColor;
                     }
