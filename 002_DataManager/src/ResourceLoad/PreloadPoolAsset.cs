@@ -76,7 +76,10 @@ namespace ResourceLoad
             {
                 // Without the shared step, the counted steps are map, player, transparent and the
                 // item sheets.
-                _maxLoadCount = 5;
+                if (AppConst.IS_EXECUTE_PRELOAD)
+                    _maxLoadCount = 6;
+                else
+                    _maxLoadCount = 5;
             }
 
             callbacks.Add(PreloadCreateMap);
