@@ -93,13 +93,17 @@ namespace Scene
 			/// </summary>
 			public void Init()
 			{
+				bool wasInit = _isInit;
 				_isInit = true;
 				_list = new List<AirBladderData>();
 
 				Util.MapMgr.RegisterPrefabLoadCompleteCallback(PrefabLoadCompleteCallback);
 
 				// Starting an interaction while inside a bubble bursts the hero's bubble.
-				SceneProtocolAgent.Instance.RegisterCutTreeCallback(InteractionStart);
+				if (!wasInit)
+				{
+					SceneProtocolAgent.Instance.RegisterCutTreeCallback(InteractionStart);
+				}
 			}
 
 			public void Destroy()
@@ -397,6 +401,11 @@ namespace Scene
 			/// </summary>
 			private void PrefabLoadCompleteCallback(GameObject go, uint uid)
 			{
+				if (!_isInit)
+				{
+					return;
+				}
+
 				if (Util.MapMgr.EnterState == MapManager.CurrEnterState.ResourceComplte)
 				{
 
