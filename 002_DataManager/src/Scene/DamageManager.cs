@@ -271,7 +271,10 @@ namespace Scene
                 data.sourceTrans = source;
                 data.sourceSpine = sourceSpine;
                 data.sourceIsExecuteAction = sourceIsExecuteAction;
-                _damageObjects.Add(data);
+                if (sourceIsExecuteAction || sourceItem.damageEffect != 0)
+                {
+                    _damageObjects.Add(data);
+                }
 
                 // Entry for the target side; its source fields keep their defaults.
                 data = new DamageData();
@@ -280,7 +283,10 @@ namespace Scene
                 data.targetSpine = targetSpine;
                 data.targetIsExecuteAction = targetIsExecuteAction;
 
-                _damageObjects.Add(data);
+                if (targetIsExecuteAction || targetItem.damageEffect != 0)
+                {
+                    _damageObjects.Add(data);
+                }
             }
             else
             {
