@@ -55,8 +55,9 @@ namespace Scene
                 }
                 if (list != null && list.Count >= 2)
                 {
-                    // The hero counts as left when its x is not greater than the target's.
-                    if (heroPos.x <= target.x)
+                    // The hero counts as left when its x is not greater than the target's, or when
+                    // fewer than four offsets exist.
+                    if (heroPos.x <= target.x || list.Count < 4)
                     {
                         result = GetCollectionPos(list, target, true);
                     }
