@@ -241,9 +241,9 @@ namespace Scene.Hud
                 data.goMilitary.SetActive(showMilitary == 2);
             }
 
-            // Sprite reload and the energy panel are gated on a star change. A badge name change
-            // alone, with no star change, does not reload.
-            if (star != data.oldStars)
+            // Sprite reload runs on a star or badge name change; the energy panel only on a star
+            // change.
+            if (star != data.oldStars || military != data.oldMilitary)
             {
                 bool isUpgrade = false;
                 if (military != data.oldMilitary)
@@ -265,7 +265,7 @@ namespace Scene.Hud
                     });
                 }
 
-                if (data.oldShowMilitary >0)
+                if (data.oldShowMilitary >0 && star != data.oldStars)
                 {
                     StarEnergyManager.Instance.ShowEnergyPlane(isUpgrade);
                 }
