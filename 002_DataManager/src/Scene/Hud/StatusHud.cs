@@ -181,13 +181,13 @@ namespace Scene.Hud
         public void OnFrameUpdate(float delta)
         {
             int length = _dic.Count;
-            for (int i = 0; i < length; i++)
+            for (int i = length - 1; i >= 0; i--)
             {
                 List<RectTransform> value = _dic.GetValueAt(i);
                 Transform key = _dic.GetKeyAt(i);
 
                 int valueLength = value.Count;
-                for(int j=0;j<valueLength;j++)
+                for(int j=valueLength-1;j>=0;j--)
                 {
                     UpdatePos(key, value[j]);
                 }
@@ -320,6 +320,10 @@ namespace Scene.Hud
                 Vector3 targetPos=PositionUtil.SceneCameraPositonToUICameraPosition(target.position);
                 Vector3 hudPos = hud.position;
                 hud.position = new Vector3(targetPos.x, targetPos.y, hudPos.z);
+            }
+            else if (hud != null)
+            {
+                RemoveHud(hud);
             }
             else
             {
