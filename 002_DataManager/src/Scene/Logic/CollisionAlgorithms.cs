@@ -37,20 +37,20 @@ namespace Scene.Logic
             }
             else if (bFlag && !bFlag2)
             {
-                // Only the first range is unwrapped, so it is shifted by a full turn onto the same
-                // lap as the second. Example: [100,200] against [3800,4200] becomes [4100,4200]
-                // and overlaps.
+                // Only the first range is unwrapped, so it is tried both as it is and shifted by a
+                // full turn onto the same lap as the second. Example: [100,200] against
+                // [3800,4200] becomes [4100,4200] and overlaps.
                 angleRange[0] = AngleRange1[0] + four_right_angle;
                 angleRange[1] = AngleRange1[1] + four_right_angle;
 
-                bIsCollide = ProjectRangesIsIntersect(angleRange, AngleRange2);
+                bIsCollide = ProjectRangesIsIntersect(AngleRange1, AngleRange2) || ProjectRangesIsIntersect(angleRange, AngleRange2);
             }
             else if (!bFlag && bFlag2)
             {
                 angleRange[0] = AngleRange2[0] + four_right_angle;
                 angleRange[1] = AngleRange2[1] + four_right_angle;
 
-                bIsCollide = ProjectRangesIsIntersect(AngleRange1, angleRange);
+                bIsCollide = ProjectRangesIsIntersect(AngleRange1, AngleRange2) || ProjectRangesIsIntersect(AngleRange1, angleRange);
                 
             }
             else if (!bFlag && !bFlag2)
