@@ -96,7 +96,7 @@ namespace Scene
                     pos.y += 0.5f;
                     tempPlayer.Transform.DOMove(pos, PLAYER_SEAPLANET_MOVE_TIME);
 
-                    timerMgr.SetTimeout("PlayerSeaPlanetMoveUp_" + tempPlayer.GameObjectName, (int)(PLAYER_SEAPLANET_MOVE_TIME * 1000), (obj) =>
+                    timerMgr.SetTimeout(key, (int)(PLAYER_SEAPLANET_MOVE_TIME * 1000), (obj) =>
                     {
                         if (completeCallback != null)
                         {
