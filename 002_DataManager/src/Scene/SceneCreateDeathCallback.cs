@@ -88,13 +88,13 @@ namespace Scene
                 if (createData.id == id)
                 {
                     bool isRemove = false;
-                    // With num above 1, the entry fires on the (num - 1)th matching event.
-                    // Example: num 3 drops to 2, then to 1, and fires. With num 0 or 1 it fires on
+                    // With num above 1, the entry fires on the num-th matching event.
+                    // Example: num 3 drops to 2, then to 1, then to 0, and fires. With num 0 or 1 it fires on
                     // the first event.
-                    if(createData.num>1)
+                    if(createData.num>0)
                     {
                         createData.num -= 1;
-                        if(createData.num<=1)
+                        if(createData.num<=0)
                         {
                             isRemove = true;
                         }
