@@ -110,7 +110,7 @@ namespace Scene
         {
             _phases = new List<ScenePhase>();
             _phaseItems = new List<SceneItem>();
-            if (_sceneData == null) return;
+            if (_sceneData == null || _sceneData.phases == null) return;
             var phaseList = _sceneData.phases;
             var total = phaseList.Count;
             // Sized from every phase, including those skipped below.
@@ -286,6 +286,8 @@ namespace Scene
             for (var i = 0; i < conditionCount; i++)
             {
                 var condition = item.conditions[i];
+
+                if (condition == null) continue;
 
                 if (IsDistanceTouch(condition))
                 {
