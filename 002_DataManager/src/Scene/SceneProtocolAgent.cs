@@ -164,11 +164,11 @@ namespace Scene
                 {
                     if (MapMgr.IsSeaMoveNew)
                     {
-                        player.PlayerMove.PlayerSeaPlanetMoveDown(ExecuteCutTreeStart);
+                        player.PlayerMove.PlayerSeaPlanetMoveDown(p => { _scStartCutTreeData = msg as sc_start_cut_tree; ExecuteCutTreeStart(p); });
                     }
                     else
                     {
-                        PlayerMove.Instance.PlayerSeaPlanetMoveDown(player, ExecuteCutTreeStart);
+                        PlayerMove.Instance.PlayerSeaPlanetMoveDown(player, p => { _scStartCutTreeData = msg as sc_start_cut_tree; ExecuteCutTreeStart(p); });
                     }
                 }
                 else
@@ -465,11 +465,11 @@ namespace Scene
                     player.CurrBehaviorStatus = BehaviorStatus.Sea_Up_Down;
                     if (MapMgr.IsSeaMoveNew)
                     {
-                        player.PlayerMove.PlayerSeaPlanetMoveUp(ExecuteCutTreeEnd);
+                        player.PlayerMove.PlayerSeaPlanetMoveUp(p => { _scFinishCutTree = msg as sc_finish_cut_tree; ExecuteCutTreeEnd(p); });
                     }
                     else
                     {
-                        PlayerMove.Instance.PlayerSeaPlanetMoveUp(player, ExecuteCutTreeEnd);
+                        PlayerMove.Instance.PlayerSeaPlanetMoveUp(player, p => { _scFinishCutTree = msg as sc_finish_cut_tree; ExecuteCutTreeEnd(p); });
                     }
                 }
                 else
@@ -1184,7 +1184,7 @@ namespace Scene
 
             unit_data_t serverData = MapManager.Instance.GetServerCreateNpcDataByUid(retData.uid);
 
-            if (serverData == null) return;
+            if (serverData == null) { player.GrabNpcUid = 0; return; }
 
             uint handNum = 0;
 
@@ -1198,7 +1198,7 @@ namespace Scene
                     break;
             }
 
-            if (handNum == 0) return;
+            if (handNum == 0) { player.GrabNpcUid = 0; return; }
 
             // A handNum of 2 selects a different put-down animation row from any other value.
             player.Action.ExecuteAction(TableManager.GetInstance().GetInterAnimaDataByKey(handNum == 2 ? 44u : 43u).seerAnima, false, (name, targetPlayer) =>
