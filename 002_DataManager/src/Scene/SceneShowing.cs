@@ -168,12 +168,14 @@ namespace Scene
                 }
 
 
-                // Removing while indexing forward would shift the remaining entries, so the scan
-                // stops after dropping the first stale entry.
+                // Removing while indexing forward would shift the remaining entries, so the index
+                // and bound step back after each stale entry is dropped.
                 if (temp.CommonData == null || temp.IsDeath)
                 {
-                    _showingSceneUtils.Remove(temp);
-                    break;
+                    _showingSceneUtils.RemoveAt(i);
+                    i--;
+                    iMax--;
+                    continue;
                 }
 
 
@@ -486,6 +488,7 @@ namespace Scene
 
             if (selectedInteractionUid != _oldSelectedInteractionUid)
             {
+                ExecuteSelect(_oldSelectedInteractionUid, false);
                 ExecuteSelect(selectedInteractionUid, true);
 
                 if (selectedInteractionUid == 0)
