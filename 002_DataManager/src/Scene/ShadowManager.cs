@@ -106,6 +106,7 @@ namespace Scene
                 newData.offsetY = offsetY;
                 newData.offsetX = offsetX;
                 _dic.Add(uidOrUserId, newData);
+                data = newData;
             }
             else
             {
