@@ -395,21 +395,24 @@ namespace SceneUtil.ActionDeal
                 {
                     _executeActionData.canInterrupt = true;
 
-                    //执行完成回调
-                    if (_executeActionData.completeCallback != null)
-                    {
-                        // The callback is invoked before Reset, and it may start a new action
-                        // itself; Reset then runs after it.
-                        _executeActionData.completeCallback(name, _spine);
-                        _executeActionData.completeCallback = null;
-                    }
+                    var completeCallback = _executeActionData.completeCallback;
+                    _executeActionData.completeCallback = null;
 
-                    // After this Reset the sequence data is empty, so any action started by the
-                    // callback has lost its list.
+                    // Reset runs before the callback, so any action the callback starts keeps its
+                    // list.
                     _executeActionData.Reset();
 
-                    //执行待机动作
-                    if (_spine.SkeletonAnimation != null &&
+                    //执行完成回调
+                    if (completeCallback != null)
+                    {
+                        // The callback is invoked after Reset, and it may start a new action
+                        // itself.
+                        completeCallback(name, _spine);
+                    }
+
+                    //执行待机动作 (not over an action that the callback started)
+                    if (_executeActionData.actionNameList.Count == 0 &&
+                        _spine.SkeletonAnimation != null &&
                         !_spine.SkeletonAnimation.loop &&
                         name != _spine.NpcItem.deathAnimation &&
                         name != "death" &&
