@@ -314,8 +314,7 @@ namespace SceneUtil
                         // is not kept.
                         if (_isClear == true)
                         {
-                            Util.SafeDestroy(_heroEffect);
-                            _heroEffect = null;
+                            Util.SafeDestroy(go);
                             return;
                         }
 
