@@ -153,7 +153,7 @@ namespace SceneUtil
             {
                 if (_npcItem != null)
                 {
-                    Util.ResourceMgr.RemoveLoadRequest(_npcItem.resource);
+                    Util.ResourceMgr.RemoveLoadRequest(string.IsNullOrEmpty(_abName) ? _npcItem.resource : _abName);
                 }
             }
             else
@@ -189,6 +189,7 @@ namespace SceneUtil
             _npcItem = null;
             _isChangeRes = false;
             _abName = null;
+            _specialName = string.Empty;
             _isSpineResUpdate = false;
             _isLoadedSpineComplete = false;
 
