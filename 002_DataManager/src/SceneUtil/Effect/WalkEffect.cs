@@ -14,6 +14,7 @@ namespace SceneUtil.Effect
 
         private GameObject _heroVechileWalkEffect;
         private GameObject _heroVechileWorkEffect;
+        private GameObject _heroNormalWalkEffect;
 
         private Player _player;
 
@@ -88,11 +89,16 @@ namespace SceneUtil.Effect
                         _heroVechileWalkEffect.transform.localPosition = pos;
                         // While mounted, show and hide act on the vehicle effect instead of the
                         // normal walk effect.
+                        _heroNormalWalkEffect = _heroWalkEffect;
                         _heroWalkEffect = _heroVechileWalkEffect;
                     });
                 }
                 else
                 {
+                    if (_heroWalkEffect != _heroVechileWalkEffect)
+                    {
+                        _heroNormalWalkEffect = _heroWalkEffect;
+                    }
                     _heroWalkEffect = _heroVechileWalkEffect;
                 }
 
@@ -111,6 +117,10 @@ namespace SceneUtil.Effect
             else
             {
                 // Unmounting destroys both vehicle effects but does not null their fields.
+                if (_heroWalkEffect == _heroVechileWalkEffect)
+                {
+                    _heroWalkEffect = _heroNormalWalkEffect;
+                }
                 if (_heroVechileWalkEffect)
                 {
                     Util.SafeDestroy(_heroVechileWalkEffect);
