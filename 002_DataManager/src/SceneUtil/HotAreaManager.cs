@@ -20,6 +20,7 @@ namespace SceneUtil
         private List<BaseSceneSpine> _spines;
         private List<MapObjectBase> _items;
         private List<EffectData> _effects;
+        private HashSet<uint> _enteredHotAreas = new HashSet<uint>();
 
         private HotAreaManager()
         {
@@ -52,6 +53,7 @@ namespace SceneUtil
             _spines.Clear();
             _items.Clear();
             _effects.Clear();
+            _enteredHotAreas.Clear();
         }
 
         /// <summary>
@@ -183,6 +185,7 @@ namespace SceneUtil
                         });
                     }
                     HotAreaTouch(uid);
+                    _enteredHotAreas.Add(uid);
                     data.isTouchHotArea = true;
                 }
             }
@@ -190,9 +193,9 @@ namespace SceneUtil
             {
                 if(data.isTouchHotArea)
                 {
-                    // Whenever energy is below the limit on exit, only the flag is cleared and no
+                    // If no enter message was sent for this entry, only the flag is cleared and no
                     // leave message is sent.
-                    if(NoNoManager.Instance.GetStarEnergy(false) < data.hotAreaStartLimit)
+                    if(!_enteredHotAreas.Remove(uid))
                     {
                         data.isTouchHotArea = false;
                         return;
