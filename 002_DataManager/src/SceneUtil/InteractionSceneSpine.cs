@@ -472,7 +472,7 @@ namespace SceneUtil
                 PolygonEventListener.Get(go).onDown = OnDownActive;
                 PolygonEventListener.Get(go).onUp = OnUpActive;
             }
-            if((_npcData.isInteract == 1) || _npcItem.handNum > 0)
+            if((_npcData.isInteract == 1) || (_npcItem != null && _npcItem.handNum > 0))
             {
                 //交互物，添加动作循环回调
                 _action.AddActionCompleteCallback();
