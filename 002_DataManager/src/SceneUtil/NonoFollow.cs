@@ -31,11 +31,10 @@ namespace SceneUtil
 
         BubbleHandleData _bubbleData;
         /// <summary>
-        /// These timer names are fixed strings, so every instance shares them; clearing them here
-        /// also cancels the timers of any other NonoFollow.
+        /// These timer names carry a per-instance suffix, so each NonoFollow clears only its own timers.
         /// </summary>
-        String BUBBLE_TIMER_NAME = "bubble_timer_name2";
-        String EXECUTE_ACTION_TIMER_NAME = "execute_action_timer_name2";
+        String BUBBLE_TIMER_NAME = "bubble_timer_name2" + Guid.NewGuid();
+        String EXECUTE_ACTION_TIMER_NAME = "execute_action_timer_name2" + Guid.NewGuid();
         int _randomSelectTime;
         Player player;
         private int _performanceTime;
