@@ -47,12 +47,12 @@ namespace SceneUtil.Objects
 		}
 
 		/// <summary>
-		/// After this call both fields refer to the same list object, so a removal from either one
-		/// shows in both.
+		/// After this call the check list is a fresh copy of the landed list, so a removal from
+		/// one does not show in the other.
 		/// </summary>
 		public void ResetCheckFallObjs()
 		{
-			_checkFallObjs = _fallObjs;
+			_checkFallObjs = new List<MapObjectBase>(_fallObjs);
 		}
 
 
@@ -127,7 +127,7 @@ namespace SceneUtil.Objects
 				return;
 			}
 			_fallObjs.Add(itemObj);
-			// The check list may be the same list as _fallObjs after ResetCheckFallObjs, so adding
+			// The check list may already hold the item, so adding
 			// is guarded against duplicates.
 			if (_checkFallObjs.IndexOf(itemObj) < 0)
 			{
@@ -140,6 +140,10 @@ namespace SceneUtil.Objects
 			// quality.
 			_checkFallObjs.Sort(delegate(MapObjectBase data1, MapObjectBase data2)
 			{
+				if ((data1.CommonData.tableID == 0) && (data2.CommonData.tableID == 0))
+				{
+					return 0;
+				}
 				if (data1.CommonData.tableID == 0)
 				{
 					return -1;
