@@ -177,6 +177,10 @@ namespace SceneUtil
                     {
                         Utils.Util.LoadObjectPoolMgr.Push("Player_Pools", Transform.gameObject);
                     }
+                    else
+                    {
+                        UnityEngine.Object.Destroy(Transform.gameObject);
+                    }
                 }
 
             }
@@ -232,11 +236,15 @@ namespace SceneUtil
                 UnityEngine.Object obj = objs[0];
                 if (obj != null)
                 {
-                    // Only a Seer model is cleared and returned to the pool before the
-                    // replacement.
+                    // A Seer model is cleared and returned to the pool before the
+                    // replacement; any other model is cleared and destroyed.
                     if (Transform != null && IsSeerModel)
                     {
                         ChangeModelClear();
+                    }
+                    else if (Transform != null)
+                    {
+                        ResetModelClear();
                     }
 
                     GameObject go = UnityEngine.Object.Instantiate(obj) as GameObject;
@@ -316,7 +324,7 @@ namespace SceneUtil
                     Utils.Util.ResourceMgr.LoadPrefab(_npcItem.resource, _npcItem.resource,
                     (UnityEngine.Object[] objs) =>
                     {
-                        if (Transform && IsSeerModel)
+                        if (Transform)
                         {
                             ResetModelClear();
                         }
