@@ -40,6 +40,7 @@ namespace Tickers
 
 			if (tickerTaskList == null || tickerTaskList.Count == 0)
 			{
+				copyList.Clear();
 				return;
 			}
 
