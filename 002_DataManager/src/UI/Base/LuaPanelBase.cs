@@ -339,7 +339,10 @@ namespace UI.Base
             if (funcList.Count == 0) return;
             for (int i = 0; i < funcList.Count; i++)
             {
-                funcList[i].Dispose();
+                if (funcList[i] != null)
+                {
+                    funcList[i].Dispose();
+                }
                 funcList[i] = null;
             }
             funcList.Clear();
