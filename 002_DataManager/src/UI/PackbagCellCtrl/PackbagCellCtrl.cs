@@ -43,6 +43,7 @@ namespace UI.PackbagCellCtrl
             goCell.transform.Find("#img_selected").gameObject.SetActive(false);
             goCell.transform.Find("#img_lock").gameObject.SetActive(false);
             goCell.transform.Find("#btn_open").gameObject.SetActive(false);
+            goCell.transform.Find("#img_open").gameObject.SetActive(false);
             goCell.transform.Find("#img_icon").gameObject.SetActive(false);
             goCell.transform.Find("#txt_count").gameObject.SetActive(false);
             goCell.transform.Find("#img_bind").gameObject.SetActive(false);
@@ -98,8 +99,7 @@ namespace UI.PackbagCellCtrl
         }
 
         /// <summary>
-        /// Looks up "#img_open", while the clean step hides "#btn_open"; that image is never reset
-        /// there.
+        /// Looks up "#img_open", which the clean step hides along with "#btn_open".
         /// </summary>
         public static void SetOpen(GameObject goCell, bool open)
         {
