@@ -229,13 +229,13 @@ namespace UI.Proxy
                 }
             }
 
-            // Row 38 holds ';'-separated "itemID,volume" pairs. The match is by prefix and the
-            // first hit wins, so id 12 also matches an earlier entry "123,…". Returns 0 when no
+            // Row 38 holds ';'-separated "itemID,volume" pairs. The first entry whose itemID
+            // equals the id wins. Returns 0 when no
             // entry matches.
             string[] storeValues = TableManager.GetInstance().GetGlobalSetDataByKey(38).name.Split(';');
             for (int i = 0; i < storeValues.Length; i++)
             {
-                if (storeValues[i].IndexOf(result.ToString()) == 0)
+                if (storeValues[i].Split(',')[0] == result.ToString())
                 {
                     return StringUtil.StringToUint(storeValues[i].Split(',')[1]);
                 }
