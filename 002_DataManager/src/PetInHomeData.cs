@@ -144,10 +144,10 @@ public class PetInHomeData : MonoBehaviour
     {
         if (coordinateVect.Count > 0)
         {
-            // The int Range excludes its upper bound, so the last point is never chosen. A new
-            // index is required, retrying by recursion until it differs.
-            int posIndex = Random.Range(0, coordinateVect.Count - 1);
-            if (posIndex != selePosIndex)
+            // The int Range excludes its upper bound, so the full count is passed. A new index is
+            // required, retrying by recursion until it differs; a single point may repeat.
+            int posIndex = Random.Range(0, coordinateVect.Count);
+            if (posIndex != selePosIndex || coordinateVect.Count == 1)
             { 
                 selePosIndex = posIndex;
                 // The target update runs only when a new index is found, and then it is cleared so
