@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using DataManager;
 using LuaInterface;
 using UnityEngine;
@@ -260,7 +261,7 @@ namespace Utils
             }
             string[] pos = offset.Split(',');
             float x, y;
-            if (pos.Length >= 2 && float.TryParse(pos[0], out x) && float.TryParse(pos[1], out y))
+            if (pos.Length >= 2 && float.TryParse(pos[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x) && float.TryParse(pos[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
             {
                 return new Vector3(x, y, 0);
             }
