@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 using DataManager;
 using Home;
 using onlineproto;
@@ -167,7 +168,7 @@ namespace Manager
                     {
                         string[] xy = points[j].Split(',');
                         float x, y;
-                        if (xy.Length >= 2 && float.TryParse(xy[0], out x) && float.TryParse(xy[1], out y))
+                        if (xy.Length >= 2 && float.TryParse(xy[0], NumberStyles.Float, CultureInfo.InvariantCulture, out x) && float.TryParse(xy[1], NumberStyles.Float, CultureInfo.InvariantCulture, out y))
                         {
                             list.Add(new Vector3(x, y, 0));
                         }
