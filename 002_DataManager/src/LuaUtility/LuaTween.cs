@@ -7,6 +7,7 @@ using DG.Tweening.Core;
 using UI.HUD;
 using Client;
 using System;
+using System.Globalization;
 
 namespace LuaUtility
 {
@@ -235,9 +236,9 @@ namespace LuaUtility
                 string[] vs = ss[i].Split(',');
                 if (vs.Length >= 3)
                 {
-                    float x = float.Parse(vs[0]);
-                    float y = float.Parse(vs[1]);
-                    float z = float.Parse(vs[2]);
+                    float x = float.Parse(vs[0], CultureInfo.InvariantCulture);
+                    float y = float.Parse(vs[1], CultureInfo.InvariantCulture);
+                    float z = float.Parse(vs[2], CultureInfo.InvariantCulture);
                     vss[i] = new Vector3(x, y, z);
                 }
             }
