@@ -93,7 +93,7 @@ namespace Data.Welfare
                         List<WelfareTarget> welfareinList = new List<WelfareTarget>();
                         ArrayList welfarexmlini = section.Children;
 
-                        for (int j = 0, countj = welfarexmlini.Count; j < countj; j++)
+                        for (int j = 0, countj = (welfarexmlini != null ? welfarexmlini.Count : 0); j < countj; j++)
                         {
                             SecurityElement welfarexml = (SecurityElement)welfarexmlini[j];
 
