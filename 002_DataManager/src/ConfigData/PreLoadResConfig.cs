@@ -40,7 +40,7 @@ namespace ConfigData
                             continue;
                         }
                     }
-                    for (int j = 0, jmax = section.Children.Count; j < jmax; j++)
+                    for (int j = 0, jmax = (section.Children == null ? 0 : section.Children.Count); j < jmax; j++)
                     {
                         SecurityElement item = (SecurityElement)section.Children[j];
                         if (item.Tag == "item")
