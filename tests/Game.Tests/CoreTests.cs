@@ -72,6 +72,8 @@ namespace Game.Tests
             Assert.Equal(2u, tm.GetInstanceDataByKey(9999).type);
             Assert.Equal("seer", tm.GetNpcDataByKey(1).resource);
             Assert.Single(tm.GetServerListDataList());
+            // A question is found by its id, whatever its right answer.
+            Assert.Equal(1u, tm.GetQuestionandanswerDataByKey(1, 0).id);
 
             AppConst.CURR_LANGUAGE = AppConst.Language.SimplifiedChinese;
             Assert.Equal("最多只能保存3个账号", Util.GetLanguage(3052, new string[] { "3" }));
