@@ -322,6 +322,17 @@ namespace Game.Tests
             PositionUtil.WorldPositionToGrid(ref landed);
             PositionUtil.WorldPositionToGrid(ref stopped);
             Assert.Equal(landed + Vector2.right, stopped);
+
+            // With no walkable cell that way: to the map's edge, on the hero's row.
+            Terrain(0);
+            AStarUtil.AStar.Instance.ChangeRectWalkable(9, new Vector2(7, 1.12f), 2, 5.6f, 0.1f, false);
+            Terrain(3, "right,0,slip,8,-1");
+            ThrowHeroTo4();
+            Assert.NotNull(Received<cs_enter_unwalkable_mappath>(5));
+            cs_player_move far = Received<cs_player_move>(5);
+            Assert.NotNull(far);
+            Assert.Equal(9.44f, far.x, 2);
+            Assert.Equal(1.12f, far.y, 2);
         }
 
         [Fact]
