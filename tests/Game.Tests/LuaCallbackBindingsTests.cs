@@ -29,7 +29,9 @@ namespace Game.Tests
         [Fact]
         public void LuasCallBacksRunOnAnAttributeSyncATimerATweensEndAndAPanelOpeningAndItReachesTheSdkManager()
         {
-            // An attribute listener: called on the sync of its attribute, not after its removal.
+            // An attribute listener: called on the sync of its attribute, not after its removal, and
+            // also when one before it removes itself on its call.
+            Lua("once = function() DefinedEvent.AttrAndDataListenerHandler.Instance:RemoveAttrUpdateCallback(50, once) end DefinedEvent.AttrAndDataListenerHandler.Instance:AddAttrUpdateCallback(50, once)");
             Lua("heard = 0 onAttr = function() heard = heard + 1 end DefinedEvent.AttrAndDataListenerHandler.Instance:AddAttrUpdateCallback(50, onAttr)");
             try
             {
