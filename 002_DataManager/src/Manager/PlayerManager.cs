@@ -2469,7 +2469,7 @@ namespace Manager
 
             DataManager.MapPathItem PathItem = DataManager.TableManager.GetInstance().GetMapPathDataByKey(CurrentPathType);
 
-            bool active = PathItem.jumpType != 0 ? true : false;
+            bool active = PathItem != null && PathItem.jumpType != 0 ? true : false;
             Util.LuaMgr.GetLuaFunction("MainPanelCtrl.ShowJumpBtn").Call(active);
             if (PrefabHUDManager.Instance.GetHud("hud_SeerJumpHud") != null)
             {
