@@ -180,7 +180,7 @@ namespace Game.Tests
             // A pot plant, made in the preview where the camera looks, is placed.
             Lua("local h = Manager.HomeManager.Instance h:EnterOrExitPreview(true) h:PreCreatFur(DataManager.TableManager.GetInstance():GetDeviceDataByKey(2))");
             Assert.True(home.PreviewPanelConfirmClick());
-            Assert.Equal(new[] { 2u, 1u }, new[] { Received<cs_home_fitment_change>().fitment_chg[0].device_id, home.FurnitureItems[3].OnlyId });
+            Assert.Equal(new[] { 2u, 1u }, new[] { Received<cs_home_fitment_change>().fitment_chg[0].device_id, home.FurnitureItems[21].OnlyId });
         }
 
         [Fact]
