@@ -167,6 +167,9 @@ namespace Game.Tests
                 given.Add(Received<cs_home_fitment_change>().fitment_chg[0]);
             }
             Assert.Equal(Enumerable.Repeat("3 2", 9).Concat(Enumerable.Repeat("8 3", 9)), given.Select(c => c.device_id + " " + c.index));
+            // They join the home's pieces and are built on the walls and floors.
+            Assert.Equal(new object[] { PlaceType.Wall, PlaceType.Floor }, new object[] { home.FurnitureItems[3].DevicePlaceType, home.FurnitureItems[20].DevicePlaceType });
+            Assert.NotNull(home.FurnitureItems[20].ItemTransform);
 
             // The treadmill's skeleton idles, asks for its pets and runs when one is on it.
             Assert.Equal(6u, Received<cs_init_run_machine>().device_uid);
