@@ -136,6 +136,12 @@ namespace Game.Tests
             Assert.NotNull(MapManager.Instance.MapParent.Find("map1_ground"));
             Assert.NotNull(MapManager.Instance.MapParent.Find("map1_cloud"));
             Assert.False(AStarUtil.AStar.Instance.IsWalkable(new Vector2(15, 10)));
+
+            // A swap that brings no units loads as well.
+            sc_swap_scene empty = new sc_swap_scene { raid_id = 9999, map_id = 1, scene_id = 1 };
+            empty.player_data_list.Add(PlayerData(HeroId, "hero", 3, 3));
+            Send(empty);
+            Assert.NotNull(Received<cs_finish_load_resource>(20));
         }
 
         [Fact]
