@@ -454,6 +454,17 @@ namespace Game.Tests
             Assert.True(RunUntil(() => !Util.PlayerMgr.Hero.Transform.gameObject.activeSelf));
             Assert.True(RunUntil(() => LuaCalls("GameManager.ShowShipPanel") == 1));
             Assert.Equal(-1, Lua<int>("return LastArg('GameManager.ShowShipPanel')"));
+
+            // Another player's ship takes him away: the hero is shown no ship panel.
+            NPCData other = HeroData(new Vector2(4, 1));
+            other.isMainCharacter = false;
+            other.userId = other.serverUid = 8;
+            Player gone = PlayerManager.Instance.CreatePlayer(other);
+            Frame();
+            ships.GetMethod("AddShip").Invoke(shipsIn, new object[] { gone, shipState.LEAVESTATE, 0f, 0f });
+            Assert.True(RunUntil(() => ((System.Collections.IList)ships.GetField("heroShipList").GetValue(shipsIn)).Count == 0));
+            Assert.False(gone.Transform.gameObject.activeSelf);
+            Assert.Equal(1, LuaCalls("GameManager.ShowShipPanel"));
         }
     }
 }
