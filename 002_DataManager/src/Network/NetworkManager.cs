@@ -946,6 +946,7 @@ namespace Network
                         MemoryStream body = _socketDataPreReader.msgBody;
                         
                         _headMs.Position = 0;
+                        _headMs.SetLength(0);
                         body.WriteTo(_headMs);
 
                         _headMs.Seek(0, System.IO.SeekOrigin.Begin);
