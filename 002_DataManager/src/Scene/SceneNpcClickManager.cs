@@ -259,10 +259,10 @@ namespace Scene
         /// </summary>
         DateTime GetDateTime(uint TimeStamp)
         {
-            DateTime startTime = TimeZone.CurrentTimeZone.ToLocalTime(new DateTime(1970, 1, 1));
+            DateTime startTime = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);
             long lTime = Convert.ToInt64(TimeStamp) * 10000000;
             TimeSpan toNow = new TimeSpan(lTime);
-            DateTime dtResult = startTime.Add(toNow);
+            DateTime dtResult = startTime.Add(toNow).ToLocalTime();
             return dtResult;
         }
 
