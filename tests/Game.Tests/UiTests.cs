@@ -150,6 +150,32 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void APatchWhoseEntriesGiveTheirSizesAfterTheirDataIsUnzippedWhole()
+        {
+            ShowLoginPanel();
+            // Written to a stream that can't seek back, each entry's sizes follow its data.
+            MemoryStream ms = new UnseekableStream();
+            using (ZipArchive zip = new ZipArchive(ms, ZipArchiveMode.Create, true))
+            using (StreamWriter entry = new StreamWriter(zip.CreateEntry("Data/Table/Item.dat").Open()))
+            {
+                entry.Write("patched");
+            }
+            PublishPatch("p1.zip", ms.ToArray());
+            MakeContent(1);
+            Assert.True(Unzip());
+
+            bool done = false;
+            GamePatch.Instance.Start(() => done = true, Config.Instance.GetValidPackageVersionInfo(), HttpUrl("/patch/android/"));
+            Assert.True(RunUntil(() => done, 20));
+            Assert.Equal("patched", File.ReadAllText(_data + "Data/Table/Item.dat"));
+        }
+
+        class UnseekableStream : MemoryStream
+        {
+            public override bool CanSeek => false;
+        }
+
+        [Fact]
         public void ANewerPackageAsksToUpdateAndGoesOnWhenTheUpdateIsDeclined()
         {
             ShowLoginPanel();
