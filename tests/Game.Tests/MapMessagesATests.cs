@@ -395,6 +395,15 @@ namespace Game.Tests
                 Assert.False(TimerManager.Instance.HasStartTime("VECHILE_TIME"));
                 Assert.False(fuel.gameObject.activeSelf);
                 Assert.True(RunUntil(() => !hero.IsOnVechile));
+
+                // A ride whose fuel ran out while the player was away ends at its first tick.
+                Util.ServerTimeModel.RefreshServerTime(1700000000, 0);
+                grid.begin_use_time = 1700000000 - 4000;
+                VechileManager.Instance.CD = 0;
+                VechileManager.Instance.HeroStratVehicle(hero, enum_item_location_type.enum_item_location_type_normal, 2);
+                Send(new sc_start_vehicle_noti { userid = HeroId, carry_item_id = 500 });
+                Assert.True(RunUntil(() => hero.IsOnVechile));
+                Assert.True(RunUntil(() => !hero.IsOnVechile && !TimerManager.Instance.HasStartTime("VECHILE_TIME")));
             }
             finally
             {
