@@ -52,7 +52,7 @@ namespace Scene.Hud
         {
             // Null or unknown targets are ignored, so a second removal does nothing. The entry
             // leaves _dic even when its rect is null or the pool is missing.
-            if (target != null && _dic.HasKey(target))
+            if ((object)target != null && _dic.HasKey(target))
             {
                 RectTransform rect = _dic.GetValue(target);
                 if (rect!=null)

@@ -28,7 +28,7 @@ namespace Scene.Hud
         public override void OnFrameUpdate(float delta)
         {
             int count = _dic.Count;
-            for (int i = 0; i < count; i++)
+            for (int i = count - 1; i >= 0; i--)
             {
                 RectTransform rec = _dic.GetValueAt(i);
                 Transform tran = _dic.GetKeyAt(i);
