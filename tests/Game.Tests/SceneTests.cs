@@ -369,6 +369,13 @@ namespace Game.Tests
             Assert.Equal(1000321u, broken.uid_b);
             Assert.Null(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000321));
             Assert.NotNull(PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000320));
+
+            // The breaker, with nothing of its own to play, is free to break the next one.
+            InteractionSceneSpine next = VisibleNpc(1000322, 321, new Vector2(2.8f, 1));
+            Frame();
+            EngineMessage(next.Transform.gameObject, "OnTriggerEnter2D", breaker.Transform.GetComponent<Collider2D>());
+            Assert.True(RunUntil(() => server.All<onlineproto.cs_scene_object_wreck>().Count == 3));
+            Assert.Equal(1000322u, server.All<onlineproto.cs_scene_object_wreck>()[2].uid_b);
         }
 
         // ---------- map items ----------
