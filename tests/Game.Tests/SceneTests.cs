@@ -284,6 +284,14 @@ namespace Game.Tests
             Assert.True(RunUntil(() => server.All<onlineproto.cs_leave_hot_area>().Count > 0));
             Assert.Equal(1000310u, server.All<onlineproto.cs_leave_hot_area>()[0].uid);
             Assert.Single(server.All<onlineproto.cs_enter_hot_area>());
+
+            // A zone with a star energy floor, which its entry does not ask for, hears of the leave
+            // too.
+            npc.NpcData.hotAreaStartLimit = 1;
+            Assert.True(HeroWalksTo(new Vector2(3.5f, 1)));
+            Assert.True(RunUntil(() => server.All<onlineproto.cs_enter_hot_area>().Count == 2));
+            Assert.True(HeroWalksTo(new Vector2(1.5f, 1)));
+            Assert.True(RunUntil(() => server.All<onlineproto.cs_leave_hot_area>().Count == 2));
         }
 
         // ---------- scene triggers ----------
