@@ -384,6 +384,16 @@ namespace Game.Tests
             EngineMessage(next.Transform.gameObject, "OnTriggerEnter2D", breaker.Transform.GetComponent<Collider2D>());
             Assert.True(RunUntil(() => server.All<onlineproto.cs_scene_object_wreck>().Count == 3));
             Assert.Equal(1000322u, server.All<onlineproto.cs_scene_object_wreck>()[2].uid_b);
+            // A breakable with a fall of its own plays it once its break ends, and leaves after.
+            NpcItem falling = NpcRow(322);
+            falling.deathAnimation = "fall";
+            TestTables.Add("Npc", falling);
+            TestTables.Add("Damage", Damage(4, 322, 0, 1, "break"));
+            PoolPrefab("npc322");
+            InteractionSceneSpine second = VisibleNpc(1000323, 322, new Vector2(3.2f, 1));
+            server.Send(new onlineproto.sc_scene_object_wreck_noti { uid_a = 1000320, uid_b = 1000323 });
+            Assert.True(RunUntil(() => second.CurrActionName == "fall"));
+            Assert.True(RunUntil(() => PlayerManager.Instance.GetSpineByServerUid<InteractionSceneSpine>(1000323) == null));
         }
 
         // ---------- map items ----------
