@@ -24,7 +24,7 @@ namespace Game.Tests
         public void EveryFunctionTheCSharpCallsByItsLiteralNameIsDefinedByTheShippedScripts()
         {
             SortedSet<string> missing = new SortedSet<string>();
-            foreach (string part in new[] { "001_part", "002_DataManager" })
+            foreach (string part in new[] { "src" })
             {
                 foreach (string file in Directory.GetFiles(Path.Combine(RepoRoot, part), "*.cs", SearchOption.AllDirectories))
                 {
