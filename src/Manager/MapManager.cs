@@ -126,14 +126,14 @@ namespace Manager
         private void AddRiverEffect(GameObject parent)
         {
             Utils.Util.ResourceMgr.LoadPrefab("Effect_River", "Effect_River", delegate (UnityEngine.Object[] objs) {
-                UnityEngine.Object obj2 = objs[0];
-                if (obj2 != null)
+                UnityEngine.Object prefab = objs[0];
+                if (prefab != null)
                 {
-                    GameObject obj3 = UnityEngine.Object.Instantiate(obj2) as GameObject;
-                    obj3.transform.SetParent(parent.transform);
-                    obj3.transform.localPosition = Vector3.zero;
-                    obj3.transform.localScale = Vector3.one * 5f;
-                    Renderer component = obj3.GetComponent<Renderer>();
+                    GameObject river = UnityEngine.Object.Instantiate(prefab) as GameObject;
+                    river.transform.SetParent(parent.transform);
+                    river.transform.localPosition = Vector3.zero;
+                    river.transform.localScale = Vector3.one * 5f;
+                    Renderer component = river.GetComponent<Renderer>();
                     if (component != null)
                     {
                         component.sortingLayerName = "UpperLayer";
@@ -254,9 +254,9 @@ namespace Manager
             int count = this._mapItems.Count;
             for (int i = 0; i < count; i++)
             {
-                GameObject obj2 = this._mapItems.GetKeyAt(i);
+                GameObject mapItem = this._mapItems.GetKeyAt(i);
                 string layerName = this._mapItems.GetValueAt(i);
-                this.PushMapItemByLayer(layerName, obj2);
+                this.PushMapItemByLayer(layerName, mapItem);
             }
             this._mapItems.Clear();
             this._mapActivityItems.Clear();
@@ -272,11 +272,11 @@ namespace Manager
                     VechileManager.Instance.HeroStopVehicle(Utils.Util.PlayerMgr.Hero);
                 }
             }
-            int num3 = this._preLoadingDic.Count;
-            for (int j = 0; j < num3; j++)
+            int preLoadingCount = this._preLoadingDic.Count;
+            for (int j = 0; j < preLoadingCount; j++)
             {
-                string str3 = this._preLoadingDic.GetKeyAt(j);
-                Utils.Util.LoadObjectPoolMgr.RemovePool(str3);
+                string poolName = this._preLoadingDic.GetKeyAt(j);
+                Utils.Util.LoadObjectPoolMgr.RemovePool(poolName);
             }
             this._preLoadingDic.Clear();
             this._sceneShowing.Clear();
@@ -393,8 +393,8 @@ namespace Manager
                             if (Utils.StringUtil.StringIsValid(item.color))
                             {
                                 string[] strArray = item.color.Split(new char[] { ',' });
-                                int num4 = strArray.Length;
-                                if (num4 == 4)
+                                int colorPartCount = strArray.Length;
+                                if (colorPartCount == 4)
                                 {
                                     Color color;
                                     color.r = Utils.StringUtil.StringToFloat(strArray[0], string.Empty);
@@ -848,16 +848,16 @@ namespace Manager
             }
             onlineproto.unit_data_t t = null;
             int count = this._recordServerCreateNpc.Count;
-            float num2 = maxDistance;
+            float nearestDistance = maxDistance;
             for (int i = 0; i < count; i++)
             {
                 onlineproto.unit_data_t valueAt = this._recordServerCreateNpc.GetValueAt(i);
-                float num4 = Vector2.Distance(initPos, new Vector2((float) valueAt.x, (float) valueAt.y));
-                if (((valueAt.type == onlineproto.enum_unit_type.unit_type_item) || (valueAt.type == onlineproto.enum_unit_type.unit_type_npc)) && (num4 < num2))
+                float distance = Vector2.Distance(initPos, new Vector2((float) valueAt.x, (float) valueAt.y));
+                if (((valueAt.type == onlineproto.enum_unit_type.unit_type_item) || (valueAt.type == onlineproto.enum_unit_type.unit_type_npc)) && (distance < nearestDistance))
                 {
                     if ((condition == null) || condition.Invoke<onlineproto.unit_data_t, bool>(valueAt))
                     {
-                        num2 = num4;
+                        nearestDistance = distance;
                         t = valueAt;
                     }
                 }
@@ -923,20 +923,20 @@ namespace Manager
         /// </summary>
         public GameObject GameGameObjectByOnlyId(uint onlyId)
         {
-            GameObject obj2 = null;
+            GameObject go = null;
             if (onlyId >= 0xf4240)
             {
-                obj2 = this.GetGameObjectByUid(onlyId);
+                go = this.GetGameObjectByUid(onlyId);
             }
             else
             {
                 SceneUtil.Player playerByUserId = Utils.Util.PlayerMgr.GetPlayerByUserId(onlyId);
                 if (playerByUserId != null)
                 {
-                    obj2 = playerByUserId.Transform.gameObject;
+                    go = playerByUserId.Transform.gameObject;
                 }
             }
-            return obj2;
+            return go;
         }
 
         public SceneUtil.BaseSceneUtil GetSceneUtilByOnlyId(uint id)
@@ -1762,17 +1762,17 @@ namespace Manager
                     }
                     else if (this._enterMapWillCreateNpc != null)
                     {
-                        int num3 = 0;
-                        int num4 = this._enterMapWillCreateNpc.Count;
-                        while (num3 < num4)
+                        int pendingIndex = 0;
+                        int pendingCount = this._enterMapWillCreateNpc.Count;
+                        while (pendingIndex < pendingCount)
                         {
-                            onlineproto.unit_data_t t = this._enterMapWillCreateNpc[num3];
+                            onlineproto.unit_data_t t = this._enterMapWillCreateNpc[pendingIndex];
                             if (t.uid == item)
                             {
-                                this._enterMapWillCreateNpc.RemoveAt(num3);
+                                this._enterMapWillCreateNpc.RemoveAt(pendingIndex);
                                 break;
                             }
-                            num3++;
+                            pendingIndex++;
                         }
                     }
                 }
@@ -1872,8 +1872,8 @@ namespace Manager
             if (isSetSortingOrder)
             {
                 float num = render.transform.position.y - (render.bounds.size.y / 2f);
-                float num2 = num * ConstDefine.AppConst.SORTINGORDER_MULTIPLE;
-                render.sortingOrder = ConstDefine.AppConst.SORTINGORDER_MAX - ((int) num2);
+                float sortingValue = num * ConstDefine.AppConst.SORTINGORDER_MULTIPLE;
+                render.sortingOrder = ConstDefine.AppConst.SORTINGORDER_MAX - ((int) sortingValue);
             }
             if (layerName == "ActiveLayer")
             {
@@ -2017,9 +2017,9 @@ namespace Manager
                             {
                                 player.GrabNpcUid = t.hold_uid;
                             }
-                            int num2 = t.scene_status_list.Count;
+                            int statusCount = t.scene_status_list.Count;
                             int index = 0;
-                            while (index < num2)
+                            while (index < statusCount)
                             {
                                 player.NpcStatus.AddStatus(t.scene_status_list[index]);
                                 index++;
@@ -2104,9 +2104,9 @@ namespace Manager
                     {
                         player.GrabNpcUid = t.hold_uid;
                     }
-                    int num2 = t.scene_status_list.Count;
+                    int statusCount = t.scene_status_list.Count;
                     int index = 0;
-                    while (index < num2)
+                    while (index < statusCount)
                     {
                         player.NpcStatus.AddStatus(t.scene_status_list[index]);
                         index++;
@@ -2125,40 +2125,40 @@ namespace Manager
             if (this.CurrMapType != MapType.Home)
             {
                 uint type = AStarUtil.AStar.Instance.PathNodeType(spine.CurrentGrid);
-                uint num2 = AStarUtil.AStar.Instance.PathNodeType(nextGrid);
+                uint nextType = AStarUtil.AStar.Instance.PathNodeType(nextGrid);
                 DataManager.MapPathItem mapPathDataByKey = DataManager.TableManager.GetInstance().GetMapPathDataByKey(type);
-                if (type != num2)
+                if (type != nextType)
                 {
-                    DataManager.MapPathItem item2 = DataManager.TableManager.GetInstance().GetMapPathDataByKey(num2);
-                    if (item2 != null)
+                    DataManager.MapPathItem nextMapPathItem = DataManager.TableManager.GetInstance().GetMapPathDataByKey(nextType);
+                    if (nextMapPathItem != null)
                     {
-                        if (spine.IsMainCharacter && (item2.criticalTips != 0))
+                        if (spine.IsMainCharacter && (nextMapPathItem.criticalTips != 0))
                         {
-                            if ((alreadyShowPathTip == null) || !alreadyShowPathTip.Contains(num2))
+                            if ((alreadyShowPathTip == null) || !alreadyShowPathTip.Contains(nextType))
                             {
-                                InfoTipsManager.Instance.ShowInfo(item2.criticalTips);
+                                InfoTipsManager.Instance.ShowInfo(nextMapPathItem.criticalTips);
                                 if (alreadyShowPathTip != null)
                                 {
-                                    alreadyShowPathTip.Add(num2);
+                                    alreadyShowPathTip.Add(nextType);
                                 }
                             }
                         }
-                        if ((mapPathDataByKey != null) && AStarUtil.AStar.Instance.IsWalkableTyType(num2))
+                        if ((mapPathDataByKey != null) && AStarUtil.AStar.Instance.IsWalkableTyType(nextType))
                         {
-                            if (mapPathDataByKey.walkAnima != item2.walkAnima)
+                            if (mapPathDataByKey.walkAnima != nextMapPathItem.walkAnima)
                             {
-                                spine.Action.SetWalkAction(item2.walkAnima);
+                                spine.Action.SetWalkAction(nextMapPathItem.walkAnima);
                             }
-                            if (mapPathDataByKey.awaitAnima != item2.awaitAnima)
+                            if (mapPathDataByKey.awaitAnima != nextMapPathItem.awaitAnima)
                             {
-                                spine.Action.SetAwaitAction(item2.awaitAnima);
+                                spine.Action.SetAwaitAction(nextMapPathItem.awaitAnima);
                             }
-                            if (mapPathDataByKey.walkEffectId != item2.walkEffectId)
+                            if (mapPathDataByKey.walkEffectId != nextMapPathItem.walkEffectId)
                             {
                                 SceneUtil.Player player = spine as SceneUtil.Player;
                                 if (player != null)
                                 {
-                                    player.WalkEffect.SetWalkEffect(item2.walkEffectId);
+                                    player.WalkEffect.SetWalkEffect(nextMapPathItem.walkEffectId);
                                 }
                             }
                         }
@@ -2604,27 +2604,27 @@ namespace Manager
             onlineproto.sc_sync_unit_display display = msg as onlineproto.sc_sync_unit_display;
             if (display.type != onlineproto.enum_unit_type.unit_type_player)
             {
-                GameObject obj3 = this.GetGameObjectByUid(display.id);
-                if (obj3 == null)
+                GameObject go = this.GetGameObjectByUid(display.id);
+                if (go == null)
                 {
                     return;
                 }
                 switch (display.display_type)
                 {
                     case onlineproto.object_display_type_t.scene_object_only_show_player_model:
-                        obj3.SetActive(true);
+                        go.SetActive(true);
                         global::Scene.HUDManager.Instance.HideHudByUid(display.id, false);
-                        obj3.transform.position = new Vector3((float) display.pos_x, (float) display.pos_y);
+                        go.transform.position = new Vector3((float) display.pos_x, (float) display.pos_y);
                         break;
 
                     case onlineproto.object_display_type_t.scene_object_show_player_all_info:
-                        obj3.SetActive(true);
+                        go.SetActive(true);
                         global::Scene.HUDManager.Instance.HideHudByUid(display.id, true);
-                        obj3.transform.position = new Vector3((float) display.pos_x, (float) display.pos_y);
+                        go.transform.position = new Vector3((float) display.pos_x, (float) display.pos_y);
                         break;
 
                     case onlineproto.object_display_type_t.scene_object_hide:
-                        obj3.SetActive(false);
+                        go.SetActive(false);
                         global::Scene.HUDManager.Instance.HideHudByUid(display.id, false);
                         break;
                 }
@@ -2696,17 +2696,17 @@ namespace Manager
                     {
                         if (this._enterMapWillCreateNpc != null)
                         {
-                            int num3 = 0;
-                            int num4 = this._enterMapWillCreateNpc.Count;
-                            while (num3 < num4)
+                            int pendingIndex = 0;
+                            int pendingCount = this._enterMapWillCreateNpc.Count;
+                            while (pendingIndex < pendingCount)
                             {
-                                onlineproto.unit_data_t item = this._enterMapWillCreateNpc[num3];
+                                onlineproto.unit_data_t item = this._enterMapWillCreateNpc[pendingIndex];
                                 if (item.uid == serverData.uid)
                                 {
-                                    this._enterMapWillCreateNpc.RemoveAt(num3);
+                                    this._enterMapWillCreateNpc.RemoveAt(pendingIndex);
                                     break;
                                 }
-                                num3++;
+                                pendingIndex++;
                             }
                         }
                         this._enterMapWillCreateNpc.Add(serverData);
@@ -2982,10 +2982,10 @@ namespace Manager
                     Utils.Util.ResourceMgr.LoadPrefab("Effect_NPCArrow", "Effect_NPCArrow", delegate (UnityEngine.Object[] objs) {
                         if ((objs != null) && ((objs.Length > 0) && (this._selectImage != null)))
                         {
-                            GameObject obj2 = UnityEngine.Object.Instantiate(objs[0]) as GameObject;
-                            obj2.transform.SetParent(this._selectImage.transform, true);
-                            obj2.transform.localPosition = Vector3.zero;
-                            obj2.transform.localScale = Vector3.one;
+                            GameObject arrow = UnityEngine.Object.Instantiate(objs[0]) as GameObject;
+                            arrow.transform.SetParent(this._selectImage.transform, true);
+                            arrow.transform.localPosition = Vector3.zero;
+                            arrow.transform.localScale = Vector3.one;
                         }
                     });
                 }
