@@ -870,12 +870,12 @@ namespace Manager
         }
 
         /// <summary>
-        /// Ids at or above 0xf4240 (1000000) are server uids looked up in the server record.
+        /// Ids at or above MIN_SERVER_UID (1000000) are server uids looked up in the server record.
         /// Smaller ids are client-only ids resolved through scene config.
         /// </summary>
         public Data.Scene.SceneObjectType GetSceneObjectTypeByOnlyId(uint onlyId)
         {
-            if (onlyId >= 0xf4240)
+            if (onlyId >= ConstDefine.AppConst.MIN_SERVER_UID)
             {
                 onlineproto.unit_data_t serverData = this.GetServerCreateNpcDataByUid(onlyId);
                 if (serverData != null)
@@ -918,13 +918,13 @@ namespace Manager
         }
 
         /// <summary>
-        /// Below the same 0xf4240 threshold the id is taken as a player's user id, not a scene
+        /// Below the same MIN_SERVER_UID threshold the id is taken as a player's user id, not a scene
         /// object id.
         /// </summary>
         public GameObject GameGameObjectByOnlyId(uint onlyId)
         {
             GameObject go = null;
-            if (onlyId >= 0xf4240)
+            if (onlyId >= ConstDefine.AppConst.MIN_SERVER_UID)
             {
                 go = this.GetGameObjectByUid(onlyId);
             }
