@@ -1841,7 +1841,7 @@ namespace Manager
 
         /// <summary>
         /// The move is applied locally at once. Only the user who moved it syncs the position, and
-        /// only after it drifts more than 0.16 units from the last server position.
+        /// only after it drifts more than SYNC_POSITION_DISTANCE (0.16) units from the last server position.
         /// </summary>
         public void MoveSceneObject(uint uid, uint userid, Vector2 vMove)
         {
@@ -1850,7 +1850,7 @@ namespace Manager
             onlineproto.unit_data_t serverData = this.GetServerCreateNpcDataByUid(uid);
             Vector2 serverPos = new Vector2((float) serverData.x, (float) serverData.y);
             uint charid = Utils.Util.MainCharacterModel.MainCharacterData.charid;
-            if ((charid == userid) && (Vector2.Distance(target.transform.position, serverPos) > 0.16f))
+            if ((charid == userid) && (Vector2.Distance(target.transform.position, serverPos) > ConstDefine.AppConst.SYNC_POSITION_DISTANCE))
             {
                 onlineproto.cs_sync_npc_pos syncPos = new onlineproto.cs_sync_npc_pos();
                 syncPos.uid = uid;
