@@ -852,7 +852,7 @@ namespace Manager
             for (int i = 0; i < count; i++)
             {
                 onlineproto.unit_data_t valueAt = this._recordServerCreateNpc.GetValueAt(i);
-                float distance = Vector2.Distance(initPos, new Vector2((float) valueAt.x, (float) valueAt.y));
+                float distance = Vector2.Distance(initPos, new Vector2(valueAt.x, valueAt.y));
                 if (((valueAt.type == onlineproto.enum_unit_type.unit_type_item) || (valueAt.type == onlineproto.enum_unit_type.unit_type_npc)) && (distance < nearestDistance))
                 {
                     if ((condition == null) || condition.Invoke<onlineproto.unit_data_t, bool>(valueAt))
@@ -1848,7 +1848,7 @@ namespace Manager
             GameObject target = this.GetGameObjectByUid(uid);
             target.transform.position = target.transform.position + (Vector3) vMove;
             onlineproto.unit_data_t serverData = this.GetServerCreateNpcDataByUid(uid);
-            Vector2 serverPos = new Vector2((float) serverData.x, (float) serverData.y);
+            Vector2 serverPos = new Vector2(serverData.x, serverData.y);
             uint charid = Utils.Util.MainCharacterModel.MainCharacterData.charid;
             if ((charid == userid) && (Vector2.Distance(target.transform.position, serverPos) > ConstDefine.AppConst.SYNC_POSITION_DISTANCE))
             {
@@ -2614,13 +2614,13 @@ namespace Manager
                     case onlineproto.object_display_type_t.scene_object_only_show_player_model:
                         go.SetActive(true);
                         global::Scene.HUDManager.Instance.HideHudByUid(display.id, false);
-                        go.transform.position = new Vector3((float) display.pos_x, (float) display.pos_y);
+                        go.transform.position = new Vector3(display.pos_x, display.pos_y);
                         break;
 
                     case onlineproto.object_display_type_t.scene_object_show_player_all_info:
                         go.SetActive(true);
                         global::Scene.HUDManager.Instance.HideHudByUid(display.id, true);
-                        go.transform.position = new Vector3((float) display.pos_x, (float) display.pos_y);
+                        go.transform.position = new Vector3(display.pos_x, display.pos_y);
                         break;
 
                     case onlineproto.object_display_type_t.scene_object_hide:
