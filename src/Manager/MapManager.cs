@@ -665,7 +665,7 @@ namespace Manager
         {
             if (this._heroInitialData != null)
             {
-                return new Vector2((float) this._heroInitialData.x, (float) this._heroInitialData.y);
+                return new Vector2(this._heroInitialData.x, this._heroInitialData.y);
             }
             return Vector2.zero;
         }
@@ -1962,7 +1962,7 @@ namespace Manager
                         dataInfo.userId = t.userid;
                         dataInfo.hp = (int) t.hp;
                         dataInfo.name = t.nick;
-                        dataInfo.pos = new Vector2((float) t.x, (float) t.y);
+                        dataInfo.pos = new Vector2(t.x, t.y);
                         dataInfo.vehicleId = t.carry_item_id;
                         dataInfo.petData = t.follow_pet;
                         dataInfo.equipList = t.equip_list;
@@ -2051,7 +2051,7 @@ namespace Manager
                 dataInfo.userId = t.userid;
                 dataInfo.hp = (int) t.hp;
                 dataInfo.name = t.nick;
-                dataInfo.pos = new Vector2((float) t.x, (float) t.y);
+                dataInfo.pos = new Vector2(t.x, t.y);
                 dataInfo.vehicleId = t.carry_item_id;
                 dataInfo.petData = t.follow_pet;
                 dataInfo.equipList = t.equip_list;
@@ -2310,7 +2310,7 @@ namespace Manager
                 {
                     if ((effectData.pos.x != serverData.x) || (effectData.pos.y != serverData.y))
                     {
-                        effect.transform.position = new Vector2((float) serverData.x, (float) serverData.y);
+                        effect.transform.position = new Vector2(serverData.x, serverData.y);
                     }
                     if (effectData.hp != serverData.hp)
                     {
@@ -2318,7 +2318,7 @@ namespace Manager
                     }
                     if ((effectData.face.x != serverData.face_x) || (effectData.face.y != serverData.face_y))
                     {
-                        effect.transform.rotation = Quaternion.Euler((float) serverData.face_x, (float) serverData.face_y, 0f);
+                        effect.transform.rotation = Quaternion.Euler(serverData.face_x, serverData.face_y, 0f);
                     }
                     this.UpdateNpcData(effectData, serverData);
                 }
@@ -2378,11 +2378,11 @@ namespace Manager
                 {
                     if ((commonData.pos.x != serverData.x) || (commonData.pos.y != serverData.y))
                     {
-                        itemObj.TargetPos = new Vector2((float) serverData.x, (float) serverData.y);
+                        itemObj.TargetPos = new Vector2(serverData.x, serverData.y);
                     }
                     if ((commonData.face.x != serverData.face_x) || (commonData.face.y != serverData.face_y))
                     {
-                        itemObj.Transform.rotation = Quaternion.Euler((float) serverData.face_x, (float) serverData.face_y, 0f);
+                        itemObj.Transform.rotation = Quaternion.Euler(serverData.face_x, serverData.face_y, 0f);
                     }
                     this.UpdateNpcData(commonData, serverData);
                 }
@@ -2399,8 +2399,8 @@ namespace Manager
             {
                 npcData.tableID = serverData.id;
                 npcData.npcType = (Data.Scene.SceneObjectType) serverData.type;
-                npcData.pos = new Vector2((float) serverData.x, (float) serverData.y);
-                npcData.face = new Vector2((float) serverData.face_x, (float) serverData.face_y);
+                npcData.pos = new Vector2(serverData.x, serverData.y);
+                npcData.face = new Vector2(serverData.face_x, serverData.face_y);
                 npcData.hp = serverData.hp;
                 npcData.serverUid = serverData.uid;
                 npcData.ownerUserId = serverData.owner_id;
@@ -2574,7 +2574,7 @@ namespace Manager
                 {
                     if ((nPCData.pos.x != serverData.x) || (nPCData.pos.y != serverData.y))
                     {
-                        Vector2 target = new Vector2((float) serverData.x, (float) serverData.y);
+                        Vector2 target = new Vector2(serverData.x, serverData.y);
                         SceneUtil.WalkInteractionSceneSpine spine = baseSceneSpine as SceneUtil.WalkInteractionSceneSpine;
                         if (spine != null)
                         {
@@ -2588,7 +2588,7 @@ namespace Manager
                     }
                     if ((nPCData.face.x != serverData.face_x) || (nPCData.face.y != serverData.face_y))
                     {
-                        baseSceneSpine.Rotation = new Vector2((float) serverData.face_x, (float) serverData.face_y);
+                        baseSceneSpine.Rotation = new Vector2(serverData.face_x, serverData.face_y);
                     }
                     this.UpdateNpcData(nPCData, serverData);
                 }
@@ -2652,7 +2652,7 @@ namespace Manager
                         playerByUserId.Show();
                         if (playerByUserId.IsMainCharacter)
                         {
-                            playerByUserId.Position = (Vector2) new Vector3((float) display.pos_x, (float) display.pos_y);
+                            playerByUserId.Position = (Vector2) new Vector3(display.pos_x, display.pos_y);
                         }
                         global::Scene.HUDManager.Instance.HideHudByUserId(display.id, true);
                         if (shadowByUidOrUserId != null)
