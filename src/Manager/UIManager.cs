@@ -262,19 +262,19 @@ namespace Manager
 		/// </summary>
 		private GameObject AddALayer (string name, bool mouseEventable = true)
 		{
-			GameObject obj1 = new GameObject (name);
-			obj1.layer = LayerMask.NameToLayer ("UI");
-			RectTransform rect1 = obj1.AddComponent<RectTransform> ();
-			obj1.transform.SetParent (Parent, false);
-			obj1.transform.localPosition = Vector3.zero;
-			obj1.transform.localScale = Vector3.one;
-			rect1.SetInsetAndSizeFromParentEdge (RectTransform.Edge.Left, 0, 0);
-			rect1.SetInsetAndSizeFromParentEdge (RectTransform.Edge.Right, 0, 0);
-			CanvasGroup canvasGroup1 = obj1.AddComponent<CanvasGroup> ();
-			canvasGroup1.blocksRaycasts = mouseEventable;
-			rect1.anchorMin = new Vector2 (0, 0);
-			rect1.anchorMax = new Vector2 (1, 1);
-			return obj1;
+			GameObject layer = new GameObject (name);
+			layer.layer = LayerMask.NameToLayer ("UI");
+			RectTransform rect = layer.AddComponent<RectTransform> ();
+			layer.transform.SetParent (Parent, false);
+			layer.transform.localPosition = Vector3.zero;
+			layer.transform.localScale = Vector3.one;
+			rect.SetInsetAndSizeFromParentEdge (RectTransform.Edge.Left, 0, 0);
+			rect.SetInsetAndSizeFromParentEdge (RectTransform.Edge.Right, 0, 0);
+			CanvasGroup canvasGroup = layer.AddComponent<CanvasGroup> ();
+			canvasGroup.blocksRaycasts = mouseEventable;
+			rect.anchorMin = new Vector2 (0, 0);
+			rect.anchorMax = new Vector2 (1, 1);
+			return layer;
 		}
 
 		public UILayerT GetLayer<UILayerT> (UILayerType layerType) where UILayerT : class, new()
