@@ -21,17 +21,17 @@ namespace Data.Map
 		{
 			// The path and file name are joined as-is, so the path must already end with its
 			// separator.
-			string text = path + fileName;
+			string filePath = path + fileName;
 			MapItem.SceneData result = new MapItem.SceneData();
-			string text2 = Utils.BattleDataLoader.LoadTextData(text);
-			if (text2 == null)
+			string xml = Utils.BattleDataLoader.LoadTextData(filePath);
+			if (xml == null)
 			{
-				Debuger.LogError("场景数据为空" + text, null, null, null, null, null, null, null, null, null, null);
+				Debuger.LogError("场景数据为空" + filePath, null, null, null, null, null, null, null, null, null, null);
 				// A missing file yields an empty SceneData rather than null, while a failed XML
 				// parse in Parse yields null.
 				return result;
 			}
-			return ParseSceneData.Parse(text2);
+			return ParseSceneData.Parse(xml);
 		}
 
 		/// <summary>
@@ -73,24 +73,24 @@ namespace Data.Map
 							{
 								','
 							});
-							int num2 = array2.Length;
-							if (num2 > 0)
+							int limitCount = array2.Length;
+							if (limitCount > 0)
 							{
 								result.playerLimits = new List<ScreenPlayerLimitItem.PlayerLimitITem>();
-								for (int j = 0; j < num2; j++)
+								for (int j = 0; j < limitCount; j++)
 								{
-									string text2 = array2[j];
-									string[] array3 = text2.Split(new char[]
+									string limitEntry = array2[j];
+									string[] array3 = limitEntry.Split(new char[]
 									{
 										'|'
 									});
-									int num3 = array3.Length;
+									int partCount = array3.Length;
 									uint playerCounts;
 									uint minLevel;
 									uint maxLevel;
 									// Entries without exactly three parts, or with any part that
 									// is not an unsigned number, are dropped silently.
-									if (num3 == 3 && uint.TryParse(array3[0], out playerCounts) && uint.TryParse(array3[1], out minLevel) && uint.TryParse(array3[2], out maxLevel))
+									if (partCount == 3 && uint.TryParse(array3[0], out playerCounts) && uint.TryParse(array3[1], out minLevel) && uint.TryParse(array3[2], out maxLevel))
 									{
 										result.playerLimits.Add(new ScreenPlayerLimitItem.PlayerLimitITem
 										{
@@ -105,8 +105,8 @@ namespace Data.Map
 						isSuccess = Utils.AttributeUtil.AttributeVerification(securityElement2, "resource");
 						if (isSuccess)
 						{
-							string text3 = securityElement2.Attribute("resource");
-							string[] array4 = text3.Split(new char[]
+							string resource = securityElement2.Attribute("resource");
+							string[] array4 = resource.Split(new char[]
 							{
 								','
 							});
@@ -115,8 +115,8 @@ namespace Data.Map
 						isSuccess = Utils.AttributeUtil.AttributeVerification(securityElement2, "objectResource");
 						if (isSuccess)
 						{
-							string text4 = securityElement2.Attribute("objectResource");
-							string[] array6 = text4.Split(new char[]
+							string objectResource = securityElement2.Attribute("objectResource");
+							string[] array6 = objectResource.Split(new char[]
 							{
 								','
 							});
@@ -125,12 +125,12 @@ namespace Data.Map
 						isSuccess = Utils.AttributeUtil.AttributeVerification(securityElement2, "bornPosition");
 						if (isSuccess)
 						{
-							float num4 = 0f;
-							float num5 = 0f;
+							float bornX = 0f;
+							float bornY = 0f;
 							string tempString = securityElement2.Attribute("bornPosition");
-							ParseSceneData.ParseStringToVector2(tempString, out num4, out num5);
-							result.positionX = num4;
-							result.positionY = num5;
+							ParseSceneData.ParseStringToVector2(tempString, out bornX, out bornY);
+							result.positionX = bornX;
+							result.positionY = bornY;
 						}
 						isSuccess = Utils.AttributeUtil.AttributeVerification(securityElement2, "bornScale");
 						if (isSuccess)
@@ -179,11 +179,11 @@ namespace Data.Map
 						isSuccess = Utils.AttributeUtil.AttributeVerification(securityElement2, "SceneTimeId");
 						if (isSuccess)
 						{
-							uint num6 = Utils.StringUtil.StringToUint(securityElement2.Attribute("SceneTimeId"), string.Empty);
+							uint sceneTimeId = Utils.StringUtil.StringToUint(securityElement2.Attribute("SceneTimeId"), string.Empty);
 							// Zero means no day/night setting, so the table lookup is skipped.
-							if (num6 > 0u)
+							if (sceneTimeId > 0u)
 							{
-								result.dayNightType = TableManager.GetInstance().GetSceneTimeDataByKey(num6);
+								result.dayNightType = TableManager.GetInstance().GetSceneTimeDataByKey(sceneTimeId);
 							}
 						}
 						isSuccess = Utils.AttributeUtil.AttributeVerification(securityElement2, "cameraScale");
@@ -194,8 +194,8 @@ namespace Data.Map
 						isSuccess = Utils.AttributeUtil.AttributeVerification(securityElement2, "recoverPosition");
 						if (isSuccess)
 						{
-							float num7 = 0f;
-							float num8 = 0f;
+							float recoverX = 0f;
+							float recoverY = 0f;
 							// Positions are split by ';', each being "x,y"; a malformed entry
 							// still adds (0,0).
 							array = securityElement2.Attribute("recoverPosition").Split(new char[]
@@ -206,8 +206,8 @@ namespace Data.Map
 							{
 								for (int l = 0; l < array.Length; l++)
 								{
-									ParseSceneData.ParseStringToVector2(array[l], out num7, out num8);
-									result.RecoverPositions.Add(new Vector2(num7, num8));
+									ParseSceneData.ParseStringToVector2(array[l], out recoverX, out recoverY);
+									result.RecoverPositions.Add(new Vector2(recoverX, recoverY));
 								}
 							}
 						}
@@ -384,12 +384,12 @@ namespace Data.Map
 				flag = Utils.AttributeUtil.AttributeVerification(element, "bornPosition");
 				if (flag)
 				{
-					float num = 0f;
-					float num2 = 0f;
+					float bornX = 0f;
+					float bornY = 0f;
 					string tempString = element.Attribute("bornPosition");
-					ParseSceneData.ParseStringToVector2(tempString, out num, out num2);
-					sceneObject.positionX = num;
-					sceneObject.positionY = num2;
+					ParseSceneData.ParseStringToVector2(tempString, out bornX, out bornY);
+					sceneObject.positionX = bornX;
+					sceneObject.positionY = bornY;
 				}
 				flag = Utils.AttributeUtil.AttributeVerification(element, "range");
 				if (flag)
