@@ -176,9 +176,9 @@ namespace Scene
             if (handleData.type == SceneObjectType.PET_FOLLOW)
             {
                 PetFollow pet = null;
-                // Ids at or above 1000000 are looked up as interaction spines and lower ids as
+                // Ids at or above MIN_SERVER_UID (1000000) are looked up as interaction spines and lower ids as
                 // player user ids. In both cases the bubble follows the owner's pet.
-                if (handleData.id >= 1000000u)
+                if (handleData.id >= AppConst.MIN_SERVER_UID)
                 {
                     InteractionSceneSpine sceneSpine = Util.PlayerMgr.GetSpineByServerUid<InteractionSceneSpine>(handleData.id);
                     if (sceneSpine != null)

@@ -153,7 +153,7 @@ namespace Scene
         }
 
         /// <summary>
-        /// Uids of 1000000 and above are looked up as server-created NPCs; lower uids are looked up
+        /// Uids of MIN_SERVER_UID (1000000) and above are looked up as server-created NPCs; lower uids are looked up
         /// in the scene object registry by their string form. If nothing is found, the table key
         /// stays 0, so type is NONE and the item is null.
         /// </summary>
@@ -162,7 +162,7 @@ namespace Scene
             Data.Scene.SceneObjectType objType = Data.Scene.SceneObjectType.NONE;
             DamageItem item = null;
             uint tableKey = 0;
-            if (uid >= 1000000)
+            if (uid >= ConstDefine.AppConst.MIN_SERVER_UID)
             {
                 //服务器生成的NPC
                 onlineproto.unit_data_t moveUpdate = Util.MapMgr.GetServerCreateNpcDataByUid(uid);

@@ -70,12 +70,12 @@ namespace Scene
         }
 
         /// <summary>
-        /// Ids of 1000000 and above are server uids of NPC spines; lower ids are player user ids.
+        /// Ids of MIN_SERVER_UID (1000000) and above are server uids of NPC spines; lower ids are player user ids.
         /// RemoveHud uses the same threshold.
         /// </summary>
         public void ShowOrHideHud(uint onlyId, bool isShow)
         {
-            if (onlyId >= 1000000)
+            if (onlyId >= ConstDefine.AppConst.MIN_SERVER_UID)
             {
                 HideHudByUid(onlyId, isShow);
             }
@@ -180,7 +180,7 @@ namespace Scene
         public void RemoveHud(uint id)
         {
             UnityEngine.Transform target = null;
-            if (id < 1000000)
+            if (id < ConstDefine.AppConst.MIN_SERVER_UID)
             {
                 Player player = Util.PlayerMgr.GetPlayerByUserId(id);
                 if (player == null)
