@@ -117,8 +117,8 @@ namespace AStarUtil
                     node.index.X = i;
                     node.index.Y = j;
                     // Cell centre in pixels: cell (2, 3) sits at (80, 112).
-                    node.X = i * 32 + (32 * 0.5f);
-                    node.Y = j * 32 + (32 * 0.5f);
+                    node.X = i * ConstDefine.AppConst.GRID_SIZE + (ConstDefine.AppConst.GRID_SIZE * 0.5f);
+                    node.Y = j * ConstDefine.AppConst.GRID_SIZE + (ConstDefine.AppConst.GRID_SIZE * 0.5f);
                     node.Type = _data.Nodes[i, j];
                     SetWalkable(node,node.Type);
                     List<AStarNode> nodeList;
@@ -139,8 +139,8 @@ namespace AStarUtil
             constructGrid(_nodes);
 
             // The screen size follows the grid. For example, 100 columns give 3200 pixels.
-            ConstDefine.AppConst.SCREEN_WIDTH = (int)(32 * width);
-            ConstDefine.AppConst.SCREEN_HEIGHT = (int)(32 * height);
+            ConstDefine.AppConst.SCREEN_WIDTH = (int)(ConstDefine.AppConst.GRID_SIZE * width);
+            ConstDefine.AppConst.SCREEN_HEIGHT = (int)(ConstDefine.AppConst.GRID_SIZE * height);
         }
 
         /// <summary>
