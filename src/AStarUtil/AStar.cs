@@ -333,7 +333,7 @@ namespace AStarUtil
 
 
         /// <summary>
-        /// Ignores every runtime change. Returns 99999 for a cell outside the grid.
+        /// Ignores every runtime change. Returns DEFAULT_CAN_NOT_WALK (99999) for a cell outside the grid.
         /// </summary>
         public uint GetOriginalGridType(Vector2 grid)
         {
@@ -343,7 +343,7 @@ namespace AStarUtil
                 int y = (int)grid.y;
                 return _data.Nodes[x, y];
             }
-            return 99999;
+            return ConstDefine.AppConst.DEFAULT_CAN_NOT_WALK;
         }
 
         /// <summary>

@@ -110,9 +110,9 @@ namespace Data.Map
                                 {
                                     for (int n = 0; n < length; n++)
                                     {
-                                        // Every cell starts at 99999 until a pos entry overwrites
+                                        // Every cell starts at DEFAULT_CAN_NOT_WALK (99999) until a pos entry overwrites
                                         // it.
-                                        _nodes[m, n] = 99999;
+                                        _nodes[m, n] = ConstDefine.AppConst.DEFAULT_CAN_NOT_WALK;
                                     }
                                 }
                             }
