@@ -22,7 +22,7 @@ namespace Data.Map.MapItem
         public float scaleY;
         public float vectorX;
         public float vectorY;
-        public float cameraScale = 3.2f;
+        public float cameraScale = ConstDefine.AppConst.CAMERA_SCALE;
         public List<List<int>> weatherList;
         public uint bgmID;
 
