@@ -75,7 +75,7 @@ namespace Data.Scene
         /// <summary>
         /// 角色距离触发点的距离
         /// </summary>
-        public float distanceToHero = 10000f;
+        public float distanceToHero = ConstDefine.AppConst.DEFAULT_DISTANCE_HERO;
         /// <summary>
         /// 限制区域
         /// </summary>
