@@ -122,7 +122,7 @@ namespace Nanager
                 }
                 else
                 {
-                    volumen = (float)0.6f;
+                    volumen = 0.6f;
                 }
                 UpdateAudioSourceVolume(volumen);
 
