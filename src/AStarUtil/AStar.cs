@@ -139,8 +139,8 @@ namespace AStarUtil
             constructGrid(_nodes);
 
             // The screen size follows the grid. For example, 100 columns give 3200 pixels.
-            ConstDefine.AppConst.SCREEN_WIDTH = (int)(ConstDefine.AppConst.GRID_SIZE * width);
-            ConstDefine.AppConst.SCREEN_HEIGHT = (int)(ConstDefine.AppConst.GRID_SIZE * height);
+            ConstDefine.AppConst.SCREEN_WIDTH = ConstDefine.AppConst.GRID_SIZE * width;
+            ConstDefine.AppConst.SCREEN_HEIGHT = ConstDefine.AppConst.GRID_SIZE * height;
         }
 
         /// <summary>
