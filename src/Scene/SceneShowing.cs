@@ -211,7 +211,7 @@ namespace Scene
             {
                 // The far distance keeps anything still holding this data well past
                 // SELECTABLE_MAX_DISTANCE.
-                tempSceneUtil.CommonData.distanceToHero = 10000;
+                tempSceneUtil.CommonData.distanceToHero = ConstDefine.AppConst.DEFAULT_DISTANCE_HERO;
                 _showingSceneUtils.Remove(tempSceneUtil);
                 _showingDistance.Remove(tempSceneUtil.CommonData);
 
@@ -253,7 +253,7 @@ namespace Scene
                 if (Util.MapMgr.IsInFallNpc(tempBaseSceneUtil.CommonData.serverUid))
                 {
                     // Drops from fall NPCs are left out of the list and pushed far away.
-                    tempBaseSceneUtil.CommonData.distanceToHero = 10000;
+                    tempBaseSceneUtil.CommonData.distanceToHero = ConstDefine.AppConst.DEFAULT_DISTANCE_HERO;
                     continue;
                 }
 
