@@ -259,14 +259,7 @@ namespace Manager
                 }
                 else
                 {
-                    for (int i = _changeFaceDic.Count - 1; i >= 0; --i)
-                    {
-                        if (_changeFaceDic.GetKeyAt(i) == ske)
-                        {
-                            _changeFaceDic.RemoveAt(i);
-                        }
-                    }
-                    _changeFaceDic.Add(ske, id);
+                    _changeFaceDic.UpdateValue(ske, id);
                 }
             }
             else
