@@ -22,9 +22,8 @@ namespace SceneUtil
         /// </summary>
         private const float FOLLOW_X_OFFSET = 1f;
         private const float FOLLOW_Y_OFFSET = 0.8f;
-        private static int _instanceCount = 0;
-        private string EXECUTE_ACTION_TIMER_NAME = "execute_action_timer_name" + (++_instanceCount);
-        private string BUBBLE_TIMER_NAME = "bubble_timer_name" + _instanceCount;
+        private string EXECUTE_ACTION_TIMER_NAME = "execute_action_timer_name" + System.Guid.NewGuid();
+        private string BUBBLE_TIMER_NAME = "bubble_timer_name" + System.Guid.NewGuid();
         private string _awitActionName;
         private string _performanceActionName;
         private string _moveActionName;
