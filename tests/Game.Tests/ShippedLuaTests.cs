@@ -24,16 +24,13 @@ namespace Game.Tests
         public void EveryFunctionTheCSharpCallsByItsLiteralNameIsDefinedByTheShippedScripts()
         {
             SortedSet<string> missing = new SortedSet<string>();
-            foreach (string part in new[] { "src" })
+            foreach (string file in Directory.GetFiles(Path.Combine(RepoRoot, "src"), "*.cs", SearchOption.AllDirectories))
             {
-                foreach (string file in Directory.GetFiles(Path.Combine(RepoRoot, part), "*.cs", SearchOption.AllDirectories))
+                foreach (Match call in Regex.Matches(File.ReadAllText(file), "GetLuaFunction *\\( *\"([A-Za-z0-9_.]+)\""))
                 {
-                    foreach (Match call in Regex.Matches(File.ReadAllText(file), "GetLuaFunction *\\( *\"([A-Za-z0-9_.]+)\""))
+                    if (Util.LuaMgr.GetLuaFunction(call.Groups[1].Value) == null)
                     {
-                        if (Util.LuaMgr.GetLuaFunction(call.Groups[1].Value) == null)
-                        {
-                            missing.Add(call.Groups[1].Value);
-                        }
+                        missing.Add(call.Groups[1].Value);
                     }
                 }
             }
