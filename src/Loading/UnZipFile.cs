@@ -83,8 +83,8 @@ namespace Loading
             Debug.Log("解压出错了：" + this._zipFile);
             LoginPanelCtrl.Instance.SetTipText(string.Format(Util.GetLanguage(2245), _fileName, error));
             this._tryTimes++;
-            // Retries stop once the count reaches 5; after that only an error is logged and the
-            // callback is not called.
+            // Retries stop once the count reaches 5; after that an error is logged and a tip asks
+            // the player, whose confirm starts counting again from 0.
             if (this._tryTimes < 5)
             {
                 this.Unzip();
@@ -92,6 +92,7 @@ namespace Loading
             else
             {
                 Debug.LogError("解压补丁出错，已经重试了5次了" + this._zipFile);
+                LoginPanelCtrl.Instance.ShowDownloadTip(string.Format(Util.GetLanguage(2245), _fileName, error), delegate { this._tryTimes = 0; this.Unzip(); }, null, true);
             }
         }
 

@@ -264,6 +264,32 @@ namespace Game.Tests
             Assert.False(File.Exists(_data + "res/ui/packonly.unity3d"));
         }
 
+        [Fact]
+        public void ASplitPackThatFailsToUnzipFiveTimesAsksToTryAgainAndUnzipsWhenConfirmed()
+        {
+            ShowLoginPanel();
+            MakeContent(1, isStreamingAssets: 1);
+            Assert.True(Unzip());
+            byte[] broken = Encoding.ASCII.GetBytes("this is not a zip archive at all");
+            PublishPatch("pack.zip", broken);
+            Config.Instance.InitUpdateVersionInfo("<config><package version=\"1\" /><streamingAssets name=\"pack.zip\" size=\"" + broken.Length + "\" /></config>");
+
+            // The tip's container shows only when a tip is asked.
+            LoginPanelView view = GameObject.Find("LoginPanel").GetComponent<LoginPanelView>();
+            view.m_containerUpdate.SetActive(false);
+            bool done = false;
+            GameStreamingAssets.Instance.Start(() => done = true, HttpUrl("/patch/android/"));
+            Assert.True(RunUntil(() => view.m_containerUpdate.activeSelf, 20));
+            Assert.False(done);
+
+            // The player's confirm unzips the pack again.
+            File.WriteAllBytes(GamePatch.Instance.patchTmpDir + "pack.zip", Zip(("ui/packonly.unity3d", "assets/res/ui/PackOnly.prefab")));
+            view.m_btnConfirm_update.onClick.Invoke();
+            Assert.True(RunUntil(() => done, 20));
+            Assert.Equal("assets/res/ui/PackOnly.prefab", File.ReadAllText(_data + "res/ui/packonly.unity3d"));
+            Assert.Equal("1", GameStartLoad.Instance.GetPatchInfo()[3]);
+        }
+
         // ---------- asset bundles (ResourceManager) ----------
 
         [Fact]
