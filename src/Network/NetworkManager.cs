@@ -509,7 +509,10 @@ namespace Network
                            {
                                data.tryRemainingTime = TRY_SEND_NOT_RECEIVE_MAX_TIME;
                                data.candTryTimes--;
-                               this._sendQueue.Enqueue(data.data);
+                               lock (SendQueueLocker)
+                               {
+                                   this._sendQueue.Enqueue(data.data);
+                               }
                            }
                            else//没有重新发送的次数了
                            {
@@ -1076,10 +1079,13 @@ namespace Network
                             }
                             //============================== 将消息加入到队列 ==============================
                             //暂存/正常队列
-                            while (_receiveNormalQueue.Count > 0)
+                            lock (DispatchFrameOperQueueLocker)
                             {
-                                ReceiveQueueItem normalItem = _receiveNormalQueue.Dequeue();
-                                _receiveQueueDispatch.Enqueue(normalItem);
+                                while (_receiveNormalQueue.Count > 0)
+                                {
+                                    ReceiveQueueItem normalItem = _receiveNormalQueue.Dequeue();
+                                    _receiveQueueDispatch.Enqueue(normalItem);
+                                }
                             }
 
                             // Clears the partial-frame state so the next 4 bytes are read as a new
@@ -1176,7 +1182,7 @@ namespace Network
                         if (oldBuffer == newBuffer)
                         {
                             _receiveCacheList.RemoveAt(j);
-                            return;
+                            break;
                         }
                     }
                     else
