@@ -160,7 +160,7 @@ namespace LuaUtility
                     camera.fieldOfView = v;
             }, from, to, duration).OnComplete(()=> 
             {
-                OnCompleted(camera.gameObject, func);
+                OnCompleted(camera != null ? camera.gameObject : null, func);
             });
         }
 
@@ -331,22 +331,18 @@ namespace LuaUtility
                 return null;
             // The object is activated before the first alpha step so the fade is visible even if
             // the object started hidden.
-            currFadeGameObject = gameObject;
-            currFadeGameObject.SetActive(true);
-            return DOTween.To((DOSetter<float>)OnGameObjectFadeValue, from, to, duration).OnComplete(() =>  OnGameObjectFadeCompleted(func));
+            gameObject.SetActive(true);
+            return DOTween.To((float v) => OnGameObjectFadeValue(gameObject, v), from, to, duration).OnComplete(() =>  OnGameObjectFadeCompleted(func));
         }
-
-        private static GameObject currFadeGameObject = null;
 
         /// <summary>
         /// Sets alpha on every Image and Text under the target, active or not, while keeping their
         /// RGB. For example, v = 0.5 makes them all half transparent.
         /// </summary>
-        static void OnGameObjectFadeValue(float v)
+        static void OnGameObjectFadeValue(GameObject go, float v)
         {
-            if (currFadeGameObject != null)
+            if (go != null)
             {
-                GameObject go = currFadeGameObject; 
                 var imgs1 = go.GetComponentsInChildren<Image>();
                 if (imgs1 != null)
                 {
@@ -379,9 +375,6 @@ namespace LuaUtility
 
         static void OnGameObjectFadeCompleted(LuaFunction func)
         {
-            // Clearing the shared target first means value steps that arrive late do nothing once
-            // this fade has ended.
-            currFadeGameObject = null;
             if (func != null)
             {
                 func.Call();
@@ -474,7 +467,7 @@ namespace LuaUtility
                 t = DOTween.To(() => val, x => val = x, 0, etime)
                 .OnUpdate(() => OnAlphaImage(img, (float)val))
                 .SetDelay(delay)
-                .OnComplete(() => OnCompleted(img.gameObject, func));
+                .OnComplete(() => OnCompleted(img != null ? img.gameObject : null, func));
             });
             return t;
         }
@@ -516,7 +509,7 @@ namespace LuaUtility
 
             blackscreen.Kill(false);
             CanvasGroup canvas = gameObj.GetComponent<CanvasGroup>();
-            Tweener t = ShortcutExtensions46.DOFade(canvas, 0.0f, etime).OnComplete(() => { blackscreen = null; func.Call(); });
+            Tweener t = ShortcutExtensions46.DOFade(canvas, 0.0f, etime).OnComplete(() => { blackscreen = null; if (func != null) func.Call(); });
             return t;
         }
         //数字逐渐改变
@@ -580,7 +573,7 @@ namespace LuaUtility
             {
                 TweenerCore<Vector3, DG.Tweening.Plugins.Core.PathCore.Path, DG.Tweening.Plugins.Options.PathOptions> twn = o as TweenerCore<Vector3, DG.Tweening.Plugins.Core.PathCore.Path, DG.Tweening.Plugins.Options.PathOptions>;
                 if (twn != null)
-                    twn.Kill();
+                    twn.Kill(isCompleted);
             }
             else
             {

@@ -1,12 +1,15 @@
 using System.IO;
 using System.Reflection;
 using DataManager;
+using DG.Tweening;
+using LuaUtility;
 using Manager;
 using onlineproto;
 using ResourceLoad;
 using SceneUtil;
 using Spine.Unity;
 using UnityEngine;
+using UnityEngine.UI;
 using Utils;
 using Xunit;
 
@@ -142,6 +145,43 @@ namespace Game.Tests
 
             Lua("Manager.MapManager.Instance:DelSpecialSpine(40)");
             Assert.True(RunUntil(() => GameObject.Find("Special_40") == null));
+        }
+
+        [Fact]
+        public void ASecondFadeStartedWhileTheFirstRunsLeavesEachOnItsOwnObject()
+        {
+            GameObject first = new GameObject("first");
+            Image firstImage = first.AddComponent<Image>();
+            GameObject second = new GameObject("second");
+            Image secondImage = second.AddComponent<Image>();
+            Util.LuaMgr.GetLuaFunction("Run").Call("local go = ... LuaUtility.LuaTween.FadeGameObject(go, 1, 0, 0.3, nil)", first);
+            Frame();
+            Util.LuaMgr.GetLuaFunction("Run").Call("local go = ... LuaUtility.LuaTween.FadeGameObject(go, 0, 1, 0.6, nil)", second);
+            Assert.True(RunUntil(() => firstImage.color.a == 0 && secondImage.color.a == 1, 2));
+        }
+
+        [Fact]
+        public void ABlackScreenStoppedWithoutACallBackFadesOutAndEnds()
+        {
+            GameObject screen = new GameObject("screen");
+            CanvasGroup canvas = screen.AddComponent<CanvasGroup>();
+            Util.LuaMgr.GetLuaFunction("Run").Call("local go = ... LuaUtility.LuaTween.DoFadeBlackScreen(go, 0.3, 0.3, 0, true)", screen);
+            Frame();
+            Util.LuaMgr.GetLuaFunction("Run").Call("local go = ... LuaUtility.LuaTween.DoStopBlackScreen(go, 0.2, nil)", screen);
+            Assert.True(RunUntil(() => canvas.alpha == 0, 2));
+            Frame();
+            // The stop's fade got through its end and was let go: no tween of the canvas is left.
+            Assert.Equal(0, DOTween.Kill(canvas));
+        }
+
+        [Fact]
+        public void APathTweenStoppedAsCompletedEndsAtItsLastPoint()
+        {
+            GameObject box = new GameObject("box");
+            Tween path = LuaTween.DoPath(box, "0,1,0_2,1,0_4,0,0", 1, Ease.Linear, null);
+            Frame();
+            LuaTween.StopTween(path, true);
+            Assert.Equal(new Vector3(4, 0, 0), box.transform.position);
         }
     }
 }
