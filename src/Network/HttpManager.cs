@@ -82,12 +82,19 @@ namespace Network
 
             if (m_reqCompleteList.Count > 0)
             {
-                // The worker threads add to this list while this method reads and removes from it;
-                // the add in moveToCompleteList holds a lock on the list, but this read does not.
-                HttpRequestItemData requestData = m_reqCompleteList[0];
+                // The worker threads add to this list while this method reads and removes from it,
+                // so both sides hold a lock on the list.
+                HttpRequestItemData requestData;
+                lock (m_reqCompleteList)
+                {
+                    requestData = m_reqCompleteList[0];
+                }
                 if(requestData != null)
                 {
-                    m_reqCompleteList.Remove(requestData);
+                    lock (m_reqCompleteList)
+                    {
+                        m_reqCompleteList.Remove(requestData);
+                    }
                     // Any status other than Succeed goes to onError with the raw status code,
                     // including EmptyResult and DownLoadFileSizeError.
                     if (requestData.status == (int)RequestStatus.Succeed)
@@ -291,7 +298,10 @@ namespace Network
 				requestData.ReqParam = param;
                 requestData.onComplete = onComplete;
                 requestData.onError = onError;
-                m_commonRequestQueue.Enqueue(requestData);
+                lock (dequeueLocker)
+                {
+                    m_commonRequestQueue.Enqueue(requestData);
+                }
             }
             catch (System.Exception)
             {
@@ -304,10 +314,9 @@ namespace Network
 			if (m_commonRequestQueue.Count > 0)
 			{
 				m_threadNeedRun = true;
-				// Starts a fresh thread whenever the old one is not in the Running state, for
-				// example when it is sleeping or blocked on I/O. This can leave two workers
-				// draining the same queue.
-				if (m_commonHTTPRequestThread == null || m_commonHTTPRequestThread.ThreadState != System.Threading.ThreadState.Running)
+				// Starts a fresh thread only when no worker is alive; a worker blocked on I/O
+				// takes the new item after its current one.
+				if (m_commonHTTPRequestThread == null || !m_commonHTTPRequestThread.IsAlive)
 				{
 					m_commonHTTPRequestThread = new System.Threading.Thread(new ThreadStart(commonRequestThread));
 					m_commonHTTPRequestThread.Start();
@@ -323,7 +332,11 @@ namespace Network
 		{
             while (m_threadNeedRun && m_commonRequestQueue.Count > 0)
             {
-                HttpRequestItemData requestData = m_commonRequestQueue.Dequeue();
+                HttpRequestItemData requestData;
+                lock (dequeueLocker)
+                {
+                    requestData = m_commonRequestQueue.Dequeue();
+                }
                 try
                 {
                     if (requestData != null)
@@ -375,10 +388,15 @@ namespace Network
                 {
 
                 }
-                // The thread ends once the queue is empty.
-                if (m_commonRequestQueue.Count == 0)
+                // The thread ends once the queue is empty. The check and the exit hold the queue's
+                // lock, so an item enqueued meanwhile is either taken here or starts a new worker.
+                lock (dequeueLocker)
                 {
-                    m_commonHTTPRequestThread = null;
+                    if (m_commonRequestQueue.Count == 0)
+                    {
+                        m_commonHTTPRequestThread = null;
+                        break;
+                    }
                 }
             }
 		}
@@ -397,7 +415,10 @@ namespace Network
             requestData.onComplete = onComplete;
             requestData.onProgress = onProgress;
             requestData.onError = onError;
-            m_requestQueue.Enqueue(requestData);
+            lock (dequeueLocker)
+            {
+                m_requestQueue.Enqueue(requestData);
+            }
             continueRequest();
         }
 
@@ -417,7 +438,10 @@ namespace Network
             requestData.webRequest = webRequest;
             requestData.onComplete = onComplete;
             requestData.onError = onError;
-            m_requestQueue.Enqueue(requestData);
+            lock (dequeueLocker)
+            {
+                m_requestQueue.Enqueue(requestData);
+            }
             continueRequest();
         }
 
@@ -470,7 +494,10 @@ namespace Network
                 }
 				Debuger.LogError("http:start:{0}", ex.Message);
 			}
-			m_requestQueue.Enqueue(requestData);
+            lock (dequeueLocker)
+            {
+                m_requestQueue.Enqueue(requestData);
+            }
             continueRequest();
         }
 
@@ -487,7 +514,7 @@ namespace Network
                 m_downloadThread.Start();
             }else
             {
-                if (m_downloadThread.ThreadState != ThreadState.Running)
+                if (!m_downloadThread.IsAlive)
                 {
 					m_downloadThread = new System.Threading.Thread(new ThreadStart(downloadThreadProcess));
                     m_downloadThread.Start();
@@ -502,7 +529,11 @@ namespace Network
         {
             while (m_threadNeedRun && m_requestQueue.Count > 0)
             {
-                HttpRequestItemData requestData = m_requestQueue.Dequeue();
+                HttpRequestItemData requestData;
+                lock (dequeueLocker)
+                {
+                    requestData = m_requestQueue.Dequeue();
+                }
                 try
                 {
                     if (requestData != null)
@@ -610,10 +641,7 @@ namespace Network
                     UnityEngine.Debug.Log("下载文件失败了:"+ ex.Message + "<<<" + requestData.saveToPath);
 
                     requestData.status = (int)RequestStatus.RequestFailed;
-                    // This add and remove are done without the locks that moveToCompleteList
-                    // takes.
-                    m_reqCompleteList.Add(requestData);
-                    m_currentRequestList.Remove(requestData.requestID);
+                    moveToCompleteList(requestData);
 				}
                 try {
                     if (requestData != null && requestData.fileStream != null)
