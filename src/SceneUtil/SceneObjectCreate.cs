@@ -118,8 +118,9 @@ namespace SceneUtil
         /// <param name="uid"></param>
         public  void RemvoeWillCreate(uint uid)
         {
-            // The search order is NPC, then item, then effect, and the first match wins. The match
-            // is removed from its typed queue and from `_willCreate`, so it will never be created.
+            // The search order is NPC, then item, then effect, then sound, and the first match wins.
+            // The match is removed from its typed queue and from `_willCreate`, so it will never be
+            // created.
             CommonData data = IsInWillCreateNpc(uid);
             if(data == null)
             {
@@ -130,6 +131,11 @@ namespace SceneUtil
                     if(data!=null)
                     {
                         _willCreateEffect.Remove(data as EffectData);
+                    }
+                    else
+                    {
+                        data = _willCreateSound.Find(s => s.serverUid == uid);
+                        _willCreateSound.Remove(data as NPCData);
                     }
 
                 }
@@ -208,12 +214,12 @@ namespace SceneUtil
         public  void AddWillCreate(CommonData data)
         {
 
-            // Only `_willCreate` is checked for duplicates. Adding the same data twice still
-            // appends it twice to its typed queue.
-            if(!_willCreate.Contains(data))
+            // Data already waiting in `_willCreate` is not queued again, so it is created once.
+            if(_willCreate.Contains(data))
             {
-                _willCreate.Add(data);
+                return;
             }
+            _willCreate.Add(data);
     
 
             // Pet and PLAYER share the NPC queue. Sound data is an NPCData kept in its own queue.

@@ -102,6 +102,8 @@ namespace Game.Tests
             NPCData walking = NpcData(1000311, 311, new Vector2(3, 2));
             walking.ai = 4;
             create.AddWillCreate(walking);
+            // Queued a second time before a frame has made it, it is still made only once.
+            create.AddWillCreate(walking);
             // MapManager records each server unit as it queues it.
             onlineproto.unit_data_t unit = new onlineproto.unit_data_t();
             unit.uid = 1000002;
@@ -139,6 +141,23 @@ namespace Game.Tests
             GameObject go = get.GetGameObjectByUid(1000002, SceneObjectType.Npc);
             Assert.Same(map.Transform.gameObject, go);
             Assert.Equal(2u, get.GetNPCData(go.name).tableID);
+        }
+
+        [Fact]
+        public void ASoundRemovedByUidBeforeItsFrameIsNeverPlayed()
+        {
+            Util.AudioMgr.InitParent();
+            NPCData sound = NpcData(1000500, 2, new Vector2(2, 2));
+            sound.npcType = SceneObjectType.Sound;
+            SceneObjectCreate create = SceneObjectCreate.Instance;
+            create.AddWillCreate(sound);
+            Assert.False(create.IsCreate(1000500));
+
+            // The server takes the sound away before a frame has played it: it leaves the queue.
+            MapManager.Instance.RemoveSceneObjectByUid(1000500);
+            Assert.True(create.IsCreate(1000500));
+            Frame();
+            Assert.Null(Util.AudioMgr.GetAudioSource("1000500"));
         }
 
         // ---------- camera effects ----------
