@@ -178,7 +178,7 @@ namespace Manager {
                         for (int i = 0; i < data.uids.Count; i++) {
                             unit_data_t entity = MapManager.Instance.GetServerCreateNpcDataByUid(data.uids[i]);
                             if (entity == null || entity.hp < 0) {
-                                break;
+                                continue;
                             }
                             entity.hp -= (int)configBomb.boomIntensity;
                             switch (entity.type) {

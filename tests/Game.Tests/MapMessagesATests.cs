@@ -647,7 +647,8 @@ namespace Game.Tests
             Item(1000602, new Vector2(5, 3), 5);
 
             sc_scene_boom_noti boom = new sc_scene_boom_noti { uid = 1000600, status = scene_boom_status_t.boom_status_bomb };
-            boom.uids.AddRange(new uint[] { 1000601, 1000602 });
+            // 1000699 is a unit this client does not have; the ones after it are still hit.
+            boom.uids.AddRange(new uint[] { 1000601, 1000699, 1000602 });
             Send(boom);
             Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000600) == null));
             Assert.True(RunUntil(() => MapManager.Instance.GetGameObjectByUid(1000602) == null));
