@@ -326,6 +326,9 @@ namespace Manager
                 {
                     Util.TimerMgr.RemoveTimer("VECHILE_TIME");
                     Scene.HUDManager.Instance.RemoveSeerHud(player.Transform);
+                    // The next ride counts from now until its model loads and its grid is read,
+                    // not from this ride's start.
+                    _heroVechileStartBeginTime = 0;
                 }
                 AddRideEffect(posStr);
                 player.ResetModel(CallBackStopVechile);

@@ -310,7 +310,8 @@ namespace Game.Tests
 
         /// <summary>
         /// Item 500, which carries vehicle 60: it rides on ground (path type 1), may be left there,
-        /// burns 2 a minute and costs nothing to mount; its model and the rider's come in bundles.
+        /// burns 2 a minute and costs nothing to mount; its model, the rider's and a second vehicle's
+        /// (vehicle61) come in bundles.
         /// </summary>
         void Vehicle()
         {
@@ -325,7 +326,7 @@ namespace Game.Tests
             vehicle.consume = 2;
             vehicle.itemConsume = "0";
             TestTables.Add("Vehicle", vehicle);
-            Bundles("spine", "vehicle60", "Anima_Seer");
+            Bundles("spine", "vehicle60", "vehicle61", "Anima_Seer");
         }
 
         [Fact]
@@ -362,6 +363,17 @@ namespace Game.Tests
         public void TheHeroRidesTheVehicleFromItsBagOnTheServersWordWithItsFuelShownAndGetsOffOnGround()
         {
             Vehicle();
+            ItemItem other = TestTables.Row<ItemItem>(501);
+            other.carryNpcId = 61;
+            TestTables.Add("Item", other);
+            VehicleItem vehicle = TestTables.Row<VehicleItem>(61);
+            vehicle.resource = "vehicle61";
+            vehicle.walkPathType = "1";
+            vehicle.stopPathType = "1";
+            vehicle.playerMove = "0.1,0.5";
+            vehicle.consume = 2;
+            vehicle.itemConsume = "0";
+            TestTables.Add("Vehicle", vehicle);
             PoolPrefab(ConstDefine.HudConst.SEERHUD);
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
@@ -371,6 +383,7 @@ namespace Game.Tests
             grid.item_id = 500;
             grid.item_count = 1;
             grid.begin_use_time = Util.ServerTimeModel.CurrentGameTime();
+            grid_data_t full = new grid_data_t { location_type = enum_item_location_type.enum_item_location_type_normal, index = 3, item_id = 501, item_count = 1, begin_use_time = 1700000000 };
             List<grid_data_t> bag = Util.MainCharacterData.PackageData.listPackbags;
             bag.Add(grid);
             try
@@ -404,10 +417,20 @@ namespace Game.Tests
                 Send(new sc_start_vehicle_noti { userid = HeroId, carry_item_id = 500 });
                 Assert.True(RunUntil(() => hero.IsOnVechile));
                 Assert.True(RunUntil(() => !hero.IsOnVechile && !TimerManager.Instance.HasStartTime("VECHILE_TIME")));
+
+                // Another vehicle of the bag, with a full tank, rides on while its model loads: the
+                // spent ride's start time is not counted for it.
+                bag.Add(full);
+                VechileManager.Instance.CD = 0;
+                VechileManager.Instance.HeroStratVehicle(hero, enum_item_location_type.enum_item_location_type_normal, 3);
+                Send(new sc_start_vehicle_noti { userid = HeroId, carry_item_id = 501 });
+                Assert.True(RunUntil(() => hero.IsOnVechile && TimerManager.Instance.HasStartTime("VECHILE_TIME")));
+                Assert.True(RunUntil(() => left.text == "100%"));
             }
             finally
             {
                 bag.Remove(grid);
+                bag.Remove(full);
                 VechileManager.Instance.CD = 0;
             }
         }
