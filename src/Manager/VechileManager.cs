@@ -255,6 +255,20 @@ namespace Manager
                     ItemItem data = TableManager.GetInstance().GetItemDataByKey(player.NpcData.vehicleId);
                     if (data != null)
                     {
+                        // The hero entering already mounted had no slot saved by HeroStratVehicle:
+                        // its ride is the bag's grid of this vehicle, the one in use if there are more.
+                        if (player == Util.PlayerMgr.Hero)
+                        {
+                            foreach (grid_data_t grid in Util.MainCharacterModel.MainCharacterData.PackageData.listPackbags)
+                            {
+                                if (grid.item_id == data.id)
+                                {
+                                    _vechileItemLoc = grid.location_type;
+                                    _vechileItemIndex = grid.index;
+                                    if (grid.begin_use_time != 0) break;
+                                }
+                            }
+                        }
                         UpdateVechile(player, data, true);
                     }
                 }

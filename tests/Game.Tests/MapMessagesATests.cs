@@ -435,6 +435,41 @@ namespace Game.Tests
             }
         }
 
+        [Fact]
+        public void TheHeroEnteringOnItsVehicleRidesOnWhatIsLeftOfThatVehiclesFuel()
+        {
+            Vehicle();
+            PoolPrefab(ConstDefine.HudConst.SEERHUD);
+            PoolPrefab("Player_Pools");
+            Connect();
+            Util.ServerTimeModel.RefreshServerTime(1700000000, 0);
+            uint now = Util.ServerTimeModel.CurrentGameTime();
+            // The bag holds the vehicle, used 10 and ridden 300 since, after another item.
+            grid_data_t nono = new grid_data_t { location_type = enum_item_location_type.enum_item_location_type_normal, index = 0, item_id = 9001, item_count = 1, begin_use_time = 1, consume = 90 };
+            grid_data_t ride = new grid_data_t { location_type = enum_item_location_type.enum_item_location_type_normal, index = 4, item_id = 500, item_count = 1, begin_use_time = now - 300, consume = 10 };
+            List<grid_data_t> bag = Util.MainCharacterData.PackageData.listPackbags;
+            bag.Add(nono);
+            bag.Add(ride);
+            try
+            {
+                // The server brings the hero in already riding it.
+                sc_player_enter enter = new sc_player_enter();
+                enter.player_data_list.Add(new map_player_data_t { userid = HeroId, nick = "hero", hp = 10, x = 1, y = 1, speed = 100, carry_item_id = 500 });
+                Send(enter);
+                Assert.True(RunUntil(() => Util.PlayerMgr.Hero != null && Util.PlayerMgr.Hero.IsOnVechile && TimerManager.Instance.HasStartTime("VECHILE_TIME")));
+
+                // Its fuel bar shows that vehicle's tank: 100 less 10 used less 300 / 30 ridden.
+                Transform fuel = Util.UIMgr.GetLayerByType(UILayerType.Map).transform.Find("VehicleInfor_using");
+                Text left = fuel.Find("#container_consume/#slider_consume/#txt_consumenum").GetComponent<Text>();
+                Assert.True(RunUntil(() => left.text == "80%"));
+            }
+            finally
+            {
+                bag.Remove(nono);
+                bag.Remove(ride);
+            }
+        }
+
         // ---------- weather, paths, tips ----------
 
         [Fact]
