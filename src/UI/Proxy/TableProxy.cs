@@ -276,12 +276,12 @@ namespace UI.Proxy
         {
             int result = 0;
             DataManager.StarEnergyItem[] tempData = TableManager.GetInstance().GetStarEnergyDataList();
-            // Counts rows whose nonzero timeStamp, used as an attribute key, is positive on the
-            // character. This covers all rows.
+            // Counts rows of the given instanceId whose nonzero bitAttrId attribute is positive on
+            // the character.
             for (int i = tempData.Length, k = 0; k < i; k++)
             {
-                uint tempKey = tempData[k].timeStamp;
-                if (tempKey > 0 && Util.MainCharacterModel.MainCharacterData.getAttr(tempKey) > 0)
+                uint tempKey = tempData[k].bitAttrId;
+                if (tempKey > 0 && planetID == tempData[k].instanceId && Util.MainCharacterModel.MainCharacterData.getAttr(tempKey) > 0)
                 {
                     result += 1;
                 }
