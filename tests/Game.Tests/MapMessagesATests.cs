@@ -310,7 +310,8 @@ namespace Game.Tests
 
         /// <summary>
         /// Item 500, which carries vehicle 60: it rides on ground (path type 1), may be left there,
-        /// burns 2 a minute and costs nothing to mount; its model and the rider's come in bundles.
+        /// burns 2 a minute and costs nothing to mount; its model, the rider's and a second vehicle's
+        /// (vehicle61) come in bundles.
         /// </summary>
         void Vehicle()
         {
@@ -325,7 +326,7 @@ namespace Game.Tests
             vehicle.consume = 2;
             vehicle.itemConsume = "0";
             TestTables.Add("Vehicle", vehicle);
-            Bundles("spine", "vehicle60", "Anima_Seer");
+            Bundles("spine", "vehicle60", "vehicle61", "Anima_Seer");
         }
 
         [Fact]
@@ -362,6 +363,17 @@ namespace Game.Tests
         public void TheHeroRidesTheVehicleFromItsBagOnTheServersWordWithItsFuelShownAndGetsOffOnGround()
         {
             Vehicle();
+            ItemItem other = TestTables.Row<ItemItem>(501);
+            other.carryNpcId = 61;
+            TestTables.Add("Item", other);
+            VehicleItem vehicle = TestTables.Row<VehicleItem>(61);
+            vehicle.resource = "vehicle61";
+            vehicle.walkPathType = "1";
+            vehicle.stopPathType = "1";
+            vehicle.playerMove = "0.1,0.5";
+            vehicle.consume = 2;
+            vehicle.itemConsume = "0";
+            TestTables.Add("Vehicle", vehicle);
             PoolPrefab(ConstDefine.HudConst.SEERHUD);
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
@@ -371,6 +383,7 @@ namespace Game.Tests
             grid.item_id = 500;
             grid.item_count = 1;
             grid.begin_use_time = Util.ServerTimeModel.CurrentGameTime();
+            grid_data_t full = new grid_data_t { location_type = enum_item_location_type.enum_item_location_type_normal, index = 3, item_id = 501, item_count = 1, begin_use_time = 1700000000 };
             List<grid_data_t> bag = Util.MainCharacterData.PackageData.listPackbags;
             bag.Add(grid);
             try
@@ -404,11 +417,56 @@ namespace Game.Tests
                 Send(new sc_start_vehicle_noti { userid = HeroId, carry_item_id = 500 });
                 Assert.True(RunUntil(() => hero.IsOnVechile));
                 Assert.True(RunUntil(() => !hero.IsOnVechile && !TimerManager.Instance.HasStartTime("VECHILE_TIME")));
+
+                // Another vehicle of the bag, with a full tank, rides on while its model loads: the
+                // spent ride's start time is not counted for it.
+                bag.Add(full);
+                VechileManager.Instance.CD = 0;
+                VechileManager.Instance.HeroStratVehicle(hero, enum_item_location_type.enum_item_location_type_normal, 3);
+                Send(new sc_start_vehicle_noti { userid = HeroId, carry_item_id = 501 });
+                Assert.True(RunUntil(() => hero.IsOnVechile && TimerManager.Instance.HasStartTime("VECHILE_TIME")));
+                Assert.True(RunUntil(() => left.text == "100%"));
             }
             finally
             {
                 bag.Remove(grid);
+                bag.Remove(full);
                 VechileManager.Instance.CD = 0;
+            }
+        }
+
+        [Fact]
+        public void TheHeroEnteringOnItsVehicleRidesOnWhatIsLeftOfThatVehiclesFuel()
+        {
+            Vehicle();
+            PoolPrefab(ConstDefine.HudConst.SEERHUD);
+            PoolPrefab("Player_Pools");
+            Connect();
+            Util.ServerTimeModel.RefreshServerTime(1700000000, 0);
+            uint now = Util.ServerTimeModel.CurrentGameTime();
+            // The bag holds the vehicle, used 10 and ridden 300 since, after another item.
+            grid_data_t nono = new grid_data_t { location_type = enum_item_location_type.enum_item_location_type_normal, index = 0, item_id = 9001, item_count = 1, begin_use_time = 1, consume = 90 };
+            grid_data_t ride = new grid_data_t { location_type = enum_item_location_type.enum_item_location_type_normal, index = 4, item_id = 500, item_count = 1, begin_use_time = now - 300, consume = 10 };
+            List<grid_data_t> bag = Util.MainCharacterData.PackageData.listPackbags;
+            bag.Add(nono);
+            bag.Add(ride);
+            try
+            {
+                // The server brings the hero in already riding it.
+                sc_player_enter enter = new sc_player_enter();
+                enter.player_data_list.Add(new map_player_data_t { userid = HeroId, nick = "hero", hp = 10, x = 1, y = 1, speed = 100, carry_item_id = 500 });
+                Send(enter);
+                Assert.True(RunUntil(() => Util.PlayerMgr.Hero != null && Util.PlayerMgr.Hero.IsOnVechile && TimerManager.Instance.HasStartTime("VECHILE_TIME")));
+
+                // Its fuel bar shows that vehicle's tank: 100 less 10 used less 300 / 30 ridden.
+                Transform fuel = Util.UIMgr.GetLayerByType(UILayerType.Map).transform.Find("VehicleInfor_using");
+                Text left = fuel.Find("#container_consume/#slider_consume/#txt_consumenum").GetComponent<Text>();
+                Assert.True(RunUntil(() => left.text == "80%"));
+            }
+            finally
+            {
+                bag.Remove(nono);
+                bag.Remove(ride);
             }
         }
 
