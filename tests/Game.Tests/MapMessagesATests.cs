@@ -309,23 +309,26 @@ namespace Game.Tests
         // ---------- vehicles ----------
 
         /// <summary>
-        /// Item 500, which carries vehicle 60: it rides on ground (path type 1), may be left there,
-        /// burns 2 a minute and costs nothing to mount; its model, the rider's and a second vehicle's
-        /// (vehicle61) come in bundles.
+        /// Items 500 and 501, which carry vehicles 60 and 61: each rides on ground (path type 1), may
+        /// be left there, burns 2 a minute and costs nothing to mount; their models and the rider's
+        /// come in bundles.
         /// </summary>
         void Vehicle()
         {
-            ItemItem item = TestTables.Row<ItemItem>(500);
-            item.carryNpcId = 60;
-            TestTables.Add("Item", item);
-            VehicleItem vehicle = TestTables.Row<VehicleItem>(60);
-            vehicle.resource = "vehicle60";
-            vehicle.walkPathType = "1";
-            vehicle.stopPathType = "1";
-            vehicle.playerMove = "0.1,0.5";
-            vehicle.consume = 2;
-            vehicle.itemConsume = "0";
-            TestTables.Add("Vehicle", vehicle);
+            foreach ((uint itemId, uint id) in new[] { (500u, 60u), (501u, 61u) })
+            {
+                ItemItem item = TestTables.Row<ItemItem>(itemId);
+                item.carryNpcId = id;
+                TestTables.Add("Item", item);
+                VehicleItem vehicle = TestTables.Row<VehicleItem>(id);
+                vehicle.resource = "vehicle" + id;
+                vehicle.walkPathType = "1";
+                vehicle.stopPathType = "1";
+                vehicle.playerMove = "0.1,0.5";
+                vehicle.consume = 2;
+                vehicle.itemConsume = "0";
+                TestTables.Add("Vehicle", vehicle);
+            }
             Bundles("spine", "vehicle60", "vehicle61", "Anima_Seer");
         }
 
@@ -363,17 +366,6 @@ namespace Game.Tests
         public void TheHeroRidesTheVehicleFromItsBagOnTheServersWordWithItsFuelShownAndGetsOffOnGround()
         {
             Vehicle();
-            ItemItem other = TestTables.Row<ItemItem>(501);
-            other.carryNpcId = 61;
-            TestTables.Add("Item", other);
-            VehicleItem vehicle = TestTables.Row<VehicleItem>(61);
-            vehicle.resource = "vehicle61";
-            vehicle.walkPathType = "1";
-            vehicle.stopPathType = "1";
-            vehicle.playerMove = "0.1,0.5";
-            vehicle.consume = 2;
-            vehicle.itemConsume = "0";
-            TestTables.Add("Vehicle", vehicle);
             PoolPrefab(ConstDefine.HudConst.SEERHUD);
             Player hero = PlayerManager.Instance.CreatePlayer(HeroData(new Vector2(1, 1)));
             Connect();
