@@ -94,6 +94,7 @@ namespace ResourceLoad
                 string realName = GetRealAssetPath(_mapBundles[i]);
                 UnloadAssetBundle(realName, false);
             }
+            _mapBundles.Clear();
             Utils.Util.ClearMemory(false);
         }
         /// <summary>

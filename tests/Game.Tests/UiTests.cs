@@ -5,6 +5,7 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Text;
 using ConfigData;
 using ConstDefine;
@@ -318,6 +319,35 @@ namespace Game.Tests
             ResourceManager.Instance.UnloadAssetBundle("TestPanel");
             Assert.True(CanOpen("ui/testpanel.unity3d"));
             Assert.True(CanOpen("common.unity3d"));
+        }
+
+        [Fact]
+        public void AMapBundleStillUsedAfterAMapChangeIsNotUnloadedByTheNextOne()
+        {
+            MakeContent(1, manifest: "AssetBundleManifest\nnpc/box.unity3d:\n", bundles: new[] { ("npc/box.unity3d", "assets/res/npc/Box.prefab") });
+            Assert.True(Unzip());
+            bool indexed = false;
+            ResourceManager.Instance.InitIndex(() => indexed = true);
+            Assert.True(RunUntil(() => indexed));
+            // Logged in: a bundle loaded from now on is recorded as one of the map's.
+            FieldInfo isLoaded = typeof(NetConnection).GetField("_isLoaded", BindingFlags.NonPublic | BindingFlags.Instance);
+            isLoaded.SetValue(NetConnection.Instance, true);
+
+            UnityEngine.Object[] first = null, second = null;
+            ResourceManager.Instance.LoadPrefab("Box", "Box", objs => first = objs);
+            Assert.True(RunUntil(() => first != null));
+            ResourceManager.Instance.LoadPrefab("Box", "Box", objs => second = objs);
+            Assert.True(RunUntil(() => second != null));
+
+            // The first map change lets go of the map's hold; the other user keeps the bundle
+            // through the next change, until it lets go itself.
+            ResourceManager.Instance.Clear();
+            Assert.False(CanOpen("npc/box.unity3d"));
+            ResourceManager.Instance.Clear();
+            Assert.False(CanOpen("npc/box.unity3d"));
+            ResourceManager.Instance.UnloadAssetBundle("Box");
+            Assert.True(CanOpen("npc/box.unity3d"));
+            isLoaded.SetValue(NetConnection.Instance, false);
         }
 
         [Fact]
