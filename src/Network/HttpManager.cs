@@ -598,10 +598,14 @@ namespace Network
                                 }
                             }
                             // The file is renamed only when the full length arrived. A short read
-                            // leaves the temp file in place for a later resume.
+                            // leaves the temp file in place for a later resume and fails the request.
                             if (requestData.readLength >= requestData.fileTotalLength)
                             {
                                 File.Move(requestData.saveToPathTmp, requestData.saveToPath);
+                            }
+                            else
+                            {
+                                throw new Exception("下载不完整");
                             }
                         }
                         else

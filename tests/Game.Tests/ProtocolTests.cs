@@ -177,6 +177,39 @@ namespace Game.Tests
             Assert.False(File.Exists(target) || File.Exists(target + ".dltmp"));
         }
 
+        [Fact]
+        public void ADownloadWhoseConnectionEndsShortFailsAndKeepsItsTempFile()
+        {
+            // A web server that announces 1000 bytes, sends 400 and closes the connection.
+            TcpListener web = new TcpListener(IPAddress.Loopback, 0);
+            web.Start();
+            System.Threading.Tasks.Task.Run(() =>
+            {
+                using (TcpClient client = web.AcceptTcpClient())
+                {
+                    NetworkStream stream = client.GetStream();
+                    StreamReader request = new StreamReader(stream);
+                    while (!string.IsNullOrEmpty(request.ReadLine()))
+                    {
+                    }
+                    byte[] head = System.Text.Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Length: 1000\r\nConnection: close\r\n\r\n");
+                    stream.Write(head, 0, head.Length);
+                    stream.Write(new byte[400], 0, 400);
+                }
+            });
+            string target = Root + "/down/patch_3.zip";
+
+            bool done = false;
+            int failed = 0;
+            HttpManager.Instance.DownloadFileTo("http://127.0.0.1:" + ((IPEndPoint)web.LocalEndpoint).Port + "/patch_3.zip", target, true, obj => done = true, status => failed = status);
+            Assert.True(RunUntil(() => done || failed != 0));
+            web.Stop();
+            Assert.False(done);
+            Assert.Equal((int)RequestStatus.RequestFailed, failed);
+            Assert.False(File.Exists(target));
+            Assert.Equal(400, new FileInfo(target + ".dltmp").Length);
+        }
+
         // ---------- helpers ----------
 
         string _nick;
