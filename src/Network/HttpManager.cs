@@ -643,7 +643,14 @@ namespace Network
                 catch(System.Exception ex)
                 {
                     UnityEngine.Debug.Log("下载文件失败了:"+ ex.Message + "<<<" + requestData.saveToPath);
-
+                    if (requestData.responseStream != null)
+                    {
+                        requestData.responseStream.Close();
+                    }
+                    if (requestData.webResponse != null)
+                    {
+                        requestData.webResponse.Close();
+                    }
                     requestData.status = (int)RequestStatus.RequestFailed;
                     moveToCompleteList(requestData);
 				}
