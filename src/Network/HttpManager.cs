@@ -337,12 +337,12 @@ namespace Network
                 {
                     requestData = m_commonRequestQueue.Dequeue();
                 }
+                Stream webrequestStream = null;
                 try
                 {
                     if (requestData != null)
                     {
                         requestData.requestTimes += 1;
-                        Stream webrequestStream = null;
                         if (requestData.ReqParam != string.Empty)
                         {
                             // The buffer is shared by every request and holds 2048 bytes. A
@@ -373,6 +373,18 @@ namespace Network
                 {
                     // If a null item was dequeued, this line throws again outside any handler.
                     requestData.status = (int)RequestStatus.RequestFailed;
+                    if (webrequestStream != null)
+                    {
+                        webrequestStream.Dispose();
+                    }
+                    if (requestData.responseStream != null)
+                    {
+                        requestData.responseStream.Close();
+                    }
+                    if (requestData.webResponse != null)
+                    {
+                        requestData.webResponse.Close();
+                    }
                     moveToCompleteList(requestData);
                 }
                 try
