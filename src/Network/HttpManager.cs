@@ -494,8 +494,8 @@ namespace Network
             }
             catch (System.Exception ex)
             {
-                // On failure the half-opened stream is dropped, so the request starts a new append
-                // without a Range header.
+                // On failure the half-opened stream is dropped, so the request starts the temp file
+                // anew without a Range header.
                 if (File.Exists(requestData.saveToPathTmp))
                 {
                     if(requestData.fileStream != null)
@@ -576,7 +576,7 @@ namespace Network
                                 {
                                     Directory.CreateDirectory(targetDir);
                                 }
-                                requestData.fileStream = new FileStream(requestData.saveToPathTmp, FileMode.Append);
+                                requestData.fileStream = new FileStream(requestData.saveToPathTmp, FileMode.Create);
                             }
                             // The total is added to the resumed length, because a Range reply's
                             // Content-Length covers only the remaining bytes. Example: 300 bytes

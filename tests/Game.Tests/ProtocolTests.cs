@@ -208,6 +208,20 @@ namespace Game.Tests
             Assert.Equal((int)RequestStatus.RequestFailed, failed);
             Assert.False(File.Exists(target));
             Assert.Equal(400, new FileInfo(target + ".dltmp").Length);
+
+            // A download of the same file without resuming starts its temp file anew.
+            byte[] pack = new byte[3000];
+            for (int i = 0; i < pack.Length; i++)
+            {
+                pack[i] = (byte)(i * 3 + 1);
+            }
+            Directory.CreateDirectory(Www + "/android");
+            File.WriteAllBytes(Www + "/android/patch_3.zip", pack);
+            failed = 0;
+            HttpManager.Instance.DownloadFileTo(HttpUrl("/patch/android/patch_3.zip"), target, false, obj => done = true, status => failed = status);
+            Assert.True(RunUntil(() => done || failed != 0));
+            Assert.True(done);
+            Assert.Equal(pack, File.ReadAllBytes(target));
         }
 
         // ---------- helpers ----------
