@@ -337,12 +337,12 @@ namespace Network
                 {
                     requestData = m_commonRequestQueue.Dequeue();
                 }
+                Stream webrequestStream = null;
                 try
                 {
                     if (requestData != null)
                     {
                         requestData.requestTimes += 1;
-                        Stream webrequestStream = null;
                         if (requestData.ReqParam != string.Empty)
                         {
                             // The buffer is shared by every request and holds 2048 bytes. A
@@ -373,6 +373,18 @@ namespace Network
                 {
                     // If a null item was dequeued, this line throws again outside any handler.
                     requestData.status = (int)RequestStatus.RequestFailed;
+                    if (webrequestStream != null)
+                    {
+                        webrequestStream.Dispose();
+                    }
+                    if (requestData.responseStream != null)
+                    {
+                        requestData.responseStream.Close();
+                    }
+                    if (requestData.webResponse != null)
+                    {
+                        requestData.webResponse.Close();
+                    }
                     moveToCompleteList(requestData);
                 }
                 try
@@ -482,8 +494,8 @@ namespace Network
             }
             catch (System.Exception ex)
             {
-                // On failure the half-opened stream is dropped, so the request starts a new append
-                // without a Range header.
+                // On failure the half-opened stream is dropped, so the request starts the temp file
+                // anew without a Range header.
                 if (File.Exists(requestData.saveToPathTmp))
                 {
                     if(requestData.fileStream != null)
@@ -564,7 +576,7 @@ namespace Network
                                 {
                                     Directory.CreateDirectory(targetDir);
                                 }
-                                requestData.fileStream = new FileStream(requestData.saveToPathTmp, FileMode.Append);
+                                requestData.fileStream = new FileStream(requestData.saveToPathTmp, FileMode.Create);
                             }
                             // The total is added to the resumed length, because a Range reply's
                             // Content-Length covers only the remaining bytes. Example: 300 bytes
@@ -598,10 +610,14 @@ namespace Network
                                 }
                             }
                             // The file is renamed only when the full length arrived. A short read
-                            // leaves the temp file in place for a later resume.
+                            // leaves the temp file in place for a later resume and fails the request.
                             if (requestData.readLength >= requestData.fileTotalLength)
                             {
                                 File.Move(requestData.saveToPathTmp, requestData.saveToPath);
+                            }
+                            else
+                            {
+                                throw new Exception("下载不完整");
                             }
                         }
                         else
@@ -639,7 +655,14 @@ namespace Network
                 catch(System.Exception ex)
                 {
                     UnityEngine.Debug.Log("下载文件失败了:"+ ex.Message + "<<<" + requestData.saveToPath);
-
+                    if (requestData.responseStream != null)
+                    {
+                        requestData.responseStream.Close();
+                    }
+                    if (requestData.webResponse != null)
+                    {
+                        requestData.webResponse.Close();
+                    }
                     requestData.status = (int)RequestStatus.RequestFailed;
                     moveToCompleteList(requestData);
 				}
