@@ -332,22 +332,27 @@ namespace Game.Tests
             // Logged in: a bundle loaded from now on is recorded as one of the map's.
             FieldInfo isLoaded = typeof(NetConnection).GetField("_isLoaded", BindingFlags.NonPublic | BindingFlags.Instance);
             isLoaded.SetValue(NetConnection.Instance, true);
+            try
+            {
+                UnityEngine.Object[] first = null, second = null;
+                ResourceManager.Instance.LoadPrefab("Box", "Box", objs => first = objs);
+                Assert.True(RunUntil(() => first != null));
+                ResourceManager.Instance.LoadPrefab("Box", "Box", objs => second = objs);
+                Assert.True(RunUntil(() => second != null));
 
-            UnityEngine.Object[] first = null, second = null;
-            ResourceManager.Instance.LoadPrefab("Box", "Box", objs => first = objs);
-            Assert.True(RunUntil(() => first != null));
-            ResourceManager.Instance.LoadPrefab("Box", "Box", objs => second = objs);
-            Assert.True(RunUntil(() => second != null));
-
-            // The first map change lets go of the map's hold; the other user keeps the bundle
-            // through the next change, until it lets go itself.
-            ResourceManager.Instance.Clear();
-            Assert.False(CanOpen("npc/box.unity3d"));
-            ResourceManager.Instance.Clear();
-            Assert.False(CanOpen("npc/box.unity3d"));
-            ResourceManager.Instance.UnloadAssetBundle("Box");
-            Assert.True(CanOpen("npc/box.unity3d"));
-            isLoaded.SetValue(NetConnection.Instance, false);
+                // The first map change lets go of the map's hold; the other user keeps the bundle
+                // through the next change, until it lets go itself.
+                ResourceManager.Instance.Clear();
+                Assert.False(CanOpen("npc/box.unity3d"));
+                ResourceManager.Instance.Clear();
+                Assert.False(CanOpen("npc/box.unity3d"));
+                ResourceManager.Instance.UnloadAssetBundle("Box");
+                Assert.True(CanOpen("npc/box.unity3d"));
+            }
+            finally
+            {
+                isLoaded.SetValue(NetConnection.Instance, false);
+            }
         }
 
         [Fact]
